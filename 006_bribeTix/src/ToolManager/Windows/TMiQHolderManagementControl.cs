@@ -1,0 +1,889 @@
+using ToolManager.Columns;
+using ToolManager.Database;
+using ToolManager.ExtraComponents;
+using ToolManager.FileSystem;
+using ToolManager.Lang;
+using ToolManager.MenuComponents;
+using ToolManager.Product;
+using ToolManager.Tools;
+using JalnoVia;
+using JalnoVia.Holders;
+using Microsoft.CSharp.RuntimeBinder;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Security;
+using System.Text;
+using System.Windows.Forms;
+using TMiQForms;
+using Image = System.Drawing.Image;
+
+namespace ToolManager.Windows
+{
+    /// <summary>
+    /// Grid control for the holder table. Favourite groups are linked to holders through a junction
+    /// table, and the grid filter is rebuilt from that table.
+    /// </summary>
+    public class TMiQHolderManagementControl : TMiQTableManagementControl
+    {
+        private static readonly NLog.ILogger _logger = NLog.LogManager.GetCurrentClassLogger();
+
+        private IContainer components;
+
+        public TMiQHolderManagementControl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Binds a fresh view of the holders table, sorted by primary key. Any failure is logged,
+        /// and a message box appears only when the caller asks for one.
+        /// </summary>
+        public override void LoadControl(bool showErrorMessage)
+        {
+            try
+            {
+                DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]);
+                ManagerDataGridView.Data = dataView;
+                ManagerDataGridView.SortString = PrimaryKey;
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Holder);
+                LoadFavoritesForContextMenu();
+            }
+            catch (Exception ex)
+            {
+                _logger.Error<Exception>(ex);
+                if (showErrorMessage)
+                {
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessage, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)) + "\r\n" + Languages.GetString(Languages.StringTypes.ErrorMessage, 27), Languages.GetString(Languages.StringTypes.ErrorMessage, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the column layout before the view is replaced, so user column settings carry over.
+        /// Afterwards the current favourite filter is applied again, because the new view starts
+        /// unfiltered. Any exception here is swallowed.
+        /// </summary>
+        public override void UpdateTable()
+        {
+            try
+            {
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.Holder);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.Holder);
+                LoadFavoritesForContextMenu();
+                FilterTable(CurrentFavoriteID);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Builds a row filter from the junction rows of one favourite group. For example, members
+        /// 3 and 7 give "HolderID IN (3,7)".
+        /// </summary>
+        public override void FilterTable(int filterId)
+        {
+            // Junction rows store the holder key under the same column name as the holders table.
+            // That is why PrimaryKey is read from them below.
+            DataRow[] array = FavoriteJunctionDataSource.Select("HolderFavoriteID = " + filterId);
+            StringBuilder stringBuilder = new StringBuilder();
+            if (array.Length >= 1)
+            {
+                stringBuilder.Append("HolderID IN (");
+            }
+            else
+            {
+                // An empty IN list is not valid filter syntax. With no members, a plain comparison
+                // that matches no holder row is used instead, so the grid shows nothing rather
+                // than everything.
+                stringBuilder.Append("HolderID = -999");
+            }
+
+            for (int i = 0; i < array.Length; i++)
+            {
+                stringBuilder.Append(array[i][PrimaryKey].ToString());
+                if (i + 1 < array.Length)
+                {
+                    stringBuilder.Append(",");
+                }
+            }
+            if (array.Length >= 1)
+            {
+                stringBuilder.Append(")");
+            }
+            ManagerDataGridView.FilterString = stringBuilder.ToString();
+        }
+
+        public override string FavoriteDisplayMember => "Name";
+
+        public override string FavoriteValueMember => FavoritePrimaryKey;
+
+        public override DataTable FavoriteDataSource => SQLServerConnection.Connection.MyDataSet.Tables[Tables.HolderFavorites.TableName];
+
+        public override DataTable FavoriteJunctionDataSource => SQLServerConnection.Connection.MyDataSet.Tables[Tables.HoldersHolderFavorites.TableName];
+
+        public override string PrimaryKey => Tables.Holders.PrimaryKey;
+
+        public override string FavoritePrimaryKey => Tables.HolderFavorites.PrimaryKey;
+
+        public override DataTable ControlDataSource => SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName];
+
+        /// <summary>
+        /// Returns the key of the first selected row, or -1 when nothing is selected.
+        /// </summary>
+        public override int SelectedID
+        {
+            get
+            {
+                if (ManagerDataGridView.SelectedRows.Count > 0)
+                {
+                    return Convert.ToInt32(((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row[PrimaryKey]);
+                }
+                return -1;
+            }
+        }
+
+
+        public override void TopMenu_Print_Click(object sender, EventArgs e)
+        {
+            if (SetupPrinter())
+            {
+                new PrintPreviewDialog
+                {
+                    ClientSize = new Size(800, 600),
+                    Document = DataGridPrintDocument
+                }.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// The filter is cleared while the favourites dialog is open. UpdateTable then restores the
+        /// filter for the current favourite.
+        /// </summary>
+        public override void FavoritesControl_Add_Click(object sender, EventArgs e)
+        {
+            ManagerDataGridView.FilterString = "";
+            new FavoriteManagementWindow
+            {
+                FavoriteTableName = Tables.HolderFavorites.TableName,
+                FavoriteIdField = Tables.HolderFavorites.PrimaryKey,
+                JunctionTableName = Tables.HoldersHolderFavorites.TableName,
+                TableIdField = Tables.Holders.PrimaryKey,
+                TableName = Tables.Holders.TableName,
+                NameColumnText = "Holders",
+                CommentColumnText = "Notes"
+            }.ShowDialog();
+            UpdateTable();
+        }
+
+        /// <summary>
+        /// Only an int value is treated as a favourite ID. A missing sender, a null value, or a
+        /// DataRowView (present while the combo box is still bound to rows) is ignored.
+        /// </summary>
+        public override void FavoritesControl_Favorites_SelectedValueChanged(object sender, EventArgs e)
+        {
+            SideMenuControl sideMenuControl = sender as SideMenuControl;
+            if (sideMenuControl == null)
+            {
+                return;
+            }
+            if (sideMenuControl.FavoritesComboBoxSelectedValue == null)
+            {
+                return;
+            }
+            if (sideMenuControl.FavoritesComboBoxSelectedValue is DataRowView)
+            {
+                return;
+            }
+            CurrentFavoriteID = (int)sideMenuControl.FavoritesComboBoxSelectedValue;
+            FilterTable(CurrentFavoriteID);
+        }
+
+        /// <summary>
+        /// Filters are turned off first so the new row is visible after it is added.
+        /// </summary>
+        public override void ActionMenu_Add_Click(object sender, EventArgs e)
+        {
+            ManagerDataGridView.DeactivateFilters();
+            HolderDialog holderDialog = new HolderDialog
+            {
+                NewHolder = true
+            };
+            DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
+            holderDialog.Row = dataRow;
+            if (holderDialog.ShowDialog() == DialogResult.OK)
+            {
+                // An empty Created field marks a row that has never been stamped. A row that
+                // already has one gets Modified instead.
+                if (dataRow["Created"].ToString() == "")
+                {
+                    dataRow["Created"] = DateTime.Now;
+                }
+                else
+                {
+                    dataRow["Modified"] = DateTime.Now;
+                }
+                // The holder row must be added before the junction rows, because they copy its
+                // key.
+                SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
+                // Every new holder gets a junction row for favourite 0. It also joins the current
+                // favourite when one above 0 is selected, so it stays visible under the active
+                // filter.
+                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                dataRow2[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+                dataRow2[Tables.Holders.PrimaryKey] = dataRow[Tables.Holders.PrimaryKey];
+                if (CurrentFavoriteID > 0)
+                {
+                    DataRow dataRow3 = FavoriteJunctionDataSource.NewRow();
+                    dataRow3[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                    dataRow3[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(dataRow3);
+                }
+                FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                ManagerDataGridView_SelectionChanged(null, null);
+                UpdateTable();
+            }
+        }
+
+        /// <summary>
+        /// Deletes each selected holder after confirmation. Choosing "delete all" in the dialog
+        /// skips the dialog for the remaining rows. Cancel stops the loop: holders already deleted
+        /// stay deleted, and the table is not refreshed.
+        /// </summary>
+        public override void ActionMenu_Delete_Click(object sender, EventArgs e)
+        {
+            int num = ManagerDataGridView.SelectedRows.Count;
+            if (num > 0)
+            {
+                bool flag = false;
+                foreach (DataGridViewRow row in ManagerDataGridView.SelectedRows)
+                {
+                    bool flag2 = false;
+                    if (!flag)
+                    {
+                        DeleteDialog deleteDialog = new DeleteDialog();
+                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1);
+                        deleteDialog.Info = new object[]
+                        {
+                            row.Cells["Name"].Value,
+                            row.Cells["HolderFile"].Value,
+                            row.Cells["Notes"].Value
+                        };
+                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderImagesFolder) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        if (File.Exists(text))
+                        {
+                            deleteDialog.ItemImage = Image.FromFile(text);
+                        }
+                        // num counts the rows still to process, so the multiple-delete option is
+                        // offered only while more than one remains.
+                        deleteDialog.MultipleDelete = (num > 1);
+                        switch (deleteDialog.ShowDialog())
+                        {
+                            case DialogResult.OK:
+                                flag = deleteDialog.DeleteAll;
+                                flag2 = true;
+                                break;
+                            case DialogResult.Cancel:
+                                return;
+                        }
+                    }
+                    else
+                    {
+                        flag2 = true;
+                    }
+                    // Tools are looked up by HolderID to find any that still reference this
+                    // holder.
+                    DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName])
+                    {
+                        Sort = "HolderID"
+                    };
+                    DataRowView[] array = dataView.FindRows(row.Cells["HolderID"].Value);
+                    if (array.Length != 0)
+                    {
+                        // If the user answers Yes, the tools are detached (HolderID cleared,
+                        // holder type reset to 0) and the holder is deleted. If the user answers
+                        // No, this holder is kept even after it was confirmed.
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 94), Languages.GetString(Languages.StringTypes.Caption, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                        {
+                            foreach (DataRowView dataRowView in array)
+                            {
+                                DataRow row2 = dataRowView.Row;
+                                row2["HolderID"] = DBNull.Value;
+                                row2["ToolHolderTypeID"] = 0;
+                                flag2 = true;
+                            }
+                        }
+                        else
+                        {
+                            flag2 = false;
+                        }
+                    }
+                    if (flag2)
+                    {
+                        int id = Convert.ToInt32(row.Cells[PrimaryKey].Value);
+                        Tables.Holders.DeleteByHolderID(SQLServerConnection.Connection.MyDataSet, id);
+                    }
+                    // Decremented on every pass, including passes where the holder was kept.
+                    num--;
+                }
+                UpdateTable();
+            }
+            else
+            {
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// Copies each selected holder under a new key, with a suffix added to the name. Each copy
+        /// joins only favourite 0, not the current favourite.
+        /// </summary>
+        public override void ActionMenu_Duplicate_Click(object sender, EventArgs e)
+        {
+            if (ManagerDataGridView.SelectedRows.Count > 0)
+            {
+                DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName])
+                {
+                    Sort = PrimaryKey
+                };
+                // IDs are collected before any rows are added. Adding rows and refreshing can
+                // change the grid's selected rows.
+                int[] array = new int[ManagerDataGridView.SelectedRows.Count];
+                for (int i = 0; i < ManagerDataGridView.SelectedRows.Count; i++)
+                {
+                    array[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
+                }
+                int[] array2 = array;
+                foreach (int id in array2)
+                {
+                    DataRowView dataRowView = dataView[dataView.Find(id)];
+                    DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
+                    // NewRow supplies a fresh key. It is saved here because assigning ItemArray
+                    // copies the source key over it, and it is written back just after.
+                    int num = Convert.ToInt32(dataRow[PrimaryKey].ToString());
+                    dataRow.ItemArray = dataRowView.Row.ItemArray;
+                    dataRow[PrimaryKey] = num;
+                    dataRow["Name"] = dataRowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.PostScript, 9);
+                    dataRow["Created"] = DateTime.Now;
+                    // A copy counts as newly created, so any Modified stamp from the source is
+                    // cleared.
+                    dataRow["Modified"] = DBNull.Value;
+                    SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
+                    DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                    dataRow2[FavoriteValueMember] = Convert.ToString(0);
+                    dataRow2[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                }
+                UpdateTable();
+            }
+            else
+            {
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private string GetHolderPathFile()
+        {
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HoldersFolder) ?? "";
+        }
+
+        private string GetHolderPathImage()
+        {
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderImagesFolder) ?? "";
+        }
+
+        /// <summary>
+        /// Returns a file name not yet present in path. For tool "T1" and extension "x_t", it tries
+        /// "T1_holder.x_t", then "T1_holder_1.x_t", "T1_holder_2.x_t", and so on.
+        /// </summary>
+        private string GetHolderFileName(string name, string path, string extension)
+        {
+            string text = name + "_holder." + extension;
+            int num = 1;
+            while (File.Exists(path + "\\" + text))
+            {
+                text = $"{name}_holder_{num}.{extension}";
+                num++;
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// The Picture field starts with the temporary image name. ImportHolder replaces both file
+        /// fields once the import is confirmed.
+        /// </summary>
+        private DataRow GetImportHolderDataRow(string nameHolder, string tmpFileImage, string nameFileHolder)
+        {
+            DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
+            dataRow["Name"] = nameHolder;
+            dataRow["Picture"] = tmpFileImage;
+            dataRow["HolderFile"] = nameFileHolder;
+            return dataRow;
+        }
+
+        private DialogResult ShowImportDialog(Holder holder, DataRow row)
+        {
+            return new HolderDialog
+            {
+                NewHolder = false,
+                ImportedHolder = true,
+                Row = row
+            }.ShowDialog();
+        }
+
+        /// <summary>
+        /// These attributes let .NET Framework 4.x deliver corrupted-state exceptions from the
+        /// native CAM calls to the catch block below. Without them, such an exception would end the
+        /// process.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        [SecurityCritical]
+        private bool GetImportHolder(Tool tool, string pathFileHolder, string nameFileHolder, string pathFileImageTemp, string nameFileImageTemp, out Holder holder)
+        {
+            // The holder is built before the try block so its name and type can appear in the
+            // error text.
+            holder = new Holder
+            {
+                Name = tool.Name,
+                File = pathFileHolder + "\\" + nameFileHolder,
+                ImagePath = pathFileImageTemp + nameFileImageTemp
+            };
+            try
+            {
+                // Returns false without any message when the selected tool index does not support
+                // a holder. The caller then shows its own message.
+                if (holder.supportedToolHolder(tool.GibbsIndexSelected))
+                {
+                    string text = pathFileImageTemp + nameFileImageTemp;
+                    // A missing temporary image is only logged. The import still goes ahead with
+                    // the same path.
+                    if (!System.IO.File.Exists(text))
+                    {
+                        _logger.Error($"Holder file is not exist: {text} ToolID: {tool.Id}; ToolNmae : {tool.Name}. tool: {tool}");
+                    }
+                    holder.fromGibbs(tool.GibbsIndexSelected, text);
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                string text2 = $"Holder import error: {ex.ToString()} \n HolderName: {holder.Name} \n HolderType: {holder.Holdertype}";
+                _logger.Warn(text2);
+                MessageBox.Show(text2, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+                return false;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Links a holder to favourite 0 and, if one is selected, to the current favourite. A
+        /// failure to add either junction row is ignored, so the holder row remains even without
+        /// that link.
+        /// </summary>
+        private void AddHolderToFavourites(DataRow row)
+        {
+            DataRow dataRow = FavoriteJunctionDataSource.NewRow();
+            dataRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+            dataRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
+            if (CurrentFavoriteID > 0)
+            {
+                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                dataRow2[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                dataRow2[PrimaryKey] = row[PrimaryKey];
+                try
+                {
+                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                }
+                catch
+                {
+                }
+            }
+            try
+            {
+                FavoriteJunctionDataSource.Rows.Add(dataRow);
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Stamps the row, adds it to the holders table, and links it to favourites, in that order,
+        /// because the junction rows need the row's key.
+        /// </summary>
+        private void UpdateImportRow(DataRow row)
+        {
+            if (row["Created"].ToString() == "")
+            {
+                row["Created"] = DateTime.Now;
+            }
+            else
+            {
+                row["Modified"] = DateTime.Now;
+            }
+            SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(row);
+            AddHolderToFavourites(row);
+            ManagerDataGridView_SelectionChanged(null, null);
+            UpdateTable();
+        }
+
+        public void ToolWithoutHolderMessage()
+        {
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessage, 93), Languages.GetString(Languages.StringTypes.ErrorMessage, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+        /// <summary>
+        /// Imports the holder of one CAM tool. Target names for the holder file and the bitmap are
+        /// chosen up front so they do not clash with existing files. The image is first written to
+        /// a random name in the temp folder.
+        /// </summary>
+        public bool ImportHolder(Tool tool)
+        {
+            string holderPathFile = GetHolderPathFile();
+            string holderPathImage = GetHolderPathImage();
+            string pathFileImageTemp = Path.GetTempPath() ?? "";
+            // The two names are made unique separately, so the holder file and the bitmap may end
+            // up with different numeric suffixes.
+            string holderFileName = GetHolderFileName(tool.Name, holderPathFile, "x_t");
+            string holderFileName2 = GetHolderFileName(tool.Name, holderPathImage, "bmp");
+            string nameFileImageTemp = Path.GetRandomFileName();
+            try
+            {
+                if (GetImportHolder(tool, holderPathFile, holderFileName, pathFileImageTemp, nameFileImageTemp, out Holder holder))
+                {
+                    DataRow importHolderDataRow = GetImportHolderDataRow(holder.Name, nameFileImageTemp, holderFileName);
+                    if (ShowImportDialog(holder, importHolderDataRow) == DialogResult.OK)
+                    {
+                        string sourceFileName = Path.Combine(pathFileImageTemp, nameFileImageTemp);
+                        string destFileName = Path.Combine(holderPathImage, holderFileName2);
+                        if (File.Exists(sourceFileName))
+                        {
+                            // The image is copied, with overwrite, from temp to the holder images
+                            // folder under the unique bitmap name.
+                            File.Copy(sourceFileName, destFileName, true);
+
+                            importHolderDataRow["HolderFile"] = holderFileName;
+                            importHolderDataRow["Picture"] = holderFileName2;
+                            UpdateImportRow(importHolderDataRow);
+                            return true;
+                        }
+                        // If no temp image exists, the holder is still added, but with both file
+                        // fields empty. The error is shown only after the row has been added.
+                        importHolderDataRow["HolderFile"] = string.Empty;
+                        importHolderDataRow["Picture"] = string.Empty;
+                        UpdateImportRow(importHolderDataRow);
+                        MessageBox.Show("Source file not found: " + sourceFileName, "Import Holder Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessage, 93), Languages.GetString(Languages.StringTypes.ErrorMessage, 0), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+            }
+            catch
+            {
+                ToolWithoutHolderMessage();
+                return false;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The table is refreshed and filters are turned off before importing, so imported rows
+        /// show up. Null entries in the CAM selection get a warning and are skipped.
+        /// </summary>
+        public override void GibbsMenu_Import_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                UpdateTable();
+                ManagerDataGridView.DeactivateFilters();
+                Tool[] selectedToolsFromGibbs = Tool.GetSelectedToolsFromGibbs();
+
+                if (selectedToolsFromGibbs != null)
+                {
+                    foreach (var gTool in selectedToolsFromGibbs)
+                    {
+                        if (gTool == null)
+                        {
+                            MessageBox.Show("Please select correct tool.", "Import", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        }
+                        else
+                        {
+                            ImportHolder(gTool);
+                        }
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 23), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger.Error("GibbsMenu_Import_Click: " + ex.ToString());
+            }
+        }
+
+
+        /// <summary>
+        /// Loads the holder file of the first selected grid row into the CAM system and attaches it
+        /// to every tool selected there. Only the first grid row is used, even when several are
+        /// selected.
+        /// </summary>
+        public override void GibbsMenu_Export_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (ManagerDataGridView.SelectedRows.Count == 0)
+                {
+                    string msg0 = Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1));
+                    MessageBox.Show(msg0, Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    _logger.Info(msg0);
+                    return;
+                }
+                if (JalnoVia.Managed.ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
+                {
+                    string msg = Languages.GetString(Languages.StringTypes.InformationMessage, 23);
+                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    _logger.Info(msg);
+                    return;
+                }
+                Tool[] selectedTools = Tool.GetSelectedToolsFromGibbs();
+                if (selectedTools == null || selectedTools.Length == 0)
+                {
+                    string msg1 = Languages.GetString(Languages.StringTypes.ErrorMessage, 22);
+                    MessageBox.Show(msg1, Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    _logger.Error(msg1);
+                    return;
+                }
+                var mdgv = ManagerDataGridView;
+                var row = mdgv.SelectedRows[0];
+                if (!mdgv.Columns.Contains("HolderFile") || !mdgv.Columns.Contains("Name"))
+                {
+                    MessageBox.Show("Selected row doesn’t contain HolderFile/Name columns.", Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    _logger.Error("Selected row doesn’t contain HolderFile/Name columns.");
+                    return;
+                }
+                string holderFile = row.Cells["HolderFile"]?.Value?.ToString() ?? string.Empty;
+                string holderName = row.Cells["Name"]?.Value?.ToString() ?? "Holder";
+                if (string.IsNullOrWhiteSpace(holderFile))
+                {
+                    MessageBox.Show("Holder file is empty for the selected row.", Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    _logger.Error("Holder file is empty for the selected row.");
+                    return;
+                }
+
+                string baseFolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HoldersFolder);
+                // A relative HolderFile value is resolved against the holders folder.
+                string primaryPath = Path.IsPathRooted(holderFile) ? holderFile : Path.Combine(baseFolder, holderFile);
+                var candidates = new List<string> { primaryPath };
+                // Candidate paths are tried in order, and the first one that exists is used. A
+                // name ending "x_t" without a dot, such as "abcx_t", is also tried as "abc.x_t". A
+                // name with no extension is also tried with ".x_t" and then ".dxf".
+                if (primaryPath.EndsWith("x_t", StringComparison.OrdinalIgnoreCase) && !primaryPath.EndsWith(".x_t", StringComparison.OrdinalIgnoreCase))
+                {
+                    candidates.Add(primaryPath.Insert(primaryPath.Length - 3, "."));
+                }
+                if (string.IsNullOrEmpty(Path.GetExtension(primaryPath)))
+                {
+                    candidates.Add(primaryPath + ".x_t");
+                    candidates.Add(primaryPath + ".dxf");
+                }
+
+                // When no candidate exists, the message lists every path tried and whether its
+                // folder exists.
+                var existingPath = candidates.FirstOrDefault(File.Exists);
+                if (existingPath == null)
+                {
+                    var sb = new StringBuilder();
+                    sb.AppendLine("Holder file not found.");
+                    sb.AppendLine("Original value: " + holderFile);
+                    sb.AppendLine("Base folder:    " + baseFolder);
+                    sb.AppendLine();
+                    sb.AppendLine("Tried paths:");
+                    foreach (var p in candidates.Distinct(StringComparer.OrdinalIgnoreCase))
+                        sb.AppendLine("  • " + p);
+                    sb.AppendLine();
+                    sb.AppendLine("Directory checks:");
+                    foreach (var p in candidates.Distinct(StringComparer.OrdinalIgnoreCase))
+                    {
+                        var dir = Path.GetDirectoryName(p);
+                        if (string.IsNullOrEmpty(dir)) continue;
+                        bool exists = Directory.Exists(dir);
+                        sb.AppendLine("  - " + dir + (exists ? "  [exists]" : "  [missing]"));
+                    }
+
+                    var msg = sb.ToString();
+                    MessageBox.Show(msg, "Holder export – missing file", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    _logger.Error(msg);
+                    return;
+                }
+
+                var holder = new Holder { File = existingPath, Name = holderName };
+
+                try
+                {
+                    // If loading into the CAM system fails, nothing is attached and cleanup is not
+                    // reached.
+                    holder.toGibbs();
+                }
+                catch (Exception hostEx)
+                {
+                    var msg = "Failed to import holder:\n" + existingPath + "\n\n" + hostEx.GetType().FullName + ": " + hostEx.Message;
+                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    _logger.Error(msg);
+                    return;
+                }
+
+                try
+                {
+                    try
+                    {
+                        // Tools without a positive CAM ID are skipped. The first failed attach
+                        // ends the loop, so any later tools stay without the holder.
+                        foreach (var gTool in selectedTools)
+                        {
+                            if (gTool == null || gTool.GibbsToolId <= 0) continue;
+                            // The holder is attached with a zero offset.
+                            holder.attachToTool(gTool.GibbsToolId, new JalnoVia.Drawing.Point3D(0, 0, 0));
+                        }
+                    }
+                    catch (Exception attachEx)
+                    {
+                        var msg = "Holder attached to some tools but failed on others.\n\n" +
+                                  attachEx.GetType().FullName + ": " + attachEx.Message;
+                        MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 2), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        _logger.Warn(msg);
+                    }
+                }
+                finally
+                {
+                    // Cleanup runs whether or not attaching succeeded. Errors during cleanup are
+                    // ignored so they cannot hide the attach result.
+                    try { holder.cleanup(); } catch { }
+                }
+            }
+            catch (Exception ex)
+            {
+                var msg = "Unexpected error: " + ex.GetType().FullName + ": " + ex.Message;
+                MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                _logger.Error(msg);
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Asks for the report style first, then for the printer. Yes selects the tabular layout
+        /// and No selects the other layout. Any other answer, or cancelling the printer dialog,
+        /// returns false and nothing is printed.
+        /// </summary>
+        private bool SetupPrinter()
+        {
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.UseEXDialog = true;
+            printDialog.AllowCurrentPage = false;
+            printDialog.AllowPrintToFile = false;
+            printDialog.AllowSelection = false;
+            printDialog.AllowSomePages = false;
+            printDialog.PrintToFile = false;
+            printDialog.ShowHelp = false;
+            printDialog.ShowNetwork = false;
+            PrintSelectionDlg printSelectionDlg = new PrintSelectionDlg();
+            bool rentabular;
+            switch (printSelectionDlg.ShowDialog())
+            {
+                case DialogResult.Yes:
+                    rentabular = true;
+                    break;
+                case DialogResult.No:
+                    rentabular = false;
+                    break;
+                default:
+                    return false;
+            }
+            if (printDialog.ShowDialog() != DialogResult.OK)
+            {
+                return false;
+            }
+            // Trial licences print with a watermark.
+            bool includeWatermark = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.Trial;
+            DataGridPrintDocument.DocumentName = "Holder Report";
+            DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
+            DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
+            // Margins are in hundredths of an inch.
+            DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
+            // Printer must be set before preview starts, because PrintPage reads it.
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.PostScript, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, rentabular);
+            return true;
+        }
+
+        protected override void DataGridPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            // The printer reports whether more pages are left, which keeps the page loop going.
+            e.HasMorePages = Printer.DrawDataGridView(e.Graphics);
+        }
+
+        /// <summary>
+        /// Double-clicking a header cell (row index below 0) does nothing. The grid layout is saved
+        /// before the edit dialog opens, because UpdateTable rebuilds the view afterwards.
+        /// </summary>
+        protected override void ManagerDataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            if (ManagerDataGridView.SelectedRows.Count > 0)
+            {
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Holder);
+                DataRow row = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
+                HolderDialog holderDialog = new HolderDialog
+                {
+                    Row = row,
+                    NewHolder = false
+                };
+                if (holderDialog.ShowDialog() == DialogResult.OK)
+                {
+                    ManagerDataGridView_SelectionChanged(null, null);
+                    UpdateTable();
+                }
+            }
+            else
+            {
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ((ISupportInitialize)ManagerDataGridView).BeginInit();
+            SuspendLayout();
+            BottomPanel.BackColor = Color.SteelBlue;
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
+            Name = "HolderManagementControl";
+            ((ISupportInitialize)ManagerDataGridView).EndInit();
+            ResumeLayout(false);
+        }
+    }
+}

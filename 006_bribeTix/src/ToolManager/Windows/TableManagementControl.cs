@@ -1,0 +1,669 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LORLEVEX.Controls.Library.CViewersAndGrids;
+using LORLEVEX.Controls.Library.CViewersAndGrids.DataGridViewPro;
+using LORLEVEX.Support;
+using ToolManager.Columns;
+using ToolManager.Database;
+using ToolManager.DataSets;
+using ToolManager.ExtraComponents;
+using ToolManager.Extra;
+using ToolManager.FileSystem;
+using ToolManager.Import_Export;
+using ToolManager.Lang;
+using ToolManager.MenuComponents;
+using bribeTix.Properties;
+
+namespace ToolManager.Windows;
+
+public class TableManagementControl : UserControl
+{
+	public class DataRowCompare : IComparer<DataGridViewRow>
+	{
+		public virtual int Compare(DataGridViewRow x, DataGridViewRow y)
+		{
+			// Nulls sort first; other rows are ordered by their grid index.
+			if (x == null)
+			{
+				if (y == null)
+				{
+					return 0;
+				}
+				return -1;
+			}
+			if (y == null)
+			{
+				return 1;
+			}
+			int num = x.Index.CompareTo(y.Index);
+			if (num != 0)
+			{
+				return num;
+			}
+			return x.Index.CompareTo(y.Index);
+		}
+	}
+
+	protected ToolManager.ExtraComponents.DataGridViewPrinter Printer;
+
+	protected ToolStripDropDown PictureZoom;
+
+	protected string[] groupNames;
+
+	protected string[] groupIDs;
+
+	private IContainer components;
+
+	private SplitContainer splitContainer1;
+
+	protected TopPanelControl TopPanel;
+
+	protected Panel BottomPanel;
+
+	private TableLayoutPanel tableLayoutPanel1;
+
+	private TableLayoutPanel tableLayoutPanel2;
+
+	public ToolManager.ExtraComponents.ManagerDataGridView ManagerDataGridView;
+
+	protected TextBox SelectedItemNotes;
+
+	protected Label NotesLabel;
+
+	protected PictureBox SelectedItemPicture;
+
+	protected System.Drawing.Printing.PrintDocument DataGridPrintDocument;
+
+	private Label ItemNameLabel;
+
+	protected int CurrentFavoriteID { get; set; }
+
+	public bool Standalone { get; set; }
+
+	[Category("Appearance")]
+	[Description("Show Top Panel")]
+	public bool ShowTopPanel
+	{
+		get
+		{
+			return TopPanel.Visible;
+		}
+		set
+		{
+			// The top panel takes 33 pixels: the grid area moves from y=3 to y=36 and shrinks by
+			// 33 so its bottom edge stays put. When hidden, the panel is parked above the visible
+			// area at y=-30.
+			if (value)
+			{
+				TopPanel.Location = new Point(3, 3);
+				TopPanel.Visible = value;
+				splitContainer1.Location = new Point(3, 36);
+				splitContainer1.Size = new Size(splitContainer1.Size.Width, splitContainer1.Size.Height - 33);
+			}
+			else
+			{
+				TopPanel.Visible = value;
+				TopPanel.Location = new Point(3, -30);
+				splitContainer1.Location = new Point(3, 3);
+				splitContainer1.Size = new Size(splitContainer1.Size.Width, splitContainer1.Size.Height + 33);
+			}
+		}
+	}
+
+	public bool SelectSingleRow
+	{
+		get
+		{
+			return ((DataGridView)ManagerDataGridView).MultiSelect;
+		}
+		set
+		{
+			((DataGridView)ManagerDataGridView).MultiSelect = value;
+		}
+	}
+
+	/// <summary>
+	/// These defaults give empty names, null tables and -1. The favorites and keyed-notes paths
+	/// need a subclass to override them.
+	/// </summary>
+	public virtual string FavoriteDisplayMember => "";
+
+	public virtual string FavoriteValueMember => "";
+
+	public virtual DataTable FavoriteDataSource => null;
+
+	public virtual DataTable FavoriteJunctionDataSource => null;
+
+	public virtual string PrimaryKey => "";
+
+	public virtual string FavoritePrimaryKey => "";
+
+	public virtual DataTable ControlDataSource => null;
+
+	public virtual int SelectedID => -1;
+
+	[Category("TableManagementControl")]
+	[Description("HomeButtonClick")]
+	public event EventHandler<EventArgs> HomeButtonClick;
+
+	public TableManagementControl()
+	{
+		InitializeComponent();
+		_ = Standalone;
+	}
+
+	public virtual void TopMenu_Print_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void TopMenu_Refresh_Click(object sender, EventArgs e)
+	{
+		// The connection is reinitialised before reloading, and load errors are not shown.
+		ToolManager.Database.SQLServerConnection.InitConnection();
+		LoadControl(showErrorMessage: false);
+		UpdateTable();
+	}
+
+	public virtual void ImportExportMenu_Import_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void ImportExportMenu_Export_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void FavoritesControl_Add_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void FavoritesControl_Favorites_SelectedValueChanged(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void ActionMenu_Add_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void ActionMenu_Delete_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void ActionMenu_Duplicate_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void GibbsMenu_Import_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void GibbsMenu_Export_Click(object sender, EventArgs e)
+	{
+	}
+
+	public virtual void GibbsMenu_Update_Click(object sender, EventArgs e)
+	{
+	}
+
+	private void TopPanel_HomeButtonClick(object sender, EventArgs e)
+	{
+		OnHomeButtonClick(e);
+	}
+
+	protected virtual void OnHomeButtonClick(EventArgs e)
+	{
+		this.HomeButtonClick?.Invoke(this, e);
+	}
+
+	protected virtual void ManagerDataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+	{
+	}
+
+	protected void ManagerDataGridView_SelectionChanged(object sender, EventArgs e)
+	{
+		if (((DataGridView)ManagerDataGridView).SelectedRows.Count <= 0)
+		{
+			SelectedItemPicture.BackgroundImage = Resources.tool;
+			ItemNameLabel.Text = "";
+			SelectedItemNotes.Text = "";
+			return;
+		}
+		// Only the first selected row is previewed. A missing picture file falls back to the
+		// built-in tool image.
+		DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).SelectedRows[0];
+		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ItemImage) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
+		if (File.Exists(path))
+		{
+			SelectedItemPicture.BackgroundImage = Image.FromFile(path);
+		}
+		else
+		{
+			SelectedItemPicture.BackgroundImage = Resources.tool;
+		}
+		ItemNameLabel.Text = dataGridViewRow.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Common, 0);
+		SelectedItemNotes.Text = dataGridViewRow.Cells["Notes"].Value.ToString();
+	}
+
+	private void ManagerDataGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+	{
+		if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.Button == MouseButtons.Right)
+		{
+			DataGridViewCell dataGridViewCell = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
+			// Right-clicking an unselected cell replaces the selection with that cell, so menu
+			// actions target the clicked row. Right-clicking inside an existing selection keeps
+			// it, so the actions apply to every selected row.
+			if (!dataGridViewCell.Selected)
+			{
+				dataGridViewCell.DataGridView.ClearSelection();
+				dataGridViewCell.DataGridView.CurrentCell = dataGridViewCell;
+				dataGridViewCell.Selected = true;
+			}
+		}
+		if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.Button == MouseButtons.Middle)
+		{
+			DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).Rows[e.RowIndex];
+			_ = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
+			string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ItemImage) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
+			if (File.Exists(path))
+			{
+				// The cell rectangle is offset by the mouse position inside the cell, so the zoom
+				// pop-up opens under the pointer. It opens only when the picture file exists.
+				Point location = ((DataGridView)ManagerDataGridView).GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, cutOverflow: true).Location;
+				location.Offset(e.Location);
+				PictureZoom = new ToolStripDropDown();
+				PictureZoom.Items.Add(new Extra.ImagePopupControl(path));
+				PictureZoom.Show(this, location);
+			}
+		}
+	}
+
+	private void ManagerDataGridView_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
+	{
+		// Header cells get no menu. A new menu is built on every request, so it reflects the
+		// current groupNames.
+		if (e.ColumnIndex < 0 || e.RowIndex < 0)
+		{
+			return;
+		}
+		ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
+		contextMenuStrip.KeyDown += ContextMenu_KeyDown;
+		ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 5));
+		toolStripMenuItem.Click += ActionMenu_Add_Click;
+		ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 8));
+		toolStripMenuItem2.Click += ActionMenu_Delete_Click;
+		ToolStripMenuItem toolStripMenuItem3 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 9));
+		toolStripMenuItem3.Click += ActionMenu_Duplicate_Click;
+		contextMenuStrip.Items.Add(toolStripMenuItem);
+		contextMenuStrip.Items.Add(toolStripMenuItem2);
+		contextMenuStrip.Items.Add(toolStripMenuItem3);
+		// The favorites submenu appears only once groupNames has been set, as
+		// LoadFavoritesForContextMenu does.
+		if (groupNames != null)
+		{
+			ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 33));
+			ToolStripMenuItem toolStripMenuItem5 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Common, 59));
+			toolStripMenuItem5.Click += ContextMenu_SubMenu_New_Click;
+			ToolStripSeparator value = new ToolStripSeparator();
+			toolStripMenuItem4.DropDownItems.Add(toolStripMenuItem5);
+			toolStripMenuItem4.DropDownItems.Add(value);
+			// groupIDs must be at least as long as groupNames. Each entry's Tag carries the ID
+			// string that ContextMenu_SubMenu_Item_Click writes into the junction row.
+			for (int i = 0; i < groupNames.Length; i++)
+			{
+				ToolStripMenuItem toolStripMenuItem6 = new ToolStripMenuItem(groupNames[i]);
+				toolStripMenuItem6.Tag = groupIDs[i];
+				toolStripMenuItem6.Click += ContextMenu_SubMenu_Item_Click;
+				toolStripMenuItem4.DropDownItems.Add(toolStripMenuItem6);
+			}
+			contextMenuStrip.Items.Add(toolStripMenuItem4);
+		}
+		e.ContextMenuStrip = contextMenuStrip;
+	}
+
+	private void ContextMenu_SubMenu_New_Click(object sender, EventArgs e)
+	{
+		FavoritesDialog favoritesDialog = new FavoritesDialog
+		{
+			IsAdd = true,
+			FavoriteName = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Common, 59)
+		};
+		// The junction rows take their group key from the row just added, so the group row must be
+		// added first. UpdateTable runs even when the dialog is cancelled.
+		if (favoritesDialog.ShowDialog() == DialogResult.OK)
+		{
+			DataRow dataRow = FavoriteDataSource.NewRow();
+			dataRow[FavoriteDisplayMember] = favoritesDialog.FavoriteName;
+			FavoriteDataSource.Rows.Add(dataRow);
+			foreach (DataGridViewRow selectedRow in ((DataGridView)ManagerDataGridView).SelectedRows)
+			{
+				DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+				DataRow row = ((DataRowView)selectedRow.DataBoundItem).Row;
+				dataRow2[FavoritePrimaryKey] = Convert.ToString(dataRow[FavoritePrimaryKey]);
+				dataRow2[PrimaryKey] = row[PrimaryKey];
+				FavoriteJunctionDataSource.Rows.Add(dataRow2);
+			}
+		}
+		UpdateTable();
+	}
+
+	/// <summary>
+	/// A selected row already filed in the group raises ConstraintException when the junction table
+	/// enforces that. Only that row is skipped, and the rest of the selection is still added.
+	/// </summary>
+	private void ContextMenu_SubMenu_Item_Click(object sender, EventArgs e)
+	{
+		foreach (DataGridViewRow selectedRow in ((DataGridView)ManagerDataGridView).SelectedRows)
+		{
+			try
+			{
+				DataRow dataRow = FavoriteJunctionDataSource.NewRow();
+				DataRow row = ((DataRowView)selectedRow.DataBoundItem).Row;
+				dataRow[FavoritePrimaryKey] = Convert.ToString(((ToolStripMenuItem)sender).Tag);
+				dataRow[PrimaryKey] = row[PrimaryKey];
+				FavoriteJunctionDataSource.Rows.Add(dataRow);
+			}
+			catch (ConstraintException)
+			{
+			}
+		}
+	}
+
+	/// <summary>
+	/// Row 0 of FavoriteDataSource is always left out, so each array holds Count - 1 entries: 4
+	/// rows give 3 names taken from rows 1 to 3. No table, or an empty one, gives empty arrays. The
+	/// context menu then still shows the group submenu, with only the "new" entry.
+	/// </summary>
+	protected void LoadFavoritesForContextMenu()
+	{
+		if (FavoriteDataSource == null || FavoriteDataSource.Rows.Count == 0)
+		{
+			groupNames = new string[0];
+			groupIDs = new string[0];
+			return;
+		}
+		groupNames = new string[FavoriteDataSource.Rows.Count - 1];
+		groupIDs = new string[FavoriteDataSource.Rows.Count - 1];
+		for (int i = 1; i < FavoriteDataSource.Rows.Count; i++)
+		{
+			DataRow dataRow = FavoriteDataSource.Rows[i];
+			groupNames[i - 1] = dataRow[FavoriteDisplayMember].ToString();
+			groupIDs[i - 1] = dataRow[FavoriteValueMember].ToString();
+		}
+	}
+
+	private void ContextMenu_KeyDown(object sender, KeyEventArgs e)
+	{
+		// Any Ctrl or Shift key closes the menu.
+		if (e.KeyCode == Keys.LControlKey || e.KeyCode == Keys.RControlKey || e.KeyCode == Keys.Control || e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.Shift || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.LShiftKey || e.KeyCode == Keys.RShiftKey)
+		{
+			((ContextMenuStrip)sender).Close();
+		}
+	}
+
+	public virtual void LoadControl(bool showErrorMessage)
+	{
+	}
+
+	private void SelectedItemNotes_Leave(object sender, EventArgs e)
+	{
+		if (((DataGridView)ManagerDataGridView).SelectedRows.Count != 0)
+		{
+			DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).SelectedRows[0];
+			// With no primary key, the notes go straight into the bound DataRowView. Otherwise the
+			// row is found by key in ControlDataSource, which needs the key column to be present
+			// in the grid.
+			if (string.IsNullOrEmpty(PrimaryKey))
+			{
+				if (dataGridViewRow.DataBoundItem is DataRowView dataRowView)
+				{
+					dataRowView["Notes"] = SelectedItemNotes.Text;
+				}
+				((Control)ManagerDataGridView).Refresh();
+			}
+			else
+			{
+				if (!((DataGridView)ManagerDataGridView).Columns.Contains(PrimaryKey))
+				{
+					return;
+				}
+				// Find needs the view sorted on the key column. If the key is not found, the
+				// edited notes are dropped without a message.
+				DataView dataView = new DataView(ControlDataSource);
+				dataView.Sort = PrimaryKey;
+				object key = dataGridViewRow.Cells[PrimaryKey].Value;
+				int num = dataView.Find(key);
+				if (num >= 0)
+				{
+					dataView[num]["Notes"] = SelectedItemNotes.Text;
+					UpdateTable();
+				}
+			}
+		}
+	}
+
+	private void SelectedItemNotes_KeyDown(object sender, KeyEventArgs e)
+	{
+		if (e.KeyCode == Keys.Return)
+		{
+			// Enter inserts a line break itself and suppresses the key, so it is not passed on to
+			// the form.
+			SelectedItemNotes.SelectedText = "\r\n";
+			e.SuppressKeyPress = true;
+		}
+	}
+
+	public virtual void UpdateTable()
+	{
+	}
+
+	public virtual void FilterTable(int filterId)
+	{
+	}
+
+	public virtual void FilterString(string filterString)
+	{
+	}
+
+	public void SaveColumnLayout(ColumnInfoManager.ColumnTypes type)
+	{
+		ColumnInfo[] columnInfoArray = ColumnInfoManager.GetColumnInfoArray(type);
+		foreach (ColumnInfo columnInfo in columnInfoArray)
+		{
+			// Stored columns missing from the grid keep their saved values, and Save still writes
+			// the whole set for this type.
+			DataGridViewColumn dataGridViewColumn = ((DataGridView)ManagerDataGridView).Columns[columnInfo.Id];
+			if (dataGridViewColumn != null)
+			{
+				columnInfo.Width = dataGridViewColumn.Width;
+				columnInfo.DisplayIndex = dataGridViewColumn.DisplayIndex;
+				columnInfo.Visible = dataGridViewColumn.Visible;
+				columnInfo.Text = dataGridViewColumn.HeaderText;
+			}
+		}
+		ColumnInfoManager.Save(type);
+	}
+
+	protected virtual void DataGridPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
+	{
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	private void InitializeComponent()
+	{
+		components = new System.ComponentModel.Container();
+		DataGridViewCellStyle val = new DataGridViewCellStyle();
+		splitContainer1 = new System.Windows.Forms.SplitContainer();
+		ManagerDataGridView = new ToolManager.ExtraComponents.ManagerDataGridView(components);
+		tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+		SelectedItemPicture = new System.Windows.Forms.PictureBox();
+		tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+		SelectedItemNotes = new System.Windows.Forms.TextBox();
+		NotesLabel = new System.Windows.Forms.Label();
+		BottomPanel = new System.Windows.Forms.Panel();
+		ItemNameLabel = new System.Windows.Forms.Label();
+		DataGridPrintDocument = new System.Drawing.Printing.PrintDocument();
+		TopPanel = new ToolManager.MenuComponents.TopPanelControl();
+		((System.ComponentModel.ISupportInitialize)splitContainer1).BeginInit();
+		splitContainer1.Panel1.SuspendLayout();
+		splitContainer1.Panel2.SuspendLayout();
+		splitContainer1.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)ManagerDataGridView).BeginInit();
+		tableLayoutPanel1.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)SelectedItemPicture).BeginInit();
+		tableLayoutPanel2.SuspendLayout();
+		BottomPanel.SuspendLayout();
+		((Control)this).SuspendLayout();
+		((Control)(object)splitContainer1).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		((Control)(object)splitContainer1).BackColor = System.Drawing.SystemColors.Control;
+		((Control)(object)splitContainer1).Location = new System.Drawing.Point(3, 36);
+		((Control)(object)splitContainer1).Name = "splitContainer1";
+		splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+		((Control)(object)splitContainer1.Panel1).BackColor = System.Drawing.Color.White;
+		((Control)(object)splitContainer1.Panel1).Controls.Add((Control)(object)ManagerDataGridView);
+		((Control)(object)splitContainer1.Panel2).BackColor = System.Drawing.Color.White;
+		((Control)(object)splitContainer1.Panel2).Controls.Add((Control)(object)tableLayoutPanel1);
+		((Control)(object)splitContainer1.Panel2).Controls.Add((Control)(object)BottomPanel);
+		((Control)(object)splitContainer1).Size = new System.Drawing.Size(823, 645);
+		splitContainer1.SplitterDistance = 321;
+		((Control)(object)splitContainer1).TabIndex = 0;
+		((DataGridView)ManagerDataGridView).AllowUserToAddRows = false;
+		((DataGridView)ManagerDataGridView).AllowUserToDeleteRows = false;
+		((DataGridView)ManagerDataGridView).AllowUserToOrderColumns = true;
+		((DataGridView)ManagerDataGridView).BackgroundColor = System.Drawing.Color.White;
+		((DataGridView)ManagerDataGridView).BorderStyle = System.Windows.Forms.BorderStyle.None;
+		((DataGridView)ManagerDataGridView).ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+		val.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+		val.BackColor = System.Drawing.SystemColors.Control;
+		val.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+		val.ForeColor = System.Drawing.SystemColors.WindowText;
+		val.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+		val.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+		val.WrapMode = DataGridViewTriState.True;
+		((DataGridView)ManagerDataGridView).ColumnHeadersDefaultCellStyle = val;
+		((DataGridView)ManagerDataGridView).ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+		((Control)(object)ManagerDataGridView).Dock = System.Windows.Forms.DockStyle.Fill;
+		((DataGridView)ManagerDataGridView).EnableHeadersVisualStyles = false;
+		((Control)(object)ManagerDataGridView).Location = new System.Drawing.Point(0, 0);
+		((Control)(object)ManagerDataGridView).Name = "ManagerDataGridView";
+		((DataGridView)ManagerDataGridView).ReadOnly = true;
+		((DataGridView)ManagerDataGridView).RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+		((DataGridView)ManagerDataGridView).SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		((Control)(object)ManagerDataGridView).Size = new System.Drawing.Size(823, 321);
+		ManagerDataGridView.SortString = null;
+		((Control)(object)ManagerDataGridView).TabIndex = 0;
+		((DataGridView)ManagerDataGridView).CellContextMenuStripNeeded += ManagerDataGridView_CellContextMenuStripNeeded;
+		((DataGridView)ManagerDataGridView).CellDoubleClick += ManagerDataGridView_CellDoubleClick;
+		((DataGridView)ManagerDataGridView).CellMouseDown += ManagerDataGridView_CellMouseDown;
+		((DataGridView)ManagerDataGridView).SelectionChanged += ManagerDataGridView_SelectionChanged;
+		tableLayoutPanel1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		tableLayoutPanel1.ColumnCount = 2;
+		tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 50f));
+		tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 50f));
+		tableLayoutPanel1.Controls.Add((Control)(object)SelectedItemPicture, 0, 0);
+		tableLayoutPanel1.Controls.Add((Control)(object)tableLayoutPanel2, 1, 0);
+		tableLayoutPanel1.Location = new System.Drawing.Point(0, 30);
+		tableLayoutPanel1.Name = "tableLayoutPanel1";
+		tableLayoutPanel1.RowCount = 1;
+		tableLayoutPanel1.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
+		tableLayoutPanel1.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Absolute, 290f));
+		tableLayoutPanel1.Size = new System.Drawing.Size(823, 290);
+		((Control)(object)tableLayoutPanel1).TabIndex = 3;
+		((Control)(object)SelectedItemPicture).BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+		((Control)(object)SelectedItemPicture).Dock = System.Windows.Forms.DockStyle.Fill;
+		((Control)(object)SelectedItemPicture).Location = new System.Drawing.Point(1, 1);
+		((Control)(object)SelectedItemPicture).Margin = new System.Windows.Forms.Padding(1);
+		((Control)(object)SelectedItemPicture).Name = "SelectedItemPicture";
+		((Control)(object)SelectedItemPicture).Size = new System.Drawing.Size(409, 288);
+		((Control)(object)SelectedItemPicture).TabIndex = 1;
+		SelectedItemPicture.TabStop = false;
+		tableLayoutPanel2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		tableLayoutPanel2.ColumnCount = 1;
+		tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
+		tableLayoutPanel2.Controls.Add((Control)(object)SelectedItemNotes, 0, 1);
+		tableLayoutPanel2.Controls.Add((Control)(object)NotesLabel, 0, 0);
+		tableLayoutPanel2.Location = new System.Drawing.Point(411, 0);
+		tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
+		tableLayoutPanel2.Name = "tableLayoutPanel2";
+		tableLayoutPanel2.RowCount = 2;
+		tableLayoutPanel2.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Absolute, 15f));
+		tableLayoutPanel2.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
+		tableLayoutPanel2.Size = new System.Drawing.Size(412, 290);
+		((Control)(object)tableLayoutPanel2).TabIndex = 0;
+		SelectedItemNotes.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+		((Control)(object)SelectedItemNotes).Dock = System.Windows.Forms.DockStyle.Fill;
+		((TextBoxBase)SelectedItemNotes).Location = new System.Drawing.Point(3, 18);
+		((TextBoxBase)SelectedItemNotes).Multiline = true;
+		((Control)(object)SelectedItemNotes).Name = "SelectedItemNotes";
+		SelectedItemNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+		((Control)(object)SelectedItemNotes).Size = new System.Drawing.Size(406, 269);
+		((Control)(object)SelectedItemNotes).TabIndex = 0;
+		((Control)SelectedItemNotes).Leave += SelectedItemNotes_Leave;
+		((Control)SelectedItemNotes).KeyDown += SelectedItemNotes_KeyDown;
+		((Control)(object)NotesLabel).AutoSize = true;
+		((Control)(object)NotesLabel).Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+		((Control)(object)NotesLabel).Location = new System.Drawing.Point(3, 0);
+		((Control)(object)NotesLabel).Name = "NotesLabel";
+		((Control)(object)NotesLabel).Size = new System.Drawing.Size(41, 15);
+		((Control)(object)NotesLabel).TabIndex = 1;
+		((Control)(object)NotesLabel).Text = "Notes:";
+		((Control)(object)BottomPanel).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+		((Control)(object)BottomPanel).BackColor = System.Drawing.SystemColors.ActiveBorder;
+		((Control)(object)BottomPanel).Controls.Add((Control)(object)ItemNameLabel);
+		((Control)(object)BottomPanel).Location = new System.Drawing.Point(0, 0);
+		((Control)(object)BottomPanel).Name = "BottomPanel";
+		((Control)(object)BottomPanel).Size = new System.Drawing.Size(823, 27);
+		((Control)(object)BottomPanel).TabIndex = 2;
+		((Control)(object)ItemNameLabel).AutoSize = true;
+		((Control)(object)ItemNameLabel).Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+		((Control)(object)ItemNameLabel).ForeColor = System.Drawing.Color.White;
+		((Control)(object)ItemNameLabel).Location = new System.Drawing.Point(5, 4);
+		((Control)(object)ItemNameLabel).Name = "ItemNameLabel";
+		((Control)(object)ItemNameLabel).Size = new System.Drawing.Size(72, 17);
+		((Control)(object)ItemNameLabel).TabIndex = 0;
+		((Control)(object)ItemNameLabel).Text = "Item Name";
+		DataGridPrintDocument.PrintPage += DataGridPrintDocument_PrintPage;
+		((Control)(object)TopPanel).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+		((Control)(object)TopPanel).BackColor = System.Drawing.SystemColors.ActiveBorder;
+		((Control)(object)TopPanel).Location = new System.Drawing.Point(3, 3);
+		((Control)(object)TopPanel).Name = "TopPanel";
+		((Control)(object)TopPanel).Size = new System.Drawing.Size(823, 27);
+		((Control)(object)TopPanel).TabIndex = 1;
+		TopPanel.Text1 = "Test Text 1";
+		TopPanel.Text2 = "Test Text 1";
+		TopPanel.HomeButtonClick += TopPanel_HomeButtonClick;
+		((ContainerControl)this).AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+		((ContainerControl)this).AutoScaleMode = AutoScaleMode.Font;
+		((Control)this).BackColor = System.Drawing.Color.White;
+		((Control)this).Controls.Add((Control)(object)TopPanel);
+		((Control)this).Controls.Add((Control)(object)splitContainer1);
+		((Control)this).Name = "TableManagementControl";
+		((Control)this).Size = new System.Drawing.Size(829, 684);
+		splitContainer1.Panel1.ResumeLayout(false);
+		splitContainer1.Panel2.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)splitContainer1).EndInit();
+		splitContainer1.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)ManagerDataGridView).EndInit();
+		tableLayoutPanel1.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)SelectedItemPicture).EndInit();
+		tableLayoutPanel2.ResumeLayout(false);
+		tableLayoutPanel2.PerformLayout();
+		BottomPanel.ResumeLayout(false);
+		BottomPanel.PerformLayout();
+		((Control)this).ResumeLayout(false);
+	}
+}

@@ -1,0 +1,268 @@
+namespace bribeTix.Controls
+{
+  partial class MillRoundoverToolCtrl
+  {
+    private System.ComponentModel.IContainer components = null;
+
+    protected override void Dispose( bool disposing )
+    {
+      if( disposing && ( components != null ) )
+      {
+        components.Dispose();
+      }
+      base.Dispose( disposing );
+    }
+
+    private void InitializeComponent()
+    {
+      this.cboToolShankSelection = new System.Windows.Forms.ComboBox();
+      this.txtMthOverAllLength = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthFluteLength = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthRadiusHeight = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthDistToTransition = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthShankLargeDia = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthShankTaperLength = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthShankTaperAngle = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthPilotDia = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthShankDia = new LORLEVEX.Controls.Library.MathTextBox();
+      this.picToolDimImage = new System.Windows.Forms.PictureBox();
+      this.txtMthMainDia = new LORLEVEX.Controls.Library.MathTextBox();
+      this.txtMthRadius = new LORLEVEX.Controls.Library.MathTextBox();
+      ( (System.ComponentModel.ISupportInitialize)( this.picToolDimImage ) ).BeginInit();
+      this.SuspendLayout();
+      // 
+      // cboToolShankSelection
+      // 
+      this.cboToolShankSelection.FormattingEnabled = true;
+      this.cboToolShankSelection.Items.AddRange( new object[] {
+            "Straight Shank",
+            "Stepped Shank",
+            "Tapered Shank"} );
+      this.cboToolShankSelection.Location = new System.Drawing.Point( 23, 4 );
+      this.cboToolShankSelection.Name = "cboToolShankSelection";
+      this.cboToolShankSelection.Size = new System.Drawing.Size( 111, 21 );
+      this.cboToolShankSelection.TabIndex = 59;
+      this.cboToolShankSelection.SelectedIndexChanged += new System.EventHandler( this.cboToolShankSelection_SelectedIndexChanged );
+      // 
+      // txtMthOverAllLength
+      // 
+      this.txtMthOverAllLength.CalculateOnLeave = true;
+      this.txtMthOverAllLength.Cue = "";
+      this.txtMthOverAllLength.DecimalPlaces = 4;
+      this.txtMthOverAllLength.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthOverAllLength.ForeColor = System.Drawing.Color.Black;
+      this.txtMthOverAllLength.Location = new System.Drawing.Point( 172, 14 );
+      this.txtMthOverAllLength.Name = "txtMthOverAllLength";
+      this.txtMthOverAllLength.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthOverAllLength.TabIndex = 60;
+      this.txtMthOverAllLength.Text = "OverallLen";
+      this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthOverAllLength.TextChanged += new System.EventHandler( this.txtMthOverAllLength_TextChanged );
+      // 
+      // txtMthFluteLength
+      // 
+      this.txtMthFluteLength.CalculateOnLeave = true;
+      this.txtMthFluteLength.Cue = "";
+      this.txtMthFluteLength.DecimalPlaces = 4;
+      this.txtMthFluteLength.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthFluteLength.ForeColor = System.Drawing.Color.Black;
+      this.txtMthFluteLength.Location = new System.Drawing.Point( 189, 199 );
+      this.txtMthFluteLength.Name = "txtMthFluteLength";
+      this.txtMthFluteLength.Size = new System.Drawing.Size( 62, 20 );
+      this.txtMthFluteLength.TabIndex = 61;
+      this.txtMthFluteLength.Text = "FluteLen";
+      this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthFluteLength.TextChanged += new System.EventHandler( this.txtMthFluteLength_TextChanged );
+      // 
+      // txtMthRadiusHeight
+      // 
+      this.txtMthRadiusHeight.CalculateOnLeave = true;
+      this.txtMthRadiusHeight.Cue = "";
+      this.txtMthRadiusHeight.DecimalPlaces = 4;
+      this.txtMthRadiusHeight.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthRadiusHeight.ForeColor = System.Drawing.Color.Black;
+      this.txtMthRadiusHeight.Location = new System.Drawing.Point( 5, 222 );
+      this.txtMthRadiusHeight.Name = "txtMthRadiusHeight";
+      this.txtMthRadiusHeight.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthRadiusHeight.TabIndex = 62;
+      this.txtMthRadiusHeight.Text = "RadHeight";
+      this.txtMthRadiusHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthRadiusHeight.TextChanged += new System.EventHandler( this.txtMthRadiusHeight_TextChanged );
+      // 
+      // txtMthDistToTransition
+      // 
+      this.txtMthDistToTransition.AccessibleName = "Distance to Transition";
+      this.txtMthDistToTransition.CalculateOnLeave = true;
+      this.txtMthDistToTransition.Cue = "";
+      this.txtMthDistToTransition.DecimalPlaces = 4;
+      this.txtMthDistToTransition.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthDistToTransition.ForeColor = System.Drawing.Color.Black;
+      this.txtMthDistToTransition.Location = new System.Drawing.Point( 209, 114 );
+      this.txtMthDistToTransition.Name = "txtMthDistToTransition";
+      this.txtMthDistToTransition.Size = new System.Drawing.Size( 62, 20 );
+      this.txtMthDistToTransition.TabIndex = 69;
+      this.txtMthDistToTransition.Text = "DistToTransition";
+      this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthDistToTransition.Visible = false;
+      this.txtMthDistToTransition.TextChanged += new System.EventHandler( this.txtMthDistToTransition_TextChanged );
+      // 
+      // txtMthShankLargeDia
+      // 
+      this.txtMthShankLargeDia.CalculateOnLeave = true;
+      this.txtMthShankLargeDia.Cue = "";
+      this.txtMthShankLargeDia.DecimalPlaces = 4;
+      this.txtMthShankLargeDia.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthShankLargeDia.ForeColor = System.Drawing.Color.Black;
+      this.txtMthShankLargeDia.Location = new System.Drawing.Point( 6, 44 );
+      this.txtMthShankLargeDia.Name = "txtMthShankLargeDia";
+      this.txtMthShankLargeDia.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthShankLargeDia.TabIndex = 70;
+      this.txtMthShankLargeDia.Text = "LrgShankDia";
+      this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankLargeDia.Visible = false;
+      this.txtMthShankLargeDia.TextChanged += new System.EventHandler( this.txtMthShankLargeDia_TextChanged );
+      // 
+      // txtMthShankTaperLength
+      // 
+      this.txtMthShankTaperLength.CalculateOnLeave = true;
+      this.txtMthShankTaperLength.Cue = "";
+      this.txtMthShankTaperLength.DecimalPlaces = 4;
+      this.txtMthShankTaperLength.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthShankTaperLength.ForeColor = System.Drawing.Color.Black;
+      this.txtMthShankTaperLength.Location = new System.Drawing.Point( 6, 73 );
+      this.txtMthShankTaperLength.Name = "txtMthShankTaperLength";
+      this.txtMthShankTaperLength.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthShankTaperLength.TabIndex = 71;
+      this.txtMthShankTaperLength.Text = "TprLen";
+      this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankTaperLength.Visible = false;
+      this.txtMthShankTaperLength.TextChanged += new System.EventHandler( this.txtMthShankTaperLength_TextChanged );
+      // 
+      // txtMthShankTaperAngle
+      // 
+      this.txtMthShankTaperAngle.CalculateOnLeave = true;
+      this.txtMthShankTaperAngle.Cue = "";
+      this.txtMthShankTaperAngle.DecimalPlaces = 4;
+      this.txtMthShankTaperAngle.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthShankTaperAngle.ForeColor = System.Drawing.Color.Black;
+      this.txtMthShankTaperAngle.Location = new System.Drawing.Point( 209, 73 );
+      this.txtMthShankTaperAngle.Name = "txtMthShankTaperAngle";
+      this.txtMthShankTaperAngle.Size = new System.Drawing.Size( 62, 20 );
+      this.txtMthShankTaperAngle.TabIndex = 72;
+      this.txtMthShankTaperAngle.Text = "ShnkTprAng";
+      this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankTaperAngle.Visible = false;
+      this.txtMthShankTaperAngle.TextChanged += new System.EventHandler( this.txtMthShankTaperAngle_TextChanged );
+      // 
+      // txtMthPilotDia
+      // 
+      this.txtMthPilotDia.CalculateOnLeave = true;
+      this.txtMthPilotDia.Cue = "";
+      this.txtMthPilotDia.DecimalPlaces = 4;
+      this.txtMthPilotDia.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthPilotDia.ForeColor = System.Drawing.Color.Black;
+      this.txtMthPilotDia.Location = new System.Drawing.Point( 5, 195 );
+      this.txtMthPilotDia.Name = "txtMthPilotDia";
+      this.txtMthPilotDia.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthPilotDia.TabIndex = 76;
+      this.txtMthPilotDia.Text = "PilotDia";
+      this.txtMthPilotDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthPilotDia.TextChanged += new System.EventHandler( this.txtMthPilotDia_TextChanged );
+      // 
+      // txtMthShankDia
+      // 
+      this.txtMthShankDia.CalculateOnLeave = true;
+      this.txtMthShankDia.Cue = "";
+      this.txtMthShankDia.DecimalPlaces = 4;
+      this.txtMthShankDia.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthShankDia.ForeColor = System.Drawing.Color.Black;
+      this.txtMthShankDia.Location = new System.Drawing.Point( 3, 103 );
+      this.txtMthShankDia.Name = "txtMthShankDia";
+      this.txtMthShankDia.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthShankDia.TabIndex = 77;
+      this.txtMthShankDia.Text = "ShnkDia";
+      this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankDia.TextChanged += new System.EventHandler( this.txtMthShankDia_TextChanged );
+      // 
+      // picToolDimImage
+      // 
+      this.picToolDimImage.Image = global::bribeTix.Properties.Resources.RoundOverTaperShank;
+      this.picToolDimImage.Location = new System.Drawing.Point( 64, 30 );
+      this.picToolDimImage.Margin = new System.Windows.Forms.Padding( 0 );
+      this.picToolDimImage.Name = "picToolDimImage";
+      this.picToolDimImage.Size = new System.Drawing.Size( 150, 202 );
+      this.picToolDimImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+      this.picToolDimImage.TabIndex = 41;
+      this.picToolDimImage.TabStop = false;
+      // 
+      // txtMthMainDia
+      // 
+      this.txtMthMainDia.CalculateOnLeave = true;
+      this.txtMthMainDia.Cue = "";
+      this.txtMthMainDia.DecimalPlaces = 4;
+      this.txtMthMainDia.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthMainDia.ForeColor = System.Drawing.Color.Black;
+      this.txtMthMainDia.Location = new System.Drawing.Point( 5, 142 );
+      this.txtMthMainDia.Name = "txtMthMainDia";
+      this.txtMthMainDia.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthMainDia.TabIndex = 77;
+      this.txtMthMainDia.Text = "MainDia";
+      this.txtMthMainDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthMainDia.TextChanged += new System.EventHandler( this.txtMthMainDia_TextChanged );
+      // 
+      // txtMthRadius
+      // 
+      this.txtMthRadius.CalculateOnLeave = true;
+      this.txtMthRadius.Cue = "";
+      this.txtMthRadius.DecimalPlaces = 4;
+      this.txtMthRadius.ErrorForeColor = System.Drawing.Color.Black;
+      this.txtMthRadius.ForeColor = System.Drawing.Color.Black;
+      this.txtMthRadius.Location = new System.Drawing.Point( 5, 170 );
+      this.txtMthRadius.Name = "txtMthRadius";
+      this.txtMthRadius.Size = new System.Drawing.Size( 63, 20 );
+      this.txtMthRadius.TabIndex = 77;
+      this.txtMthRadius.Text = "Radius";
+      this.txtMthRadius.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthRadius.TextChanged += new System.EventHandler( this.txtMthRadius_TextChanged );
+      // 
+      // MillRoundoverToolCtrl
+      // 
+      this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.AutoSize = true;
+      this.Controls.Add( this.txtMthDistToTransition );
+      this.Controls.Add( this.txtMthShankTaperAngle );
+      this.Controls.Add( this.txtMthRadius );
+      this.Controls.Add( this.txtMthMainDia );
+      this.Controls.Add( this.txtMthShankDia );
+      this.Controls.Add( this.txtMthPilotDia );
+      this.Controls.Add( this.txtMthShankTaperLength );
+      this.Controls.Add( this.txtMthOverAllLength );
+      this.Controls.Add( this.txtMthFluteLength );
+      this.Controls.Add( this.txtMthRadiusHeight );
+      this.Controls.Add( this.txtMthShankLargeDia );
+      this.Controls.Add( this.cboToolShankSelection );
+      this.Controls.Add( this.picToolDimImage );
+      this.Name = "MillRoundoverToolCtrl";
+      this.Size = new System.Drawing.Size( 278, 340 );
+      this.Load += new System.EventHandler( this.MillRoundoverToolCtrl_Load );
+      ( (System.ComponentModel.ISupportInitialize)( this.picToolDimImage ) ).EndInit();
+      this.ResumeLayout( false );
+      this.PerformLayout();
+    }
+
+    public System.Windows.Forms.PictureBox picToolDimImage;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthMainDia;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthRadius;
+    public System.Windows.Forms.ComboBox cboToolShankSelection;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthOverAllLength;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthFluteLength;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthRadiusHeight;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthDistToTransition;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthShankLargeDia;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthShankTaperLength;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthShankTaperAngle;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthPilotDia;
+    public LORLEVEX.Controls.Library.MathTextBox txtMthShankDia;
+  }
+}

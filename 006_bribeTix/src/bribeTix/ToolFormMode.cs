@@ -1,0 +1,29 @@
+using CSiEL;
+using System.Windows.Forms;
+using TMiQLicenseVerifier;
+using tmGibbs;
+using tmFiles;
+using NLog;
+using GCAPI.Managed;
+using LORLEVEX.Controls.Library;
+using tmControl;
+using System.Security.Cryptography;
+using System.Xml.Serialization;
+using System.Diagnostics.Eventing.Reader;
+using System.Runtime.CompilerServices;
+using GCAPI.Managed.Xml;
+
+
+namespace bribeTix
+{
+    /// <summary>
+    /// Mode a tool form is opened in: creating a new tool, editing an existing one, or importing
+    /// one.
+    /// </summary>
+    public enum ToolFormMode
+    {
+        CreateNew,
+        Edit,
+        Import
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace GaldaRio;
+
+using OpenAI_API;
+using OpenAI_API.Chat;
+using OpenAI_API.Models;
+
+public partial class AnswerForm : Form
+{
+    private Conversation chat;
+    private string apiKey = "YOUR_OPENAI_API_KEY";
+    private string modelID = "gpt-3.5-turbo";
+    private OpenAIAPI api = new OpenAIAPI();
+
+
+    public AnswerForm()
+    {
+        InitializeComponent();
+        OpenAI_API.APIAuthentication.Default = new OpenAI_API.APIAuthentication(apiKey);
+        // Created after setting Default authentication so it uses that key.
+        api = new OpenAI_API.OpenAIAPI();
+        chat = api.Chat.CreateConversation();
+        chat.Model = modelID;
+        chat.RequestParameters.Temperature = 0;
+        AskQuestion();
+    }
+        private async Task AskQuestion()
+    {
+        string filePath = @"C:\ProgramData\FendaVo\Question.txt";
+
+        // No file means no request and an empty window.
+        if (File.Exists(filePath))
+        {
+            using(StreamReader reader = new StreamReader(filePath)){
+
+                string line;
+                while((line = reader.ReadLine()) != null){
+                    // Each line becomes its own user message; one request then sends them all.
+                    chat.AppendUserInput(line);
+                }
+            }
+                var reply = await chat.GetResponseFromChatbotAsync();
+                Rtb_ChatWindow.AppendText(reply);
+            
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace ToolManager.Product
+{
+    public delegate void ServerDisconnectHandler(object o, ServerEventArgs args);
+}

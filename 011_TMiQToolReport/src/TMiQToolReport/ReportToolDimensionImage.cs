@@ -1,0 +1,1331 @@
+using ReporterTool.ToolDimDrawingControl;
+using System.Collections.Generic;
+using System.Drawing.Imaging;
+using System.Drawing;
+using System;
+using System.IO;
+
+namespace TMiQToolReport
+{
+    public static class ReportToolDimensionImage
+    {
+
+        /// <summary>
+        /// Renders the dimension drawing for one tool and writes it to a PNG file, then returns
+        /// that file's path. toolDictionary must contain "ToolTypeID" as a boxed int and "ToolID".
+        /// Most tool types also need "MillShankShankTypeID" as an int, and many need
+        /// "MillToolHasOptions" as a bool. Direct casts throw InvalidCastException if the stored
+        /// type differs, for example a long or a string.
+        /// </summary>
+        public static string GenerateToolDimImage(Dictionary<string, object> toolDictionary)
+        {
+
+
+            //Generate Image Drawing
+            ToolDimensionalDrawing _dimensionDrawingPanel = new ToolDimensionalDrawing();
+
+            Dictionary<string, string> drawingConfig = DrawingConfiguration(toolDictionary);
+
+            // A "ToolName" key is only added when both the tool type and its sub-selector match a
+            // case. For unlisted type IDs, the empty cases (0, 26, 100, 217, 500, 730, 731, 780,
+            // 781) and unmatched shank or centre drill values, the indexer throws
+            // KeyNotFoundException, and control falls to the catch below.
+            try
+            {
+                _dimensionDrawingPanel.ToolName = drawingConfig["ToolName"];
+            }
+            catch (Exception)
+            {
+                // The dictionary built by DrawingConfiguration never gets a "Name" key, so this
+                // fallback lookup throws KeyNotFoundException too. An unmapped tool therefore
+                // leaves this method with an exception and no image.
+                _dimensionDrawingPanel.ToolName = drawingConfig["Name"];
+            }
+
+            // This also throws KeyNotFoundException for the types that set no "XmlFile", such as
+            // 0, 26, 100, 217 and 500. A type that sets "XmlFile" but has an unmatched shank value
+            // gets here only if ToolName was already resolved above.
+            _dimensionDrawingPanel.XMLFile = drawingConfig["XmlFile"];
+
+            // The layout is built from the tool's own values before the panel size is read. Width
+            // and Height are read next, so they must reflect the built layout.
+            _dimensionDrawingPanel.BuildLayout(toolDictionary);
+
+            // The bitmap is exactly the panel's current size, so DrawToBitmap captures the whole
+            // control in one pass. A zero width or height makes the Bitmap constructor throw
+            // ArgumentException.
+            var bmp = new Bitmap(_dimensionDrawingPanel.Width, _dimensionDrawingPanel.Height);             
+            // The panel is rendered off screen into the bitmap. Neither the bitmap nor the panel
+            // is disposed here, so their GDI handles stay held until garbage collection.
+            _dimensionDrawingPanel.DrawToBitmap(bmp, new Rectangle(0, 0, _dimensionDrawingPanel.Width, _dimensionDrawingPanel.Height));
+            // Store image to a tempfile
+
+            string localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            // Images go under <LocalApplicationData>\FendaVo\Temp, for example
+            // C:\Users\<user>\AppData\Local\FendaVo\Temp.
+            string tempPath = Path.Combine(localAppDataPath, "FendaVo", "Temp");
+            // Directory.CreateDirectory already succeeds when the folder exists, so this check
+            // only avoids a redundant call.
+            if (!Directory.Exists(tempPath))
+            {
+                Directory.CreateDirectory(tempPath);
+            }
+            // The file name is the layout name followed directly by the tool ID, with no
+            // separator. For example, "EndMillStraightShank" and ToolID 42 give
+            // "EndMillStraightShank42.png". Generating the same tool and layout again overwrites
+            // the earlier file. The "ToolID" key must be present, or the indexer throws.
+            var SavePath = tempPath + "\\" + _dimensionDrawingPanel.ToolName + toolDictionary["ToolID"].ToString() + ".png";            
+            // Bitmap.Save throws ExternalException if the file is locked, for example when a
+            // report still has the previous image open.
+            bmp.Save(SavePath, ImageFormat.Png);
+
+            // The caller receives the full path and is the only holder of a reference to the file.
+            // Nothing here deletes it.
+            return SavePath;
+
+        }
+
+        /// <summary>
+        /// Maps a tool type ID, plus shank type, options flag, or other selector, to the layout XML
+        /// file and the drawing name passed to ToolDimensionalDrawing. The result holds "XmlFile"
+        /// and "ToolName" only for mapped combinations. Otherwise it is empty or holds just
+        /// "XmlFile", which the caller's indexers turn into exceptions.
+        /// </summary>
+        private static Dictionary<string, string> DrawingConfiguration(Dictionary<string, object> toolDictionary)
+        {
+
+            Dictionary<string, string> drawingConfig = new Dictionary<string, string>();
+
+            // Unboxing with (int) requires the value to be stored as an int exactly. A boxed long,
+            // short or enum value throws InvalidCastException here. Type IDs not listed fall
+            // through with an empty dictionary.
+            switch ((int)toolDictionary["ToolTypeID"])
+            {
+
+                //None
+                case 0:
+
+                    break;
+
+                // Endmill
+                case 1:
+                    {
+
+                        drawingConfig["XmlFile"] = "RoughAndFinishEMillCfg.xml";
+
+                        // Shank type 0, 1 and 2 select the straight, taper and step variants. Any
+                        // other value leaves "ToolName" unset.
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                // Only this branch checks ContainsKey before reading
+                                // "MillToolHasOptions", so a missing key yields the plain layout
+                                // here. Every other options check indexes the key directly and
+                                // throws KeyNotFoundException when it is absent.
+                                if (toolDictionary.ContainsKey("MillToolHasOptions") && (bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "EndMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "EndMillStraightShank";
+                                break;
+                            case 1:
+                                // The key is indexed without a ContainsKey check, so a taper shank
+                                // end mill whose dictionary lacks "MillToolHasOptions" throws
+                                // rather than defaulting to the plain layout as case 0 does.
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "EndMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "EndMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "EndMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "EndMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+                    }
+
+                // Ball Mill
+                case 2:
+                    {
+
+                        drawingConfig["XmlFile"] = "BallMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "BallMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "BallMillStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "BallMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "BallMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "BallMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "BallMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+                    }
+
+                // Shell Mill
+                case 3:
+                    {
+
+                        drawingConfig["XmlFile"] = "ShellMillAndFlyCutterCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                // Face Mill
+                case 4:
+                    {
+
+                        drawingConfig["XmlFile"] = "FaceMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "FaceMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "FaceMillStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "FaceMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "FaceMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "FaceMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "FaceMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+
+                    }
+
+                // Key Cutter
+                case 5:
+                    {
+
+                        drawingConfig["XmlFile"] = "KeyCutterCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "KeyCutterStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "KeyCutterStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "KeyCutterTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "KeyCutterTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "KeyCutterStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "KeyCutterStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+
+                    }
+
+                // Drill
+                case 6:
+                    {
+
+                        drawingConfig["XmlFile"] = "DrillAndSpotDrillCfg.xml";
+
+                        // Drill layouts have no options variant, so "MillToolHasOptions" is not
+                        // read and need not be present for this type.
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "DrillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "DrillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "DrillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                // Center Drill
+                case 7:
+                    {
+
+                        drawingConfig["XmlFile"] = "CenterDrillCfg.xml";
+
+                        // Center drills are chosen by "MillToolCenterDrillType", not by shank
+                        // type, and 0, 1 and 2 select types A, B and R. The shank type key is not
+                        // read for this tool.
+                        switch ((int)toolDictionary["MillToolCenterDrillType"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "CenterDrillTypeA";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "CenterDrillTypeB";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "CenterDrillTypeR";
+                                break;
+
+                        }
+
+
+                        break;
+
+                    }
+
+                // SpotDrill
+                case 8:
+                    {
+
+                        // Spot drills reuse the drill configuration file and layout names, so a
+                        // spot drill and a drill with the same shank type and ID write the same
+                        // image file name.
+                        drawingConfig["XmlFile"] = "DrillAndSpotDrillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "DrillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "DrillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "DrillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                // Boring Tool
+                case 9:
+                    {
+
+                        drawingConfig["XmlFile"] = "BoringToolCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "BoringToolStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "BoringToolTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "BoringToolStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                // Tap
+                case 10:
+                    {
+
+                        drawingConfig["XmlFile"] = "TapAndRigidTapCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "TapAndRigidTapStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "TapAndRigidTapTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "TapAndRigidTapStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                // Countersink
+                case 11:
+                    {
+
+                        drawingConfig["XmlFile"] = "CountersinkCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "CountersinkStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "CountersinkTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "CountersinkStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Reamer
+                case 12:
+                    {
+
+                        drawingConfig["XmlFile"] = "ReamerCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ReamerStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ReamerStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ReamerTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ReamerTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ReamerStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ReamerStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Roughing Cutter
+                case 13:
+                    {
+
+                        // Roughing cutters reuse the end mill file and layout names. Their images
+                        // are therefore named like end mill images, and they differ only by
+                        // ToolID.
+                        drawingConfig["XmlFile"] = "RoughAndFinishEMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "EndMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "EndMillStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "EndMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "EndMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "EndMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "EndMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+                    }
+
+                //Shell Mill Fly Cutter
+                case 14:
+                    {
+
+                        // Shares its file and layout names with case 3, so both type IDs produce
+                        // identical drawings for the same inputs.
+                        drawingConfig["XmlFile"] = "ShellMillAndFlyCutterCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "ShellMillFlyCutterStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Single Point Thread Mill
+                case 15:
+                    {
+
+                        drawingConfig["XmlFile"] = "SinglePointThreadMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "SinglePointThreadMillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "SinglePointThreadMillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "SinglePointThreadMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Back Boring Tool
+                case 16:
+                    {
+
+                        drawingConfig["XmlFile"] = "BackBoringToolCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "BackBoringToolStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "BackBoringToolTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "BackBoringToolStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Rigid Tap
+                case 17:
+                    {
+
+                        // Rigid taps reuse the tap file and layout names from case 10.
+                        drawingConfig["XmlFile"] = "TapAndRigidTapCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "TapAndRigidTapStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "TapAndRigidTapTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "TapAndRigidTapStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Round Over Mill
+                case 18:
+                    {
+
+                        drawingConfig["XmlFile"] = "RoundOverMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "RoundOverStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "RoundOverTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "RoundOverStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //2D Form
+                case 19:
+                    {
+
+                        // Form tools have a single layout and read no shank or options keys, so
+                        // only "ToolTypeID" and "ToolID" are required.
+                        drawingConfig["XmlFile"] = "Mill2DForm.xml";
+                        drawingConfig["ToolName"] = "Mill2DForm";
+
+                        break;
+
+                    }
+
+                //3D Form
+                case 20:
+                    {
+
+                        drawingConfig["XmlFile"] = "Mill3DForm.xml";
+                        drawingConfig["ToolName"] = "Mill3DForm";
+
+                        break;
+
+                    }
+
+                //Full Thread Mill
+                case 21:
+                    {
+
+                        drawingConfig["XmlFile"] = "FullThreadMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "FullThreadMillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "FullThreadMillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "FullThreadMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Lollipop Mill
+                case 22:
+                    {
+
+                        drawingConfig["XmlFile"] = "LolliPopMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "LollipopMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "LollipopMillStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "LollipopMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "LollipopMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "LollipopMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "LollipopMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //CvxTip Mill
+                case 23:
+                    {
+
+                        drawingConfig["XmlFile"] = "CvxTipMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "CvxTipMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "CvxTipMillStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "CvxTipMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "CvxTipMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "CvxTipMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "CvxTipMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Barrel Mill
+                case 24:
+                    {
+
+                        drawingConfig["XmlFile"] = "BarrelMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "BarrelMillStraightShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "BarrelMillStraightShank";
+                                break;
+                            case 1:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "BarrelMillTaperShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "BarrelMillTaperShank";
+                                break;
+                            case 2:
+                                if ((bool)toolDictionary["MillToolHasOptions"])
+                                    drawingConfig["ToolName"] = "BarrelMillStepShankOptions";
+                                else
+                                    drawingConfig["ToolName"] = "BarrelMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //DoveTail Mill
+                case 25:
+                    {
+
+                        drawingConfig["XmlFile"] = "DoveTailMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "DoveTailMillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "DoveTailMillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "DoveTailMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //T-Slot Mill
+                case 26:
+                    {
+
+
+                        break;
+                    }
+
+                //Tangent Mill
+                case 29:
+                    {
+
+                        drawingConfig["XmlFile"] = "TangentMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "TangentMillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "TangentMillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "TangentMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Tapered Barrel Mill
+                case 30:
+                    {
+
+                        drawingConfig["XmlFile"] = "TaperedBarrelMillCfg.xml";
+
+                        switch ((int)toolDictionary["MillShankShankTypeID"])
+                        {
+
+                            case 0:
+                                drawingConfig["ToolName"] = "TaperedBarrelMillStraightShank";
+                                break;
+                            case 1:
+                                drawingConfig["ToolName"] = "TaperedBarrelMillTaperShank";
+                                break;
+                            case 2:
+                                drawingConfig["ToolName"] = "TaperedBarrelMillStepShank";
+                                break;
+
+                        }
+
+                        break;
+
+                    }
+
+                //Laser Box
+                case 100:
+                    {
+
+                        break;
+                    }
+
+                //Lathe 80 Deg Diamond
+                case 200:
+                    {
+
+                        // Lathe insert layouts do not depend on shank type, so
+                        // "MillShankShankTypeID" is not read for types 200 to 220.
+                        drawingConfig["XmlFile"] = "Lathe80DegDiamond.xml";
+                        drawingConfig["ToolName"] = "Lathe80DegDiamond";
+
+                        break;
+
+                    }
+
+                //Lathe 55 Deg Diamond
+                case 201:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe55DegDiamond.xml";
+                        drawingConfig["ToolName"] = "Lathe55DegDiamond";
+
+                        break;
+
+                    }
+
+                //Lathe 35 Deg Diamond
+                case 202:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe35DegDiamond.xml";
+                        drawingConfig["ToolName"] = "Lathe35DegDiamond";
+
+                        break;
+
+                    }
+
+                //Lathe Round Insert
+                case 203:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheRoundInsert.xml";
+                        drawingConfig["ToolName"] = "LatheRoundInsert";
+
+                        break;
+
+                    }
+
+                //Lathe Square Insert
+                case 204:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheSquareInsert.xml";
+                        drawingConfig["ToolName"] = "LatheSquareInsert";
+
+                        break;
+
+                    }
+
+                //Lathe Triangle Insert
+                case 205:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheTriangleInsert.xml";
+                        drawingConfig["ToolName"] = "LatheTriangleInsert";
+
+                        break;
+
+                    }
+
+                //Lathe Trigon Insert
+                case 206:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheTrigonInsert.xml";
+                        drawingConfig["ToolName"] = "LatheTrigonInsert";
+
+                        break;
+
+                    }
+
+                //Lathe Pentagon Insert
+                case 207:
+                    {
+
+                        drawingConfig["XmlFile"] = "LathePentagonInsert.xml";
+                        drawingConfig["ToolName"] = "LathePentagonInsert";
+
+                        break;
+
+                    }
+
+                //Lathe 55 Parallel Insert
+                case 208:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe55ParallelInsert.xml";
+                        drawingConfig["ToolName"] = "Lathe55ParallelInsert";
+
+                        break;
+
+                    }
+
+                //Lathe Rectangle Insert
+                case 209:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheRectangleInsert.xml";
+                        drawingConfig["ToolName"] = "LatheRectangleInsert";
+
+                        break;
+                    }
+
+                //Lathe Grooving Insert
+                case 210:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheGroovingInsert.xml";
+
+                        // Convert is used instead of a cast, so any convertible value such as an
+                        // int, a long, a bool or a numeric string works here. A full radius takes
+                        // precedence over the face angle, and the angle is only consulted when the
+                        // radius flag is not 1.
+                        if (Convert.ToInt32(toolDictionary["LatheToolUseFullRadius"]) == 1)
+                        {
+
+                            drawingConfig["ToolName"] = "LatheGroovingInsertFullRound";
+
+                        }
+                        else if (Convert.ToDouble(toolDictionary["LatheToolFaceAngle"]) > 0)
+                        {
+
+                            // The sign of the face angle picks the layout. For example, 5 gives
+                            // PosFaceAngle, -5 gives NegFaceAngle, and exactly 0 gives the plain
+                            // grooving layout.
+                            drawingConfig["ToolName"] = "LatheGroovingInsertPosFaceAngle";
+
+                        }
+                        else if (Convert.ToDouble(toolDictionary["LatheToolFaceAngle"]) < 0)
+                        {
+
+                            drawingConfig["ToolName"] = "LatheGroovingInsertNegFaceAngle";
+
+                        }
+                        else
+                        {
+
+                            drawingConfig["ToolName"] = "LatheGroovingInsert";
+
+                        }
+
+                        break;
+                    }
+
+                //Lathe Cutoff Insert
+                case 211:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheCutOffInsert.xml";
+                        drawingConfig["ToolName"] = "LatheCutOffInsert";
+
+                        break;
+                    }
+
+                //Lathe Threading Insert
+                case 212:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheThreadingInsert.xml";
+                        drawingConfig["ToolName"] = "LatheThreadingInsert";
+
+                        break;
+                    }
+
+                //Lathe Threading LT Insert
+                case 213:
+                    {
+
+                        drawingConfig["XmlFile"] = "LatheThreadingLTInsert.xml";
+                        drawingConfig["ToolName"] = "LatheThreadingLTInsert";
+
+                        break;
+                    }
+
+                //Lathe 35 Profile Insert
+                case 214:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe35ProfileInsert.xml";
+                        drawingConfig["ToolName"] = "Lathe35ProfileInsert";
+
+                        break;
+                    }
+
+                //Lathe 2D Form
+                case 215:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe2DForm.xml";
+                        drawingConfig["ToolName"] = "Lathe2DForm";
+
+                        break;
+                    }
+
+                //Lathe 3D Form
+                case 216:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe3DForm.xml";
+                        drawingConfig["ToolName"] = "Lathe3DForm";
+
+                        break;
+                    }
+
+                //Ball Nose End Mill
+                case 217:
+                    {
+
+
+                        break;
+                    }
+
+                //Lathe 75 Deg Diamond
+                case 218:
+                    {
+
+                        drawingConfig["XmlFile"] = "Lathe75DegDiamond.xml";
+                        drawingConfig["ToolName"] = "Lathe75DegDiamond";
+
+                        break;
+
+                    }
+
+                //Lathe Prime A
+                case 219:
+                    {
+
+                        drawingConfig["XmlFile"] = "LathePrimeA.xml";
+                        drawingConfig["ToolName"] = "LathePrimeA";
+
+                        break;
+                    }
+
+                //Lathe Prime B
+                case 220:
+                    {
+
+                        drawingConfig["XmlFile"] = "LathePrimeB.xml";
+                        drawingConfig["ToolName"] = "LathePrimeB";
+
+                        break;
+                    }
+
+                //Manual Measure
+                case 500:
+                    {
+
+                        break;
+
+                    }
+
+                //Ball Probe
+                case 550:
+                    {
+
+                        // Probe layouts are fixed per probe type and read no shank or options
+                        // keys.
+                        drawingConfig["XmlFile"] = "BallProbeCfg.xml";
+                        drawingConfig["ToolName"] = "BallProbe";
+
+                        break;
+
+                    }
+
+                //Disk Probe
+                case 551:
+                    {
+
+                        drawingConfig["XmlFile"] = "DiskProbeCfg.xml";
+                        drawingConfig["ToolName"] = "DiskProbe";
+
+                        break;
+
+                    }
+
+                //Cylinder Probe
+                case 552:
+                    {
+
+                        drawingConfig["XmlFile"] = "CylinderProbeCfg.xml";
+                        drawingConfig["ToolName"] = "CylinderProbe";
+
+                        break;
+
+                    }
+
+                //Linear Hex Broach
+                case 700:
+                    {
+
+                        drawingConfig["XmlFile"] = "LinearHexBroachCfg.xml";
+                        // Broach layout names carry an "End" suffix, so the saved file is named,
+                        // for example, "LinearHexBroachEnd7.png" for ToolID 7.
+                        drawingConfig["ToolName"] = "LinearHexBroachEnd";
+
+                        break;
+                    }
+
+                //Linear Key Broach
+                case 701:
+                    {
+
+                        drawingConfig["XmlFile"] = "LinearKeyBroachCfg.xml";
+                        drawingConfig["ToolName"] = "LinearKeyBroachEnd";
+
+                        break;
+                    }
+
+                //Linear Chamfer Broach
+                case 702:
+                    {
+
+                        drawingConfig["XmlFile"] = "LinearChamferBroachCfg.xml";
+                        drawingConfig["ToolName"] = "LinearChamferBroachEnd";
+
+                        break;
+                    }
+
+                //Linear Corner Broach
+                case 703:
+                    {
+
+                        drawingConfig["XmlFile"] = "LinearCornerBroachCfg.xml";
+                        drawingConfig["ToolName"] = "LinearCornerBroachEnd";
+
+                        break;
+                    }
+
+                //Linear 6 Lobe Broach
+                case 704:
+                    {
+
+                        drawingConfig["XmlFile"] = "Linear6LobeBroachCfg.xml";
+                        drawingConfig["ToolName"] = "Linear6LobeBroachEnd";
+
+                        break;
+                    }
+
+                //Rotary Screwdriver Bit
+                case 730:
+                    {
+
+
+                        break;
+                    }
+
+                //Rotary Knockout Driver Bit
+                case 731:
+                    {
+
+
+                        break;
+                    }
+
+                //Rotary Hex Broach
+                case 750:
+                    {
+
+                        drawingConfig["XmlFile"] = "RotaryHexBroachCfg.xml";
+                        drawingConfig["ToolName"] = "RotaryHexBroachEnd";
+
+                        break;
+                    }
+
+                //Rotary DHex Broach
+                case 751:
+                    {
+
+                        drawingConfig["XmlFile"] = "RotaryDHexBroachCfg.xml";
+                        drawingConfig["ToolName"] = "RotaryDHexBroachEnd";
+
+                        break;
+                    }
+
+                //Rotary Rectangle Broach
+                case 752:
+                    {
+
+                        drawingConfig["XmlFile"] = "RotaryRectangleBroachCfg.xml";
+                        drawingConfig["ToolName"] = "RotaryRectangleBroachEnd";
+
+                        break;
+                    }
+
+                //Rotary 6-Lobe Broach
+                case 753:
+                    {
+
+                        drawingConfig["XmlFile"] = "Rotary6LobeBroachCfg.xml";
+                        drawingConfig["ToolName"] = "Rotary6LobeBroachEnd";
+
+                        break;
+                    }
+
+                //External Rotary Hex Broach
+                case 770:
+                    {
+
+                        drawingConfig["XmlFile"] = "RotaryExternalHexBroachCfg.xml";
+                        drawingConfig["ToolName"] = "RotaryExternalHexBroachEnd";
+
+                        break;
+                    }
+
+                //Blade Probe
+                case 780:
+                    {
+
+
+                        break;
+                    }
+
+                //Comb Probe
+                case 781:
+                    {
+
+
+                        break;
+                    }
+
+            }
+
+            return drawingConfig;
+
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+namespace JalnoVia.MDD {
+
+using System;
+
+/// <summary>
+/// Opaque pointer-to-pointer wrapper; it has no lifetime management, and the flag argument is
+/// unused.
+/// </summary>
+public class SWIGTYPE_p_p_CAdditiveToolModel {
+  private System.Runtime.InteropServices.HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_CAdditiveToolModel(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_CAdditiveToolModel() {
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static System.Runtime.InteropServices.HandleRef getCPtr(SWIGTYPE_p_p_CAdditiveToolModel obj) {
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

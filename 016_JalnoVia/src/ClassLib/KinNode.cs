@@ -1,0 +1,183 @@
+using System;
+
+namespace JalnoVia.ClassLib
+{
+    // Wrapper on API functions g_rKinNode* and gc_k* for a better C# interface
+    public class KinNode : IDisposable
+    {
+        public delegate void KinNodeVisitorProc(KinNode node);
+
+        /// <summary>
+        /// Native node handle. Instances built from parent() or child() wrap handles this object
+        /// did not create, yet Dispose deletes whatever handle is held.
+        /// </summary>
+        protected IntPtr ptr = IntPtr.Zero;
+        
+        // constructor
+        public KinNode()
+        {
+            RENLERIA.gc_CreateEmptyNode(ref ptr);
+        }
+
+        public KinNode(IntPtr node)
+        {
+            ptr = node;
+        }
+
+        /// <summary>
+        /// The copy is written back into ptr, so the new node holds the copy's handle in place of
+        /// the source's.
+        /// </summary>
+        public KinNode(KinNode that)
+        {
+            ptr = that.ptr;
+            if (ptr != IntPtr.Zero)
+                RENLERIA.gc_CopyNode(ptr, ref ptr);
+        }
+
+        // destructor
+        public void Dispose()
+        {
+            // ptr is not cleared afterwards, so a second Dispose passes the same handle again.
+            if (ptr != System.IntPtr.Zero)
+            {
+                RENLERIA.gc_DeleteNode(ptr);
+            }
+        }
+
+        /// <summary>
+        /// Exchanges handles only, with no native call, which moves disposal responsibility along
+        /// with them.
+        /// </summary>
+        public void swap(KinNode that)
+        {
+            IntPtr tmp = ptr;
+            ptr = that.ptr;
+            that.ptr = tmp;
+        }
+
+        //******************************************************************
+        //  Interrogation Functions 
+        //******************************************************************
+
+        public System.IntPtr Ptr()
+        {
+            return ptr;
+        }
+
+        public bool empty()
+        {
+            // A zero handle counts as empty.
+            bool retVal = true;
+            if (ptr != System.IntPtr.Zero)
+            {
+                RENLERIA.gc_IsNodeEmpty(ptr, ref retVal);
+            }
+            return retVal;
+        }
+
+        public  RENLERIA.gc_kNodeID id()
+        {
+            RENLERIA.gc_kNodeID retVal = RENLERIA.gc_kNodeID.Make();
+            RENLERIA.gc_GetNodeID(ptr, ref retVal);
+            return retVal;
+        }
+
+        // Get name in a 32 ascii chars in a null terminated byte array
+        public string get_name()
+        {
+            // Node names fit a 32-byte zeroed buffer, so text without its own terminator still
+            // ends within the array.
+            byte[] value = new byte[32];
+            for (int i = 0; i < value.Length; i++)
+            {
+                value[i] = 0;
+            }
+            RENLERIA.gc_GetNodeName(ptr, value);
+            return RENLERIA.ToASCIIString(value);
+        }
+
+        public string get_user_name()
+        {
+            byte[] value = new byte[32];
+            for (int i = 0; i < value.Length; i++)
+            {
+                value[i] = 0;
+            }
+
+            RENLERIA.gc_GetNodeUserName(ptr, value);
+            return RENLERIA.ToASCIIString(value);
+        }
+
+        public KinNode parent()
+        {
+            IntPtr retVal = IntPtr.Zero;
+            RENLERIA.gc_GetNodeParent(ptr, ref retVal);
+            return new KinNode(retVal);
+        }
+
+        public int num_children()
+        {
+            int retVal = 0;
+            RENLERIA.gc_GetNodeChildCount(ptr, ref retVal);
+            return retVal;
+        }
+
+        public KinNode child(int ix)
+        {
+            IntPtr retVal = IntPtr.Zero;
+            RENLERIA.gc_GetNodeChild(ptr, ix, ref retVal);
+            return new KinNode(retVal);
+        }
+
+        public RENLERIA.gc_AxisNodeType axis_type()
+        {
+            RENLERIA.gc_AxisNodeType retVal = RENLERIA.gc_AxisNodeType.gc_UnspecifiedAxisType;
+            int nomAxis = 0;
+            RENLERIA.gc_GetAxisNodeInfo(ptr, ref retVal, ref nomAxis);
+            return retVal;
+        }
+
+        public int nom_axis()
+        {
+            int retVal = 0;
+            RENLERIA.gc_AxisNodeType type = RENLERIA.gc_AxisNodeType.gc_UnspecifiedAxisType;
+            RENLERIA.gc_GetAxisNodeInfo(ptr, ref type, ref retVal);
+            return retVal;
+        }
+
+        public bool is_tc_axis()
+        {
+            return RENLERIA.gc_IsTCAxis(ptr) != 0;
+        }
+
+        public double axis_val()
+        {
+            double retVal = 0.0;
+            RENLERIA.gc_GetAxisNodeVal(ptr, ref retVal);
+            return retVal;
+        }
+
+        /// <summary>
+        ///  Depth-first prefix traverse of "this" and its children applying proc to each node encountered.
+        /// </summary>
+        /// <param name="proc"></param>
+        public void DoForAllChildren(KinNodeVisitorProc proc)
+        {
+            // A null visitor returns without visiting anything.
+            if (proc == null)
+            {
+                return;
+            }
+            // Prefix order: the node is visited before its children, and children in index order.
+            proc(this);
+            int childCount = num_children();
+            for (int ix = 0; ix < childCount; ++ix)
+            {
+                // Each child wrapper is created and not disposed here.
+                KinNode child_node = child(ix);
+                child_node.DoForAllChildren(proc);
+            }
+        }
+    }
+}

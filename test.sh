@@ -1,0 +1,32 @@
+#!/bin/bash
+# Builds everything and runs the tests under Mono, windows under Xvfb.
+# Ends with a line "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+export MONO_IOMAP=all
+dotnet build ToolManager.sln -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+# run-time files the programs read at start
+[ -x setup/layout.sh ] && bash setup/layout.sh
+
+DISP=:${TEST_DISPLAY:-77}
+Xvfb $DISP -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+XVFB=$!
+export DISPLAY=$DISP
+trap 'kill $XVFB 2>/dev/null' EXIT
+sleep 1
+
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+OUT=tests/ToolManager.Tests/bin/Debug/net48
+timeout 1800 mono "$RUNNER" "$OUT/ToolManager.Tests.dll" -noappdomain -parallel none -xml /tmp/toolmanager-tests.xml 2>&1 | tee /tmp/toolmanager-tests.log
+python3 - <<'PY'
+import xml.etree.ElementTree as ET, sys
+try:
+    a = ET.parse('/tmp/toolmanager-tests.xml').getroot().find('assembly')
+    total, failed = int(a.get('total')), int(a.get('failed')) + int(a.get('errors'))
+    skipped = int(a.get('skipped'))
+except Exception:
+    total, failed, skipped = 0, 1, 0
+print(f"{total - failed - skipped} passed, {failed} failed")
+sys.exit(1 if failed or total == 0 else 0)
+PY

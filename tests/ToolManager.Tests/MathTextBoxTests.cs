@@ -1,0 +1,56 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LORLEVEX.Controls.Library;
+using Xunit;
+
+namespace ToolManager.Tests
+{
+    /// <summary>
+    /// L1: the math text box evaluates expressions and converts between millimetres and inches.
+    /// </summary>
+    public class MathTextBoxTests
+    {
+        class TypedMathTextBox : MathTextBox
+        {
+            public void Press(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
+        }
+
+        [Fact]
+        public void ReturnEvaluatesTheExpression()
+        {
+            var box = new TypedMathTextBox();
+            box.Text = "2*(3+4)";
+            box.Press('\r');
+            Assert.Equal(14.0, box.Value);
+            Assert.Equal("14", box.Text);
+        }
+
+        [Fact]
+        public void InchAndMillimetreKeysConvertOncePerScale()
+        {
+            var box = new TypedMathTextBox { UnitScale = Scales.Meters };
+            box.Text = "50.8";
+            box.Press('i');
+            Assert.Equal(2.0, box.Value, 6);
+            Assert.Equal(Scales.Inches, box.UnitScale);
+            box.Press('i');
+            Assert.Equal(2.0, box.Value, 6);
+            box.Press('m');
+            Assert.Equal(50.8, box.Value, 6);
+            Assert.Equal(Scales.Meters, box.UnitScale);
+        }
+
+        [Fact]
+        public void BadExpressionIsColouredAndHasNoValue()
+        {
+            var box = new TypedMathTextBox { ErrorForeColor = Color.Red };
+            box.Text = "2*/3";
+            Assert.True(double.IsNaN(box.Value));
+            Assert.Equal(Color.Red, box.ForeColor);
+            box.Text = "7";
+            Assert.Equal(7.0, box.Value);
+            Assert.NotEqual(Color.Red, box.ForeColor);
+        }
+    }
+}

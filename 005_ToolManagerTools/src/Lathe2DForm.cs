@@ -35,8 +35,8 @@ namespace ToolManager.Tools
 			// either place loading fails.
 			if (!File.Exists(FormToolFile)) // not the full path.
 			{
-				if (File.Exists(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + FormToolFile))
-					FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + FormToolFile;
+				if (File.Exists(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + FormToolFile))
+					FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + FormToolFile;
 				else
 					throw new FileNotFoundException();
 			}
@@ -56,11 +56,11 @@ namespace ToolManager.Tools
 
 			// Picks a free name so an existing drawing is never overwritten, e.g. X.DXF, then
 			// X_1.DXF, then X_2.DXF.
-			FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + Name + ".DXF";
+			FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + Name + ".DXF";
 			int fileExt = 1;
 			while (File.Exists(FormToolFile))
 			{
-				FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + Name + @"_" + fileExt + ".DXF";
+				FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + Name + @"_" + fileExt + ".DXF";
 				fileExt++;
 			}
 			// The file name must be chosen before this call, since the profile is exported into

@@ -36,8 +36,8 @@ namespace ToolManager.Tools
 			// FileNotFoundException.
 			if (!File.Exists(FormToolFile)) // not the full path.
 			{
-				if (File.Exists(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + FormToolFile))
-					FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + FormToolFile;
+				if (File.Exists(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + FormToolFile))
+					FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + FormToolFile;
 				else
 					throw new FileNotFoundException();
 			}
@@ -59,11 +59,11 @@ namespace ToolManager.Tools
 			// a 2D DXF.
 			ToolType = ToolTypes._2DFormLT;
 			// Adds an _1, _2 suffix until the name is free, so no existing drawing is replaced.
-			FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + Name + ".DXF";
+			FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + Name + ".DXF";
 			int fileExt = 1;
 			while (File.Exists(FormToolFile))
 			{
-				FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Drawings) + @"\" + Name + @"_" + fileExt + ".DXF";
+				FormToolFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + @"\" + Name + @"_" + fileExt + ".DXF";
 				fileExt++;
 			}
 			ManagedToolFunctions.Get2DLatheFormTool(position, FormToolFile);
@@ -82,7 +82,7 @@ namespace ToolManager.Tools
 				ManagedToolFunctions.SetToolSectionPath(position, solidPath);
 			}
 			else
-				MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 92), Languages.GetString(Languages.StringTypes.Error),
+				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 92), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
 					MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}

@@ -52,9 +52,9 @@ namespace ToolManager.Tools
             // FileNotFoundException.
             if (!File.Exists(FormToolFile))
             {
-                if (File.Exists(ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D) + "\\" + FormToolFile))
+                if (File.Exists(ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + "\\" + FormToolFile))
                 {
-                    FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D) + "\\" + FormToolFile;
+                    FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + "\\" + FormToolFile;
                     // Leaves the method once the folder path is resolved. Nothing below depends on
                     // it, so it must not be treated as a shortcut past further loading.
                     return;
@@ -92,12 +92,12 @@ namespace ToolManager.Tools
             // The profile is saved as Name.DXF in the 2D form tool folder. If that file exists, a
             // number is added, e.g. Name_1.DXF, then Name_2.DXF, so an existing profile is never
             // overwritten.
-            FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D) + "\\" + Name + ".DXF";
+            FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + "\\" + Name + ".DXF";
             int i = 1;
 
             while (File.Exists(FormToolFile))
             {
-                FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D) + "\\" + Name + "_" + i.ToString() + ".DXF";
+                FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + "\\" + Name + "_" + i.ToString() + ".DXF";
                 i++;
             }
 

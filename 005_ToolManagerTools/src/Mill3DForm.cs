@@ -6,6 +6,7 @@ using JalnoVia.Managed;
 using ToolManager.Database;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Tools
 {
@@ -67,9 +68,9 @@ namespace ToolManager.Tools
             // ImportSolid saves into. A missing file throws FileNotFoundException.
             if (!File.Exists(FormToolFile))
             {
-                if (File.Exists(ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D) + "\\" + FormToolFile))
+                if (File.Exists(ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + "\\" + FormToolFile))
                 {
-                    FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D) + "\\" + FormToolFile;
+                    FormToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath) + "\\" + FormToolFile;
                 }
                 else
                 {
@@ -85,9 +86,9 @@ namespace ToolManager.Tools
             // also throws, so a 3D form row needs both files on disk to load.
             if (!File.Exists(ImageToolFile))
             {
-                if (File.Exists(ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BusinessObjects) + "\\" + ImageToolFile))
+                if (File.Exists(ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + ImageToolFile))
                 {
-                    ImageToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BusinessObjects) + "\\" + ImageToolFile;
+                    ImageToolFile = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + ImageToolFile;
                     // Nothing follows this return, so leaving here only ends the method after the
                     // picture path is set.
                     return;
@@ -170,8 +171,8 @@ namespace ToolManager.Tools
         public void ImportSolid(JalnoVia.PelveTo.GC_Mill3DForm tool, int position)
         {
             if (tool == null) throw new ArgumentNullException(nameof(tool), "Tool cannot be null.");
-            string toolPath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FormTool2D);
-            string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BusinessObjects);
+            string toolPath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath);
+            string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
             string NameTool = GetToolFileName(tool.GetCustomName(), toolPath, "x_t");
             string NameImage = GetToolFileName(tool.GetCustomName(), imagePath, "bmp");
 
@@ -220,7 +221,7 @@ namespace ToolManager.Tools
             nint profileSectionPath = JalnoVia.Managed.ManagedToolFunctions.Get3DSolidPath(FormToolFile);
             if (profileSectionPath == IntPtr.Zero)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 92), Languages.GetString(Languages.StringTypes.MessageBox, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 92), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }

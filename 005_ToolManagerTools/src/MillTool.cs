@@ -1,6 +1,7 @@
 using System;
 using JalnoVia.PelveTo;
 using ToolManager.Database;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Tools
 {

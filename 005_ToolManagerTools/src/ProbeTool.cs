@@ -1,3 +1,4 @@
+using Tables = ToolManager.Database.Tables;
 namespace ToolManager.Tools
 {
     #region Using Directives

@@ -1016,8 +1016,8 @@ namespace ToolManager.Tools
                     // the tool is still forced into tool group 1.
                     if (JalnoVia.Managed.ManagedToolFunctions.MDDHasMultipleTG())
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.PossibleValues, 99).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Tables, Languages.LabelTypes.TG, 0)),
-                                        Languages.GetString(Languages.StringTypes.PossibleValues, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 99).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     // The stored ToolGroup is never written. Every exported tool goes to tool
                     // group 1.

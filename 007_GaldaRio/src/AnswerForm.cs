@@ -8,11 +8,12 @@ namespace GaldaRio;
 using OpenAI_API;
 using OpenAI_API.Chat;
 using OpenAI_API.Models;
+using ToolManager.FileSystem;
 
 public partial class AnswerForm : Form
 {
     private Conversation chat;
-    private string apiKey = "YOUR_OPENAI_API_KEY";
+    private string apiKey = ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "OpenAIKey");
     private string modelID = "gpt-3.5-turbo";
     private OpenAIAPI api = new OpenAIAPI();
 
@@ -23,6 +24,7 @@ public partial class AnswerForm : Form
         OpenAI_API.APIAuthentication.Default = new OpenAI_API.APIAuthentication(apiKey);
         // Created after setting Default authentication so it uses that key.
         api = new OpenAI_API.OpenAIAPI();
+        api.ApiUrlFormat = ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "OpenAIUrl");
         chat = api.Chat.CreateConversation();
         chat.Model = modelID;
         chat.RequestParameters.Temperature = 0;
@@ -30,7 +32,7 @@ public partial class AnswerForm : Form
     }
         private async Task AskQuestion()
     {
-        string filePath = @"C:\ProgramData\FendaVo\Question.txt";
+        string filePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath) + @"\Question.txt";
 
         // No file means no request and an empty window.
         if (File.Exists(filePath))

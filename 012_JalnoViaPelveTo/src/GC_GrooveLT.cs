@@ -2,11 +2,6 @@ namespace JalnoVia.PelveTo
 {
     using System;
     using System.Runtime.InteropServices;
-    using global::JalnoVia.Base.Geom3d;
-    using global::JalnoVia.Base.Gplot;
-    using global::JalnoVia.Base.Math3d;
-    using global::JalnoVia.Base.Template;
-    using JalnoVia.Base;
 
     /// <summary>
     /// This is the Grooving tool, which can be used in both mill and turn views.

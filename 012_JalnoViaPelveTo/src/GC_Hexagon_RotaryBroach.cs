@@ -2,11 +2,6 @@ namespace JalnoVia.PelveTo
 {
     using System;
     using System.Runtime.InteropServices;
-    using global::JalnoVia.Base.Geom3d;
-    using global::JalnoVia.Base.Gplot;
-    using global::JalnoVia.Base.Math3d;
-    using global::JalnoVia.Base.Template;
-    using JalnoVia.Base;
 
     /// <summary>
     /// Hexagonal Rotary Broaching tool. Derived from GC_BroachingTool, not GC_Mill3DForm.

@@ -2,9 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
-using ToolManager.Database.Lathe_Tooling.Helper;
-using ToolManager.Database.Mill_Tooling.Helper;
-using ToolManager.Helper;
 
 namespace ToolManager.Database
 {

@@ -8,13 +8,7 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using NLog;
 using NLog.Layouts;
-using tmFiles;
-using ToolChanger;
-using ToolManager.Database.Schema;
-using ToolManager.Properties;
-using static tmFiles.CADReaderFactory;
 using SqlCommand = System.Data.SqlClient.SqlCommand;
-using Table = ToolManager.Database.Utility.Table;
 
 namespace ToolManager.Database
 {

@@ -5,7 +5,7 @@ namespace JalnoVia
     /// GCAPI.teOpType and GCAPI.tePackageFileType. Being static, the class cannot be instantiated
     /// and keeps no state.
     /// </summary>
-    public static class GCAPI
+    public static partial class GCAPI
     {
         /// <summary>
         /// Each member's number is the parameter identifier. Moving a line changes nothing, but

@@ -320,7 +320,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         private void InitConnection() {
             this._connection = new global::System.Data.SqlClient.SqlConnection();
-            this._connection.ConnectionString = global::ToolManager.Properties.Settings.Default.FendaVo_DBConnectionString;
+            this._connection.ConnectionString = global::bribeTix.Properties.Settings.Default.FendaVo_DBConnectionString2;
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

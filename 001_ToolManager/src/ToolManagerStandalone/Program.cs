@@ -12,7 +12,6 @@ using ToolManager.Lang;
 using ToolManager.Database;
 using ToolManager.Properties;
 using ToolManager.Columns;
-using ToolManager.Utilities;
 using TMiQLicenseVerifier;
 using bribeTix;
 using ToolManager.Windows;
@@ -35,7 +34,7 @@ static class Program
         ToolManagerStartup toolManagerStartup = new ToolManagerStartup();
         toolManagerStartup.CheckDirectories();
 
-        if (toolManagerStartup.LicenseCheck())
+        if (toolManagerStartup.InitializeToolManager())
         {
             // The main window runs on a separate STA thread, and Main returns after starting it;
             // this thread is not a background thread, so the process stays alive until the
@@ -65,8 +64,8 @@ namespace ToolManagerStandalone
             close.Start();
 
             TopMostMessageBox.Show(
-                Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.SERVER_DISCONNECT),
-                Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_LicServ_Disconnect),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -165,7 +164,7 @@ namespace ToolManagerStandalone
                     case (LicenseServerResponse.NO_AVAILABLE_LICENSE_ON_SERVER):
                         _logger.Info($"Standalone CheckLicense-> NO_AVAILABLE_LICENSE_ON_SERVER");
 
-                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.NO_AVAILABLE_LICENSE), Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_LicServ_Available), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
                         { // Close
                             return false;
                         }
@@ -173,7 +172,7 @@ namespace ToolManagerStandalone
                         break;
 
                     case (LicenseServerResponse.LICENSE_ERROR):
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.UNABLE_TO_VERIFY_LICENSE), Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Lic_Unexpected_Error), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         _logger.Info($"Standalone CheckLicense-> LICENSE_ERROR");
 
                         return false;
@@ -208,7 +207,7 @@ namespace ToolManagerStandalone
                     _logger.CheckinAsync(global::ToolManager.Properties.Resources.AppID,
                         "Standalone CheckLicense() -> LICENSE_ERROR");
 
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.UNABLE_TO_VERIFY_LICENSE), Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Lic_Unexpected_Error), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // Close
                     return false;
             }
@@ -283,7 +282,7 @@ namespace ToolManagerStandalone
             // Files whose MajorRel feature is missing, unparsable or below 4 are dropped here, so
             // an empty result means no file of release 4 or later exists.
             var licFiles = Directory
-                             .EnumerateFiles(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Data), "*.lic")
+                             .EnumerateFiles(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath), "*.lic")
                              .Where(f => GetMajorRelOrDefault(f,0) >= 4)
                              .ToArray();
 
@@ -340,7 +339,7 @@ namespace ToolManagerStandalone
                     // Ignore; Retry simply tries the same address and port 11000 again.
                     while (!(LicenseServer.GetLicenseServer().ConnectToServer(new System.Net.IPEndPoint(System.Net.IPAddress.Parse(licenseServerKeyValue), 11000))))
                     {
-                        DialogResult responseString = MessageBox.Show(Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.LICENSE_SERVER_NOT_FOUND), Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR), MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
+                        DialogResult responseString = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_No_LicServ_Found), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
 
                         if (responseString == DialogResult.Abort) // Close
                         {
@@ -352,7 +351,7 @@ namespace ToolManagerStandalone
                         }
                     }
 
-                    int response = LicenseServer.GetLicenseServer().RequestLicense(LicenseServer.ProgramType.TOOLMANAGER, LicenseServer.Options.UsePositiveACK);
+                    int response = LicenseServer.GetLicenseServer().RequestLicense(LicenseServer.ProgramType.STANDALONE, LicenseServer.Options.NONE);
 
                     switch (response)
                     {
@@ -369,7 +368,7 @@ namespace ToolManagerStandalone
 
                         case ((int)LicenseServer.Response.ERROR_CONNECT_TO_SERVER):
 
-                            DialogResult responseString = MessageBox.Show(Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.LICENSE_SERVER_NOT_FOUND), Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR), MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
+                            DialogResult responseString = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_No_LicServ_Found), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error);
 
                             if (responseString == DialogResult.Abort)
                             {
@@ -435,9 +434,9 @@ namespace ToolManagerStandalone
         public void CheckDirectories()
         {
             // CHECK FOLDERS !
-            if (!Directory.Exists(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.User)))
+            if (!Directory.Exists(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.UserDataPath)))
             {
-                Directory.CreateDirectory(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.User));
+                Directory.CreateDirectory(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.UserDataPath));
             }
 
             //--------------------------------------------------------------------------
@@ -452,11 +451,11 @@ namespace ToolManagerStandalone
         {
             // The splash text changes before and after the server lookup so the user can see which
             // step is slow.
-            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.SPLASHSCREEN, 19);
+            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 19);
 
             license.CheckLicenseServer();
 
-            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.SPLASHSCREEN, 20);
+            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 20);
 
             // The splash screen is closed before CheckLicense so its message boxes and the demo
             // dialogs are not covered by a topmost window.
@@ -566,7 +565,7 @@ namespace ToolManagerStandalone
                 }
             }
 
-            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.SPLASHSCREEN, 21);
+            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 21);
 
             // Check configuration for SQLServer
             SQLServer sqlServer = new SQLServer();
@@ -578,7 +577,7 @@ namespace ToolManagerStandalone
             {
                 while (!sqlServer.DatabaseExist())
                 {
-                    MessageBox.Show(global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.DATABASE_NOT_FOUND), global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.STRING, Languages.StringTable.MB_TITLE_ERROR), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Connection), global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     sqlServer = null;
 

@@ -2,6 +2,7 @@ using OpenAI_API;
 using OpenAI_API.Chat;
 using System;
 using System.Threading.Tasks;
+using ToolManager.FileSystem;
 
 namespace bribeTix
 {
@@ -18,7 +19,8 @@ namespace bribeTix
         /// </summary>
         public async Task SubmitQuestion(string sQuestion)
         {
-            OpenAIAPI api = new OpenAIAPI("YOUR_OPENAI_API_KEY");
+            OpenAIAPI api = new OpenAIAPI(ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "OpenAIKey"));
+            api.ApiUrlFormat = ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "OpenAIUrl");
             var chat = api.Chat.CreateConversation();
             chat.AppendUserInput(sQuestion);
 

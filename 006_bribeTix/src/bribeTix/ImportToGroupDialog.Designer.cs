@@ -31,9 +31,9 @@ namespace bribeTix
             this.components = new System.ComponentModel.Container();
             this.labelToolGroup = new System.Windows.Forms.Label();
             this.buttonOK = new System.Windows.Forms.Button();
-            this.fendaVo_DBDataSet = new bribeTix.FendaVo_DBDataSet();
+            this.fendaVo_DBDataSet = new ToolManager.FendaVo_DBDataSet();
             this.toolFavoritesBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.toolFavoritesTableAdapter = new bribeTix.FendaVo_DBDataSetTableAdapters.ToolFavoritesTableAdapter();
+            this.toolFavoritesTableAdapter = new ToolManager.FendaVo_DBDataSetTableAdapters.ToolFavoritesTableAdapter();
             this.comboBoxGroups = new System.Windows.Forms.ComboBox();
             this.radioBtnNoGroup = new System.Windows.Forms.RadioButton();
             this.radioBtnNewGroup = new System.Windows.Forms.RadioButton();
@@ -161,9 +161,9 @@ namespace bribeTix
 
         private System.Windows.Forms.Label labelToolGroup;
         private System.Windows.Forms.Button buttonOK;
-        private FendaVo_DBDataSet fendaVo_DBDataSet;
+        private ToolManager.FendaVo_DBDataSet fendaVo_DBDataSet;
         private System.Windows.Forms.BindingSource toolFavoritesBindingSource;
-        private FendaVo_DBDataSetTableAdapters.ToolFavoritesTableAdapter toolFavoritesTableAdapter;
+        private ToolManager.FendaVo_DBDataSetTableAdapters.ToolFavoritesTableAdapter toolFavoritesTableAdapter;
         private System.Windows.Forms.ComboBox comboBoxGroups;
         private System.Windows.Forms.RadioButton radioBtnNoGroup;
         private System.Windows.Forms.RadioButton radioBtnNewGroup;

@@ -38,11 +38,11 @@ namespace bribeTix
             // meaning no group.
             radioBtnNoGroup.Checked = true;
 
-            this.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Favorites, 126);
-            radioButtonExistingGroup.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Favorites, 125);
-            labelToolGroup.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Favorites, 123);
-            radioBtnNewGroup.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Favorites, 59);
-            buttonOK.Text = Languages.GetString(Languages.StringTypes.Message, 0);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 126);
+            radioButtonExistingGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 125);
+            labelToolGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 123);
+            radioBtnNewGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59);
+            buttonOK.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
         }
 
         private async Task LoadToolFavoritesAsync()

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using NLog;
-using ToolManager.Common;
 
 
 namespace bribeTix

@@ -53,18 +53,18 @@ namespace bribeTix
         {
             if (IsAdd)
             {
-                Text = Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,79);
-                NameLabel.Text = Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,98);
+                Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,79);
+                NameLabel.Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,98);
             }
             else
             {
-                Text = Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,83);
+                Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,83);
                 Text = "Rename Stock";
-                NameLabel.Text = Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,84);
+                NameLabel.Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,84);
             }
 
-            SaveButton.Text = Languages.GetString(StringTypes.Button,3);
-            DialogCancelButton.Text = Languages.GetString(StringTypes.Button,1);
+            SaveButton.Text = Languages.GetString(StringTypes.BUTTONS,3);
+            DialogCancelButton.Text = Languages.GetString(StringTypes.BUTTONS,1);
         }
 
         /// <summary>
@@ -181,8 +181,8 @@ namespace bribeTix
             InitializeComponent();
             StockList.View = View.Details;
             StockList.Columns.Add(
-            Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)85),200,HorizontalAlignment.Left);
-            Text = Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,87);
+            Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)85),200,HorizontalAlignment.Left);
+            Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,87);
             PopulateStocksList();
         }
 
@@ -273,7 +273,7 @@ namespace bribeTix
         {
             if(StockList.SelectedItems.Count == 0)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)88),Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)93),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)88),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)93),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return;
             }
 
@@ -288,7 +288,7 @@ namespace bribeTix
 
             if(stockRow == null)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)94),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)94),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
             }
 
@@ -308,7 +308,7 @@ namespace bribeTix
                     // Check for duplicates using the DataTable.Select method
                     if(stocksTable.Select($"StockName = '{dialog.StockName.Replace("'","''")}' AND StockID <> {stockId}").Length > 0)
                     {
-                        MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)95),Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)97),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                        MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)95),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)97),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         return;
                     }
 
@@ -322,7 +322,7 @@ namespace bribeTix
                 }
                 catch(SqlException ex) when(ex.Number == 2627)
                 {
-                    MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)96),Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)97),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                    MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)96),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)97),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 }
                 catch(Exception ex)
                 {
@@ -336,7 +336,7 @@ namespace bribeTix
         {
             if(StockList.SelectedItems.Count == 0)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)89),Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)93),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)89),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)93),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return;
             }
 
@@ -348,7 +348,7 @@ namespace bribeTix
 
             if(stockRow == null)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)94),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)94),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
             }
 
@@ -361,8 +361,8 @@ namespace bribeTix
 
             var confirm = MessageBox.Show(
                         string.Format(
-                      Languages.GetString(StringTypes.Label,
-                                LabelTypes.DetailsLabel,
+                      Languages.GetString(StringTypes.LABELS,
+                                LabelTypes.DETAILS,
                                 (DetailsLabels)90),
                         stockRow["StockName"]),
                     "Confirm Delete",
@@ -394,7 +394,7 @@ namespace bribeTix
                         {
                             // Cancelling the target choice leaves both the stock and its tools
                             // unchanged.
-                            MessageBox.Show(Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)92),"Operation Cancelled",MessageBoxButtons.OK,MessageBoxIcon.Information);
+                            MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)92),"Operation Cancelled",MessageBoxButtons.OK,MessageBoxIcon.Information);
                         }
                     }
                     else
@@ -444,7 +444,7 @@ namespace bribeTix
             }
 
             string totalToolsMessage = string.Format(
-        Languages.GetString(StringTypes.Label,LabelTypes.DetailsLabel,(DetailsLabels)91),totalTools);
+        Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)91),totalTools);
 
             MessageBox.Show($"Current location contains {totalTools} tool item(s)");
         }

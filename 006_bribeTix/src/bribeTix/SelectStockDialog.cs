@@ -25,7 +25,7 @@ namespace bribeTix
             InitializeComponent();
 
             labelCaption.Text =
-                Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Transfer);
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Select_New_Location);
 
             // Filters on the StockID column of the cached dataset table, so only the current stock
             // is left out.

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using NLog;
-using ToolManager.Common;
 using JalnoVia;
 using System.Linq;
 using Microsoft.Win32;
@@ -147,7 +146,7 @@ namespace bribeTix
                 string languageCode = GetLanguageCode();
                 // The file name depends on the language code, e.g. "FendaVo_EULA_DE.TXT" for
                 // German.
-                EulaFileName = Environment.ExpandEnvironmentVariables(@"%APPDATA%\FendaVo\Eula\FendaVo_EULA_" + languageCode + ".TXT");
+                EulaFileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FendaVo", "Eula", "FendaVo_EULA_" + languageCode + ".TXT");
                 EulaText = File.ReadAllText(EulaFileName);
                 textBoxEULA.Text = EulaText;
             }

@@ -7,25 +7,16 @@ namespace bribeTix
     using System.Windows.Forms;
     using ToolManager.Database;
     using ToolManager.Database.Tables;
-    using ToolManager.Exceptions;
-    using ToolManager.FeedsAndSpeeds;
-    using ToolManager.Importer.NTiImports.MillImports;
     using ToolManager.Lang;
-    using ToolManager.Shank;
     using ToolManager.Tools;
-    using tmImport;
     using tmSQL;
     using bribeTix.Controls;
     using bribeTix.UtilityClasses;
-    using static Constants.DialogTypes;
-    using bribeTix.WaveTip;
     using NLog;
     using Logger = NLog.Logger;
-    using tmFiles;
 
     public partial class ToolDefForm : JalnoVia.ManagedUI.ManagedForm
     {
-        private static readonly NLog.ILogger _logger = LogManager.GetCurrentClassLogger();
         private void InitializeDataGridView()
         {
             dgvStocks.AutoGenerateColumns = false;
@@ -42,7 +33,7 @@ namespace bribeTix
             DataGridViewTextBoxColumn colStockName = new DataGridViewTextBoxColumn
             {
                 Name = "StockName",
-                HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Settings, ToolManager.Lang.Languages.LabelTypes.Details, ToolManager.Lang.Languages.DetailsLabels.Location),
+                HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, ToolManager.Lang.Languages.DetailsLabels.Location),
                 DataPropertyName = "StockName",
                 ReadOnly = true,
                 Width = 120
@@ -51,7 +42,7 @@ namespace bribeTix
             DataGridViewTextBoxColumn colQuantity = new DataGridViewTextBoxColumn
             {
                 Name = "Quantity",
-                HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Settings, ToolManager.Lang.Languages.LabelTypes.Details, ToolManager.Lang.Languages.DetailsLabels.Quantity),
+                HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, ToolManager.Lang.Languages.DetailsLabels.Quantity),
                 DataPropertyName = "Quantity",
                 ReadOnly = false
             };
@@ -112,8 +103,8 @@ namespace bribeTix
             }
             dgvStocks.DataSource = dgvTable;
 
-            labelLocations.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Details, Languages.DetailsLabels.Locations);
-            buttonManageLocations.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Details, Languages.DetailsLabels.ManageLocations);
+            labelLocations.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Locations);
+            buttonManageLocations.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.ManageLocations);
         }
         private void dgvStocks_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -440,31 +431,31 @@ namespace bribeTix
         }
         private void PopulateLabels()
         {
-            lblUnits.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Units);
-            lblFritzToolMaterial.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Matl);
-            lblFritzPartMaterial.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.PartMatl);
-            lblFritzCutType.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Operation);
-            lblToolMatl.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Matl);
-            lblToolgroupPos.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Inserts);
-            lblSpindleDir.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Type);
-            lblToolComment.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Details, (int)DetailsLabels.Description);
+            lblUnits.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Units);
+            lblFritzToolMaterial.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ToolMaterial);
+            lblFritzPartMaterial.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.PartMaterial);
+            lblFritzCutType.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.CutType);
+            lblToolMatl.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ToolMaterial);
+            lblToolgroupPos.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ToolGroupPosition);
+            lblSpindleDir.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.SpindleDir);
+            lblToolComment.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Comment);
             // The product code text gets a colon added here, unlike the other labels.
-            lblToolName.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.ProductCode) + ":"; // Product Code
-            lblNotes.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)DetailsLabels.Notes);
-            lblShankSize.Text= Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)DetailsLabels.ShankMeasurements);
+            lblToolName.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ItemNumber) + ":"; // Product Code
+            lblNotes.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Notes);
+            lblShankSize.Text= Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ShankSize);
 
-            btnFeedsAndSpeeds.Text = Languages.GetString(Languages.StringTypes.Buttons, (int)Languages.Button.FeedsandSpeeds);
-            BtnExport.Text = Languages.GetString(Languages.StringTypes.Buttons, (int)Languages.Button.Export);
-            btnOK.Text = Languages.GetString(Languages.StringTypes.Buttons, (int)Languages.Button.OK);
+            btnFeedsAndSpeeds.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.GIBBS, (int)Languages.GibbsLabels.FeedsSpeeds);
+            BtnExport.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Export_Gibbs);
+            btnOK.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
             // btnUpdate uses the same OK caption as btnOK.
-            btnUpdate.Text = Languages.GetString(Languages.StringTypes.Buttons, (int)Languages.Button.OK);
-            btnCancel.Text = Languages.GetString(Languages.StringTypes.Buttons, (int)Languages.Button.Cancel);
+            btnUpdate.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
+            btnCancel.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
 
-            chkOther.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Other);
-            chkOptions.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Options);
-            chkToolID.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Label, (int)LabelTypes.Identification);
-            chkAddAllTools.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Details, (int)DetailsLabels.ToolgroupChanged);
-            chkStandardTool.Text = Languages.GetString(Languages.StringTypes.Settings, Languages.LabelTypes.Details, (int)DetailsLabels.StandardTool);
+            chkOther.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Other);
+            chkOptions.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Options);
+            chkToolID.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ToolID);
+            chkAddAllTools.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.AddAllSelTools);
+            chkStandardTool.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Std_Tool);
         }
         /// <summary>
         /// Runs the load handler and then the OK handler without showing the form, so the tool row

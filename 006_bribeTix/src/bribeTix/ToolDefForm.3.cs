@@ -2,13 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ToolManager.FileSystem;
-using ToolManager.ExceptionHandling;
 using bribeTix.UtilityClasses;
 using LORLEVEX.Controls.Library;
-using tmControl;
-using JalnoVia.Database;
 using JalnoVia.ManagedUI;
-using tmGibbs;
 
 namespace bribeTix
 {

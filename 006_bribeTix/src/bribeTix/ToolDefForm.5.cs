@@ -5,22 +5,13 @@ using System.Windows.Forms;
 
 using LORLEVEX.Controls.Library;
 
-using JalnoVia.Database;
-using JalnoVia.ExpressionInterpreter;
 using JalnoVia.IntermediateTooling;
 using JalnoVia.ManagedUI;
-using JalnoVia.Operation;
-using JalnoVia.RemoteTypes;
-using JalnoVia.Utilities.Database;
 
 using TMiQLicenseVerifier;
 
-using static JalnoVia.RemoteTypes.Broach;
-using static tmGibbs.TMibDataInterface;
 
 using ListViewItem = System.Windows.Forms.ListViewItem;
-using Toolbar = JalnoVia.ManagedUI.Toolbar;
-using ToolDisplayProperties = JalnoVia.RemoteTypes.ToolDisplayProperties;
 
 namespace bribeTix
 {

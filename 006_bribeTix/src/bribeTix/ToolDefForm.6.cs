@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using JalnoVia.ManagedUI;
-using JalnoVia.Extensions;
-using GcToolProvider;
 using TMiQLicenseVerifierWIN32;
 using NLog;
 using Microsoft.Win32;
-using bribeTix.res;
 
 namespace bribeTix
 {

@@ -18,7 +18,7 @@ using static ToolManager.Lang.Languages;
 using static ToolManager.Database.SQLServerConnection;
 using static ToolManager.FileSystem.ToolManagerFolder;
 using static ToolManager.FileSystem.ToolManagerFile;
-using static ToolManager.Database.Tables;
+using ToolManager.Database.Tables;
 
 namespace bribeTix
 {
@@ -146,12 +146,12 @@ namespace bribeTix
                 //Fall back to the tool def material if none is set.
                 if (txtFritzToolMatl.Text == "") { strToolMaterial = cboToolMatl.Text; }
 
-                string strFritzEXE = @"C:\Program Files\FendaVo\GaldaRio\GaldaRio.exe";
+                string strFritzEXE = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir) + @"\GaldaRio\GaldaRio.exe";
 
                 // FileMode.Create truncates any earlier question, so the lookup program reads only
                 // this one.
                 FileStream fileStream = new
-                    FileStream(@"C:\ProgramData\FendaVo\Question.txt",
+                    FileStream(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath) + @"\Question.txt",
                     FileMode.Create);
 
                 StreamWriter streamWriter = new StreamWriter(fileStream);
@@ -360,7 +360,7 @@ namespace bribeTix
             newToolRow[strToolIDColumnName] = toolNextID;
             // The clone's name is the source name plus a suffix, so the two tools can be told
             // apart in lists.
-            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.Special, 9);
+            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.BUTTONS, 9);
             newToolRow["Created"] = DateTime.Now;
             // Clearing Modified marks the clone as never edited, even though the copied row had a
             // value.
@@ -416,7 +416,7 @@ namespace bribeTix
                 string strFileName = txtToolName.Text.Trim() + "_" + itemNum + ".bmp";
 
                 // Create the new filepath.
-                string newFilepath = $"{FolderPath(FolderType.Images)}\\{strFileName}";
+                string newFilepath = $"{FolderPath(FolderType.PicturePath)}\\{strFileName}";
 
                 ///Check if the file exists, and if it does create a new file name.
                 int increment = 1;
@@ -425,7 +425,7 @@ namespace bribeTix
                 while (File.Exists(newFilepath))
                 {
                     strFileName = txtToolName.Text.Trim() + "_" + increment.ToString() + ".bmp";
-                    newFilepath = $"{FolderPath(FolderType.Images)}\\{strFileName}";
+                    newFilepath = $"{FolderPath(FolderType.PicturePath)}\\{strFileName}";
 
                     increment++;
                 }
@@ -545,7 +545,7 @@ namespace bribeTix
 
         public void EmptyTextBoxMessage(TextBox field)
         {
-            MessageBox.Show(Languages.GetString(StringTypes.General, 104));
+            MessageBox.Show(Languages.GetString(StringTypes.POPUP_MESSAGES, 104));
             field.Focus();
         }
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ToolManager;
 using ToolManager.Database;
 using ToolManager.FileSystem;
-using ToolManager.Fusion;
 using ToolManager.Security;
 using ToolManager.Windows;
 using ToolManager.ExtraComponents;
@@ -16,7 +15,6 @@ using ToolManager.Lang;
 using LORLEVEX.Controls.Library;
 using JalnoVia;
 using JalnoVia.ManagedUI;
-using tmTool;
 using bribeTix.Controls;
 using static bribeTix.Controls.LatheCrossControl;
 using static bribeTix.Controls.ProbeCrossControl;
@@ -24,8 +22,6 @@ using static bribeTix.Controls.BroachLHexControl;
 using static bribeTix.Controls.BroachLKeyControl;
 using static bribeTix.Controls.BroachLCornerControl;
 using static bribeTix.Controls.BroachRHexControl;
-using ToolManager.Gibbs;
-using tmiQ_GTC_API;
 using System.Net.Http;
 using System.Text;
 using System.Net.Http.Headers;
@@ -175,7 +171,6 @@ namespace bribeTix
         private TextBox txtPartMaterial;
         private Label lblPartHardness;
         private Label lblPartAlloy;
-        private static readonly ILogger _logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Defaults to Edit. Only the mode constructor changes it, and Import mode swaps the Update
@@ -590,7 +585,7 @@ namespace bribeTix
                     // false for that path, so the built-in tool picture is shown instead.
                     _ImageFilename = NewTool ? "" : Row["Picture"].ToString();
                     string picFile =
-                        ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Images) + "\\" + _ImageFilename;
+                        ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + _ImageFilename;
                     // Falls back to the built-in resource image when the stored file is missing,
                     // so a renamed or deleted picture file does not stop the form from loading.
                     picTool.Image = File.Exists(picFile) ? Image.FromFile(picFile) : Properties.Resources.tool;

@@ -234,7 +234,7 @@ namespace bribeTix
 			txtToolgroupPosition.Size = new System.Drawing.Size(32, 20);
 			txtToolgroupPosition.TabIndex = 27;
 			txtToolgroupPosition.Text = "1";
-			txtToolgroupPosition.UnitScale = LORLEVEX.Controls.Library.Scales.XYDistance;
+			txtToolgroupPosition.UnitScale = LORLEVEX.Controls.Library.Scales.None;
 			txtToolgroupPosition.Leave += txtToolgroupPosition_Leave;
 			// 
 			// txtToolID
@@ -251,7 +251,7 @@ namespace bribeTix
 			txtToolID.TabIndex = 27;
 			txtToolID.Text = "1";
 			managedHelp.SetToolTipText(txtToolID, "JalnoVia Tool ID");
-			txtToolID.UnitScale = LORLEVEX.Controls.Library.Scales.XYDistance;
+			txtToolID.UnitScale = LORLEVEX.Controls.Library.Scales.None;
 			txtToolID.Leave += txtToolID_Leave;
 			// 
 			// chkToolID
@@ -497,7 +497,7 @@ namespace bribeTix
 			txtMthShankSize.Size = new System.Drawing.Size(122, 20);
 			txtMthShankSize.TabIndex = 55;
 			managedHelp.SetToolTipText(txtMthShankSize, "FendaVo Tool Name");
-			txtMthShankSize.UnitScale = LORLEVEX.Controls.Library.Scales.XYDistance;
+			txtMthShankSize.UnitScale = LORLEVEX.Controls.Library.Scales.None;
 			txtMthShankSize.Visible = false;
 			txtMthShankSize.TextChanged += txtMthShankSize_TextChanged;
 			// 

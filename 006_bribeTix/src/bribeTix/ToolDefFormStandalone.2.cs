@@ -7,12 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using tmSQL;
-using ToolManager.BuildStandard;
-using ToolManager.Creator;
-using ToolManagerNET.Controls.Report;
-using ToolManagerNET.Standards;
-using ToolManagerNET.Utilities;
-using bribeTix.USERControls;
 using Lang = ToolManager.Lang;
 
 namespace bribeTix
@@ -65,8 +59,8 @@ namespace bribeTix
             // Binding a new table replaces the grid rows. Edits that were not yet saved through
             // UpdateQuantity or UpdateQuantityFromCell are lost.
             dgvStocks.DataSource = combinedTable;
-            labelLocations.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Details, Lang.Languages.DetailsLabels.TOOL_LOCATIONS);
-            buttonManageLocations.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Details, Lang.Languages.DetailsLabels.MANAGE);
+            labelLocations.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.Locations);
+            buttonManageLocations.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.ManageLocations);
         }
 
         /// <summary>
@@ -400,27 +394,27 @@ namespace bribeTix
 
         private void PopulateLabels()
         {
-            lblUnits.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.UNITS);
-            lblFritzToolMaterial.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.TOOL_MATERIAL);
-            lblFritzPartMaterial.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.PART_MATERIAL);
-            lblFritzCutType.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.CUT_TYPE);
-            lblToolMatl.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.TOOL_MATERIAL);
-            lblToolgroupPos.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.POSITION);
-            lblSpindleDir.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.SPINDLE_DIRECTION);
-            lblToolComment.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Details, (int)Lang.Languages.DetailsLabels.COMMENT);
-            lblToolName.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Details, (int)Lang.Languages.DetailsLabels.TOOL_NAME);
-            lblNotes.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.NOTES);
-            lblShankSize.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.SHANK_SIZE);
-            btnFeedsAndSpeeds.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Button, (int)Lang.Languages.ButtonTypes.FEEDS_AND_SPEEDS);
-            BtnExport.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Button, (int)Lang.Languages.ButtonTypes.TOOL_EXPORT);
-            btnOK.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Button, (int)Lang.Languages.ButtonTypes.OK);
-            btnUpdate.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Button, (int)Lang.Languages.ButtonTypes.OK);
-            btnCancel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Button, (int)Lang.Languages.ButtonTypes.CANCEL);
-            chkOther.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.OTHER);
-            chkOptions.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.OPTIONS);            
-            chkToolID.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Tools, (int)Lang.Languages.ToolsLabels.ID);
-            chkAddAllTools.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Details, (int)Lang.Languages.DetailsLabels.ADD_ALL_TOOLS);
-            chkStandardTool.Text=Lang.Languages.GetString(Lang.Languages.StringTypes.Label, Lang.Languages.LabelTypes.Details, (int)Lang.Languages.DetailsLabels.TOOL_STANDARD_NONSTANDARD);
+            lblUnits.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.Units);
+            lblFritzToolMaterial.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.ToolMaterial);
+            lblFritzPartMaterial.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.PartMaterial);
+            lblFritzCutType.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.CutType);
+            lblToolMatl.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.ToolMaterial);
+            lblToolgroupPos.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.ToolGroupPosition);
+            lblSpindleDir.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.SpindleDir);
+            lblToolComment.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.Comment);
+            lblToolName.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.Name);
+            lblNotes.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.Notes);
+            lblShankSize.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.ShankSize);
+            btnFeedsAndSpeeds.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.GIBBS, (int)ToolManager.Lang.Languages.GibbsLabels.FeedsSpeeds);
+            BtnExport.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BUTTONS, (int)ToolManager.Lang.Languages.Buttons.Export_Gibbs);
+            btnOK.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BUTTONS, (int)ToolManager.Lang.Languages.Buttons.OK);
+            btnUpdate.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BUTTONS, (int)ToolManager.Lang.Languages.Buttons.OK);
+            btnCancel.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BUTTONS, (int)ToolManager.Lang.Languages.Buttons.Cancel);
+            chkOther.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.Other);
+            chkOptions.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.Options);            
+            chkToolID.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.ToolID);
+            chkAddAllTools.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.AddAllSelTools);
+            chkStandardTool.Text=ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.Std_Tool);
         }
 
         /// <summary>

@@ -4,9 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using LORLEVEX.Controls.Library;
-using MachineSim;
 using ToolManager.Database;
-using ToolManager.Gibbs;
 using ToolManager.Tools;
 using bribeTix.UtilityClasses;
 

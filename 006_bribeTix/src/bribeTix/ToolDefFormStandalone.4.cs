@@ -1,4 +1,3 @@
-using ToolsPlus;
 using System;
 using System.Data;
 using System.Drawing;

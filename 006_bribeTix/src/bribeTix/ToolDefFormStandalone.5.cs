@@ -1,15 +1,7 @@
 using System;
 using System.Windows.Forms;
-using JalnoVia.Base.MEditHelper;
-using JalnoVia.Base.Utility;
-using JalnoVia.Database;
 using System.Diagnostics.CodeAnalysis;
-using JalnoVia.Database.Machining;
-using tmGibbs;
-using tmTool;
 using tmSQL;
-using tmFiles;
-using tmControl;
 using System.Drawing;
 using System.Linq;
 

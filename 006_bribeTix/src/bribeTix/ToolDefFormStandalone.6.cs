@@ -1,12 +1,5 @@
 using System;
 using System.Windows.Forms;
-using tmControl;
-using tmSQL.CRUD;
-using tmFiles;
-using tmTool;
-using tmTool.ToolWizard;
-using tmGibbs;
-using SQLQuery = tmControl.SQLQuery;
 
 namespace bribeTix
 {

@@ -226,7 +226,7 @@ namespace bribeTix
             this.txtToolgroupPosition.Size             = new System.Drawing.Size(32, 20);
             this.txtToolgroupPosition.TabIndex         = 27;
             this.txtToolgroupPosition.Text             = "1";
-            this.txtToolgroupPosition.UnitScale        = LORLEVEX.Controls.Library.Scales.Dimensionless;
+            this.txtToolgroupPosition.UnitScale        = LORLEVEX.Controls.Library.Scales.None;
             this.txtToolgroupPosition.Leave           += new System.EventHandler(this.txtToolgroupPosition_Leave);
             // 
             // txtToolID
@@ -241,7 +241,7 @@ namespace bribeTix
             this.txtToolID.Size             = new System.Drawing.Size(60, 20);
             this.txtToolID.TabIndex         = 27;
             this.txtToolID.Text             = "1";
-            this.txtToolID.UnitScale        = LORLEVEX.Controls.Library.Scales.Dimensionless;
+            this.txtToolID.UnitScale        = LORLEVEX.Controls.Library.Scales.None;
             this.txtToolID.Leave           += new System.EventHandler(this.txtToolID_Leave);
             // 
             // chkToolID
@@ -450,7 +450,7 @@ namespace bribeTix
             this.txtMthShankSize.Name            = "txtMthShankSize";
             this.txtMthShankSize.Size            = new System.Drawing.Size(122, 20);
             this.txtMthShankSize.TabIndex        = 55;
-            this.txtMthShankSize.UnitScale       = LORLEVEX.Controls.Library.Scales.Dimensionless;
+            this.txtMthShankSize.UnitScale       = LORLEVEX.Controls.Library.Scales.None;
             this.txtMthShankSize.Visible         = false;
             this.txtMthShankSize.TextChanged    += new System.EventHandler(this.txtMthShankSize_TextChanged);
             // 

@@ -5,9 +5,6 @@ using NLog;
 using TMiQLicenseVerifier;
 using ToolManager;
 using JalnoVia;
-using ToolManager.Gibbs;
-using TMiQ_GTC;
-using tmImport;
 
 namespace bribeTix
 {

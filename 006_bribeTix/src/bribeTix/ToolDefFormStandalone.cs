@@ -8,18 +8,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using tmControl;
-using tmControl.Fritz;
 using bribeTix.Controls;
-using tmTool;
-using tmTool.Probe;
 using System.Data.SqlClient;
 using ToolManager.Windows;
-using ToolManager.Windows.Wizards;
-using ConvertToCutter;
-using tmGibbsAPI;
-using ToolManager.Tool.Turn;
-using tmFiles;
 using ToolManager.Database;
 using JalnoVia;
 
@@ -28,8 +19,8 @@ using MessageBox = System.Windows.Forms.MessageBox;
 using ToolManager.FileSystem;
 using Task = System.Threading.Tasks.Task;
 using NLog;
-using ToolManager.Utils.TanCad;
 using ToolManager.ExtraComponents;
+using Tables = ToolManager.Database.Tables;
 
 
 #endregion
@@ -551,7 +542,7 @@ namespace bribeTix
 				else
 				{
 					_ImageFilename = (NewTool == true) ? "" : Row["Picture"].ToString();
-					string tSourcePictureFilePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolIcons) + @"\" + _ImageFilename;
+					string tSourcePictureFilePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + @"\" + _ImageFilename;
 					picTool.Image = (System.IO.File.Exists(tSourcePictureFilePath)) ? System.Drawing.Image.FromFile(tSourcePictureFilePath) : bribeTix.Properties.Resources.tool;
 				}
 				isFormLoaded = true;
@@ -614,7 +605,7 @@ namespace bribeTix
 			var stockNameColumn = new DataGridViewTextBoxColumn
 			{
 				Name = "StockName",
-				HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Label, ToolManager.Lang.Languages.LabelTypes.Details, ToolManager.Lang.Languages.DetailsLabels.Stock),
+				HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, (int)ToolManager.Lang.Languages.DetailsLabels.Location),
 				DataPropertyName = "StockName",
 				ReadOnly = true, 
 				Width = 120
@@ -624,7 +615,7 @@ namespace bribeTix
 			var quantityColumn = new DataGridViewTextBoxColumn
 			{
 				Name = "Quantity",
-				HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Label, ToolManager.Lang.Languages.LabelTypes.Details, ToolManager.Lang.Languages.DetailsLabels.Quantity),
+				HeaderText = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.DETAILS, ToolManager.Lang.Languages.DetailsLabels.Quantity),
 				DataPropertyName = "Quantity",
 				ReadOnly = false,
 			};

@@ -1,17 +1,11 @@
-using CSiEL;
 using System.Windows.Forms;
 using TMiQLicenseVerifier;
-using tmGibbs;
-using tmFiles;
 using NLog;
-using GCAPI.Managed;
 using LORLEVEX.Controls.Library;
-using tmControl;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.CompilerServices;
-using GCAPI.Managed.Xml;
 
 
 namespace bribeTix

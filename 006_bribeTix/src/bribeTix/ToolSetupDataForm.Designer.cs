@@ -126,7 +126,7 @@ namespace bribeTix
             this.txtMthCalcToolOfstD.Name = "txtMthCalcToolOfstD";
             this.txtMthCalcToolOfstD.Size = new System.Drawing.Size(100, 20);
             this.txtMthCalcToolOfstD.TabIndex = 2;
-            this.txtMthCalcToolOfstD.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCalcToolOfstD.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCalcToolOfstV
             // 
@@ -138,7 +138,7 @@ namespace bribeTix
             this.txtMthCalcToolOfstV.Name = "txtMthCalcToolOfstV";
             this.txtMthCalcToolOfstV.Size = new System.Drawing.Size(100, 20);
             this.txtMthCalcToolOfstV.TabIndex = 2;
-            this.txtMthCalcToolOfstV.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCalcToolOfstV.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCalcToolOfstH
             // 
@@ -150,7 +150,7 @@ namespace bribeTix
             this.txtMthCalcToolOfstH.Name = "txtMthCalcToolOfstH";
             this.txtMthCalcToolOfstH.Size = new System.Drawing.Size(100, 20);
             this.txtMthCalcToolOfstH.TabIndex = 2;
-            this.txtMthCalcToolOfstH.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCalcToolOfstH.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthSpecToolOfstZ
             // 
@@ -162,7 +162,7 @@ namespace bribeTix
             this.txtMthSpecToolOfstZ.Name = "txtMthSpecToolOfstZ";
             this.txtMthSpecToolOfstZ.Size = new System.Drawing.Size(100, 20);
             this.txtMthSpecToolOfstZ.TabIndex = 2;
-            this.txtMthSpecToolOfstZ.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthSpecToolOfstZ.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthSpecToolOfstY
             // 
@@ -174,7 +174,7 @@ namespace bribeTix
             this.txtMthSpecToolOfstY.Name = "txtMthSpecToolOfstY";
             this.txtMthSpecToolOfstY.Size = new System.Drawing.Size(100, 20);
             this.txtMthSpecToolOfstY.TabIndex = 2;
-            this.txtMthSpecToolOfstY.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthSpecToolOfstY.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthSpecToolOfstX
             // 
@@ -186,7 +186,7 @@ namespace bribeTix
             this.txtMthSpecToolOfstX.Name = "txtMthSpecToolOfstX";
             this.txtMthSpecToolOfstX.Size = new System.Drawing.Size(100, 20);
             this.txtMthSpecToolOfstX.TabIndex = 2;
-            this.txtMthSpecToolOfstX.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthSpecToolOfstX.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // lblCalcToolOffsetD
             // 

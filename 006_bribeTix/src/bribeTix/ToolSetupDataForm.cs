@@ -9,10 +9,8 @@ using System.Text;
 using System.Windows.Forms;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
-using ToolManager.Functions;
 using JalnoVia;
 using ConfigFile = ToolManager.FileSystem.ToolManagerFile;
-using Path = ToolManager.FileSystem.Path;
 using System.Data;
 using ToolManager;
 
@@ -184,7 +182,7 @@ namespace bribeTix
         /// </summary>
         private void ExceptionErrorMessage(string message)
         {
-            string caption = Languages.GetString(Languages.StringTypes.Control, 74);
+            string caption = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 74);
 
             MessageBox.Show(message, caption, MessageBoxButtons.OK
                 , MessageBoxIcon.Hand);

@@ -77,7 +77,7 @@ namespace ToolManager.FileSystem
 
                     break;
                 case FolderType.Temp:
-                    path = @"C:\tmp";
+                    path = FolderPath(FolderType.TempPath);
 
                     break;
                 case FolderType.Help:

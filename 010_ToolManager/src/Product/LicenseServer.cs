@@ -31,6 +31,16 @@ namespace ToolManager.Product
             /// <summary> Fehler </summary>
             ERROR = -1
         }
+        /// <summary> Antworten von <see cref="RequestLicense"/> </summary>
+        public enum Response
+        {
+            /// <summary> Verbindungsfehler </summary>
+            ERROR_CONNECT_TO_SERVER = -1,
+            /// <summary> Lizenz nicht erteilt </summary>
+            LICENSE_NOT_GRANTED = 0,
+            /// <summary> Lizenz erteilt </summary>
+            LICENSE_GRANTED = 1
+        }
         #endregion
 
         #region Fields

@@ -7,6 +7,7 @@ using System.Xml.XPath;
 using System.Xml.Linq;
 using ToolManager.Database;
 using ToolManager;
+using ToolManager.Tools;
 using System.Data.Common;
 using NLog;
 
@@ -148,7 +149,7 @@ namespace TMiQToolReport
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var partUnits = xmlDoc.Element("PartMatlAlloy")?.Value.ToString() ?? "";
+            var partUnits = xmlDoc.Element("PartAlloy")?.Value.ToString() ?? "";
 
             return partUnits;
         }
@@ -157,7 +158,7 @@ namespace TMiQToolReport
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var partUnits = xmlDoc.Element("PartMatlHardness")?.Value.ToString() ?? "";
+            var partUnits = xmlDoc.Element("PartHardness")?.Value.ToString() ?? "";
 
             return partUnits;
         }
@@ -401,18 +402,18 @@ namespace TMiQToolReport
             // tool row throws KeyNotFoundException here, caught by the caller.
             switch (toolsDictionary["ToolClassID"])
             {
-                case (int)TsToolClass.MillTool:
+                case (int)ToolClass.MillTool:
                     return MillToolDictionary(toolsDictionary);
 
-                case (int)TsToolClass.TurningTool:
+                case (int)ToolClass.LatheTool:
                     return TurningToolDictionary(toolsDictionary);
 
                 // Broaching and probing tools are built with the turning layout; their own
                 // dictionary builders are not called from here.
-                case (int)TsToolClass.BroachingTool:
+                case (int)ToolClass.BroachingTool:
                     return TurningToolDictionary(toolsDictionary);
 
-                case (int)TsToolClass.ProbingTool:
+                case (int)ToolClass.Probe:
                     return TurningToolDictionary(toolsDictionary);
             }
             // If error don't break the tree
@@ -681,7 +682,7 @@ namespace TMiQToolReport
             // Find the tool hand from Orientation ID, if the tool is face up then hand is opposite to orientation
             string toolHand = string.Empty;
             // Only turning tools get a hand; broaching and probing tools return an empty string.
-            if (Convert.ToInt32(dict["ToolClassID"]) == (int)TsToolClass.TurningTool)
+            if (Convert.ToInt32(dict["ToolClassID"]) == (int)ToolClass.LatheTool)
             {
                 // Face up reverses the hand given by the orientation, so orientations 0, 2, 6 and
                 // 7 are Right face up and Left face down.

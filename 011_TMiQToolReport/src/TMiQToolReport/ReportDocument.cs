@@ -33,8 +33,6 @@ public class ReportDocument : IDocument
     public JobInfo Model { get; }
 
 
-    public ToolModel ToolModel { get; }
-
     /// <summary>
     /// Every translated label is looked up in this document through
     /// ReportFileManager.LanguageValue, so it should be set before the PDF is generated.
@@ -336,18 +334,18 @@ public class ReportDocument : IDocument
             table.Cell().Row(9).Column(1).Element(CellStyle).Text(ThisTool.Row9Label).FontSize(tableFontSize);
             table.Cell().Row(9).Column(2).Element(CellStyle).Text(ThisTool.Row9Value).FontSize(tableFontSize);
 
-            table.Cell().Row(10).Column(1).Element(CellStyle).Text(ThisTool.Row9Label).FontSize(tableFontSize);
-            table.Cell().Row(10).Column(2).Element(CellStyle).Text(ThisTool.Row9Value).FontSize(tableFontSize);
+            table.Cell().Row(10).Column(1).Element(CellStyle).Text(ThisTool.Row10Label).FontSize(tableFontSize);
+            table.Cell().Row(10).Column(2).Element(CellStyle).Text(ThisTool.Row10Value).FontSize(tableFontSize);
 
 
-            table.Cell().Row(11).Column(1).Element(CellStyle).Text(ThisTool.Row9Label).FontSize(tableFontSize);
-            table.Cell().Row(11).Column(2).Element(CellStyle).Text(ThisTool.Row9Value).FontSize(tableFontSize);
+            table.Cell().Row(11).Column(1).Element(CellStyle).Text(ThisTool.Row11Label).FontSize(tableFontSize);
+            table.Cell().Row(11).Column(2).Element(CellStyle).Text(ThisTool.Row11Value).FontSize(tableFontSize);
 
-            table.Cell().Row(12).Column(1).Element(CellStyle).Text(ThisTool.Row9Label).FontSize(tableFontSize);
-            table.Cell().Row(12).Column(2).Element(CellStyle).Text(ThisTool.Row9Value).FontSize(tableFontSize);
+            table.Cell().Row(12).Column(1).Element(CellStyle).Text(ThisTool.Row12Label).FontSize(tableFontSize);
+            table.Cell().Row(12).Column(2).Element(CellStyle).Text(ThisTool.Row12Value).FontSize(tableFontSize);
 
-            table.Cell().Row(13).Column(1).Element(CellStyle).Text(ThisTool.Row9Label).FontSize(tableFontSize);
-            table.Cell().Row(13).Column(2).Element(CellStyle).Text(ThisTool.Row9Value).FontSize(tableFontSize);
+            table.Cell().Row(13).Column(1).Element(CellStyle).Text(ThisTool.Row13Label).FontSize(tableFontSize);
+            table.Cell().Row(13).Column(2).Element(CellStyle).Text(ThisTool.Row13Value).FontSize(tableFontSize);
 
             // The inventory heading and the supplier share row 14. The supplier text is
             // right-aligned in the value column.
@@ -379,7 +377,7 @@ public class ReportDocument : IDocument
 
             // Tool pictures are looked up by file name in a fixed images folder. When the file is
             // absent, column 4 is simply left empty for that tool.
-            string toolImgFile = @"C:\ProgramData\FendaVo\Images\" + ThisTool.ToolImageFile;
+            string toolImgFile = Path.Combine(ReportFileManager.TMiQIniParams().TryGetValue("PicturePath", out string picturePath) ? picturePath : "", ThisTool.ToolImageFile);
             if (File.Exists(toolImgFile))
             {
                 table.Cell().Row(1).Column(4).RowSpan(15).Element(CellStyle2).Image(toolImgFile);

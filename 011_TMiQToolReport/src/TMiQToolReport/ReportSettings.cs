@@ -9,7 +9,7 @@ namespace TMiQToolReport
         /// <summary>
         /// Fixed install location; if the file is absent the settings dictionary is simply empty.
         /// </summary>
-        private static string IniPath = @"C:\Program Files\FendaVo\Report\ReportSettings.ini";
+        private static string IniPath = ReportFileManager.TMiQIniParams()["InstDir"] + @"\Report\ReportSettings.ini";
 
         public static Dictionary<string, object> Settings()
         {

@@ -58,6 +58,18 @@ namespace TMiQToolReport
             // The panel is rendered off screen into the bitmap. Neither the bitmap nor the panel
             // is disposed here, so their GDI handles stay held until garbage collection.
             _dimensionDrawingPanel.DrawToBitmap(bmp, new Rectangle(0, 0, _dimensionDrawingPanel.Width, _dimensionDrawingPanel.Height));
+            // Mono's DrawToBitmap paints the panel alone, without its child controls, so each child
+            // is drawn into the bitmap at its own place: the picture first, the value boxes over it.
+            for (int i = 0; i < _dimensionDrawingPanel.Controls.Count; i++)
+            {
+                System.Windows.Forms.Control child = _dimensionDrawingPanel.Controls[i];
+                using (var childBmp = new Bitmap(child.Width, child.Height))
+                using (var graphics = Graphics.FromImage(bmp))
+                {
+                    child.DrawToBitmap(childBmp, new Rectangle(0, 0, child.Width, child.Height));
+                    graphics.DrawImage(childBmp, child.Location);
+                }
+            }
             // Store image to a tempfile
 
             string localAppDataPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
@@ -74,7 +86,7 @@ namespace TMiQToolReport
             // separator. For example, "EndMillStraightShank" and ToolID 42 give
             // "EndMillStraightShank42.png". Generating the same tool and layout again overwrites
             // the earlier file. The "ToolID" key must be present, or the indexer throws.
-            var SavePath = tempPath + "\\" + _dimensionDrawingPanel.ToolName + toolDictionary["ToolID"].ToString() + ".png";            
+            var SavePath = Path.Combine(tempPath, _dimensionDrawingPanel.ToolName + toolDictionary["ToolID"].ToString() + ".png");            
             // Bitmap.Save throws ExternalException if the file is locked, for example when a
             // report still has the previous image open.
             bmp.Save(SavePath, ImageFormat.Png);

@@ -6,7 +6,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
-using TMiQSQLUtilities;
 using TMiQToolReport;
 
 namespace TMiQToolReport

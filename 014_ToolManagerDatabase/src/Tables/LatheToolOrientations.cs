@@ -56,14 +56,14 @@ namespace ToolManager.Database.Tables
 			// label follows the order in which the rows were loaded. At least eight rows are
 			// required. The label indexes are deliberately out of sequence: row 0 gets 13, row 4
 			// gets 9 and row 7 gets 8.
-			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 13);
-			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 12);
-			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 15);
-			v.Table.Rows[3]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 14);
-			v.Table.Rows[4]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 9);
-			v.Table.Rows[5]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 10);
-			v.Table.Rows[6]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 11);
-			v.Table.Rows[7]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.DATABASE, Lang.Languages.LabelTypes.LatheToolOrientation, 8);
+			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 13);
+			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 12);
+			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 15);
+			v.Table.Rows[3]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 14);
+			v.Table.Rows[4]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 9);
+			v.Table.Rows[5]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 10);
+			v.Table.Rows[6]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 11);
+			v.Table.Rows[7]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 8);
 		}
     }
 }

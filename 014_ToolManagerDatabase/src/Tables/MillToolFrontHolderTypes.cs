@@ -85,16 +85,16 @@ namespace ToolManager.Database.Tables
 			// Rows are addressed by their position in the DataTable, which follows the order the
 			// query returned them. Labels 0 to 9 go to rows 0 to 9 one-to-one, so the table must
 			// hold at least ten rows, or Rows[n] throws.
-			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 0); 
-			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 1);
-			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 2); 
-			dv.Table.Rows[3]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 3); 
-			dv.Table.Rows[4]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 4); 
-			dv.Table.Rows[5]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 5); 
-			dv.Table.Rows[6]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 6); 
-			dv.Table.Rows[7]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 7); 
-			dv.Table.Rows[8]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 8);
-			dv.Table.Rows[9]["Name"] =  Languages.GetString(Languages.StringTypes.General, Languages.LabelTypes.MillTFrontHolderTypes, 9);
+			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 0); 
+			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 1);
+			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 2); 
+			dv.Table.Rows[3]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 3); 
+			dv.Table.Rows[4]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 4); 
+			dv.Table.Rows[5]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 5); 
+			dv.Table.Rows[6]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 6); 
+			dv.Table.Rows[7]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 7); 
+			dv.Table.Rows[8]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 8);
+			dv.Table.Rows[9]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 9);
 		}
 	}
 }

@@ -87,6 +87,7 @@ namespace ToolManager.Database.Tables
                 var valueIDs = new StringBuilder();
                 valueIDs.Append("INSERT INTO " + DBTableName + " (");
                 valueIDs.Append("  MillToolShankID");
+                valueIDs.Append(", ToolID");
                 valueIDs.Append(", OptionType"); 
                 valueIDs.Append(", MillToolSpindleDirectionID");
                 valueIDs.Append(", MillToolOrientationID");
@@ -128,7 +129,6 @@ namespace ToolManager.Database.Tables
                 valueIDs.Append(", NonCuttingRadius");
                 valueIDs.Append(", TaperAngle");
                 valueIDs.Append(", ProfileRadius");
-                valueIDs.Append(", Diameter");
                 valueIDs.Append(", MillThreadStyle");
                 valueIDs.Append(", NumberOfTeeth");
                 valueIDs.Append(", DrillSizeCboOption");
@@ -184,7 +184,6 @@ namespace ToolManager.Database.Tables
                 valueIDs.Append(", @NonCuttingRadius");
                 valueIDs.Append(", @TaperAngle");
                 valueIDs.Append(", @ProfileRadius");
-                valueIDs.Append(", @Diameter");
                 valueIDs.Append(", @MillThreadStyle");
                 valueIDs.Append(", @NumberOfTeeth");
                 valueIDs.Append(", @DrillSizeCboOption");
@@ -196,9 +195,9 @@ namespace ToolManager.Database.Tables
                 valueIDs.Append(", @CenterDrillBDraftAngle");
                 valueIDs.Append(", @CenterDrillBSecDraftAngle");
                 valueIDs.Append(", @CenterDrillBellDia");
-                // SCOPE_IDENTITY returns the identity created in this scope only, so a trigger
-                // that inserts elsewhere cannot leak its identity into @ToolID.
-                valueIDs.Append(") SET @ToolID = SCOPE_IDENTITY()");
+                // ToolID is not an identity here: it is the key of the Tools row this mill row
+                // belongs to, so it is sent as a value.
+                valueIDs.Append(")");
 
                 var createInsertCommand = new SqlCommand(valueIDs.ToString(), con)
                 {
@@ -248,9 +247,21 @@ namespace ToolManager.Database.Tables
                 createInsertCommand.Parameters.Add("@ConvexRadius", SqlDbType.Float, 8, "ConvexRadius");
                 createInsertCommand.Parameters.Add("@NonCuttingLength", SqlDbType.Float, 8, "NonCuttingLength");
                 createInsertCommand.Parameters.Add("@NonCuttingRadius", SqlDbType.Float, 8, "NonCuttingRadius");
-                // Output parameter that carries SCOPE_IDENTITY back. For example, a row held
-                // locally as -3 becomes, say, 157 after the insert.
-                createInsertCommand.Parameters.Add("@ToolID", SqlDbType.Int, 0, "ToolID").Direction = ParameterDirection.Output;
+                createInsertCommand.Parameters.Add("@TaperAngle", SqlDbType.Float, 8, "TaperAngle");
+                createInsertCommand.Parameters.Add("@ProfileRadius", SqlDbType.Float, 8, "ProfileRadius");
+                createInsertCommand.Parameters.Add("@MillThreadStyle", SqlDbType.Int, 4, "MillThreadStyle");
+                createInsertCommand.Parameters.Add("@NumberOfTeeth", SqlDbType.Int, 4, "NumberOfTeeth");
+                createInsertCommand.Parameters.Add("@DrillSizeCboOption", SqlDbType.Int, 4, "DrillSizeCboOption");
+                createInsertCommand.Parameters.Add("@CenterDrillType", SqlDbType.Int, 4, "CenterDrillType");
+                createInsertCommand.Parameters.Add("@CenterDrillFormRRadH", SqlDbType.Float, 8, "CenterDrillFormRRadH");
+                createInsertCommand.Parameters.Add("@CenterDrillFormRRadV", SqlDbType.Float, 8, "CenterDrillFormRRadV");
+                createInsertCommand.Parameters.Add("@CenterDrillFormRRad", SqlDbType.Float, 8, "CenterDrillFormRRad");
+                createInsertCommand.Parameters.Add("@CenterDrillADraftAngle", SqlDbType.Float, 8, "CenterDrillADraftAngle");
+                createInsertCommand.Parameters.Add("@CenterDrillBDraftAngle", SqlDbType.Float, 8, "CenterDrillBDraftAngle");
+                createInsertCommand.Parameters.Add("@CenterDrillBSecDraftAngle", SqlDbType.Float, 8, "CenterDrillBSecDraftAngle");
+                createInsertCommand.Parameters.Add("@CenterDrillBellDia", SqlDbType.Float, 8, "CenterDrillBellDia");
+                // The key of the Tools row, taken from the row like the other values.
+                createInsertCommand.Parameters.Add("@ToolID", SqlDbType.Int, 0, "ToolID");
                 // Both lets the adapter copy the output parameter and any returned row back into
                 // the DataRow. Without this, new rows keep their negative local keys after saving.
                 createInsertCommand.UpdatedRowSource = UpdateRowSource.Both;
@@ -311,6 +322,20 @@ namespace ToolManager.Database.Tables
                 columnList.Append(", ConvexRadius");
                 columnList.Append(", NonCuttingLength");
                 columnList.Append(", NonCuttingRadius");
+                columnList.Append(", TaperAngle");
+                columnList.Append(", ProfileRadius");
+                columnList.Append(", Diameter");
+                columnList.Append(", MillThreadStyle");
+                columnList.Append(", NumberOfTeeth");
+                columnList.Append(", DrillSizeCboOption");
+                columnList.Append(", CenterDrillType");
+                columnList.Append(", CenterDrillFormRRadH");
+                columnList.Append(", CenterDrillFormRRadV");
+                columnList.Append(", CenterDrillFormRRad");
+                columnList.Append(", CenterDrillADraftAngle");
+                columnList.Append(", CenterDrillBDraftAngle");
+                columnList.Append(", CenterDrillBSecDraftAngle");
+                columnList.Append(", CenterDrillBellDia");
                 columnList.Append(" FROM ");
                 columnList.Append(DBTableName);
                 columnList.Append(";");

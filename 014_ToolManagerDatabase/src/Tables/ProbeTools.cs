@@ -105,6 +105,7 @@ namespace ToolManager.Database.Tables
                 StringBuilder sb = new StringBuilder();
                 sb.Append("INSERT INTO " + DBTableName + " (");
                 sb.Append("  ProbeToolShankID");
+                sb.Append(", ToolID");
                 sb.Append(", ProbeToolShankTypeID");
                 sb.Append(", ProbeToolOrientationID");
                 sb.Append(", ProbeToolVectorOrientationID");
@@ -126,6 +127,7 @@ namespace ToolManager.Database.Tables
                 sb.Append(", ZOffset");
                 sb.Append(") VALUES (");
                 sb.Append("  @ProbeToolShankID");
+                sb.Append(", @ToolID");
                 sb.Append(", @ProbeToolShankTypeID");
                 sb.Append(", @ProbeToolOrientationID");
                 sb.Append(", @ProbeToolVectorOrientationID");
@@ -145,10 +147,9 @@ namespace ToolManager.Database.Tables
                 sb.Append(", @EffectiveToolLen");
                 sb.Append(", @StickOutLen");
                 sb.Append(", @ZOffset");
-                // SCOPE_IDENTITY returns the identity made by this INSERT only, not one made by
-                // triggers in other scopes. It is handed back through the @ToolID output
-                // parameter.
-                sb.Append(") SET @ToolID = SCOPE_IDENTITY()");
+                // ToolID is not an identity here: it is the key of the Tools row this probe row
+                // belongs to, so it is sent as a value.
+                sb.Append(")");
 
                 SqlCommand cmd = new SqlCommand(sb.ToString(), con)
                 {
@@ -174,9 +175,8 @@ namespace ToolManager.Database.Tables
                 cmd.Parameters.Add("@EffectiveToolLen", SqlDbType.Float, 8, "EffectiveToolLen");
                 cmd.Parameters.Add("@StickOutLen", SqlDbType.Float, 8, "StickOutLen");
                 cmd.Parameters.Add("@ZOffset", SqlDbType.Float, 8, "ZOffset");
-                // Size 0 on an Int parameter is ignored because the type has a fixed width. As an
-                // output parameter, it carries the new identity back to the row's ToolID column.
-                cmd.Parameters.Add("@ToolID", SqlDbType.Int, 0, "ToolID").Direction = ParameterDirection.Output;
+                // Size 0 on an Int parameter is ignored because the type has a fixed width.
+                cmd.Parameters.Add("@ToolID", SqlDbType.Int, 0, "ToolID");
 
                 // Both copies the output parameter and any returned row into the DataRow. This
                 // replaces the negative temporary ToolID with the real key, and child rows see the

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
 using ToolManager.Lang;
+using ToolManager.Tools;
 
 namespace ToolManager.Database.Tables
 {
@@ -49,16 +50,16 @@ namespace ToolManager.Database.Tables
             // and Misc classes in that order; the sorted view does not change Table.Rows order,
             // and fewer than three rows throws.
             outerView.Table.Rows[0]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolClasses, (int) ToolClass.Cutting);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_TYPES, (int) ToolClass.MillTool);
 
             outerView.Table.Rows[1]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolClasses, (int) ToolClass.Probe);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_TYPES, (int) ToolClass.LatheTool);
 
             outerView.Table.Rows[2]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolClasses, (int) ToolClass.Misc);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_TYPES, (int) ToolClass.BroachingTool);
         }
     }
 }

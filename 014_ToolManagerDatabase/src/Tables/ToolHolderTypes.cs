@@ -1,6 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
 using ToolManager.Lang;
+using ToolManager.Tools;
 
 namespace ToolManager.Database.Tables
 {
@@ -44,24 +45,24 @@ namespace ToolManager.Database.Tables
             // Names go by row position, so rows must load in the order BT, CT, HSK, KM, Other; the
             // view's sort does not reorder Table.Rows, and fewer than five rows throws.
             outerView.Table.Rows[0]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolHolderTypes, (int) ToolHolderType.BT);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_HOLDER, (int) ToolHolderType.NoToolHolder);
 
             outerView.Table.Rows[1]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolHolderTypes, (int) ToolHolderType.CT);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_HOLDER, (int) ToolHolderType.AutomaticToolHolder);
 
             outerView.Table.Rows[2]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolHolderTypes, (int) ToolHolderType.HSK);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_HOLDER, (int) ToolHolderType.ExtrudedPathToolHolder);
 
             outerView.Table.Rows[3]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolHolderTypes, (int) ToolHolderType.KM);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_HOLDER, (int) ToolHolderType.RevolvedPathToolHolder);
 
             outerView.Table.Rows[4]["Name"] = Languages.GetString(
-                Languages.StringTypes.ToolManagerStrings,
-                Languages.LabelTypes.ToolHolderTypes, (int) ToolHolderType.Other);
+                Languages.StringTypes.LABELS,
+                Languages.LabelTypes.TOOL_HOLDER, (int) ToolHolderType.SolidToolHolder);
         }
     }
 }

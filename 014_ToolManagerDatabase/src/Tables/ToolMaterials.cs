@@ -47,8 +47,8 @@ namespace ToolManager.Database.Tables
             // unlike the other lookup tables; a DBNull id makes Convert.ToInt32 return 0.
             foreach (DataRow dr in outerView.Table.Rows)
                 dr["Name"] = Languages.GetString(
-                    Languages.StringTypes.ToolManagerStrings,
-                    Languages.LabelTypes.ToolMaterials, Convert.ToInt32(dr["ToolMaterialID"]));
+                    Languages.StringTypes.LABELS,
+                    Languages.LabelTypes.MATERIAL, Convert.ToInt32(dr["ToolMaterialID"]));
         }
     }
 }

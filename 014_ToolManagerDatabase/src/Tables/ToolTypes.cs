@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.SqlClient;
-using ToolManager.DataHandling;
 using ToolManager.Lang;
 
 namespace ToolManager.Database.Tables
@@ -62,7 +61,7 @@ namespace ToolManager.Database.Tables
                 // Names come from the interface language, not the database; the row at position i
                 // takes label i + 4. The loop walks the table's own row order, not the sorted
                 // view, so the label a row gets depends on the order the rows were loaded in.
-                dr["Name"] = Languages.GetString(Languages.StringTypes.PI, Languages.LabelTypes.ManagerLabel, i + 4);
+                dr["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_TYPES, i + 4);
             }
         }
         #endregion

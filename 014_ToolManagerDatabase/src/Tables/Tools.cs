@@ -3,7 +3,6 @@ namespace ToolManager.Database.Tables;
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using TMConnection;
 
 using NLog;
 

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Data.SqlClient;
-using ToolManager.DataHandling;
 
 namespace ToolManager.Database.Tables
 {

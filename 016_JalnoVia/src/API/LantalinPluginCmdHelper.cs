@@ -106,30 +106,30 @@ namespace JalnoVia.API
         {
             // A null command name returns 0 without registering anything; every success returns 1.
             if (cmdName == null) { return 0; }
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             var icons = GetIcons(icon);
             if (icons != null)
             {
-                iconInfo = new RENLERIA.gc_rPluginCommandIconInfo(icons[0], icons[1]);
+                iconInfo = new GCAPI.gc_rPluginCommandIconInfo(icons[0], icons[1]);
             }
             // The command definition is looked up with an empty comment and -1 as the last
             // argument; iconInfo stays null when no icon was given.
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1), label, string.Empty, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1), label, string.Empty, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
 
         public int LoadPluginCommand(ref System.IntPtr cmdRepository, string cmdName, Icon icon, string label, string comment)
         {
             if (cmdName == null) { return 0; }
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             var icons = GetIcons(icon);
             if (icons != null)
             {
-                iconInfo = new RENLERIA.gc_rPluginCommandIconInfo(icons[0], icons[1]);
+                iconInfo = new GCAPI.gc_rPluginCommandIconInfo(icons[0], icons[1]);
             }
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, comment, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1), label, string.Empty, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, comment, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1), label, string.Empty, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
         /// <summary>
@@ -150,29 +150,29 @@ namespace JalnoVia.API
             // never reached with a null value.
             string iconNameCopy = string.Copy(iconName);
             var iconNameSafe = iconNameCopy ?? "";
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             var icons = GetIcon(rm, iconNameSafe);
             if (icons != null)
             {
-                iconInfo = new RENLERIA.gc_rPluginCommandIconInfo(icons[0], icons[1]);
+                iconInfo = new GCAPI.gc_rPluginCommandIconInfo(icons[0], icons[1]);
             }
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1), label, location, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1), label, location, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
 
         public int LoadPluginCommand(ref System.IntPtr cmdRepository, string cmdName, ResourceManager rm, string labelName, string iconName)
         {
             if (cmdName == null || rm == null) { return 0; }
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             var icons = GetIcon(rm, iconName);
             if (icons != null)
             {
-                iconInfo = new RENLERIA.gc_rPluginCommandIconInfo(icons[0], icons[1]);
+                iconInfo = new GCAPI.gc_rPluginCommandIconInfo(icons[0], icons[1]);
             }
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
-                labelName, string.Empty, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
+                labelName, string.Empty, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
 
@@ -183,38 +183,38 @@ namespace JalnoVia.API
         public int LoadPluginCommand(ref System.IntPtr cmdRepository, string cmdName, ResourceManager rm, string labelName, System.IntPtr moduleHandle, int iconResID)
         {
             if (cmdName == null || rm == null) { return 0; }
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             if (iconResID > 0)
             {
-                iconInfo = new RENLERIA.gc_rPluginCommandIconInfo(moduleHandle, iconResID);
+                iconInfo = new GCAPI.gc_rPluginCommandIconInfo(moduleHandle, iconResID);
             }
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
-                labelName, string.Empty, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
+                labelName, string.Empty, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
 
         public int LoadPluginCommand(ref System.IntPtr cmdRepository, string cmdName, ResourceManager rm, string labelName, System.IntPtr moduleHandle, int iconResID, string locationName)
         {
             if (cmdName == null || rm == null) { return 0; }
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             if (iconResID > 0)
             {
-                iconInfo = new RENLERIA.gc_rPluginCommandIconInfo(moduleHandle, iconResID);
+                iconInfo = new GCAPI.gc_rPluginCommandIconInfo(moduleHandle, iconResID);
             }
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
-                labelName, locationName, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
+                labelName, locationName, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
 
         public int LoadPluginCommand(ref System.IntPtr cmdRepository, string cmdName)
         {
             if (cmdName == null) { return 0; }
-            RENLERIA.gc_rPluginCommandIconInfo iconInfo = null;
-            RENLERIA.gc_rPluginCommandInfo cmdInfo = new RENLERIA.gc_rPluginCommandInfo(RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
-                string.Empty, string.Empty, ref iconInfo, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
-            RENLERIA.gc_AddPluginCMD(cmdRepository, cmdInfo);
+            GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
+            GCAPI.gc_rPluginCommandInfo cmdInfo = new GCAPI.gc_rPluginCommandInfo(GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1),
+                string.Empty, string.Empty, ref iconInfo, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins);
+            GCAPI.gc_AddPluginCMD(cmdRepository, cmdInfo);
             return 1;
         }
 
@@ -247,7 +247,7 @@ namespace JalnoVia.API
         public int GetPluginCommandDef(string cmdName)
         {
             if (cmdName == null) { return -1; }
-            return RENLERIA.gc_GetPluginCMDDef(cmdName, string.Empty, RENLERIA.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1);
+            return GCAPI.gc_GetPluginCMDDef(cmdName, string.Empty, GCAPI.gc_tePluginCmdType.gc_ePluginCmdType_Plugins, -1);
 
         }
 

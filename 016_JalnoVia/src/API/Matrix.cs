@@ -41,7 +41,7 @@ namespace JalnoVia.API
 
         public Matrix(int csNumber)
         {
-            RENLERIA.gc_GetCS(csNumber, Elements);
+            GCAPI.gc_GetCS(csNumber, Elements);
         }
 
         /// <summary>
@@ -69,12 +69,12 @@ namespace JalnoVia.API
         }
         public void TransformPos(double[] pos)
         {
-            RENLERIA.gc_TransformPos(Elements, pos);
+            GCAPI.gc_TransformPos(Elements, pos);
         }
 
         public void TransformVec(double[] vec)
         {
-            RENLERIA.gc_TransformVec(Elements, vec);
+            GCAPI.gc_TransformVec(Elements, vec);
         }
 
         /// <summary>
@@ -82,21 +82,21 @@ namespace JalnoVia.API
         /// </summary>
         public void Multiply(Matrix b)
         {
-            RENLERIA.gc_MultiplyMatrix(Elements, b.Elements);
+            GCAPI.gc_MultiplyMatrix(Elements, b.Elements);
         }
 
         public void InvertMatrix()
         {
-            RENLERIA.gc_InvertMatrix(Elements);
+            GCAPI.gc_InvertMatrix(Elements);
         }
 
         public void Normalize()
         {
-            RENLERIA.gc_NormalizeMatrix(Elements);
+            GCAPI.gc_NormalizeMatrix(Elements);
         }
         public void Identity()
         {
-            RENLERIA.gc_IdentityMatrix(Elements);
+            GCAPI.gc_IdentityMatrix(Elements);
         }
 
         public Matrix Clone()
@@ -116,14 +116,14 @@ namespace JalnoVia.API
         public static Matrix TranslationMatrix(double[] vec )
         {
             double[] mtx = new double[12] ;
-            RENLERIA.gc_TranslationMatrix(mtx, vec);
+            GCAPI.gc_TranslationMatrix(mtx, vec);
             return new Matrix(mtx);
         }
 
         public static Matrix RotationMatrix(double[] axis, double radians)
         {
             double [] mtx = new double[12];
-            RENLERIA.gc_RotationMatrix(mtx, axis, radians);
+            GCAPI.gc_RotationMatrix(mtx, axis, radians);
             return new Matrix(mtx);
         }
 
@@ -131,21 +131,21 @@ namespace JalnoVia.API
         public static Matrix ScalingMatrix(double scale)
         {
             double[] mtx = new double[12];
-            RENLERIA.gc_ScalingMatrix(mtx, scale);
+            GCAPI.gc_ScalingMatrix(mtx, scale);
             return new Matrix(mtx);
         }
 
         public static Matrix MatrixFromAxes(double[] d_axis, double[] h_axis, double[] trans)
         {
             double[] mtx = new double[12];
-            RENLERIA.gc_MatrixFromAxes(mtx, d_axis, h_axis, trans);
+            GCAPI.gc_MatrixFromAxes(mtx, d_axis, h_axis, trans);
             return new Matrix(mtx);
         }
 
         public static Matrix FromCSToCS(int iFromCS, int  iToCS)
         {
             double[] mtx = new double[12];
-            RENLERIA.gc_GetMatrixFromCSToCS(iFromCS, iToCS, mtx);
+            GCAPI.gc_GetMatrixFromCSToCS(iFromCS, iToCS, mtx);
             return new Matrix(mtx);
         }       
    

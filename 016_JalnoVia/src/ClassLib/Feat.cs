@@ -14,7 +14,7 @@ namespace JalnoVia.ClassLib
         // constructor
         public Feat()
         {
-            RENLERIA.gc_CreateEmptyFeat(ref ft_);
+            GCAPI.gc_CreateEmptyFeat(ref ft_);
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace JalnoVia.ClassLib
             ft_ = IntPtr.Zero;
             if (src.ft_ != IntPtr.Zero)
             {
-                RENLERIA.gc_CopyFeat(src.ft_, ft_);
+                GCAPI.gc_CopyFeat(src.ft_, ft_);
             }
         }
 
@@ -41,7 +41,7 @@ namespace JalnoVia.ClassLib
         {
             if (ft_ != IntPtr.Zero)
             {
-                RENLERIA.gc_DeleteFeat(ft_);
+                GCAPI.gc_DeleteFeat(ft_);
             }
             // Zeroing after the delete makes a repeated Dispose harmless.
             ft_ = IntPtr.Zero;
@@ -57,17 +57,17 @@ namespace JalnoVia.ClassLib
         {
             if (ft_ != IntPtr.Zero)
             {
-                RENLERIA.gc_ClearFeat(ft_);
+                GCAPI.gc_ClearFeat(ft_);
             }
         }
 
-        RENLERIA.teGeoType type()
+        GCAPI.teGeoType type()
         {
-            RENLERIA.teGeoType retVal = RENLERIA.teGeoType.eGeoAll;
+            GCAPI.teGeoType retVal = GCAPI.teGeoType.eGeoAll;
             // Returns eGeoAll when there is no native handle.
             if (ft_ != IntPtr.Zero)
             {
-                RENLERIA.gc_GetFeatType(ft_, ref retVal);
+                GCAPI.gc_GetFeatType(ft_, ref retVal);
             }
             return retVal;
         }
@@ -76,21 +76,21 @@ namespace JalnoVia.ClassLib
         {
             // Names are read into a buffer of 512 characters.
             StringBuilder buffer = new StringBuilder(512);
-            RENLERIA.gc_GetFeatName(ft_, buffer);
+            GCAPI.gc_GetFeatName(ft_, buffer);
             return buffer.ToString();
         }
 
         int feat_cs()
         {
             int retVal = -1;
-            RENLERIA.gc_GetFeatCS(ft_, ref retVal);
+            GCAPI.gc_GetFeatCS(ft_, ref retVal);
             return retVal;
         }
 
         int attrib(int type)
         {
             int retVal = -1;
-            RENLERIA.gc_GetFeatAtt(ft_, type, retVal);
+            GCAPI.gc_GetFeatAtt(ft_, type, retVal);
             return retVal;
         }
     }

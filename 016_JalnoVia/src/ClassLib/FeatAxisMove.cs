@@ -9,7 +9,7 @@ namespace JalnoVia.ClassLib
     /// </summary>
     public class InitAxisState : IFeatData
     {
-        public List<RENLERIA.gc_AxisMoveRec2> axes = new List<RENLERIA.gc_AxisMoveRec2>();
+        public List<GCAPI.gc_AxisMoveRec2> axes = new List<GCAPI.gc_AxisMoveRec2>();
 
         public InitAxisState ()
         {
@@ -32,7 +32,7 @@ namespace JalnoVia.ClassLib
             return axes.Count;
         }
 
-        public void add_axis(RENLERIA.gc_AxisMoveRec2 src)
+        public void add_axis(GCAPI.gc_AxisMoveRec2 src)
         {
             axes.Add(src);
         }
@@ -56,23 +56,23 @@ namespace JalnoVia.ClassLib
             axes.Clear();
 
             // Get axis count
-            RENLERIA.gc_GetFeatAxisMove(feat.ptr, ref version, ref axisCount);
+            GCAPI.gc_GetFeatAxisMove(feat.ptr, ref version, ref axisCount);
             // The first call gives only the record count; the array is sized from it before the
             // data call.
-            RENLERIA.gc_AxisMoveRec2[] new_info = new RENLERIA.gc_AxisMoveRec2[axisCount];
+            GCAPI.gc_AxisMoveRec2[] new_info = new GCAPI.gc_AxisMoveRec2[axisCount];
 
             // Set the new axis info
-            if ((axisCount > 0) && (RENLERIA.gc_GetFeatAxisMoveData2(feat.ptr, new_info) == 0))
+            if ((axisCount > 0) && (GCAPI.gc_GetFeatAxisMoveData2(feat.ptr, new_info) == 0))
             {
-                this.axes = new  List<RENLERIA.gc_AxisMoveRec2>(new_info);
+                this.axes = new  List<GCAPI.gc_AxisMoveRec2>(new_info);
             }
         }
 
         public void to_feat(Feat feat)
         {
             int axisCount = axes.Count;
-            RENLERIA.gc_AxisMoveRec2[] axesArray = this.axes.ToArray();
-            RENLERIA.gc_SetFeatInitAxisState(feat.ptr, axisCount, axesArray);
+            GCAPI.gc_AxisMoveRec2[] axesArray = this.axes.ToArray();
+            GCAPI.gc_SetFeatInitAxisState(feat.ptr, axisCount, axesArray);
         }
     }
 
@@ -97,7 +97,7 @@ namespace JalnoVia.ClassLib
 
         public override void to_feat(Feat feat)
         {
-            RENLERIA.gc_SetFeatInitNodePos(feat.ptr, ref pos);
+            GCAPI.gc_SetFeatInitNodePos(feat.ptr, ref pos);
         }
     }
 }

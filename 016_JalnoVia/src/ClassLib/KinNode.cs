@@ -16,7 +16,7 @@ namespace JalnoVia.ClassLib
         // constructor
         public KinNode()
         {
-            RENLERIA.gc_CreateEmptyNode(ref ptr);
+            GCAPI.gc_CreateEmptyNode(ref ptr);
         }
 
         public KinNode(IntPtr node)
@@ -32,7 +32,7 @@ namespace JalnoVia.ClassLib
         {
             ptr = that.ptr;
             if (ptr != IntPtr.Zero)
-                RENLERIA.gc_CopyNode(ptr, ref ptr);
+                GCAPI.gc_CopyNode(ptr, ref ptr);
         }
 
         // destructor
@@ -41,7 +41,7 @@ namespace JalnoVia.ClassLib
             // ptr is not cleared afterwards, so a second Dispose passes the same handle again.
             if (ptr != System.IntPtr.Zero)
             {
-                RENLERIA.gc_DeleteNode(ptr);
+                GCAPI.gc_DeleteNode(ptr);
             }
         }
 
@@ -71,15 +71,15 @@ namespace JalnoVia.ClassLib
             bool retVal = true;
             if (ptr != System.IntPtr.Zero)
             {
-                RENLERIA.gc_IsNodeEmpty(ptr, ref retVal);
+                GCAPI.gc_IsNodeEmpty(ptr, ref retVal);
             }
             return retVal;
         }
 
-        public  RENLERIA.gc_kNodeID id()
+        public  GCAPI.gc_kNodeID id()
         {
-            RENLERIA.gc_kNodeID retVal = RENLERIA.gc_kNodeID.Make();
-            RENLERIA.gc_GetNodeID(ptr, ref retVal);
+            GCAPI.gc_kNodeID retVal = GCAPI.gc_kNodeID.Make();
+            GCAPI.gc_GetNodeID(ptr, ref retVal);
             return retVal;
         }
 
@@ -93,8 +93,8 @@ namespace JalnoVia.ClassLib
             {
                 value[i] = 0;
             }
-            RENLERIA.gc_GetNodeName(ptr, value);
-            return RENLERIA.ToASCIIString(value);
+            GCAPI.gc_GetNodeName(ptr, value);
+            return GCAPI.ToASCIIString(value);
         }
 
         public string get_user_name()
@@ -105,56 +105,56 @@ namespace JalnoVia.ClassLib
                 value[i] = 0;
             }
 
-            RENLERIA.gc_GetNodeUserName(ptr, value);
-            return RENLERIA.ToASCIIString(value);
+            GCAPI.gc_GetNodeUserName(ptr, value);
+            return GCAPI.ToASCIIString(value);
         }
 
         public KinNode parent()
         {
             IntPtr retVal = IntPtr.Zero;
-            RENLERIA.gc_GetNodeParent(ptr, ref retVal);
+            GCAPI.gc_GetNodeParent(ptr, ref retVal);
             return new KinNode(retVal);
         }
 
         public int num_children()
         {
             int retVal = 0;
-            RENLERIA.gc_GetNodeChildCount(ptr, ref retVal);
+            GCAPI.gc_GetNodeChildCount(ptr, ref retVal);
             return retVal;
         }
 
         public KinNode child(int ix)
         {
             IntPtr retVal = IntPtr.Zero;
-            RENLERIA.gc_GetNodeChild(ptr, ix, ref retVal);
+            GCAPI.gc_GetNodeChild(ptr, ix, ref retVal);
             return new KinNode(retVal);
         }
 
-        public RENLERIA.gc_AxisNodeType axis_type()
+        public GCAPI.gc_AxisNodeType axis_type()
         {
-            RENLERIA.gc_AxisNodeType retVal = RENLERIA.gc_AxisNodeType.gc_UnspecifiedAxisType;
+            GCAPI.gc_AxisNodeType retVal = GCAPI.gc_AxisNodeType.gc_UnspecifiedAxisType;
             int nomAxis = 0;
-            RENLERIA.gc_GetAxisNodeInfo(ptr, ref retVal, ref nomAxis);
+            GCAPI.gc_GetAxisNodeInfo(ptr, ref retVal, ref nomAxis);
             return retVal;
         }
 
         public int nom_axis()
         {
             int retVal = 0;
-            RENLERIA.gc_AxisNodeType type = RENLERIA.gc_AxisNodeType.gc_UnspecifiedAxisType;
-            RENLERIA.gc_GetAxisNodeInfo(ptr, ref type, ref retVal);
+            GCAPI.gc_AxisNodeType type = GCAPI.gc_AxisNodeType.gc_UnspecifiedAxisType;
+            GCAPI.gc_GetAxisNodeInfo(ptr, ref type, ref retVal);
             return retVal;
         }
 
         public bool is_tc_axis()
         {
-            return RENLERIA.gc_IsTCAxis(ptr) != 0;
+            return GCAPI.gc_IsTCAxis(ptr) != 0;
         }
 
         public double axis_val()
         {
             double retVal = 0.0;
-            RENLERIA.gc_GetAxisNodeVal(ptr, ref retVal);
+            GCAPI.gc_GetAxisNodeVal(ptr, ref retVal);
             return retVal;
         }
 

@@ -24,37 +24,37 @@ public static class KinTree
     public static KinNode MakeTree(KinNode tree = null)
     {
         IntPtr ptr = IntPtr.Zero;
-        RENLERIA.gc_MakeMDDTree(ref ptr);
+        GCAPI.gc_MakeMDDTree(ref ptr);
         return ReturnNode(tree, ptr);
     }
     public static KinNode GetProgItrTree(ProgItr prog_itr, KinNode tree = null)
     {
         IntPtr ptr = IntPtr.Zero;
-        RENLERIA.gc_GetProgItrTree(prog_itr.Ptr(), ref ptr);
+        GCAPI.gc_GetProgItrTree(prog_itr.Ptr(), ref ptr);
         return ReturnNode(tree, ptr);
     }
     public static KinNode GetProgItrPrevTree(ProgItr prog_itr, KinNode tree = null)
     {
         IntPtr ptr = IntPtr.Zero;
-        RENLERIA.gc_GetProgItrPrevTree(prog_itr.Ptr(), ref ptr);
+        GCAPI.gc_GetProgItrPrevTree(prog_itr.Ptr(), ref ptr);
         return ReturnNode(tree, ptr);
     }
     public static KinNode GetProgItrNextOpTree(ProgItr prog_itr, int flow, KinNode tree = null)
     {
         IntPtr ptr = IntPtr.Zero;
-        RENLERIA.gc_GetProgItrNextOpTree(prog_itr.Ptr(), flow, ref ptr);
+        GCAPI.gc_GetProgItrNextOpTree(prog_itr.Ptr(), flow, ref ptr);
         return ReturnNode(tree, ptr);
     }
     public static KinNode DeepCopyTree(KinNode src_tree, KinNode dst_tree = null)
     {
         IntPtr ptr = IntPtr.Zero;
-        RENLERIA.gc_CopyTree(src_tree.Ptr(), ref ptr);
+        GCAPI.gc_CopyTree(src_tree.Ptr(), ref ptr);
         return ReturnNode(dst_tree, ptr);
     }
-    public static KinNode GetTreeNode(KinNode tree, RENLERIA.gc_kNodeID id, KinNode node = null)
+    public static KinNode GetTreeNode(KinNode tree, GCAPI.gc_kNodeID id, KinNode node = null)
     {
         IntPtr ptr = IntPtr.Zero;
-        RENLERIA.gc_FindNodeFromID(tree.Ptr(), id, ref ptr);
+        GCAPI.gc_FindNodeFromID(tree.Ptr(), id, ref ptr);
         return ReturnNode(node, ptr);
     }
     public static KinNode GetTreeNode(KinNode tree, String name, String[] prefixes, KinNode node = null)
@@ -63,12 +63,12 @@ public static class KinTree
         // Only the -4 result starts the prefixed retries; any other failure code returns whatever
         // the first lookup left in ptr. Prefixes are tried in array order and the first one
         // returning 0 wins.
-        if (RENLERIA.gc_FindNodeFromName(tree.Ptr(), name, ref ptr) == -4)
+        if (GCAPI.gc_FindNodeFromName(tree.Ptr(), name, ref ptr) == -4)
         {
             for (int i = 0; i < prefixes.Length; i++)
             {
                 String full_name = prefixes[i] + name;
-                if (RENLERIA.gc_FindNodeFromName(tree.Ptr(), full_name, ref ptr) == 0)
+                if (GCAPI.gc_FindNodeFromName(tree.Ptr(), full_name, ref ptr) == 0)
                 {
                     break;
                 }
@@ -82,7 +82,7 @@ public static class KinTree
         // An empty prefix list means only the exact name is looked up.
         return GetTreeNode(tree, name, new String[0], node);
     }
-    public static Matrix GetNodeTransform(KinNode from_node, KinNode to_node, RENLERIA.gc_AxisCategorySet zeroed, Matrix mx = null)
+    public static Matrix GetNodeTransform(KinNode from_node, KinNode to_node, GCAPI.gc_AxisCategorySet zeroed, Matrix mx = null)
     {
         if (mx == null)
         {
@@ -90,7 +90,7 @@ public static class KinTree
         }
         // The native call fills the 12 elements directly, so the flags are stale until Classify
         // runs.
-        RENLERIA.gc_GetNodeTransform(from_node.Ptr(), to_node.Ptr(), zeroed, mx.Elements);
+        GCAPI.gc_GetNodeTransform(from_node.Ptr(), to_node.Ptr(), zeroed, mx.Elements);
         // Without this, flags stay at no_flags and TransformPos would return points unchanged.
         mx.Classify();
         return mx;
@@ -102,30 +102,30 @@ public static class KinTree
             mx = new Matrix();
         }
         // The default axis category set is passed when the caller gives no zeroed categories.
-        RENLERIA.gc_GetNodeTransform(from_node.Ptr(), to_node.Ptr(), default(RENLERIA.gc_AxisCategorySet), mx.Elements);
+        GCAPI.gc_GetNodeTransform(from_node.Ptr(), to_node.Ptr(), default(GCAPI.gc_AxisCategorySet), mx.Elements);
         mx.Classify();
         return mx;
     }
-    public static Matrix GetNodeTransform(KinNode tree, RENLERIA.gc_kNodeID from_id, RENLERIA.gc_kNodeID to_id,
-        RENLERIA.gc_AxisCategorySet zeroed, Matrix mx = null)
+    public static Matrix GetNodeTransform(KinNode tree, GCAPI.gc_kNodeID from_id, GCAPI.gc_kNodeID to_id,
+        GCAPI.gc_AxisCategorySet zeroed, Matrix mx = null)
     {
         // Both ids are resolved against the same tree before the transform is read.
         return GetNodeTransform(GetTreeNode(tree, from_id), GetTreeNode(tree, to_id), zeroed, mx);
     }
-    public static Matrix GetNodeTransform(KinNode tree, RENLERIA.gc_kNodeID from_id,
-        RENLERIA.gc_kNodeID to_id, Matrix mx = null)
+    public static Matrix GetNodeTransform(KinNode tree, GCAPI.gc_kNodeID from_id,
+        GCAPI.gc_kNodeID to_id, Matrix mx = null)
     {
         return GetNodeTransform(GetTreeNode(tree, from_id), GetTreeNode(tree, to_id), mx);
     }
-    public static void SetNodePos(KinNode tree, RENLERIA.gc_InterpSet interp_set,
-        RENLERIA.gc_AxisCategorySet zeroed, Pt3d pos)
+    public static void SetNodePos(KinNode tree, GCAPI.gc_InterpSet interp_set,
+        GCAPI.gc_AxisCategorySet zeroed, Pt3d pos)
     {
-        RENLERIA.gc_SetNodePos(tree.Ptr(), ref interp_set, zeroed, pos.coord);
+        GCAPI.gc_SetNodePos(tree.Ptr(), ref interp_set, zeroed, pos.coord);
     }
-    public static void SetNodePos(KinNode tree, RENLERIA.gc_InterpSet2 interp_set,
-        RENLERIA.gc_AxisCategorySet zeroed, Pt3d pos)
+    public static void SetNodePos(KinNode tree, GCAPI.gc_InterpSet2 interp_set,
+        GCAPI.gc_AxisCategorySet zeroed, Pt3d pos)
     {
-        RENLERIA.gc_SetNodePos2(tree.Ptr(), ref interp_set, zeroed, pos.coord);
+        GCAPI.gc_SetNodePos2(tree.Ptr(), ref interp_set, zeroed, pos.coord);
     }
 }
 public class LibMatrix : IDisposable

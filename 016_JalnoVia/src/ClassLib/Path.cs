@@ -21,7 +21,7 @@ namespace JalnoVia.ClassLib
         public Path()
         {
             // create the path
-            RENLERIA.gc_PathCreate(ref this.pathPtr);
+            GCAPI.gc_PathCreate(ref this.pathPtr);
         }
 
         /// <summary>
@@ -29,14 +29,14 @@ namespace JalnoVia.ClassLib
         /// </summary>
         /// <param name="iOp">operation number</param>
         /// <param name="ePathType">operation path type</param>
-        public Path(int iOp, RENLERIA.gc_ePathTypes ePathType = RENLERIA.gc_ePathTypes.gc_eOpMainPath)
+        public Path(int iOp, GCAPI.gc_ePathTypes ePathType = GCAPI.gc_ePathTypes.gc_eOpMainPath)
         {
             // A non-zero return means the operation path could not be fetched, so an empty path is
             // created and the wrapper never holds a null handle from this constructor.
-            if (RENLERIA.gc_GetOpPathEx(iOp, ePathType, ref this.pathPtr) != 0)
+            if (GCAPI.gc_GetOpPathEx(iOp, ePathType, ref this.pathPtr) != 0)
             {
                 // create a new empty path if we could not fetch the specified one
-                RENLERIA.gc_PathCreate(ref this.pathPtr);
+                GCAPI.gc_PathCreate(ref this.pathPtr);
             }
         }
 
@@ -68,7 +68,7 @@ namespace JalnoVia.ClassLib
             IntPtr pCopiedPath = IntPtr.Zero;
             if (this.pathPtr != IntPtr.Zero)
             {
-                RENLERIA.gc_PathCopy(this.pathPtr, ref pCopiedPath);
+                GCAPI.gc_PathCopy(this.pathPtr, ref pCopiedPath);
             }
             this.pathPtr = pCopiedPath;
         }
@@ -81,7 +81,7 @@ namespace JalnoVia.ClassLib
             // the same native path twice.
             if ((pathPtr != IntPtr.Zero) && isOwned)
             {
-                RENLERIA.gc_PathDelete(pathPtr);
+                GCAPI.gc_PathDelete(pathPtr);
             }
         }
 
@@ -132,7 +132,7 @@ namespace JalnoVia.ClassLib
             int size = 0;
             if (pathPtr != IntPtr.Zero)
             {
-                RENLERIA.gc_GetPathNumFeat(pathPtr, ref size);
+                GCAPI.gc_GetPathNumFeat(pathPtr, ref size);
             }
             return size;
         }
@@ -151,7 +151,7 @@ namespace JalnoVia.ClassLib
         {
             if (pathPtr != IntPtr.Zero)
             {
-                RENLERIA.gc_PathClear(pathPtr);
+                GCAPI.gc_PathClear(pathPtr);
             }
         }
 
@@ -166,7 +166,7 @@ namespace JalnoVia.ClassLib
             // through unchecked.
             IntPtr f = IntPtr.Zero;
 
-            RENLERIA.gc_GetPathFeat(pathPtr, ix, ref f);
+            GCAPI.gc_GetPathFeat(pathPtr, ix, ref f);
 
             return new Feat(f);
         }
@@ -176,7 +176,7 @@ namespace JalnoVia.ClassLib
         /// <param name="feat">feat to write</param>
         public void write(Feat feat)
         {
-            RENLERIA.gc_PathAddFeat(pathPtr, feat.ptr);
+            GCAPI.gc_PathAddFeat(pathPtr, feat.ptr);
         }
         /// <summary>
         /// Write a Lantalin feature data object to the path.
@@ -204,7 +204,7 @@ namespace JalnoVia.ClassLib
                 // the matrix is expected to be a transform in the eWorkCS (i.e. to_wkplane) coordinate system
                 // and have the pivot point factored in
 
-                RENLERIA.gc_PathTransform(pathPtr, m.Elements);
+                GCAPI.gc_PathTransform(pathPtr, m.Elements);
             }
         }
     }

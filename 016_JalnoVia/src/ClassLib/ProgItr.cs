@@ -19,9 +19,9 @@ namespace JalnoVia.ClassLib
         public ProgItr()
         {
             owned_ = true;
-            RENLERIA.gc_GetProgIterator(pi_);
-            RENLERIA.gc_ProgItrParams pms = new RENLERIA.gc_ProgItrParams();
-            RENLERIA.gc_InitProgItrParams(pms);
+            GCAPI.gc_GetProgIterator(pi_);
+            GCAPI.gc_ProgItrParams pms = new GCAPI.gc_ProgItrParams();
+            GCAPI.gc_InitProgItrParams(pms);
             reset(pms);
         }
         /// <summary>
@@ -38,7 +38,7 @@ namespace JalnoVia.ClassLib
             owned_ = true;
             if (pi_ != IntPtr.Zero)
             {
-                RENLERIA.gc_ProgIteratorCopy(pi_, pi_);
+                GCAPI.gc_ProgIteratorCopy(pi_, pi_);
             }
         }
         /// <summary>
@@ -54,7 +54,7 @@ namespace JalnoVia.ClassLib
             owned_ = owned;
             if (pi_ != IntPtr.Zero)
             {
-                RENLERIA.gc_ProgIteratorDone(pi_, ref done_);
+                GCAPI.gc_ProgIteratorDone(pi_, ref done_);
             }
             else
             {
@@ -70,7 +70,7 @@ namespace JalnoVia.ClassLib
             // Only an owned iterator is deleted; the handle is not cleared afterwards.
             if ((pi_ != IntPtr.Zero) && owned_)
             {
-                RENLERIA.gc_ProgIteratorDelete(pi_);
+                GCAPI.gc_ProgIteratorDelete(pi_);
             }
         }
 
@@ -86,14 +86,14 @@ namespace JalnoVia.ClassLib
 
         // program iterator parameters
 
-        public void reset(RENLERIA.gc_ProgItrParams pms)
+        public void reset(GCAPI.gc_ProgItrParams pms)
         {
             // Reset alone does not position the iterator; the first Next call loads the first
             // step, and a negative result means the program has no steps.
-            RENLERIA.gc_ProgIteratorReset(pi_, pms);
+            GCAPI.gc_ProgIteratorReset(pi_, pms);
 
             // initialize
-            done_ = (RENLERIA.gc_ProgIteratorNext(pi_) < 0);
+            done_ = (GCAPI.gc_ProgIteratorNext(pi_) < 0);
         }
 
         // playback state
@@ -107,7 +107,7 @@ namespace JalnoVia.ClassLib
             // Once done, Next is never called again, so advance past the end is a no-op.
             if (!done_)
             {
-                done_ = (RENLERIA.gc_ProgIteratorNext(pi_) < 0);
+                done_ = (GCAPI.gc_ProgIteratorNext(pi_) < 0);
             }
         }
 
@@ -119,7 +119,7 @@ namespace JalnoVia.ClassLib
             // Defaults to done, so a failed query reports the flow as finished rather than still
             // running.
             int iDone = 1;
-            RENLERIA.gc_GetProgItrFlowDone(pi_, flow, ref iDone);
+            GCAPI.gc_GetProgItrFlowDone(pi_, flow, ref iDone);
 
             return iDone != 0;
         }
@@ -127,35 +127,35 @@ namespace JalnoVia.ClassLib
         public bool flow_blocked(int flow)
         {
             int iBlocked = 0;
-            RENLERIA.gc_GetProgItrFlowBlocked(pi_, flow, ref iBlocked);
+            GCAPI.gc_GetProgItrFlowBlocked(pi_, flow, ref iBlocked);
             return iBlocked != 0;
         }
 
         public int syncs_released()
         {
             int iReleased = 0;
-            RENLERIA.gc_GetProgItrNumReleasedSyncs(pi_, ref iReleased);
+            GCAPI.gc_GetProgItrNumReleasedSyncs(pi_, ref iReleased);
             return iReleased;
         }
 
         public double elapsed_time()
         {
             double t = 0;
-            RENLERIA.gc_ProgIteratorTime(pi_, ref t);
+            GCAPI.gc_ProgIteratorTime(pi_, ref t);
             return t;
         }
 
-        public RENLERIA.teProgItrState get_state(int flow)
+        public GCAPI.teProgItrState get_state(int flow)
         {
             // Flow accepts only 0 or 1; this is checked in debug builds only.
             Debug.Assert(flow == 0 || flow == 1);
 
             // set any illegal initial value
-            RENLERIA.teProgItrState state = RENLERIA.teProgItrState.eProgInterOp;
+            GCAPI.teProgItrState state = GCAPI.teProgItrState.eProgInterOp;
 
             // The initial state is a placeholder that stays in place only if the native call
             // leaves it unwritten.
-            RENLERIA.gc_GetProgItrFeatState(pi_, flow, ref state);
+            GCAPI.gc_GetProgItrFeatState(pi_, flow, ref state);
 
             return state;
         }
@@ -164,7 +164,7 @@ namespace JalnoVia.ClassLib
         {
             Debug.Assert(flow == 0 || flow == 1);
             int op = 0;
-            RENLERIA.gc_GetProgItrOpNum(pi_, flow, ref op);
+            GCAPI.gc_GetProgItrOpNum(pi_, flow, ref op);
             return op;
         }
 
@@ -173,7 +173,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
             // Instance numbers start at 1, so 1 is the default when nothing is written.
             int opinst = 1;
-            RENLERIA.gc_GetProgItrOpInstance(pi_, flow, ref opinst);
+            GCAPI.gc_GetProgItrOpInstance(pi_, flow, ref opinst);
             return opinst;
         }
 
@@ -182,7 +182,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int next_op = 0;
-            RENLERIA.gc_GetProgItrNextOpNum(pi_, flow, ref next_op);
+            GCAPI.gc_GetProgItrNextOpNum(pi_, flow, ref next_op);
             return next_op;
         }
 
@@ -191,7 +191,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int op_after_next = 0;
-            RENLERIA.gc_GetProgItrOpNumAfterNext(pi_, flow, ref op_after_next);
+            GCAPI.gc_GetProgItrOpNumAfterNext(pi_, flow, ref op_after_next);
             return op_after_next;
         }
 
@@ -200,7 +200,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int next_opinst = 1;
-            RENLERIA.gc_GetProgItrNextOpInstance(pi_, flow, ref next_opinst);
+            GCAPI.gc_GetProgItrNextOpInstance(pi_, flow, ref next_opinst);
             return next_opinst;
         }
 
@@ -208,7 +208,7 @@ namespace JalnoVia.ClassLib
         {
             Debug.Assert(flow == 0 || flow == 1);
             int tool = 0;
-            RENLERIA.gc_GetProgItrToolNum(pi_, flow, ref tool);
+            GCAPI.gc_GetProgItrToolNum(pi_, flow, ref tool);
             return tool;
         }
 
@@ -217,7 +217,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int next_tool = 0;
-            RENLERIA.gc_GetProgItrNextToolNum(pi_, flow, ref next_tool);
+            GCAPI.gc_GetProgItrNextToolNum(pi_, flow, ref next_tool);
             return next_tool;
         }
 
@@ -228,7 +228,7 @@ namespace JalnoVia.ClassLib
             // Tool group and workplane numbers default to 1, the same default as the tool group
             // methods below.
             int tg = 1;
-            RENLERIA.gc_GetProgItrTGNum(pi_, flow, ref tg);
+            GCAPI.gc_GetProgItrTGNum(pi_, flow, ref tg);
 
             return tg;
         }
@@ -238,7 +238,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int next_tg = 1;
-            RENLERIA.gc_GetProgItrNextTGNum(pi_, flow, ref next_tg);
+            GCAPI.gc_GetProgItrNextTGNum(pi_, flow, ref next_tg);
             return next_tg;
         }
 
@@ -247,7 +247,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int wpNum = 1;
-            RENLERIA.gc_GetProgItrWPNum(pi_, flow, ref wpNum);
+            GCAPI.gc_GetProgItrWPNum(pi_, flow, ref wpNum);
             return wpNum;
         }
 
@@ -256,7 +256,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             int next_wp = 1;
-            RENLERIA.gc_GetProgItrNextWPNum(pi_, flow, ref next_wp);
+            GCAPI.gc_GetProgItrNextWPNum(pi_, flow, ref next_wp);
             return next_wp;
         }
 
@@ -265,7 +265,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             double feed = 0;
-            RENLERIA.gc_GetProgItrFeedRateEx(pi_, flow, ref feed);
+            GCAPI.gc_GetProgItrFeedRateEx(pi_, flow, ref feed);
             return feed;
         }
 
@@ -274,7 +274,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             bool fpr = false;
-            RENLERIA.gc_GetProgItrFeedPerRev(pi_, flow, ref fpr);
+            GCAPI.gc_GetProgItrFeedPerRev(pi_, flow, ref fpr);
             return fpr;
         }
         public Angles get_angles(int flow, double t)
@@ -285,7 +285,7 @@ namespace JalnoVia.ClassLib
 
             Angles rot = new Angles();
             // The angles are for parameter t along the current feature of the flow.
-            RENLERIA.gc_GetProgItrRotAngles(pi_, flow, t, rot.coord);
+            GCAPI.gc_GetProgItrRotAngles(pi_, flow, t, rot.coord);
             return rot;
         }
         public JalnoVia.API.Matrix to_wkplane_mx(int flow, double t)
@@ -295,7 +295,7 @@ namespace JalnoVia.ClassLib
             // get rotation to workplane matrix (CW from machine to workplane)
 
             JalnoVia.API.Matrix wrkplaneMx = new JalnoVia.API.Matrix();
-            RENLERIA.gc_GetProgItrRotMatrix(pi_, flow, t, wrkplaneMx.Elements);
+            GCAPI.gc_GetProgItrRotMatrix(pi_, flow, t, wrkplaneMx.Elements);
             // The native call fills the raw elements only, so the matrix is classified afterwards
             // to match its new contents.
             wrkplaneMx.Classify();
@@ -308,17 +308,17 @@ namespace JalnoVia.ClassLib
             // get rotation to machine matrix (CW from workplane to machine)
 
             JalnoVia.API.Matrix machMx = new JalnoVia.API.Matrix();
-            RENLERIA.gc_GetProgItrMachMatrix(pi_, flow, t, machMx.Elements);
+            GCAPI.gc_GetProgItrMachMatrix(pi_, flow, t, machMx.Elements);
             machMx.Classify();
             return machMx;
         }
 
-        public RENLERIA.teGeoType get_feat_type(int flow)
+        public GCAPI.teGeoType get_feat_type(int flow)
         {
             Debug.Assert(flow == 0 || flow == 1);
 
-            RENLERIA.teGeoType featType = RENLERIA.teGeoType.eGeoAll;
-            RENLERIA.gc_GetProgItrFeatType(pi_, flow, ref featType);
+            GCAPI.teGeoType featType = GCAPI.teGeoType.eGeoAll;
+            GCAPI.gc_GetProgItrFeatType(pi_, flow, ref featType);
 
             return featType;
         }
@@ -328,7 +328,7 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             IntPtr feat = IntPtr.Zero;
-            RENLERIA.gc_GetProgItrFeat(pi_, flow, ref feat);
+            GCAPI.gc_GetProgItrFeat(pi_, flow, ref feat);
             return new Feat(feat);
         }
 
@@ -339,7 +339,7 @@ namespace JalnoVia.ClassLib
         {
             double startT = 0;
             double unused = 0;
-            RENLERIA.gc_GetProgItrFeatParams(pi_, flow, ref startT, ref unused);
+            GCAPI.gc_GetProgItrFeatParams(pi_, flow, ref startT, ref unused);
             return startT;
         }
 
@@ -347,50 +347,50 @@ namespace JalnoVia.ClassLib
         {
             double endT = 0;
             double unused = 0;
-            RENLERIA.gc_GetProgItrFeatParams(pi_, flow, ref unused, ref endT);
+            GCAPI.gc_GetProgItrFeatParams(pi_, flow, ref unused, ref endT);
             return endT;
         }
 
         public int tool_cs(int flow)
         {
             int toolCS = 0;
-            RENLERIA.gc_GetProgItrToolCS(pi_, flow, ref toolCS);
+            GCAPI.gc_GetProgItrToolCS(pi_, flow, ref toolCS);
             return toolCS;
         }
         public int feat_cs(int flow)
         {
             int CS = 0;
-            RENLERIA.gc_GetProgItrFeatCS(pi_, flow, ref CS);
+            GCAPI.gc_GetProgItrFeatCS(pi_, flow, ref CS);
             return CS;
         }
 
         public bool crc_on(int flow)
         {
             int on = 0;
-            RENLERIA.gc_GetProgItrCRCState(pi_, flow, ref on);
+            GCAPI.gc_GetProgItrCRCState(pi_, flow, ref on);
             return on != 0;
         }
 
         public int inter_op_evt_count(int flow)
         {
             int n = 0;
-            RENLERIA.gc_GetProgItrInterOpEventCount(pi_, flow, ref n);
+            GCAPI.gc_GetProgItrInterOpEventCount(pi_, flow, ref n);
 
             return n;
         }
 
-        public RENLERIA.gc_InterOpEvent inter_op_evt(int flow, int ix)
+        public GCAPI.gc_InterOpEvent inter_op_evt(int flow, int ix)
         {
             // The initial value is the event count sentinel, left in place if the index gives no
             // event.
-            RENLERIA.gc_InterOpEvent evt = RENLERIA.gc_InterOpEvent.gc_eNumInterOpEvents;
-            RENLERIA.gc_GetProgItrInterOpEvent(pi_, flow, ix, ref evt);
+            GCAPI.gc_InterOpEvent evt = GCAPI.gc_InterOpEvent.gc_eNumInterOpEvents;
+            GCAPI.gc_GetProgItrInterOpEvent(pi_, flow, ix, ref evt);
             return evt;
         }
 
         public void clear_inter_op_evts(int flow)
         {
-            RENLERIA.gc_ClearProgItrInterOpEvents(pi_, flow);
+            GCAPI.gc_ClearProgItrInterOpEvents(pi_, flow);
         }
 
         public String get_axis_set(int flow)
@@ -398,46 +398,46 @@ namespace JalnoVia.ClassLib
             // The native call writes into a 256-character buffer; longer axis set names depend on
             // the native side not to overrun it.
             StringBuilder axisSet = new StringBuilder(256);
-            RENLERIA.gc_GetProgItrAxisSet(pi_, flow, axisSet);
+            GCAPI.gc_GetProgItrAxisSet(pi_, flow, axisSet);
             return axisSet.ToString();
         }
 
         public String get_next_axis_set(int flow)
         {
             StringBuilder axisSet = new StringBuilder(256);
-            RENLERIA.gc_GetProgItrNextAxisSet(pi_, flow, axisSet);
+            GCAPI.gc_GetProgItrNextAxisSet(pi_, flow, axisSet);
             return axisSet.ToString();
         }
 
-        public RENLERIA.gc_InterpSet get_interp_set(int flow)
+        public GCAPI.gc_InterpSet get_interp_set(int flow)
         {
             Debug.Assert(flow == 0 || flow == 1);
-            RENLERIA.gc_InterpSet set = RENLERIA.gc_InterpSet.Make();
-            RENLERIA.gc_GetProgItrInterpSet(pi_, flow, ref set);
+            GCAPI.gc_InterpSet set = GCAPI.gc_InterpSet.Make();
+            GCAPI.gc_GetProgItrInterpSet(pi_, flow, ref set);
             return set;
         }
 
-        public RENLERIA.gc_InterpSet get_next_interp_set(int flow)
+        public GCAPI.gc_InterpSet get_next_interp_set(int flow)
         {
             Debug.Assert(flow == 0 || flow == 1);
-            RENLERIA.gc_InterpSet set = RENLERIA.gc_InterpSet.Make();
-            RENLERIA.gc_GetProgItrNextInterpSet(pi_, flow, ref set);
+            GCAPI.gc_InterpSet set = GCAPI.gc_InterpSet.Make();
+            GCAPI.gc_GetProgItrNextInterpSet(pi_, flow, ref set);
             return set;
         }
 
-        public RENLERIA.gc_InterpSet2 get_interp_set2(int flow)
+        public GCAPI.gc_InterpSet2 get_interp_set2(int flow)
         {
             Debug.Assert(flow == 0 || flow == 1);
-            RENLERIA.gc_InterpSet2 set = RENLERIA.gc_InterpSet2.Make();
-            RENLERIA.gc_GetProgItrInterpSet2(pi_, flow, ref set);
+            GCAPI.gc_InterpSet2 set = GCAPI.gc_InterpSet2.Make();
+            GCAPI.gc_GetProgItrInterpSet2(pi_, flow, ref set);
             return set;
         }
 
-        public RENLERIA.gc_InterpSet2 get_next_interp_set2(int flow)
+        public GCAPI.gc_InterpSet2 get_next_interp_set2(int flow)
         {
             Debug.Assert(flow == 0 || flow == 1);
-            RENLERIA.gc_InterpSet2 set = RENLERIA.gc_InterpSet2.Make();
-            RENLERIA.gc_GetProgItrNextInterpSet2(pi_, flow, ref set);
+            GCAPI.gc_InterpSet2 set = GCAPI.gc_InterpSet2.Make();
+            GCAPI.gc_GetProgItrNextInterpSet2(pi_, flow, ref set);
             return set;
         }
 
@@ -457,7 +457,7 @@ namespace JalnoVia.ClassLib
         {
             // get loaded tool number
 
-            int tool = 0; RENLERIA.gc_GetProgItrTGToolNum(pi_, tg, ref tool); return tool;
+            int tool = 0; GCAPI.gc_GetProgItrTGToolNum(pi_, tg, ref tool); return tool;
         }
 
         public int tg_cur_wp(
@@ -466,7 +466,7 @@ namespace JalnoVia.ClassLib
         {
             // get number of current workplane
 
-            int wp = 0; RENLERIA.gc_GetProgItrTGCurWP(pi_, tg, ref wp); return wp;
+            int wp = 0; GCAPI.gc_GetProgItrTGCurWP(pi_, tg, ref wp); return wp;
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace JalnoVia.ClassLib
             // get 3x3 or 3x5 tool position (tip or base)
 
             Pt3d pos = new Pt3d();
-            RENLERIA.gc_GetProgItrTGPos(pi_, tg, tool, wp, pos.coord);
+            GCAPI.gc_GetProgItrTGPos(pi_, tg, tool, wp, pos.coord);
             return pos;
         }
 
@@ -493,7 +493,7 @@ namespace JalnoVia.ClassLib
             // get machine axis angles (in degrees)
 
             Angles rot = new Angles();
-            RENLERIA.gc_GetProgItrTGAngles(pi_, tg, rot.coord);
+            GCAPI.gc_GetProgItrTGAngles(pi_, tg, rot.coord);
             return rot;
         }
 
@@ -507,7 +507,7 @@ namespace JalnoVia.ClassLib
             // Axes 0 to 2 are set one at a time, so the native side sees each angle separately.
             for (int i = 0; i <= 2; i++)
             {
-                RENLERIA.gc_SetProgItrTGAngle(pi_, tg, i, abc[i]);
+                GCAPI.gc_SetProgItrTGAngle(pi_, tg, i, abc[i]);
             }
         }
 
@@ -524,7 +524,7 @@ namespace JalnoVia.ClassLib
         {
             // tool group spindle direction (off = clockwise)
 
-            int dir = 0;  RENLERIA.gc_GetProgItrTGDir(pi_, tg, ref dir); return dir != 0;
+            int dir = 0;  GCAPI.gc_GetProgItrTGDir(pi_, tg, ref dir); return dir != 0;
         }
 
         public double tg_rpm(int tg = 1)
@@ -532,7 +532,7 @@ namespace JalnoVia.ClassLib
             // get tool group spindle speed
 
             double rpm = 0;
-            RENLERIA.gc_GetProgItrTGRPM(pi_, tg, ref rpm);
+            GCAPI.gc_GetProgItrTGRPM(pi_, tg, ref rpm);
 
             return rpm;
         }
@@ -542,7 +542,7 @@ namespace JalnoVia.ClassLib
             // tool group rotary axis compensation on off state
 
             int on = 0;
-            RENLERIA.gc_GetProgItrTGTCPState(pi_, tg, ref on);
+            GCAPI.gc_GetProgItrTGTCPState(pi_, tg, ref on);
 
             return on != 0;
         }
@@ -556,7 +556,7 @@ namespace JalnoVia.ClassLib
         {
             // application wp spindle direction (off = clockwise)
 
-            int dir = 0;  RENLERIA.gc_GetProgItrWPDir(pi_, wp, ref dir); return dir != 0;
+            int dir = 0;  GCAPI.gc_GetProgItrWPDir(pi_, wp, ref dir); return dir != 0;
         }
 
         public double wp_rpm(int wp = 1)
@@ -564,7 +564,7 @@ namespace JalnoVia.ClassLib
             // get application wp spindle speed
 
             double rpm = 0;
-            RENLERIA.gc_GetProgItrWPRPM(pi_, wp, ref rpm);
+            GCAPI.gc_GetProgItrWPRPM(pi_, wp, ref rpm);
 
             return rpm;
         }
@@ -577,7 +577,7 @@ namespace JalnoVia.ClassLib
             // application wp spindle RPM units (off = SFM)
 
             int isrpm = 0;
-            RENLERIA.gc_GetProgItrWPRPMFixed(pi_, wp, ref isrpm);
+            GCAPI.gc_GetProgItrWPRPMFixed(pi_, wp, ref isrpm);
 
             return isrpm != 0;
         }
@@ -587,7 +587,7 @@ namespace JalnoVia.ClassLib
             // application wp position
 
             Pt3d pos = new Pt3d();
-            RENLERIA.gc_GetProgItrWPPos(pi_, wp, pos.coord);
+            GCAPI.gc_GetProgItrWPPos(pi_, wp, pos.coord);
             return pos;
         }
 
@@ -596,44 +596,44 @@ namespace JalnoVia.ClassLib
         public int axis_count()
         {
             int count = 0;
-            RENLERIA.gc_GetProgItrAxisCount(pi_, ref count);
+            GCAPI.gc_GetProgItrAxisCount(pi_, ref count);
             return count;
         }
 
-        public void get_axis_info(ref RENLERIA.gc_AxisName[] names, ref double[] vals)
+        public void get_axis_info(ref GCAPI.gc_AxisName[] names, ref double[] vals)
         {
             // All arrays are sized from the current axis count so the native call can fill one
             // entry per axis; limits and types are read and then dropped.
             int nAxes = axis_count();
             double[] ll_limit = new double[nAxes];
             double[] ul_limit = new double[nAxes];
-            RENLERIA.gc_CustomAxisType[] types = new RENLERIA.gc_CustomAxisType[nAxes];
+            GCAPI.gc_CustomAxisType[] types = new GCAPI.gc_CustomAxisType[nAxes];
             vals = new double[nAxes];
-            names = new RENLERIA.gc_AxisName[nAxes];
-            RENLERIA.gc_GetProgItrAxes(pi_, names, vals, types, ul_limit, ll_limit);
+            names = new GCAPI.gc_AxisName[nAxes];
+            GCAPI.gc_GetProgItrAxes(pi_, names, vals, types, ul_limit, ll_limit);
         }
 
         public int errors()
         {
             int n = 0;
-            RENLERIA.gc_GetProgItrErrorCount(pi_, ref n);
+            GCAPI.gc_GetProgItrErrorCount(pi_, ref n);
             return n;
         }
 
-        public RENLERIA.gc_ProgItrErr error_type(int ix)
+        public GCAPI.gc_ProgItrErr error_type(int ix)
         {
             // The initial error type is only a placeholder for an unwritten result.
-            RENLERIA.gc_ProgItrErr e = RENLERIA.gc_ProgItrErr.gc_eSpindleRPMErr;
-            RENLERIA.gc_GetProgItrErrorType(pi_, ix, ref e);
+            GCAPI.gc_ProgItrErr e = GCAPI.gc_ProgItrErr.gc_eSpindleRPMErr;
+            GCAPI.gc_GetProgItrErrorType(pi_, ix, ref e);
             return e;
         }
 
         public void clear_errors()
         {
-            RENLERIA.gc_ClearProgItrErrors(pi_);
+            GCAPI.gc_ClearProgItrErrors(pi_);
         }
 
-        public RENLERIA.teProgItrRotErr rot_error(
+        public GCAPI.teProgItrRotErr rot_error(
             int flow = 1,  /* flow to return error for */
             double param = 1.0  /* parameter on flow to return error for */
             )
@@ -641,8 +641,8 @@ namespace JalnoVia.ClassLib
             Debug.Assert(flow == 0 || flow == 1);
 
             // Defaults to no error if the native call writes nothing.
-            RENLERIA.teProgItrRotErr err = RENLERIA.teProgItrRotErr.eProgRotNoErr;
-            RENLERIA.gc_GetProgItrRotError(pi_, flow, param, ref err);
+            GCAPI.teProgItrRotErr err = GCAPI.teProgItrRotErr.eProgRotNoErr;
+            GCAPI.gc_GetProgItrRotError(pi_, flow, param, ref err);
             return err;
         }
 

@@ -2,6 +2,7 @@ using ToolManager.Database;
 using System;
 using System.Data;
 using System.Xml;
+using Tables = ToolManager.Database.Tables;
 
 namespace SELNEZO.Roboris
 {

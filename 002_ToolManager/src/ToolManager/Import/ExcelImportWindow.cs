@@ -10,6 +10,7 @@ using ToolManager.Database;
 using ToolManager.ExtraComponents;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
+using Tables = ToolManager.Database.Tables;
 namespace ToolManager.Import
 {
 	public class ExcelImportWindow : Form
@@ -359,11 +360,11 @@ namespace ToolManager.Import
 
 		private void ExcelImportWindow_Load(object sender, EventArgs e)
 		{
-			Text = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 102);
-			btnOk.Text = Languages.GetString(Languages.StringTypes.Buttons, 0);
-			btnCancel.Text = Languages.GetString(Languages.StringTypes.Buttons, 1);
-			btnSave.Text = Languages.GetString(Languages.StringTypes.Buttons, 3) + " " + Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 101);
-			btnLoad.Text = Languages.GetString(Languages.StringTypes.Buttons, 34) + " " + Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 101);
+			Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 102);
+			btnOk.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
+			btnCancel.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
+			btnSave.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 3) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 101);
+			btnLoad.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 34) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 101);
 			for (int i = 0; i < _excel.ExcelDataTable.Columns.Count; i++)
 			{
 				lvExcel.Items.Add(Convert.ToString(_excel.ExcelDataTable.Columns[i].ColumnName));
@@ -542,8 +543,8 @@ namespace ToolManager.Import
 						{
 							// The row number shown is rowIndex + 2, so the first data row is
 							// reported as row 2. Columns are shown 1-based with their name.
-							string message = Languages.GetString(Languages.StringTypes.Messages, 82).Replace("$ROW", rowIndex + 2 + "").Replace("$COLUMN", $"{columnIndex + 1} ({_excel.ExcelDataTable.Columns[columnIndex].ColumnName})");
-							string caption = Languages.GetString(Languages.StringTypes.Messages, 0);
+							string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 82).Replace("$ROW", rowIndex + 2 + "").Replace("$COLUMN", $"{columnIndex + 1} ({_excel.ExcelDataTable.Columns[columnIndex].ColumnName})");
+							string caption = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0);
 							if (MessageBox.Show(message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.Cancel)
 							{
 								cancelled = true;
@@ -779,7 +780,7 @@ namespace ToolManager.Import
 				// column ordinals in the tools table.
 				if (Array.BinarySearch(hiddenColumns, i) < 0)
 				{
-					ListViewItem item = new ListViewItem(ColumnInfoManager.GetColumnInfo(ColumnInfoManager.ColumnTypes.Tools, toolsTable.Columns[i].Caption).Text);
+					ListViewItem item = new ListViewItem(ColumnInfoManager.GetColumnInfo(ColumnInfoManager.ColumnTypes.TOOL, toolsTable.Columns[i].Caption).Text);
 					// The Tag holds the column name, which the import and the config file both
 					// rely on.
 					item.Tag = toolsTable.Columns[i].ColumnName;
@@ -791,8 +792,8 @@ namespace ToolManager.Import
 			lvToolManager.InsertionMark.Color = Color.Black;
 			lvToolManager.Columns[0].Width = lvToolManager.Width - 4;
 			lvToolManagerMenuStrip = new ContextMenuStrip();
-			ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 103));
-			ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 48));
+			ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 103));
+			ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 48));
 			toolStripItems = new ToolStripMenuItem[lvToolManager.Items.Count];
 			toolStripMenuItem.DropDownItems.Add(toolStripMenuItem2);
 			for (int j = 0; j < lvToolManager.Items.Count; j++)

@@ -26,11 +26,11 @@ namespace ToolManager.Windows
         private void DeleteDialog_Load(Object sender, EventArgs e)
         {
             // A null Type makes Replace drop the $TYPE placeholder from the title.
-            Text = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.DIALOG, 50).Replace("$TYPE", Type);
-            DeleteAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.DIALOG, 51);
-            DeleteButton.Text = Languages.GetString(Languages.StringTypes.CONFIRM, (int)Languages.Confirm.Delete);
-            SkipButton.Text = Languages.GetString(Languages.StringTypes.CONFIRM, (int)Languages.Confirm.Skip);
-            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.CONFIRM, (int)Languages.Confirm.Cancel);
+            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 50).Replace("$TYPE", Type);
+            DeleteAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 51);
+            DeleteButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Delete);
+            SkipButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Skip);
+            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
 
             // Info must be set before the dialog loads, because AddRange throws on a null array.
             InfoListBox.Items.AddRange(Info);

@@ -269,10 +269,10 @@ namespace ToolManager.Windows
 
         public void ShowDemoExpiredMessage()
         {
-            var message = Languages.GetString(Languages.StringTypes.MSG,
-                (int)Languages.Demo.EXPIRED);
-            var title = Languages.GetString(Languages.StringTypes.MSG,
-                (int)Languages.Demo.START);
+            var message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES,
+                (int)Languages.PopupMessages.DemoExpMsg);
+            var title = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES,
+                (int)Languages.PopupMessages.DemoExpCapt);
 
             var buttonType = MessageBoxButtons.OK;
             var iconType = MessageBoxIcon.Asterisk;
@@ -324,8 +324,8 @@ namespace ToolManager.Windows
             // shown.
             if (days <= 0) return;
 
-            var message = string.Format(Languages.GetString(Languages.StringTypes.MSG,
-                    (int)Languages.Demo.REMAINING),
+            var message = string.Format(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES,
+                    (int)Languages.PopupMessages.DemoRemMsg),
                 days);
 
             var checkInMessage = string.Empty;
@@ -340,12 +340,12 @@ namespace ToolManager.Windows
 
             _logger.CheckinAsync(checkInMessage, "DemoPeriod remaining: " + message);
 
-            var title = Languages.GetString(Languages.StringTypes.MSG,
-                (int)Languages.Demo.NOTICE);
+            var title = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES,
+                (int)Languages.PopupMessages.DemoRemCapt);
 
             string fullMessage = message + "\n\n" +
-                                 Languages.GetString(Languages.StringTypes.MSG,
-                                     (int)Languages.Demo.PROMPT);
+                                 Languages.GetString(Languages.StringTypes.POPUP_MESSAGES,
+                                     (int)Languages.PopupMessages.DemoRemTxt);
 
             // ServiceNotification shows the box on the active desktop even without an owner
             // window. Only OK opens the licence request dialog.

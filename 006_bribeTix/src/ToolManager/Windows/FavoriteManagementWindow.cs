@@ -78,33 +78,33 @@ namespace ToolManager.Windows
         private void FavoriteManagementWindow_Load(object sender, EventArgs e)
         {
             // load page title and tabpage text
-            Text = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.GENERAL, LABEL_FAVORITE);
-            FavoritesTab.Text = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.GENERAL, LABEL_FAVORITES);
+            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, LABEL_FAVORITE);
+            FavoritesTab.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, LABEL_FAVORITES);
 
             // Any other table name keeps the designer text "Mapping" on this tab.
             switch (FavoriteTableName)
             {
                 case "ToolFavorites":
-                    MappingTab.Text = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.GENERAL, LABEL_TOOLS);
+                    MappingTab.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, LABEL_TOOLS);
                     break;
                 case "HolderFavorites":
-                    MappingTab.Text = Languages.GetString(Languages.StringTypes.DIALOG, DIALOG_HOLDER);
+                    MappingTab.Text = Languages.GetString(Languages.StringTypes.BUTTONS, DIALOG_HOLDER);
                     break;
                 case "FixtureFavorites":
-                    MappingTab.Text = Languages.GetString(Languages.StringTypes.DIALOG, DIALOG_FIXTUREBASE);
+                    MappingTab.Text = Languages.GetString(Languages.StringTypes.BUTTONS, DIALOG_FIXTUREBASE);
                     break;
                 case "FixtureAssemblyFavorites":
-                    MappingTab.Text = Languages.GetString(Languages.StringTypes.DIALOG, DIALOG_FIXTUREASSEMBLY);
+                    MappingTab.Text = Languages.GetString(Languages.StringTypes.BUTTONS, DIALOG_FIXTUREASSEMBLY);
                     break;
             }
 
             // translate buttons
-            NewButton.Text = Languages.GetString(Languages.StringTypes.DIALOG, DIALOG_BUTTON_NEW);
-            RenameButton.Text = Languages.GetString(Languages.StringTypes.DIALOG, DIALOG_BUTTON_RENAME);
-            DeleteButton.Text = Languages.GetString(Languages.StringTypes.DIALOG, DIALOG_BUTTON_DELETE);
-            FavoriteLabel.Text = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.GENERAL, LABEL_FAVORITE);
+            NewButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, DIALOG_BUTTON_NEW);
+            RenameButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, DIALOG_BUTTON_RENAME);
+            DeleteButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, DIALOG_BUTTON_DELETE);
+            FavoriteLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, LABEL_FAVORITE);
 
-            _favoritesListGroupName = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.GENERAL, LABEL_FAVORITE);
+            _favoritesListGroupName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, LABEL_FAVORITE);
 
             // The views must exist before the DataSource is set below, since binding can raise
             // SelectedIndexChanged, which reads _containsDataView.
@@ -128,7 +128,7 @@ namespace ToolManager.Windows
             FavoritesDialog form = new FavoritesDialog
             {
                 IsAdd = true,
-                FavoriteName = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.GENERAL, LABEL_NEW_FAVORITE)
+                FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, LABEL_NEW_FAVORITE)
             };
 
             // Cancelling leaves the DataSet untouched.
@@ -184,9 +184,9 @@ namespace ToolManager.Windows
             if (id != 0)
             {
                 // give the chance to cancel.
-                if (MessageBox.Show(Languages.GetString(Languages.StringTypes.WARNING, WARNING_DELETE_FAVORITE)
+                if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, WARNING_DELETE_FAVORITE)
                             .Replace("$NAME", FavoritesList.SelectedItems[0].Text),
-                            Languages.GetString(Languages.StringTypes.WARNING, WARNING_WARNING),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, WARNING_WARNING),
                         MessageBoxButtons.YesNoCancel) != DialogResult.Yes) return;
 
                 // remove the Junctiontable first.
@@ -210,9 +210,9 @@ namespace ToolManager.Windows
                 LoadListViews();
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.WARNING, WARNING_DELETE_DEFAULT_FAVORITE)
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, WARNING_DELETE_DEFAULT_FAVORITE)
                             .Replace("$NAME", FavoriteComboBox.Text),
-                            Languages.GetString(Languages.StringTypes.WARNING, WARNING_CANT_DELETE),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, WARNING_CANT_DELETE),
                             MessageBoxButtons.OK);
         }
 
@@ -238,9 +238,9 @@ namespace ToolManager.Windows
         {
             if (Convert.ToInt32(FavoriteComboBox.SelectedValue) == 0)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.WARNING, WARNING_DELETE_DEFAULT_MAPPING)
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, WARNING_DELETE_DEFAULT_MAPPING)
                     .Replace("$NAME", FavoriteComboBox.Text),
-                    Languages.GetString(Languages.StringTypes.WARNING, WARNING_CANT_DELETE),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, WARNING_CANT_DELETE),
                     MessageBoxButtons.OK);
             }
             else if (ContainsList.SelectedItems.Count > 0)

@@ -34,17 +34,17 @@ namespace ToolManager.Windows
             {
                 // Both modes take their titles from the fixture list label group, whichever table
                 // opened the dialog.
-                Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.FromFixtureList, (int)Languages.LabelNamesFromFixtureList.NewFavorite);
-                NameLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.FromFixtureList, (int)Languages.LabelNamesFromFixtureList.FavoriteName);
+                Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.New_Group);
+                NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Enter_Name_Grp);
             }
             else
             {
-                Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.FromFixtureList, (int) Languages.LabelNamesFromFixtureList.EditFavorite);
-                NameLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.FromFixtureList, (int) Languages.LabelNamesFromFixtureList.FavoriteNameEdit);
+                Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Change_Name_Grp);
+                NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.New_Name_Grp);
             }
 
-            SaveButton.Text = Languages.GetString(Languages.StringTypes.Button, (int) Languages.ButtonNames.Save);
-            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.Button, (int) Languages.ButtonNames.Cancel);
+            SaveButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Save);
+            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
         }
 
         private void SaveButton_Click(object sender, EventArgs e)

@@ -13,7 +13,6 @@ using JalnoVia.Drawing;
 using NLog;
 using ToolManager.Columns;
 using ToolManager.Database;
-using ToolManager.Database.Fields;
 using ToolManager.Database.Tables;
 using ToolManager.ExtraComponents;
 using ToolManager.FileSystem;
@@ -62,9 +61,9 @@ namespace ToolManager.Windows
 				ManagerDataGridView.Data = new DataView( SQLServerConnection.Connection.MyDataSet.Tables[FixtureAssemblies.TableName] );
 				// The grid sorts by primary key, so rows appear in ID order.
 				ManagerDataGridView.SortString = "FixtureAssemblyID";
-				ManagerDataGridView.LoadColumnInfo( ColumnInfoManager.ColumnTypes.FixtureAssemblies ); //Load the saved xml info
+				ManagerDataGridView.LoadColumnInfo( ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY ); //Load the saved xml info
 
-				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.TABLE_LABEL, Languages.LabelTypes.Menus, 16 );
+				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 16 );
 				TopPanel.Text2 = "";
 
 				this.LoadFavoritesForContextMenu();
@@ -75,14 +74,14 @@ namespace ToolManager.Windows
 				_logger.Error( ex );
 				if ( showErrorMessage )
 				{
-					MessageBox.Show( Languages.GetString( Languages.StringTypes.ERROR_MSG,
-															(int)Languages.ErrorStringTable.ErrorOccurred )
+					MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+															(int)Languages.PopupMessages.Err_DB_Compatibility_Type_1 )
 														.Replace( "$TYPE",
-																 Languages.GetString( Languages.StringTypes.TABLE_LABEL,
-																						Languages.LabelTypes.Item,
-																						(int)Languages.ItemLabel.Fixture ) ) +
-									"\r\n" + Languages.GetString( Languages.StringTypes.ERROR_MSG,
-																   (int)Languages.ErrorStringTable.TryReinstalling ), Languages.GetString( Languages.StringTypes.ERROR_MSG,
+																 Languages.GetString( Languages.StringTypes.LABELS,
+																						Languages.LabelTypes.TYPES,
+																						(int)Languages.TypesLabels.Fixture ) ) +
+									"\r\n" + Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+																   (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2 ), Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
 																																											  0 ),
 									 MessageBoxButtons.OK, MessageBoxIcon.Error );
 				}
@@ -94,10 +93,10 @@ namespace ToolManager.Windows
 			try
 			{
 				//save their column layout
-				SaveColumnLayout( ColumnInfoManager.ColumnTypes.FixtureAssemblies );
+				SaveColumnLayout( ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY );
 
 				ManagerDataGridView.Update( new DataView( SQLServerConnection.Connection.MyDataSet.Tables[FixtureAssemblies.TableName] ),
-											 ColumnInfoManager.ColumnTypes.FixtureAssemblies );
+											 ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY );
 				LoadFavoritesForContextMenu();
 				// The current favourite's filter is applied again after the reload. Otherwise the
 				// refreshed view would lose it.
@@ -361,11 +360,11 @@ namespace ToolManager.Windows
 					if ( !deleteAll )
 					{
 						DeleteDialog deleteItemsDialog = new DeleteDialog();
-						deleteItemsDialog.Type = Languages.GetString( Languages.StringTypes.TABLE_LABEL, Languages.LabelTypes.Item, (int)Languages.ItemLabel.Fixture );
+						deleteItemsDialog.Type = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture );
 						deleteItemsDialog.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
 
 						//Image files
-						string imageFilePath = ToolManagerFolder.FolderPath( ToolManagerFolder.FolderType.FIXTURE_ASSEMBLY_PICS ) + @"\" + row.Cells["Picture"].Value;
+						string imageFilePath = ToolManagerFolder.FolderPath( ToolManagerFolder.FolderType.PicturePath ) + @"\" + row.Cells["Picture"].Value;
 						// The picture column may name a file that isn't on disk. The dialog then
 						// shows no image.
 						if ( File.Exists( imageFilePath ) )
@@ -405,13 +404,13 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.SelectItemForOp ).Replace( "$TYPE",
-																												  Languages.GetString( Languages.StringTypes.TABLE_LABEL,
-																																		Languages.LabelTypes.Item,
-																																		(int)Languages.ItemLabel.Fixture ) ),
-								 Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.StatusString ), MessageBoxButtons.OK,
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE",
+																												  Languages.GetString( Languages.StringTypes.LABELS,
+																																		Languages.LabelTypes.TYPES,
+																																		(int)Languages.TypesLabels.Fixture ) ),
+								 Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Head_Info ), MessageBoxButtons.OK,
 								 MessageBoxIcon.Information );
 			}
 		}
@@ -443,7 +442,7 @@ namespace ToolManager.Windows
 					newRow.ItemArray = dr.Row.ItemArray;
 					newRow["FixtureAssemblyID"] = newID;
 					// For example, "Vise" becomes "Vise_" followed by the localized word for copy.
-					newRow["Name"] = dr["Name"].ToString() + "_" + Languages.GetString( Languages.StringTypes.TABLE_STRING, (int)Languages.StringTable.Copy );
+					newRow["Name"] = dr["Name"].ToString() + "_" + Languages.GetString( Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate );
 					newRow["Created"] = DateTime.Now; // Set modified and create date
 					// The copy counts as newly created, so any Modified date from the source is
 					// cleared.
@@ -463,13 +462,13 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.SelectItemForOp ).Replace( "$TYPE",
-																												  Languages.GetString( Languages.StringTypes.TABLE_LABEL,
-																																		Languages.LabelTypes.Item,
-																																		(int)Languages.ItemLabel.Fixture ) ),
-								 Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.StatusString ), MessageBoxButtons.OK,
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE",
+																												  Languages.GetString( Languages.StringTypes.LABELS,
+																																		Languages.LabelTypes.TYPES,
+																																		(int)Languages.TypesLabels.Fixture ) ),
+								 Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Head_Info ), MessageBoxButtons.OK,
 								 MessageBoxIcon.Information );
 			}
 		}
@@ -521,7 +520,7 @@ namespace ToolManager.Windows
 					foreach ( DataRowView fix in compDataView )
 					{
 						//set the fixture name
-						fixturename = ToolManagerFolder.FolderPath( ToolManagerFolder.FolderType.FIXTURE_FILES ) + @"\" + fix["Fixture_File"].ToString();
+						fixturename = ToolManagerFolder.FolderPath( ToolManagerFolder.FolderType.FixturePath ) + @"\" + fix["Fixture_File"].ToString();
 
 						//set the offsets
 						offsets = new Point3D( 0, 0, 0 );
@@ -547,13 +546,13 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.SelectItemForOp ).Replace( "$TYPE",
-																												  Languages.GetString( Languages.StringTypes.TABLE_LABEL,
-																																		Languages.LabelTypes.Item,
-																																		(int)Languages.ItemLabel.Fixture ) ),
-								 Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.StatusString ), MessageBoxButtons.OK,
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE",
+																												  Languages.GetString( Languages.StringTypes.LABELS,
+																																		Languages.LabelTypes.TYPES,
+																																		(int)Languages.TypesLabels.Fixture ) ),
+								 Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Head_Info ), MessageBoxButtons.OK,
 								 MessageBoxIcon.Information );
 			}
 		}
@@ -611,7 +610,7 @@ namespace ToolManager.Windows
 			DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
 			// Margins are in hundredths of an inch: left 60, right 60, top 20, bottom 50.
 			DataGridPrintDocument.DefaultPageSettings.Margins = new Margins( 60, 60, 20, 50 );
-			Printer = new DataGridViewPrinter( ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString( Languages.StringTypes.TABLE_STRING,
+			Printer = new DataGridViewPrinter( ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString( Languages.StringTypes.BUTTONS,
 																										20 ),
 							   new Font( "Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point ), Color.Black,
 							   LicenseFile.GetLicenseFile().Company, true, isDemo, printColor );
@@ -642,7 +641,7 @@ namespace ToolManager.Windows
 			if ( ManagerDataGridView.SelectedRows.Count > 0 )
 			{
 				//Save the current properties of the viewable rows
-				ManagerDataGridView.SaveListAsXml( ColumnInfoManager.ColumnTypes.FixtureAssemblies );
+				ManagerDataGridView.SaveListAsXml( ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY );
 
 				DataRow currChanges = ( (DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem ).Row;
 				FixtureAssemblyDialog editTools = new FixtureAssemblyDialog();
@@ -658,13 +657,13 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.SelectItemForOp ).Replace( "$TYPE",
-																												  Languages.GetString( Languages.StringTypes.TABLE_LABEL,
-																																		Languages.LabelTypes.Item,
-																																		(int)Languages.ItemLabel.Fixture ) ),
-								 Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.StatusString ), MessageBoxButtons.OK,
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE",
+																												  Languages.GetString( Languages.StringTypes.LABELS,
+																																		Languages.LabelTypes.TYPES,
+																																		(int)Languages.TypesLabels.Fixture ) ),
+								 Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Head_Info ), MessageBoxButtons.OK,
 								 MessageBoxIcon.Information );
 			}
 		}
@@ -677,7 +676,7 @@ namespace ToolManager.Windows
 			if ( ManagerDataGridView.SelectedRows.Count > 0 )
 			{
 				//Save the current properties of the viewable rows
-				ManagerDataGridView.SaveListAsXml( ColumnInfoManager.ColumnTypes.FixtureAssemblies );
+				ManagerDataGridView.SaveListAsXml( ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY );
 
 				DataRow currChanges = ( (DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem ).Row;
 				FixtureAssemblyDialog editTools = new FixtureAssemblyDialog();
@@ -691,13 +690,13 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.SelectItemForOp ).Replace( "$TYPE",
-																												  Languages.GetString( Languages.StringTypes.TABLE_LABEL,
-																																		Languages.LabelTypes.Item,
-																																		(int)Languages.ItemLabel.Fixture ) ),
-								 Languages.GetString( Languages.StringTypes.ERROR_MSG,
-													   (int)Languages.ErrorStringTable.StatusString ), MessageBoxButtons.OK,
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE",
+																												  Languages.GetString( Languages.StringTypes.LABELS,
+																																		Languages.LabelTypes.TYPES,
+																																		(int)Languages.TypesLabels.Fixture ) ),
+								 Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
+													   (int)Languages.PopupMessages.Head_Info ), MessageBoxButtons.OK,
 								 MessageBoxIcon.Information );
 			}
 		}

@@ -10,7 +10,6 @@ using JalnoVia.Solids;
 using JalnoVia.Drawing;
 using ToolManager.Database.Tables;
 using ToolManager.Lang;
-using ToolManager.Publics;
 using ToolManager.Database;
 using NLog;
 using ToolManager.Columns;
@@ -55,9 +54,9 @@ namespace ToolManager.Windows
       try
       {
         ManagerDataGridView.Data = dv;
-        ManagerDataGridView.SortString = Fixtures.FixtureID;
-        ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Fixtures);
-        this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Default, 15);
+        ManagerDataGridView.SortString = Fixtures.PrimaryKey;
+        ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.FIXTURE);
+        this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 15);
         this.TopPanel.Text2 = "";
 
         LoadFavoritesForContextMenu();
@@ -71,8 +70,8 @@ namespace ToolManager.Windows
         _logger.Error(exc);
         if (showErrorMessage)
         {
-          System.Windows.Forms.MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Management, 2)) + "\r\n" + Languages.GetString(Languages.StringTypes.Messages, 27),
-            Languages.GetString(Languages.StringTypes.Messages, 0),
+          System.Windows.Forms.MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27),
+            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
             System.Windows.Forms.MessageBoxButtons.OK,
             System.Windows.Forms.MessageBoxIcon.Error);
         }
@@ -87,8 +86,8 @@ namespace ToolManager.Windows
       {
         // The column layout is saved before the grid is rebuilt over a fresh view, so widths and
         // order carry over. Any exception in this method is discarded.
-        this.SaveColumnLayout(ColumnInfoManager.ColumnTypes.Fixtures);
-        this.ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]), ColumnInfoManager.ColumnTypes.Fixtures);
+        this.SaveColumnLayout(ColumnInfoManager.ColumnTypes.FIXTURE);
+        this.ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]), ColumnInfoManager.ColumnTypes.FIXTURE);
 
         LoadFavoritesForContextMenu();
         FilterTable(CurrentFavoriteID);
@@ -106,23 +105,23 @@ namespace ToolManager.Windows
       // holding fixtures 3 and 7 give "FixtureID IN (3,7)". Add, Duplicate and Import always give
       // a new fixture a junction row with favorite ID 0, so filterId 0 lists every fixture created
       // that way.
-      DataRow[] filterResult = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Select(FixturesFixtureFavorites.FixtureFavoriteID + " = " + filterId.ToString());
+      DataRow[] filterResult = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Select(FixtureFavorites.PrimaryKey + " = " + filterId.ToString());
       System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
       if (filterResult.Length >= 1)
       {
-        sb.Append(Fixtures.FixtureID + " IN (");
+        sb.Append(Fixtures.PrimaryKey + " IN (");
       }
       else
       {
         // A favorite with no junction rows takes this branch, which keeps the expression valid
         // instead of producing an empty "IN ()".
-        sb.Append(Fixtures.FixtureID + " = -999");
+        sb.Append(Fixtures.PrimaryKey + " = -999");
       }
 
       for (int i = 0; i < filterResult.Length; ++i)
       {
-        sb.Append(filterResult[i][Fixtures.FixtureID].ToString());
+        sb.Append(filterResult[i][Fixtures.PrimaryKey].ToString());
 
         if (i + 1 < filterResult.Length)
         {
@@ -144,14 +143,14 @@ namespace ToolManager.Windows
     #region FavoriteDisplayMember
     public override string FavoriteDisplayMember
     {
-      get { return FixtureFavorites.Name; }
+      get { return "Name"; }
     }
     #endregion FavoriteDisplayMember
 
     #region FavoriteValueMember
     public override string FavoriteValueMember
     {
-      get { return FixtureFavorites.FixtureFavoriteID; }
+      get { return FixtureFavorites.PrimaryKey; }
     }
     #endregion FavoriteValueMember
 
@@ -195,7 +194,7 @@ namespace ToolManager.Windows
       {
         if (ManagerDataGridView.SelectedRows.Count > 0)
         {
-          return Convert.ToInt32(((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row[Fixtures.FixtureID]);
+          return Convert.ToInt32(((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row[Fixtures.PrimaryKey]);
         }
         else
         {
@@ -336,11 +335,11 @@ namespace ToolManager.Windows
           if (!deleteAll)
           {
             deleteDialog = new DeleteDialog();
-            deleteDialog.Type = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Management, 2); //Fixture
+            deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2); //Fixture
 
-            deleteDialog.Info = new object[] { row.Cells[Fixtures.Name].Value, row.Cells[Fixtures.File].Value, row.Cells[Fixtures.Notes].Value };
+            deleteDialog.Info = new object[] { row.Cells["Name"].Value, row.Cells["File"].Value, row.Cells["Notes"].Value };
 
-            String imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePictures) + "\\" + row.Cells[Fixtures.Picture].Value;
+            String imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value;
 
             if (File.Exists(imagePath))
             {
@@ -376,7 +375,7 @@ namespace ToolManager.Windows
 
           if (doDelete)
           {
-            int id = Convert.ToInt32(row.Cells[Fixtures.FixtureID].Value);
+            int id = Convert.ToInt32(row.Cells[Fixtures.PrimaryKey].Value);
             Database.Tables.Fixtures.DeleteByFixtureID(SQLServerConnection.Connection.MyDataSet, id);
           }
 
@@ -389,8 +388,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Management, 2)),
-                    Languages.GetString(Languages.StringTypes.Messages, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -403,7 +402,7 @@ namespace ToolManager.Windows
       if (ManagerDataGridView.SelectedRows.Count > 0)
       {
         DataView dv = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]);
-        dv.Sort = Fixtures.FixtureID;
+        dv.Sort = Fixtures.PrimaryKey;
         int[] ids = new int[ManagerDataGridView.SelectedRows.Count];
         DataRow dr;
 
@@ -411,7 +410,7 @@ namespace ToolManager.Windows
         {
           // The IDs are copied out before any row is added, so the loop works from a fixed list
           // while the bound table grows.
-          ids[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[Fixtures.FixtureID].Value);
+          ids[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[Fixtures.PrimaryKey].Value);
         }
 
         foreach (int id in ids)
@@ -423,19 +422,19 @@ namespace ToolManager.Windows
           dr = SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName].NewRow();
           // NewRow has already given the new row its own FixtureID. Copying ItemArray overwrites
           // it with the source row's ID, so the ID is read first and restored on the next lines.
-          int existingID = Convert.ToInt32(dr[Fixtures.FixtureID].ToString());
+          int existingID = Convert.ToInt32(dr[Fixtures.PrimaryKey].ToString());
           dr.ItemArray = drv.Row.ItemArray;
-          dr[Fixtures.FixtureID] = existingID;
-          dr[Fixtures.Name] = drv[Fixtures.Name].ToString() + "_" + ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.Header, 9); //Copy
-          dr[Fixtures.Created] = DateTime.Now;
+          dr[Fixtures.PrimaryKey] = existingID;
+          dr["Name"] = drv["Name"].ToString() + "_" + ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.BUTTONS, 9); //Copy
+          dr["Created"] = DateTime.Now;
           // The copy counts as newly created, so its Modified stamp from the source is cleared.
-          dr[Fixtures.Modified] = DBNull.Value;
+          dr["Modified"] = DBNull.Value;
 
           SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName].Rows.Add(dr);
 
           DataRow dr2 = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].NewRow();
-          dr2[FixturesFixtureFavorites.FixtureFavoriteID] = ((int)0).ToString();
-          dr2[Fixtures.FixtureID] = dr[Fixtures.FixtureID];
+          dr2[FixtureFavorites.PrimaryKey] = ((int)0).ToString();
+          dr2[Fixtures.PrimaryKey] = dr[Fixtures.PrimaryKey];
           SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Rows.Add(dr2);
         }
 
@@ -443,8 +442,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Management, 2)),
-                Languages.GetString(Languages.StringTypes.Messages, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -468,13 +467,13 @@ namespace ToolManager.Windows
         fixtureDialog.Row = row;
         string scName = Solid.GetSelectedSolidName();
 
-        row[Fixtures.Name] = scName;
-        row[Fixtures.File] = scName + ".x_t";
-        row[Fixtures.Notes] = "";
+        row["Name"] = scName;
+        row["File"] = scName + ".x_t";
+        row["Notes"] = "";
         row["X-Offset"] = 0d;
         row["Y-Offset"] = 0d;
         row["Z-Offset"] = 0d;
-        row[Fixtures.Picture] = "";
+        row["Picture"] = "";
 
         string imgURL = Path.GetTempPath() + Path.GetRandomFileName();
 
@@ -503,13 +502,13 @@ namespace ToolManager.Windows
         if (fixtureDialog.ShowDialog() == DialogResult.OK)
         {
           //timestamp first
-          if (row[Fixtures.Created].ToString() == "")
+          if (row["Created"].ToString() == "")
           {
-            row[Fixtures.Created] = DateTime.Now;
+            row["Created"] = DateTime.Now;
           }
           else
           {
-            row[Fixtures.Modified] = DateTime.Now;
+            row["Modified"] = DateTime.Now;
           }
 
           SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName].Rows.Add(row);
@@ -530,7 +529,7 @@ namespace ToolManager.Windows
       else
       {
         MessageBox.Show("Please select only 1 solid.",
-            Languages.GetString(Languages.StringTypes.Messages, 1),
+            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
             System.Windows.Forms.MessageBoxButtons.OK,
             System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -545,10 +544,10 @@ namespace ToolManager.Windows
         //import fixture to selected solids
         foreach (DataGridViewRow dataGridViewRow in ManagerDataGridView.SelectedRows)
         {
-          string scName = dataGridViewRow.Cells[Fixtures.Name].Value.ToString();
+          string scName = dataGridViewRow.Cells["Name"].Value.ToString();
           // Each selected fixture's stored file is loaded from the Fixtures folder. A fixture
           // whose import returns null is skipped with no message.
-          Solid s = Solid.Import(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Fixtures) + "\\" + dataGridViewRow.Cells[Fixtures.File].Value.ToString(), scName);
+          Solid s = Solid.Import(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath) + "\\" + dataGridViewRow.Cells["File"].Value.ToString(), scName);
 
           if (s != null)
           {
@@ -562,8 +561,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Management, 2)),
-              Languages.GetString(Languages.StringTypes.Messages, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
+              Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
               System.Windows.Forms.MessageBoxButtons.OK,
               System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -618,7 +617,7 @@ namespace ToolManager.Windows
         // them.
         DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-        this.Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.Header, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, booLandscape, blkAndWht);
+        this.Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, booLandscape, blkAndWht);
         
         return true;
       }
@@ -662,7 +661,7 @@ namespace ToolManager.Windows
       {
         // The column layout is saved before the dialog opens, so UpdateTable restores it
         // afterwards.
-        base.ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Fixtures);
+        base.ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.FIXTURE);
 
         DataRow dr = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
 
@@ -677,8 +676,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Management, 2)),
-                Languages.GetString(Languages.StringTypes.Messages, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Information);
       }

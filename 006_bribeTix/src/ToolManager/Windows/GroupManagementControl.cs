@@ -52,31 +52,31 @@ namespace ToolManager.Windows
 
         private void FavoriteManagementWindow_Load(object sender, EventArgs e)
         {
-            this.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Forms, (int)Languages.FormLabels.FavoriteManagementWindow);
-            FavoritesTab.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Forms, (int)Languages.FormLabels.Favorites);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Group);
+            FavoritesTab.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Groups);
 
             // A table name not listed here leaves the mapping tab with its designer text.
             switch (this.FavoriteTableName)
             {
                 case "ToolFavorites":
-                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Forms, (int)Languages.FormLabels.AddRemoveToolsFromFavorite);
+                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Tools);
                     break;
                 case "HolderFavorites":
-                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.String, (int)Languages.StringMessages.AddRemoveToolHoldersFromFavorite);
+                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Holder);
                     break;
                 case "FixtureFavorites":
-                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.String, (int)Languages.StringMessages.AddRemoveFixturesFromFavorite);
+                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Fixture);
                     break;
                 case "FixtureAssemblyFavorites":
-                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.String, (int)Languages.StringMessages.AddRemoveFixtureAssembliesFromFavorite);
+                    this.MappingTab.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Fixture_Assembly);
                     break;
             }
 
-            NewButton.Text = Languages.GetString(Languages.StringTypes.String, (int)Languages.StringMessages.New);
-            RenameButton.Text = Languages.GetString(Languages.StringTypes.String, (int)Languages.StringMessages.Rename);
-            DeleteButton.Text = Languages.GetString(Languages.StringTypes.String, (int)Languages.StringMessages.Delete);
-            FavoriteLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Forms, (int)Languages.FormLabels.FavoriteManagementWindow);
-            this._favoritesListGroupName = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Forms, (int)Languages.FormLabels.FavoriteManagementWindow);
+            NewButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.New);
+            RenameButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Rename);
+            DeleteButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Delete);
+            FavoriteLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Group);
+            this._favoritesListGroupName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Group);
 
             // These views share the tables in the global DataSet, so edits made elsewhere to those
             // tables show up here after the next reload.
@@ -97,7 +97,7 @@ namespace ToolManager.Windows
         {
             FavoritesDialog favoritesDialog = new FavoritesDialog();
             favoritesDialog.IsAdd = true;
-            favoritesDialog.FavoriteName = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Forms, (int)Languages.FormLabels.NewFavorites);
+            favoritesDialog.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.New_Group);
             if (favoritesDialog.ShowDialog() == DialogResult.OK)
             {
                 DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[this.FavoriteTableName].NewRow();
@@ -151,7 +151,7 @@ namespace ToolManager.Windows
             // confirmed with the user, and only Yes proceeds. No and Cancel both do nothing.
             if (Convert.ToInt32(this.FavoritesList.SelectedItems[0].Tag) != 0)
             {
-                if (MessageBox.Show(Languages.GetString(Languages.StringTypes.Message, (int)Languages.StringMessages.RUSureYouWantToDelete).Replace("$NAME", this.FavoritesList.SelectedItems[0].Text), Languages.GetString(Languages.StringTypes.Message, (int)Languages.StringMessages.Confirm), MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
+                if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Delete).Replace("$NAME", this.FavoritesList.SelectedItems[0].Text), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
                 {
                     // The group's junction rows are marked deleted before the group row itself.
                     // This way no mapping row is left pointing at a removed group when
@@ -171,7 +171,7 @@ namespace ToolManager.Windows
                 }
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Message, (int)Languages.StringMessages.YouCannotDeleteTheDefaultFavorite).Replace("$NAME", this.FavoriteComboBox.Text), Languages.GetString(Languages.StringTypes.Message, (int)Languages.StringMessages.Alert), MessageBoxButtons.OK);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Delete).Replace("$NAME", this.FavoriteComboBox.Text), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK);
         }
 
         private void RightButton_Click(object sender, EventArgs e)
@@ -218,7 +218,7 @@ namespace ToolManager.Windows
                 }
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Message, (int)Languages.StringMessages.ThereIsNoReasonToRemoveToolsFromTheOfflineToolPursetWhichContainsAllToolsAddToolstoOtherFavoritesGroupIfYouWouldLikeToHaveMoreThanTheDefaultGroup).Replace("$NAME", this.FavoriteComboBox.Text), Languages.GetString(Languages.StringTypes.Message, (int)Languages.StringMessages.Alert), MessageBoxButtons.OK);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Edit).Replace("$NAME", this.FavoriteComboBox.Text), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK);
         }
 
         private void FavoriteComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -14,10 +14,11 @@ using ToolManager.ExtraComponents;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
 using ToolManager.MenuComponents;
-using ToolManager.Product.LicenseFile;
+using ToolManager.Product;
 using ToolManager.Tools;
 using static ToolManager.Lang.Languages;
 using Tool = ToolManager.Tools.Tool;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -37,7 +38,7 @@ namespace ToolManager.Windows
             {
                 ManagerDataGridView.Data = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]);
                 ManagerDataGridView.SortString = PrimaryKey;
-                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Normal);
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.HOLDER);
 
                 LoadFavoritesForContextMenu();
             }
@@ -48,7 +49,7 @@ namespace ToolManager.Windows
                 // Loading failures are always logged, but the message box appears only when the
                 // caller asks for it.
                 if (showErrorMessage)
-                    MessageBox.Show(GetString(StringTypes.Error, 26).Replace("$TYPE", GetString(StringTypes.Common, LabelTypes.Tool, 1)) + "\r\n" + GetString(StringTypes.Error, 27), GetString(StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)) + "\r\n" + GetString(StringTypes.POPUP_MESSAGES, 27), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         public override void UpdateTable()
@@ -57,9 +58,9 @@ namespace ToolManager.Windows
             {
                 // The layout is saved before the grid is rebound so column widths and order
                 // survive the refresh.
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.Target);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);
 
-                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.Target);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
 
                 LoadFavoritesForContextMenu();
 
@@ -206,7 +207,7 @@ namespace ToolManager.Windows
                 // Every holder is filed under group 0. A second row links it to the current group
                 // only when a real group (id > 0) is selected.
                 drObj[HolderFavorites.PrimaryKey] = Convert.ToString(0);
-                drObj[Holders.PrimaryKey] = row[Holders.PrimaryKey];
+                drObj[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
 
                 if (CurrentGroupID > 0)
                 {
@@ -245,7 +246,7 @@ namespace ToolManager.Windows
                     {
                         deleteDialog = new DeleteDialog();
 
-                        deleteDialog.Type = GetString(StringTypes.Common, LabelTypes.Tool, 0);
+                        deleteDialog.Type = GetString(StringTypes.LABELS, LabelTypes.TYPES, 0);
                         deleteDialog.Info = new object[]
                         {
                             row.Cells["Name"].Value,
@@ -254,7 +255,7 @@ namespace ToolManager.Windows
                         };
                         // The picture is loaded only when the file exists, so a missing image
                         // still lets the dialog open.
-                        string filePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderImages) + @"\" + row.Cells["Picture"].Value?.ToString();
+                        string filePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + @"\" + row.Cells["Picture"].Value?.ToString();
 
                         if (System.IO.File.Exists(filePath))
                             deleteDialog.ItemImage = Image.FromFile(filePath);
@@ -282,7 +283,7 @@ namespace ToolManager.Windows
                     toolRows = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]) { Sort = "ToolID" }.FindRows(row.Cells["ToolID"].Value);
                     if (toolRows.Length > 0)
                     {
-                        DialogResult result = MessageBox.Show(GetString(StringTypes.Error, 64), GetString(StringTypes.Error, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        DialogResult result = MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 64), GetString(StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                         if (result == DialogResult.Yes)
                             foreach (DataRowView v in toolRows)
@@ -309,7 +310,7 @@ namespace ToolManager.Windows
                 UpdateTable();
             }
             else
-                MessageBox.Show(GetString(StringTypes.Error, 25).Replace("$TYPE", GetString(StringTypes.Common, LabelTypes.Tool, 0)), GetString(StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 0)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         public override void ActionMenu_Duplicate_Click(object sender, EventArgs e)
         {
@@ -342,7 +343,7 @@ namespace ToolManager.Windows
 
                     dr[PrimaryKey] = oldPrimaryKey;
                     // The copy gets a localized suffix, a new Created time and no Modified time.
-                    dr["Name"] = drView["Name"].ToString() + "_" + GetString(StringTypes.Message, 9);
+                    dr["Name"] = drView["Name"].ToString() + "_" + GetString(StringTypes.BUTTONS, 9);
                     dr["Created"] = DateTime.Now;
                     dr["Modified"] = DBNull.Value;
 
@@ -360,13 +361,13 @@ namespace ToolManager.Windows
                 UpdateTable();
             }
             else
-                MessageBox.Show(GetString(StringTypes.Error, 25).Replace("$TYPE", GetString(StringTypes.Common, LabelTypes.Tool, 1)), GetString(StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         private string GetHolderPathFile()
-            => ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.GibbsHolders) ?? "";
+            => ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) ?? "";
 
         private string GetHolderPathImage()
-            => ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderImages) ?? "";
+            => ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) ?? "";
 
         /// <summary>
         /// Returns the first free file name in the folder. For name "T1" and extension "x_t" it
@@ -392,7 +393,7 @@ namespace ToolManager.Windows
         /// </summary>
         private DataRow GetImportHolderDataRow(string nameHolder, string tmpFileImage, string nameFileHolder)
         {
-            DataRow row = SQLServerConnection.Connection.MyDataSet.Tables[Holders.TableName].NewRow();
+            DataRow row = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
             row["Name"] = nameHolder;
             row["Picture"] = tmpFileImage;
 
@@ -441,7 +442,7 @@ namespace ToolManager.Windows
         {
             DataRow drObj = FavoriteJunctionDataSource.NewRow();
             drObj[HolderFavorites.PrimaryKey] = Convert.ToString(0);
-            drObj[Holders.PrimaryKey] = row[Holders.PrimaryKey];
+            drObj[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
 
             if (CurrentGroupID > 0)
             {
@@ -462,7 +463,7 @@ namespace ToolManager.Windows
             // The holder row is added before AddHolderToFavourites so the junction rows take its
             // assigned key.
             if (row["Created"].ToString() == "") row["Created"] = DateTime.Now; else row["Modified"] = DateTime.Now;
-            SQLServerConnection.Connection.MyDataSet.Tables[Holders.TableName].Rows.Add(row);
+            SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(row);
 
             AddHolderToFavourites(row);
 
@@ -472,7 +473,7 @@ namespace ToolManager.Windows
 
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(GetString(StringTypes.Error, 93), GetString(StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 93), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public bool ImportHolder(Tool tool)
@@ -505,7 +506,7 @@ namespace ToolManager.Windows
                         return true;
                     }
                 }
-                else MessageBox.Show(GetString(StringTypes.Error, 93), GetString(StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 93), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             catch
             {
@@ -532,7 +533,7 @@ namespace ToolManager.Windows
                         ImportHolder(tool);
                 }
             }
-            else MessageBox.Show(GetString(StringTypes.Error, 23), GetString(StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 23), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         public override void GibbsMenu_Export_Click(object sender, EventArgs e)
         {
@@ -552,7 +553,7 @@ namespace ToolManager.Windows
 
                             Holder holder = new Holder();
 
-                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.GibbsHolders) + @"\" + fileName;
+                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + @"\" + fileName;
                             holder.Name = holderName;
                             // The holder is loaded into the CAM system before it is attached, and
                             // cleanup runs only after all tools are done.
@@ -567,16 +568,16 @@ namespace ToolManager.Windows
                             holder.cleanup();
                         }
                         else
-                            MessageBox.Show(GetString(StringTypes.Error, 83), GetString(StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 83), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
-                        MessageBox.Show(GetString(StringTypes.Error, 22), GetString(StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 22), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
-                    MessageBox.Show(GetString(StringTypes.Error, 23), GetString(StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 23), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
-                MessageBox.Show(GetString(StringTypes.Error, 25).Replace("$TYPE", GetString(StringTypes.Common, LabelTypes.Tool, 1)), GetString(StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private bool SetupPrinter()
@@ -610,7 +611,7 @@ namespace ToolManager.Windows
 
             // Test licences are passed to the printer as a flag along with the licensed company
             // name.
-            bool test = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.Test;
+            bool test = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO;
 
             DataGridPrintDocument.DocumentName = "Holder Report";
             DataGridPrintDocument.PrinterSettings = PrintDialog1.PrinterSettings;
@@ -620,7 +621,7 @@ namespace ToolManager.Windows
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
             Printer = new DataGridViewPrinter(
                 ManagerDataGridView, DataGridPrintDocument, false, true,// use default styles, vertical centering style
-                Languages.GetString(StringTypes.Message, 17), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
+                Languages.GetString(StringTypes.BUTTONS, 17), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
                 Color.Black, LicenseFile.GetLicenseFile().Company, true, test, clipped
                 );
 
@@ -643,7 +644,7 @@ namespace ToolManager.Windows
             {
                 // The column layout is stored before the modal dialog because UpdateTable rebinds
                 // the grid afterwards.
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Target);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.HOLDER);
 
                 DataRow dr = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
 
@@ -662,7 +663,7 @@ namespace ToolManager.Windows
                     UpdateTable();
                 }
             }
-            else MessageBox.Show(GetString(StringTypes.Error, 25).Replace("$TYPE", GetString(StringTypes.Common, LabelTypes.Tool, 1)), GetString(StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         protected override void Dispose(bool disposing)

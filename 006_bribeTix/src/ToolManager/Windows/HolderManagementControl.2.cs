@@ -17,6 +17,7 @@ using ToolManager.Lang;
 using ToolManager.MenuComponents;
 using ToolManager.Product;
 using ToolManager.Tools;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -44,8 +45,8 @@ namespace ToolManager.Windows
                 DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]);
                 ManagerDataGridView.Data = dataView;
                 ManagerDataGridView.SortString = PrimaryKey;
-                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.HolderTable);
-                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.MainWindow, 13);
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.HOLDER);
+                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 13);
                 TopPanel.Text2 = "";
                 LoadFavoritesForContextMenu();
 
@@ -70,8 +71,8 @@ namespace ToolManager.Windows
             {
                 // The column layout is saved before the view is replaced, so it survives the
                 // rebuild.
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.HolderTable);
-                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HolderTable);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
                 LoadFavoritesForContextMenu();
                 // The new view starts unfiltered, so the current favourite filter is applied
                 // again.
@@ -258,11 +259,11 @@ namespace ToolManager.Windows
                     {
                         deleteDialog = new DeleteDialog
                         {
-                            Type = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.ToolManagement, 1),
+                            Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1),
                             Info = new object[3] { selectedRow.Cells["Name"].Value, selectedRow.Cells["HolderFile"].Value, selectedRow.Cells["Notes"].Value }
                         };
                         // The picture is shown only if its file exists in the image folder.
-                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ImageHolder) + "\\" + selectedRow.Cells["Picture"].Value;
+                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + selectedRow.Cells["Picture"].Value;
                         if (File.Exists(text))
                         {
                             deleteDialog.ItemImage = Image.FromFile(text);
@@ -306,7 +307,7 @@ namespace ToolManager.Windows
                     DataRowView[] array = dataView.FindRows(selectedRow.Cells["HolderID"].Value);
                     if (array.Length != 0)
                     {
-                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 94), Languages.GetString(Languages.StringTypes.Messages, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
                             DataRowView[] array2 = array;
                             foreach (DataRowView dataRowView in array2)
@@ -339,7 +340,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.ToolManagement, 1)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -371,7 +372,7 @@ namespace ToolManager.Windows
                     int num = Convert.ToInt32(dataRow[PrimaryKey].ToString());
                     dataRow.ItemArray = dataRowView.Row.ItemArray;
                     dataRow[PrimaryKey] = num;
-                    dataRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.Columns, 9);
+                    dataRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     dataRow["Created"] = DateTime.Now;
                     dataRow["Modified"] = DBNull.Value;
                     SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
@@ -387,13 +388,13 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.ToolManagement, 1)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
         private string GetHolderPathFile()
         {
-            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderFile);
+            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
             if (text == null)
             {
                 return "";
@@ -404,7 +405,7 @@ namespace ToolManager.Windows
 
         private string GetHolderPathImage()
         {
-            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ImageHolder);
+            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
             if (text == null)
             {
                 return "";
@@ -524,7 +525,7 @@ namespace ToolManager.Windows
 
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 93), Languages.GetString(Languages.StringTypes.Messages, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public bool ImportHolder(Tool tool)
@@ -559,7 +560,7 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 93), Languages.GetString(Languages.StringTypes.Messages, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
                 return false;
@@ -589,7 +590,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 23), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -611,7 +612,7 @@ namespace ToolManager.Windows
                             string text = ManagerDataGridView.SelectedRows[0].Cells["HolderFile"].Value.ToString();
                             string text2 = ManagerDataGridView.SelectedRows[0].Cells["Name"].Value.ToString();
                             JalnoVia.Holders.Holder holder = new JalnoVia.Holders.Holder();
-                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderFile) + "\\" + text;
+                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + text;
                             holder.Name = text2;
                             holder.toGibbs();
                             Tool[] array2 = array;
@@ -630,21 +631,21 @@ namespace ToolManager.Windows
                             return;
                         }
 
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 83), Languages.GetString(Languages.StringTypes.Messages, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 83), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 22), Languages.GetString(Languages.StringTypes.Messages, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 22), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 23), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.ToolManagement, 1)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -684,13 +685,13 @@ namespace ToolManager.Windows
             }
 
             // The watermark is printed only under a Demo license.
-            bool printWatermark = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.Demo;
+            bool printWatermark = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO;
             DataGridPrintDocument.DocumentName = "Holder Report";
             DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
             DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
             // Margins are in hundredths of an inch, so 60 is 0.6 inch.
             DataGridPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 20, 50);
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.Columns, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printImage);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printImage);
             return true;
         }
 
@@ -710,7 +711,7 @@ namespace ToolManager.Windows
 
             if (ManagerDataGridView.SelectedRows.Count > 0)
             {
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.HolderTable);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.HOLDER);
                 DataRow row = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
                 HolderDialog holderDialog = new HolderDialog
                 {
@@ -728,7 +729,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.ToolManagement, 1)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

@@ -11,11 +11,10 @@ using System.Drawing.Printing;
 
 using ToolManager.Database;
 using ToolManager.Database.Tables;
-using ToolManager.Files;
 using ToolManager.Lang;
 using ToolManager.Columns;
-using ToolManager.Windows.Import;
 using NLog;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -86,10 +85,10 @@ namespace ToolManager.Windows
 
                 // Raise an exception message if the dialog visibility is set
                 if (showErrorMessage)
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.LoadError)
-                        .Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 1))
-                        + "\r\n" + Languages.GetString(Languages.StringTypes.Error, (int)Error.ImportGibbsCsiCsvErrMsg),
-                        Languages.GetString(Languages.StringTypes.Error, (int)Error.CSIHeader), 
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1)
+                        .Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1))
+                        + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Error);
             }
@@ -109,27 +108,27 @@ namespace ToolManager.Windows
                     // Setting up filtered data from the data base connection
                     dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName]);
                     dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.Tools;
+                    columnTypes = ColumnInfoManager.ColumnTypes.TOOL;
                     break;
 
                 // Set the Holder Defaults
                 case (int)TabType.Holders:
-                    dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Holders.TableName]);
-                    dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Holders.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.Holders;
+                    dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]);
+                    dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName];
+                    columnTypes = ColumnInfoManager.ColumnTypes.HOLDER;
                     break;
 
                 case (int)TabType.Fixtures:
                     dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]);
                     dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.Fixtures;
+                    columnTypes = ColumnInfoManager.ColumnTypes.FIXTURE;
                     break;
 
                 // Set the complete Tools view as default
                 default:
                     dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName]);
                     dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.Tools;
+                    columnTypes = ColumnInfoManager.ColumnTypes.TOOL;
                     break;
             }
         }
@@ -375,7 +374,7 @@ namespace ToolManager.Windows
 
                 DataRow newFavRow = FavoriteJunctionDataSource.NewRow();
                 newFavRow[HolderFavorites.PrimaryKey] = Convert.ToString(0);
-                newFavRow[Holders.PrimaryKey] = newRow[Tools.PrimaryKey];
+                newFavRow[Tables.Holders.PrimaryKey] = newRow[Tools.PrimaryKey];
 
                 // Beyond the group 0 link, a new entry is also linked to the group currently
                 // filtered. Otherwise it would vanish from the grid after the filter is reapplied.
@@ -417,7 +416,7 @@ namespace ToolManager.Windows
                     if (!deleteAll)
                     {
                         deleteDialog = new DeleteDialog();
-                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 0);
+                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0);
                         deleteDialog.Info = new object[] 
                         {
                             row.Cells["Name"].Value,
@@ -427,7 +426,7 @@ namespace ToolManager.Windows
                         // The picture is looked up in the holder image folder. The dialog shows it
                         // only if the file exists, so a missing or empty Picture cell shows no
                         // image.
-                        var picture = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManager.FileSystem.ToolManagerFolder.FolderType.holderImagePath) + @"\"+ row.Cells["Picture"].Value?.ToString();
+                        var picture = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManager.FileSystem.ToolManagerFolder.FolderType.PicturePath) + @"\"+ row.Cells["Picture"].Value?.ToString();
                         if(File.Exists(picture))
                         {
                             deleteDialog.ItemImage = System.Drawing.Image.FromFile(picture);
@@ -461,8 +460,8 @@ namespace ToolManager.Windows
                     if (holders.Length > 0)
                     {
                         if (MessageBox.Show(
-                                                Languages.GetString(Languages.StringTypes.Error, (int)Error.HolderHaveTool), 
-                                                Languages.GetString(Languages.StringTypes.Error, (int)Error.Warning), 
+                                                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Holder_Assigned), 
+                                                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), 
                                                 MessageBoxButtons.YesNo, 
                                                 MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
@@ -499,9 +498,9 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NoItemSelected)
-                    .Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 0)),
-                    Languages.GetString(Languages.StringTypes.Error, (int)Error.Error),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type)
+                    .Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                     MessageBoxButtons.OK, 
                     MessageBoxIcon.Information);
             }
@@ -537,7 +536,7 @@ namespace ToolManager.Windows
                     newRow[PrimaryKey] = primaryKey;
                     // For example, "Drill" becomes "Drill_" followed by the localised word for
                     // copy.
-                    newRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.Words, (int)Words.Copy);
+                    newRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
                     // A copy counts as a new entry, so it gets a fresh creation time and no
                     // modification time.
                     newRow["Created"] = DateTime.Now;
@@ -555,19 +554,19 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NoItemSelected).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 0)),
-                    Languages.GetString(Languages.StringTypes.Error, (int)Error.Error),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                     MessageBoxButtons.OK, 
                     MessageBoxIcon.Information);
             }
         }
         private string GetHolderPathFile()
         {
-            return FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.holderPath) ?? "";
+            return FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) ?? "";
         }
         private string GetHolderPathImage()
         {
-            return FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.holderImagePath) ?? "";
+            return FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) ?? "";
         }
         /// <summary>
         /// Picks the first name not yet present in the folder. For name "T1" and extension "bmp" it
@@ -586,7 +585,7 @@ namespace ToolManager.Windows
         }
         private DataRow GetImportHolderDataRow(string nameHolder, string tmpFileImage, string nameFileHolder)
         {
-            DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Holders.TableName].NewRow();
+            DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
             dataRow["Name"] = nameHolder;
             dataRow["Picture"] = tmpFileImage;
             dataRow["HolderFile"] = nameFileHolder;
@@ -626,7 +625,7 @@ namespace ToolManager.Windows
         {
             DataRow newFavRow = FavoriteJunctionDataSource.NewRow();
             newFavRow[HolderFavorites.PrimaryKey] = Convert.ToString(0);
-            newFavRow[Holders.PrimaryKey] = row[Holders.PrimaryKey];
+            newFavRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
 
             if (CurrentGroupID > 0)
             {
@@ -664,7 +663,7 @@ namespace ToolManager.Windows
             {
                 row["Modified"] = DateTime.Now;
             }
-            SQLServerConnection.Connection.MyDataSet.Tables[Holders.TableName].Rows.Add(row);
+            SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(row);
 
             AddHolderToFavourites(row);
 
@@ -673,8 +672,8 @@ namespace ToolManager.Windows
         }
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.ToolWithoutHolder),
-                Languages.GetString(Languages.StringTypes.Error, (int)Error.CSIHeader),
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_No_Holder_In_Tool),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                 MessageBoxButtons.OK, 
                 MessageBoxIcon.Error);
         }
@@ -728,8 +727,8 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.ToolWithoutHolder),
-                        Languages.GetString(Languages.StringTypes.Error, (int)Error.CSIHeader),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_No_Holder_In_Tool),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -760,8 +759,8 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NoGibbsInstance),
-                    Languages.GetString(Languages.StringTypes.Error, (int)Error.Error),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                     MessageBoxButtons.OK, 
                     MessageBoxIcon.Information);
             }
@@ -788,7 +787,7 @@ namespace ToolManager.Windows
                             var name_ = ManagerDataGridView.SelectedRows[0].Cells["Name"].Value.ToString();
                             JalnoVia.Holders.Holder holder_ = new JalnoVia.Holders.Holder();
                             // Get full holder path from selected row
-                            holder_.File = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.holderPath) + "\\" + file_;
+                            holder_.File = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) + "\\" + file_;
                             holder_.Name = name_;
                             // The holder is loaded into the CAM system once and then attached to
                             // every selected tool at the origin. cleanup runs after all
@@ -806,30 +805,30 @@ namespace ToolManager.Windows
                         }
                         else
                         {
-                            MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NotMultipleSelection),
-                                    Languages.GetString(Languages.StringTypes.Error, (int)Error.CSIHeader),
+                            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_SelectOne_Gibbs),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     else
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.SelectedItemsNotATool),
-                                    Languages.GetString(Languages.StringTypes.Error, (int)Error.CSIHeader),
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Tool_Read),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NoGibbsInstance),
-                                    Languages.GetString(Languages.StringTypes.Error, (int)Error.Error),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }                
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NoItemSelected).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 1)),
-                        Languages.GetString(Languages.StringTypes.Error, (int)Error.Error), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -876,7 +875,7 @@ namespace ToolManager.Windows
             }
 
             // Standard licenses pass true into the printer, which changes how the report is drawn.
-            bool isStandard = Product.LicenseFile.GetLicenseFile().LicenseType == Product.LicenseFile.LicenseTypes.standard;
+            bool isStandard = Product.LicenseFile.GetLicenseFile().LicenseType == Product.LicenseFile.LicenseTypes.DEMO;
 
             DataGridPrintDocument.DocumentName = "Holder Report";
             DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
@@ -889,7 +888,7 @@ namespace ToolManager.Windows
                 DataGridPrintDocument,
                 false,
                 true,
-                Languages.GetString(Languages.StringTypes.Words, (int)Languages.Words.ReportFromHolderList),
+                Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Holder),
                 new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
                 Color.Black,
                 Product.LicenseFile.GetLicenseFile().Company, 
@@ -920,12 +919,12 @@ namespace ToolManager.Windows
                 {
                     // Double-clicking a data row saves the list layout under the Tools column
                     // type. Header clicks give a row index of -1 and are ignored.
-                    ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Tools);
+                    ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.TOOL);
                     _ = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
                 }
                 else
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, (int)Error.NoItemSelected).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Tools, 0)),
-                       Languages.GetString(Languages.StringTypes.Error, (int)Error.Error), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                       Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

@@ -29,25 +29,25 @@ namespace ToolManager.Windows
         {
             // The designer texts are placeholders. All visible captions are replaced here from the
             // language tables when the form loads.
-            this.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.Title);
-            this.NameLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.Name);
-            this.CompanyLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.Company);
-            this.CountryLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.Country);
-            this.StateLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.State);
-            this.CityLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.City);
-            this.ZipCodeLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.ZipCode);
-            this.EmailLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.Email);
-            this.PhoneNumberLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.Phone);
-            this.RequiredLabel.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.RequiredField);
-            this.SaveButton.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.SaveFile);
-            this.SendButton.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.SendFile);
-            this.InfoTextBox.Text = Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.StartText1) +
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Lic_Req);
+            this.NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Name);
+            this.CompanyLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Company);
+            this.CountryLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Country);
+            this.StateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.State);
+            this.CityLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.City);
+            this.ZipCodeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Zip_Code);
+            this.EmailLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Email);
+            this.PhoneNumberLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Phone);
+            this.RequiredLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Req_Fields);
+            this.SaveButton.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Save);
+            this.SendButton.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Send);
+            this.InfoTextBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Text_1) +
                                     "\r\n\r\n" +
-                                    Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.StartText3) +
+                                    Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Text_2) +
                                     "\r\n\r\n" +
-                                    Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.StartText4) +
+                                    Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Text_3) +
                                     "\r\n\r\n" +
-                                    Languages.GetString(Languages.StringTypes.label, Languages.LabelTypes.RequestDialog, (int)Languages.LicRequestDialog.StartText5);
+                                    Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LICENSE_REQUEST, (int)Languages.LicReqLabels.Text_4);
         }
 
         private void LicenseRequestDialog_DragDrop(object sender, DragEventArgs e)
@@ -68,20 +68,20 @@ namespace ToolManager.Windows
                     if (licVerifier.LegacyLicense(dragFiles[0]))
                     {
                         //legacy license, save file with old name format
-                        string licenseFilePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.License) + "\\license.lic";
+                        string licenseFilePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath) + "\\license.lic";
                         LicenseFile.GetLicenseFile().ReadFromFile(dragFiles[0]);
                         LicenseFile.GetLicenseFile().SaveInFile(licenseFilePath);
                     }
                     else
                     {
                         string fileName = System.IO.Path.GetFileName(dragFiles[0]);
-                        string savePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.License) + "\\" + fileName;
+                        string savePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath) + "\\" + fileName;
                         // Without an overwrite flag, File.Copy throws if a file of that name is
                         // already in the license folder. The catch below then reports it with the
                         // exception text.
                         System.IO.File.Copy(dragFiles[0], savePath);
                     }
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.licRequest, 73), Languages.GetString(Languages.StringTypes.licRequest, 77), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 73), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 77), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     base.DialogResult = DialogResult.Retry; //Retry signals the dialog that a license has been drag & dropped
                     this.Close();
                 }
@@ -94,7 +94,7 @@ namespace ToolManager.Windows
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.licRequest, 74) + "\r\n\n" + ex.Message, Languages.GetString(Languages.StringTypes.licRequest, 0), MessageBoxButtons.OK, MessageBoxIcon.Error); //License Saving Error
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 74) + "\r\n\n" + ex.Message, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error); //License Saving Error
             }
         }
 
@@ -118,7 +118,7 @@ namespace ToolManager.Windows
             // Only an exact empty string counts as missing, so a field holding only spaces passes.
             if (NameTextBox.Text == "" || CompanyTextBox.Text == "" || ZipCodeTextBox.Text == "" || EmailTextBox.Text == "")
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.licRequest, 50), Languages.GetString(Languages.StringTypes.licRequest, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning); //Required Fields
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 50), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning); //Required Fields
                 return false;
             }
             return true;
@@ -135,7 +135,7 @@ namespace ToolManager.Windows
             }
             catch (Exception)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.licRequest, 51), Languages.GetString(Languages.StringTypes.licRequest, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning); //Invalid Email
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 51), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning); //Invalid Email
                 return false;
             }
 
@@ -275,14 +275,14 @@ namespace ToolManager.Windows
 
                 SmtpServer.Send(Mail);
 
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.licRequest, 52), Languages.GetString(Languages.StringTypes.licRequest, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 52), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // The dialog closes only after a successful send. On failure it stays open so the
                 // user can save the file instead.
                 this.Close();
             }
             catch (Exception)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.licRequest, 53) + "\r\n\r\n" + Languages.GetString(Languages.StringTypes.licRequest, 54), Languages.GetString(Languages.StringTypes.licRequest, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 53) + "\r\n\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 54), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -11,6 +11,7 @@ using ToolManager.FileSystem;
 using ToolManager.Lang;
 using ToolManager.Product;
 using NLog;
+using ToolManagerStandalone;
 
 namespace ToolManager.Windows
 {
@@ -54,15 +55,15 @@ namespace ToolManager.Windows
 
         private void LoadLabels()
         {
-            this.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 0);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 0);
 
-            tpLicense.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 1);
-            tpConnection.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 2);
-            tpDirectories.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 3);
-            tpApplication.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 36);
-            tpLanguage.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 4);
-            tpBackup.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 5);
-            tpAbout.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 6);
+            tpLicense.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 1);
+            tpConnection.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 2);
+            tpDirectories.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 3);
+            tpApplication.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 36);
+            tpLanguage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 4);
+            tpBackup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 5);
+            tpAbout.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 6);
 
             LoadLicenseLabels();
             LoadConnectionLabels();
@@ -90,10 +91,10 @@ namespace ToolManager.Windows
 
         private void LoadLicenseLabels()
         {
-            LicenseInfoGroupBox.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 7);
-            LicenseCompanyLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 8);
-            LicenseEmailLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 9);
-            LicenseTypeLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 10);
+            LicenseInfoGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 7);
+            LicenseCompanyLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 8);
+            LicenseEmailLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 9);
+            LicenseTypeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 10);
         }
 
         /// <summary>
@@ -104,7 +105,7 @@ namespace ToolManager.Windows
         private void LoadLicenseData()
         {
             // Load text file
-            string licensefile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root) + "\\README_" + Languages.GetLanguageCode() + ".TXT";
+            string licensefile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir) + "\\README_" + Languages.GetLanguageCode() + ".TXT";
             if (System.IO.File.Exists(licensefile))
             {
                 StreamReader sr = new StreamReader(licensefile);
@@ -123,7 +124,7 @@ namespace ToolManager.Windows
                 LicenseNumberLabel.Text = "-";
                 LicenseCompanyNameLabel.Text = "-";
                 LicenseEmailAddressLabel.Text = "-";
-                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 47);
+                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 47);
                 return;
             }
 
@@ -139,18 +140,18 @@ namespace ToolManager.Windows
                 // The cast drops any fraction, so 12.7 days left shows as 12. $DAYS in the
                 // localized text is replaced with that number.
                 int daysLeft = (int)(LicenseFile.GetLicenseFile().DaysLeft);
-                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 48) + " | "
-                    + Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 51).Replace("$DAYS", daysLeft.ToString());
+                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 48) + " | "
+                    + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 51).Replace("$DAYS", daysLeft.ToString());
             }
             else if (LicenseFile.GetLicenseFile().LicenseTypeText == "RESELLER")
             {
                 int daysLeft = (int)(LicenseFile.GetLicenseFile().DaysLeft);
-                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 49) + " | "
-                    + Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 51).Replace("$DAYS", daysLeft.ToString());
+                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 49) + " | "
+                    + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 51).Replace("$DAYS", daysLeft.ToString());
             }
             else
             {
-                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 50);
+                LicenseTypeTextLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 50);
             }
         }
 
@@ -160,17 +161,17 @@ namespace ToolManager.Windows
 
         private void LoadConnectionLabels()
         {
-            DBSetupGroupBox.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 11);
-            DBTypeGroupBox.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 12);
-            DBDatabaseGroupBox.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 13);
-            DBHostLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 14);
-            DBDatabaseName.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 15);
-            HostSearchButton.Text = Languages.GetString(Languages.StringTypes.Control, 14);
-            DBUserGroupBox.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 16);
-            DBWinAuthCheckBox.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 17);
-            DBUsernameLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 18);
-            DBPasswordLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 19);
-            DBSaveButton.Text = Languages.GetString(Languages.StringTypes.Control, 3);
+            DBSetupGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 11);
+            DBTypeGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 12);
+            DBDatabaseGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 13);
+            DBHostLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 14);
+            DBDatabaseName.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 15);
+            HostSearchButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 14);
+            DBUserGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 16);
+            DBWinAuthCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 17);
+            DBUsernameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 18);
+            DBPasswordLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 19);
+            DBSaveButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 3);
         }
 
         private void LoadConnectionData()
@@ -186,24 +187,24 @@ namespace ToolManager.Windows
 
         private void LoadDirectoriesLabels()
         {
-            ToolLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 28);
-            HolderLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 30);
-            PictureLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 31);
-            TemplateLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 32);
-            TempLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 33);
-            FixtureLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 34);
-            DirectoriesLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 3);
-            PathLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 27);
+            ToolLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 28);
+            HolderLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 30);
+            PictureLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 31);
+            TemplateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 32);
+            TempLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 33);
+            FixtureLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
+            DirectoriesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 3);
+            PathLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 27);
         }
 
         private void LoadDirectoriesData()
         {
-            this.ToolTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Tool);
-            HolderTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Holder);
-            PictureTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Picture);
-            TemplateTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Template);
+            this.ToolTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath);
+            HolderTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
+            PictureTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
+            TemplateTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.TemplatePath);
             TemporaryTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Temp);
-            FixtureTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Fixture);
+            FixtureTextBox.Text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath);
         }
 
         #endregion Directories
@@ -212,10 +213,10 @@ namespace ToolManager.Windows
 
         private void LoadApplicationLabels()
         {
-            FileTypeLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 35);
-            ActionLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 27);
-            ParasolidLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 37);
-            IGESLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 38);
+            FileTypeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 35);
+            ActionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 27);
+            ParasolidLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 37);
+            IGESLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 38);
         }
 
         private void LoadApplicationData()
@@ -231,8 +232,8 @@ namespace ToolManager.Windows
 
         private void LoadLanguageLabels()
         {
-            LanguageLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 39);
-            RestartWarningText.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 53);
+            LanguageLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 39);
+            RestartWarningText.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 53);
         }
 
         private void LoadLanguageData()
@@ -254,8 +255,8 @@ namespace ToolManager.Windows
 
         private void LoadBackupLabels()
         {
-            BackupButton.Text = Languages.GetString(Languages.StringTypes.Control, 23);
-            RestoreButton.Text = Languages.GetString(Languages.StringTypes.Control, 24);
+            BackupButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 23);
+            RestoreButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 24);
         }
 
         #endregion Backup
@@ -264,8 +265,8 @@ namespace ToolManager.Windows
 
         private void LoadAboutLabels()
         {
-            AboutVersionLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 40);
-            AboutTrademarkLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Settings, 54);
+            AboutVersionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 40);
+            AboutTrademarkLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 54);
         }
 
         private void LoadAboutData()
@@ -401,8 +402,8 @@ namespace ToolManager.Windows
             catch (Exception ex)
             {
                 waitMessage.Close();
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 95) + "\r\n\n" + ex.Message,
-                    Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 95) + "\r\n\n" + ex.Message,
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -430,8 +431,8 @@ namespace ToolManager.Windows
             // DB-Server check
             if (!DBServer.CheckConnection())
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 9),
-                    Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 9),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _logger.Error("Server check failed for server: " + DBServer.Server);
                 e.Result = false;
                 return;
@@ -445,8 +446,8 @@ namespace ToolManager.Windows
 
             if (newDatabase)
             {
-                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 10),
-                    Languages.GetString(Languages.StringTypes.Error, 11), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 10),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 11), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 _logger.Info($"User response to create DB: {result}");
 
@@ -492,14 +493,14 @@ namespace ToolManager.Windows
             // If new database, restore default data
             if (newDatabase)
             {
-                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 13),
-                    Languages.GetString(Languages.StringTypes.Error, 1), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 13),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 _logger.Info($"User response for populating samples: {result}");
 
                 if (result == DialogResult.Yes)
                 {
-                    string file = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Databases), "FendaVo Sample Database.bak");
+                    string file = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak");
 
                     _logger.Debug($"Sample .bak file path: {file}  Exists: {File.Exists(file)}");
 
@@ -517,8 +518,8 @@ namespace ToolManager.Windows
                     catch (Exception ex)
                     {
                         _logger.Error(ex, "Error restoring sample database.");
-                        TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 14),
-                            Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 14),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         e.Result = false;
                         return;
                     }
@@ -557,8 +558,8 @@ namespace ToolManager.Windows
             if (e.Error == null && !e.Cancelled && (bool)e.Result)
             {
                 // Success message
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 17),
-                    Languages.GetString(Languages.StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 17),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             // Runs on success and on failure alike, so the main window is reinitialized and
@@ -585,12 +586,12 @@ namespace ToolManager.Windows
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
-            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Tool);
+            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath);
             if (Directory.Exists(currentfolder))
                 dialog.SelectedPath = currentfolder;
             else
             {
-                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root);
+                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir);
                 dialog.SelectedPath = currentfolder;
             }
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -604,12 +605,12 @@ namespace ToolManager.Windows
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
-            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Holder);
+            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
             if (Directory.Exists(currentfolder))
                 dialog.SelectedPath = currentfolder;
             else
             {
-                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root);
+                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir);
                 dialog.SelectedPath = currentfolder;
             }
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -623,12 +624,12 @@ namespace ToolManager.Windows
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
-            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Picture);
+            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
             if (Directory.Exists(currentfolder))
                 dialog.SelectedPath = currentfolder;
             else
             {
-                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root);
+                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir);
                 dialog.SelectedPath = currentfolder;
             }
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -642,12 +643,12 @@ namespace ToolManager.Windows
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
-            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Template);
+            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.TemplatePath);
             if (Directory.Exists(currentfolder))
                 dialog.SelectedPath = currentfolder;
             else
             {
-                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root);
+                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir);
                 dialog.SelectedPath = currentfolder;
             }
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -667,7 +668,7 @@ namespace ToolManager.Windows
                 dialog.SelectedPath = currentfolder;
             else
             {
-                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root);
+                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir);
                 dialog.SelectedPath = currentfolder;
             }
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -681,12 +682,12 @@ namespace ToolManager.Windows
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
-            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Fixture);
+            string currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath);
             if (Directory.Exists(currentfolder))
                 dialog.SelectedPath = currentfolder;
             else
             {
-                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Root);
+                currentfolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir);
                 dialog.SelectedPath = currentfolder;
             }
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -707,9 +708,9 @@ namespace ToolManager.Windows
             // Filter entries are label and pattern pairs joined by '|'. FilterIndex is one-based,
             // so 1 preselects the EXE entry.
             dialog.Filter = Languages.GetString(
-                Languages.StringTypes.Label, Languages.LabelTypes.FileDialog, 3) +
+                Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 3) +
                 " (*.EXE)| *.EXE; |" +
-                Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.FileDialog, 4) + " (*.*)| *.*;";
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 4) + " (*.*)| *.*;";
             dialog.FilterIndex = 1;
             dialog.Multiselect = false;
 
@@ -725,9 +726,9 @@ namespace ToolManager.Windows
             OpenFileDialog dialog = new OpenFileDialog();
 
             dialog.Filter = Languages.GetString(
-                Languages.StringTypes.Label, Languages.LabelTypes.FileDialog, 3) +
+                Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 3) +
                 " (*.EXE)| *.EXE; |" +
-                Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.FileDialog, 4) + " (*.*)| *.*;";
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 4) + " (*.*)| *.*;";
             dialog.FilterIndex = 1;
             dialog.Multiselect = false;
 
@@ -797,7 +798,7 @@ namespace ToolManager.Windows
             {
                 FileName = "ToolManager Backup - " + DateTime.Now.ToString("yyyy-MM-dd HH.mm"),
                 Filter = "DB Backup (*.bak)|*.bak",
-                InitialDirectory = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Databases)
+                InitialDirectory = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath)
             };
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -809,8 +810,8 @@ namespace ToolManager.Windows
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 74) + "\r\n\n" + ex.Message,
-                        Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 74) + "\r\n\n" + ex.Message,
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -829,13 +830,13 @@ namespace ToolManager.Windows
             waitMessage.Close();
             if (e.Error == null)
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 15),
-                    Languages.GetString(Languages.StringTypes.Error, 5), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 15),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 5), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 78),
-                    Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 78),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -850,7 +851,7 @@ namespace ToolManager.Windows
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Multiselect = false;
             dialog.Filter = "DB Backup (*.bak)|*.bak";
-            dialog.InitialDirectory = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Databases);
+            dialog.InitialDirectory = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath);
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // Restore database
@@ -882,13 +883,13 @@ namespace ToolManager.Windows
             waitMessage.Close();
             if (e.Error == null)
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 16),
-                    Languages.GetString(Languages.StringTypes.Error, 6), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 16),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 6), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 79),
-                    Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 79),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Refresh connection

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ToolManager.Database;
 using ToolManager.Lang;
-using ToolManager.PersParts;
 
 namespace ToolManager.Windows
 {
@@ -53,11 +52,11 @@ namespace ToolManager.Windows
 
 		private void SqlDatabaseSearchDialog_Load( object sender, EventArgs e )
 		{
-			Text = Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.SDS, 52 );
-			lblDatabases.Text = Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.SDS, 13 );
+			Text = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 52 );
+			lblDatabases.Text = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 13 );
 
-			DialogOkButton.Text = Languages.GetString( Languages.StringTypes.INF, 0 );
-			DialogCancelButton.Text = Languages.GetString( Languages.StringTypes.INF, 1 );
+			DialogOkButton.Text = Languages.GetString( Languages.StringTypes.BUTTONS, 0 );
+			DialogCancelButton.Text = Languages.GetString( Languages.StringTypes.BUTTONS, 1 );
 
 			// The DataSource is cleared first, because Items cannot be modified while the list is
 			// data-bound.
@@ -72,7 +71,7 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.DBM, 59 ), Languages.GetString( Languages.StringTypes.DBM, 0 ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 59 ), Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 0 ), MessageBoxButtons.OK, MessageBoxIcon.Error );
 				// Setting DialogResult during Load closes the modal dialog as soon as it is shown.
 				this.DialogResult = DialogResult.Cancel;
 			}

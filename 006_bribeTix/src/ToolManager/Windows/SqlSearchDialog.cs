@@ -33,12 +33,12 @@ public class SqlSearchDialog : Form
 
     private void SqlSearchDialog_Load(object sender, EventArgs e)
     {
-        this.Text = Languages.GetString(Languages.StringTypes.ToolDataBase, Languages.LabelTypes.DataBase, 20);
-        LocalLabel.Text = Languages.GetString(Languages.StringTypes.ToolDataBase, Languages.LabelTypes.DataBase, 23);
-        NetworkLabel.Text = Languages.GetString(Languages.StringTypes.ToolDataBase, Languages.LabelTypes.DataBase, 24);
-        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.ToolDataBase, Languages.LabelTypes.DataBase, 25));
-        DialogOkButton.Text = Languages.GetString(Languages.StringTypes.Gui, 0);
-        DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.Gui, 1);
+        this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 20);
+        LocalLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 23);
+        NetworkLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 24);
+        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 25));
+        DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
+        DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
         // DataSource must be cleared before Items.Clear, because Windows Forms does not allow
         // Items to be changed while a DataSource is set.
         LocalServerList.DataSource = null;
@@ -47,7 +47,7 @@ public class SqlSearchDialog : Form
         string str = ((string[]) LocalServerList.DataSource).Where(s => s == Server).FirstOrDefault();
         NetworkServerList.DataSource = null;
         NetworkServerList.Items.Clear();
-        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.ToolDataBase, Languages.LabelTypes.DataBase, 25));
+        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 25));
         if (!string.IsNullOrEmpty(str))
         {
             LocalServerList.SelectedItem = str;
@@ -88,7 +88,7 @@ public class SqlSearchDialog : Form
         else
         {
             NetworkServerList.Items.Clear();
-            NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.ToolDataBase, Languages.LabelTypes.DataBase, 26));
+            NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 26));
             NetworkServerList.ClearSelected();
         }
     }

@@ -55,22 +55,22 @@ namespace ToolManager.Windows
 		{
 			// A new record fills the table name into the "$TYPE" slot of its title string; an
 			// existing one joins the table name and a title string.
-			Text = NewSupplier ? Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 49).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Table, 4)) :
-			Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Table, 4) + " " + Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 0);
+			Text = NewSupplier ? Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 49).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4)) :
+			Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
 
-			NameLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 2);
-			AddressLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 18);
-			CityLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 19);
-			StateLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 20);
-			ZipCodeLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 21);
-			CountryLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 22);
-			PhoneLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 23);
-			FaxLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 24);
-			EmailLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 25);
-			NotesLabel.Text = Languages.GetString(Languages.StringTypes.DialogTitle, Languages.LabelTypes.Title, 26);
+			NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 2);
+			AddressLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 18);
+			CityLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 19);
+			StateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 20);
+			ZipCodeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 21);
+			CountryLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 22);
+			PhoneLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 23);
+			FaxLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 24);
+			EmailLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 25);
+			NotesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 26);
 
-			DialogOkButton.Text = Languages.GetString(Languages.StringTypes.Labels, 0);
-			DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.Labels, 1);
+			DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
+			DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
 
 			NameTextBox.Text = NewSupplier ? "" : Row["Name"].ToString();
 			Address1TextBox.Text = NewSupplier ? "" : Row["Address1"].ToString();
@@ -86,7 +86,7 @@ namespace ToolManager.Windows
 			// Only the file name is stored, relative to the supplier image folder. The built-in
 			// tool image is shown whenever no file exists at the joined path.
 			imageFilename = NewSupplier ? "" : Row["Picture"].ToString();
-			var imageFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ImageSuppliersFolder) + "\\" + imageFilename;
+			var imageFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + imageFilename;
 			// Image.FromFile keeps the file open while the image is alive.
 			Picture.BackgroundImage = File.Exists(imageFile) ? Image.FromFile(imageFile) : bribeTix.Properties.Resources.tool;
 
@@ -98,7 +98,7 @@ namespace ToolManager.Windows
 			// Only an exactly empty name is refused; a name of spaces passes.
 			if (NameTextBox.Text == "")
 			{
-				MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 35), Languages.GetString(Languages.StringTypes.Messages, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 35), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
@@ -134,7 +134,7 @@ namespace ToolManager.Windows
 		private void Picture_Click(object sender, EventArgs e)
 		{
 			var openFileDialog = new OpenFileDialog();
-			var imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ImageSuppliersFolder);
+			var imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
 			if (Directory.Exists(imagePath))
 			{
 				openFileDialog.InitialDirectory = imagePath;
@@ -158,7 +158,7 @@ namespace ToolManager.Windows
 							// name.
 							if (!File.Exists(filePath))
 								File.Copy(openFileDialog.FileName, filePath);
-							else if (MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 38).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.Messages, 2), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
+							else if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 38).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
 								File.Copy(openFileDialog.FileName, filePath, true);
 						}
 					}
@@ -171,7 +171,7 @@ namespace ToolManager.Windows
 				}
 			}
 			else
-				MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 37).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.Messages, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 37).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		protected override void Dispose(bool disposing)

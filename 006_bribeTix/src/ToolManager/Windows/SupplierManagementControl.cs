@@ -10,6 +10,7 @@ using NLog;
 using ToolManager.Columns;
 using ToolManager.Database;
 using ToolManager.Lang;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -50,9 +51,9 @@ namespace ToolManager.Windows
 			{
 				ManagerDataGridView.SortString = "SupplierID";
 				ManagerDataGridView.Data = new DataView( SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName] );
-				ManagerDataGridView.LoadColumnInfo( ColumnInfoManager.ColumnTypes.Supplier );
+				ManagerDataGridView.LoadColumnInfo( ColumnInfoManager.ColumnTypes.SUPPLIER );
 
-				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.MAN, 17 );
+				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 17 );
 				TopPanel.Text2 = "";
 			}
 			catch ( Exception ex )
@@ -61,10 +62,10 @@ namespace ToolManager.Windows
 
 				if ( showErrorMessage )
 				{
-					MessageBox.Show( Languages.GetString( Languages.StringTypes.DBM, 26 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.DAT, 4 ) )
+					MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 26 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) )
 								   + "\r\n"
-								   + Languages.GetString( Languages.StringTypes.DBM, 27 ),
-									Languages.GetString( Languages.StringTypes.DBM, 0 ),
+								   + Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 27 ),
+									Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 0 ),
 									MessageBoxButtons.OK,
 									MessageBoxIcon.Hand );
 				}
@@ -77,9 +78,9 @@ namespace ToolManager.Windows
 			try
 			{
 				// The current column layout is saved first so the rebind below can reload it.
-				SaveColumnLayout( ColumnInfoManager.ColumnTypes.Supplier );
+				SaveColumnLayout( ColumnInfoManager.ColumnTypes.SUPPLIER );
 
-				ManagerDataGridView.Update( new DataView( SQLServerConnection.Connection.MyDataSet.Tables[ Tables.Supplier.TableName ] ), ColumnInfoManager.ColumnTypes.Supplier );
+				ManagerDataGridView.Update( new DataView( SQLServerConnection.Connection.MyDataSet.Tables[ Tables.Supplier.TableName ] ), ColumnInfoManager.ColumnTypes.SUPPLIER );
 
 				this.Invalidate();
 			}
@@ -174,7 +175,7 @@ namespace ToolManager.Windows
 					if ( !deleteAll )
 					{
 						DeleteDialog diag = new DeleteDialog();
-						diag.Type = Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.DAT, 4 );
+						diag.Type = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 );
 						diag.Info = new object[] { row.Cells["Name"].Value,
 											row.Cells["Address1"].Value,
 											row.Cells["Address2"].Value,
@@ -185,7 +186,7 @@ namespace ToolManager.Windows
 
 						// When Picture is null the path ends in a backslash, File.Exists is false,
 						// and no image is shown.
-						string itemImagePath = FileSystem.ToolManagerFolder.FolderPath( FileSystem.ToolManagerFolder.FolderType.SupplierImages ) + "\\" + ( row.Cells["Picture"].Value?.ToString() );
+						string itemImagePath = FileSystem.ToolManagerFolder.FolderPath( FileSystem.ToolManagerFolder.FolderType.PicturePath ) + "\\" + ( row.Cells["Picture"].Value?.ToString() );
 						if ( File.Exists( itemImagePath ) )
 						{
 							diag.ItemImage = Image.FromFile( itemImagePath );
@@ -241,8 +242,8 @@ namespace ToolManager.Windows
 
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.DBM, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.DAT, 4 ) ),
-								Languages.GetString( Languages.StringTypes.DBM, 1 ),
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) ),
+								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 1 ),
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Asterisk );
 			}
@@ -276,7 +277,7 @@ namespace ToolManager.Windows
 					newRow.ItemArray = selRow.Row.ItemArray;
 					newRow["SupplierID"] = newSuppID;
 
-					newRow["Name"] = selRow["Name"].ToString() + "_" + Languages.GetString( Languages.StringTypes.INF, 9 );
+					newRow["Name"] = selRow["Name"].ToString() + "_" + Languages.GetString( Languages.StringTypes.BUTTONS, 9 );
 
 					// A duplicate counts as a new record, so Created is now and Modified is
 					// cleared.
@@ -289,8 +290,8 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.DBM, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.DAT, 4 ) ),
-								Languages.GetString( Languages.StringTypes.DBM, 1 ),
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) ),
+								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 1 ),
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Asterisk );
 			}
@@ -336,7 +337,7 @@ namespace ToolManager.Windows
             }
 
             // The logo is printed only for a DateLimited license.
-            bool printLogo = ToolManager.Product.LicenseFile.GetLicenseFile().LicenseType == Product.LicenseFile.LicenseTypes.DateLimited;
+            bool printLogo = ToolManager.Product.LicenseFile.GetLicenseFile().LicenseType == Product.LicenseFile.LicenseTypes.DEMO;
 
             DataGridPrintDocument.DocumentName = "Supplier Report";
             DataGridPrintDocument.PrinterSettings = pd.PrinterSettings;
@@ -346,7 +347,7 @@ namespace ToolManager.Windows
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins( 60, 60, 20, 50 );
 
             this.Printer = new ExtraComponents.DataGridViewPrinter( this.ManagerDataGridView, this.DataGridPrintDocument, false, true,
-                                 Languages.GetString( Languages.StringTypes.INF, 21 ),
+                                 Languages.GetString( Languages.StringTypes.BUTTONS, 21 ),
                                  new Font( "Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point ),
                                  Color.Black, ToolManager.Product.LicenseFile.GetLicenseFile().Company,
                                  true,
@@ -374,7 +375,7 @@ namespace ToolManager.Windows
 
 			if ( ManagerDataGridView.SelectedRows.Count > 0 )
 			{
-				ManagerDataGridView.SaveListAsXml( ColumnInfoManager.ColumnTypes.Supplier );
+				ManagerDataGridView.SaveListAsXml( ColumnInfoManager.ColumnTypes.SUPPLIER );
 
 				DataRow row = ( (DataRowView) ManagerDataGridView.SelectedRows[0].DataBoundItem ).Row;
 				if ( row["SupplierID"].ToString() == "0" )
@@ -394,8 +395,8 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.DBM, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LAB, Languages.LabelTypes.DAT, 4 ) ),
-								Languages.GetString( Languages.StringTypes.DBM, 1 ),
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) ),
+								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 1 ),
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Asterisk );
 			}

@@ -8,16 +8,13 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using ToolManager.Columns;
 using ToolManager.Database;
-using ToolManager.Database.FacadeLayer;
 using ToolManager.ExtraComponents;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
-using ToolManager.Lists;
 using ToolManager.MenuComponents;
 using ToolManager.Product;
-using ToolManager.Settings;
-using ToolManager.Updates;
 using NLog;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows {
     public class TMiQFixtureAssyMgmtControl : TMiQTableManagementControl {
@@ -39,12 +36,12 @@ namespace ToolManager.Windows {
                 // are logged, and a message is shown only when the caller asks for one.
                 ManagerDataGridView.Data = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.FixtureAssemblies.TableName]);
                 ManagerDataGridView.SortString = "FixtureAssemblyID";
-                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.FixtureAssemblies);
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY);
                 LoadFavoritesForContextMenu();
             } catch (Exception f) {
                 _logger.Error(f);
                 if (showErrorMessage) {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessages, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3)) + "\r\n" + Languages.GetString(Languages.StringTypes.ErrorMessages, 27), Languages.GetString(Languages.StringTypes.ErrorMessages, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -54,8 +51,8 @@ namespace ToolManager.Windows {
 
                 // The column layout is saved before the grid is rebound, so the user's column
                 // settings survive the refresh.
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.FixtureAssemblies);
-                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.FixtureAssemblies.TableName]), ColumnInfoManager.ColumnTypes.FixtureAssemblies);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.FixtureAssemblies.TableName]), ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY);
                 LoadFavoritesForContextMenu();
                 // Rebinding drops the grid filter, so the current favorite filter is applied
                 // again.
@@ -243,7 +240,7 @@ namespace ToolManager.Windows {
                     // selected row is deleted.
                     if (!Deleteall) {
                         DeleteDialog dlg = new DeleteDialog();
-                        dlg.Type = Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3);
+                        dlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3);
                         dlg.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
                         // The picture is shown only if the file exists. A null picture cell yields
                         // a path to the folder itself, which fails the check.
@@ -290,7 +287,7 @@ namespace ToolManager.Windows {
                 UpdateTable();
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3)), Languages.GetString(Languages.StringTypes.ErrorMessages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -324,7 +321,7 @@ namespace ToolManager.Windows {
                     // The copy's name is the source name plus an underscore and a localized
                     // suffix.
                     newDR["Name"] = drv["Name"].ToString() + "_" +
-                                                 Languages.GetString(Languages.StringTypes.DefaultLabels, 9);
+                                                 Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     newDR["Created"] = DateTime.Now;
                     // A duplicate counts as newly created, so any modified date copied from the
                     // source is cleared.
@@ -344,7 +341,7 @@ namespace ToolManager.Windows {
                 UpdateTable();
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3)), Languages.GetString(Languages.StringTypes.ErrorMessages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         public override void GibbsMenu_Export_Click(object sender, EventArgs e) {
@@ -379,7 +376,7 @@ namespace ToolManager.Windows {
                     foreach (DataRowView rm in gibbDatas) {
                         // Component files are resolved relative to the JalnoVia fixtures folder,
                         // using the stored file name.
-                        string component = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.GibbsFixtures) + "\\" + rm["Fixture_File"].ToString();
+                        string component = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath) + "\\" + rm["Fixture_File"].ToString();
                         JalnoVia.Drawing.Point3D point1 = new JalnoVia.Drawing.Point3D(0, 0, 0);
 
                         // Each axis is the component's own offset plus the assembly's offset, and
@@ -409,7 +406,7 @@ namespace ToolManager.Windows {
                 }
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3)), Languages.GetString(Languages.StringTypes.ErrorMessages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -448,7 +445,7 @@ namespace ToolManager.Windows {
 
             // This flag is true only for a Basic license, and it is passed to the printer as the
             // second-to-last argument.
-            bool enabled = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.Basic;
+            bool enabled = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO;
 
             DataGridPrintDocument.DocumentName = "FixtureAssemblies Assembly Report";
             DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
@@ -457,7 +454,7 @@ namespace ToolManager.Windows {
             // top and 0.5 in at the bottom.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.DefaultLabels, 20), new System.Drawing.Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, enabled, printPictures);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 20), new System.Drawing.Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, enabled, printPictures);
             return true;
         }
 
@@ -473,7 +470,7 @@ namespace ToolManager.Windows {
             if (e.RowIndex < 0) { return; }
             if (ManagerDataGridView.SelectedRows.Count > 0) {
                 // The list is saved before the edit dialog opens.
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.FixtureAssemblies);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY);
                 DataRow dr = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
                 FixtureAssemblyDialog toolDialog = new FixtureAssemblyDialog {
                     Row = dr,
@@ -487,7 +484,7 @@ namespace ToolManager.Windows {
                 }
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3)), Languages.GetString(Languages.StringTypes.ErrorMessages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -498,7 +495,7 @@ namespace ToolManager.Windows {
 
             if (ManagerDataGridView.SelectedRows.Count > 0) {
 
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.FixtureAssemblies);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY);
                 DataRow dr = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
                 FixtureAssemblyDialog toolDialog = new FixtureAssemblyDialog {
                     Row = dr,
@@ -511,7 +508,7 @@ namespace ToolManager.Windows {
                 }
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LabelNames, Languages.LabelTypes.FixtureAssemblies, 3)), Languages.GetString(Languages.StringTypes.ErrorMessages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         /// <summary>

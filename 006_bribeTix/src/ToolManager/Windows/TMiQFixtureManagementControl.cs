@@ -19,7 +19,7 @@ using ToolManager.FileSystem;
 using ToolManager.Lang;
 using ToolManager.MenuComponents;
 using ToolManager.Product;
-using Point = JalnoVia.Drawing.Point;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -50,7 +50,7 @@ namespace ToolManager.Windows
 
                 ManagerDataGridView.Data = view;
                 ManagerDataGridView.SortString = "FixtureID";
-                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Fixture);
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.FIXTURE);
 
                 LoadFavoritesForContextMenu();
             }
@@ -60,7 +60,7 @@ namespace ToolManager.Windows
 
                 if (showErrorMessage)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Toolbars, Languages.LabelTypes.Fixtures, 2)) + "\r\n" + Languages.GetString(Languages.StringTypes.Messages, 27), Languages.GetString(Languages.StringTypes.Messages, 0), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
             }
         }
@@ -74,9 +74,9 @@ namespace ToolManager.Windows
             try
             {
 
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.Fixture);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.FIXTURE);
                 ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Fixtures.TableName]),
-                    ColumnInfoManager.ColumnTypes.Fixture);
+                    ColumnInfoManager.ColumnTypes.FIXTURE);
 
                 LoadFavoritesForContextMenu();
                 // The current favorite filter is reapplied because Update replaces the view and
@@ -293,10 +293,10 @@ namespace ToolManager.Windows
                     if (deleteForSure == false)
                     {
                         dialog = new DeleteDialog();
-                        dialog.Type = Languages.GetString(Languages.StringTypes.Toolbars, Languages.LabelTypes.Fixtures, 2);
+                        dialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2);
                         dialog.Info = new object[3] { row.Cells["Name"].Value, row.Cells["File"].Value, row.Cells["Notes"].Value };
 
-                        string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Fixtures) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
 
                         if (File.Exists(path))
                         {
@@ -341,7 +341,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Toolbars, Languages.LabelTypes.Fixtures, 2)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -375,7 +375,7 @@ namespace ToolManager.Windows
                     int oldId = Convert.ToInt32(newDuplicate["FixtureID"].ToString());
                     newDuplicate.ItemArray = sourceRowView.Row.ItemArray;
                     newDuplicate["FixtureID"] = oldId;
-                    newDuplicate["Name"] = sourceRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.Labels, 9);
+                    newDuplicate["Name"] = sourceRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     newDuplicate["Created"] = DateTime.Now;
                     newDuplicate["Modified"] = DBNull.Value;
                     SQLServerConnection.Connection.MyDataSet.Tables[Tables.Fixtures.TableName].Rows.Add(newDuplicate);
@@ -391,7 +391,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Toolbars, Languages.LabelTypes.Fixtures, 2)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -474,7 +474,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show("Please select only 1 solid.", Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Please select only 1 solid.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -488,7 +488,7 @@ namespace ToolManager.Windows
                     // Name and File are read with ToString directly, so a DBNull in either column
                     // gives an empty string while a null value throws.
                     String fixtureName = row.Cells["Name"].Value.ToString(); //name to pass into fixtureTool
-                    String fixturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Solid) + "\\" + row.Cells["File"].Value.ToString(); // path to file
+                    String fixturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath) + "\\" + row.Cells["File"].Value.ToString(); // path to file
                     // A null or non-double offset becomes 0, so the solid is then placed at the
                     // origin on that axis.
                     double xPos = (row.Cells["X-Offset"].Value as double?).GetValueOrDefault();
@@ -505,7 +505,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Toolbars, Languages.LabelTypes.Fixtures, 2)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -566,7 +566,7 @@ namespace ToolManager.Windows
             // each print run starts from the chosen printer's defaults.
             DataGridPrintDocument.DefaultPageSettings = dialog.PrinterSettings.DefaultPageSettings;
             DataGridPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 20, 50);
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.Labels, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printRowNumber,landscape);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printRowNumber,landscape);
             return true;
         }
 
@@ -592,7 +592,7 @@ namespace ToolManager.Windows
             {
                 // The column layout is saved before the dialog opens, so changes the user made are
                 // kept when UpdateTable rebuilds the grid.
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Fixture);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.FIXTURE);
 
                 DataRow row = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
 
@@ -604,7 +604,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Messages, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Toolbars, Languages.LabelTypes.Fixtures, 2)), Languages.GetString(Languages.StringTypes.Messages, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
       

@@ -21,8 +21,8 @@ using System.Runtime.ExceptionServices;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
-using TMiQForms;
 using Image = System.Drawing.Image;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -52,7 +52,7 @@ namespace ToolManager.Windows
                 DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]);
                 ManagerDataGridView.Data = dataView;
                 ManagerDataGridView.SortString = PrimaryKey;
-                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Holder);
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.HOLDER);
                 LoadFavoritesForContextMenu();
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace ToolManager.Windows
                 _logger.Error<Exception>(ex);
                 if (showErrorMessage)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessage, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)) + "\r\n" + Languages.GetString(Languages.StringTypes.ErrorMessage, 27), Languages.GetString(Languages.StringTypes.ErrorMessage, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -74,8 +74,8 @@ namespace ToolManager.Windows
         {
             try
             {
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.Holder);
-                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.Holder);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
                 LoadFavoritesForContextMenu();
                 FilterTable(CurrentFavoriteID);
             }
@@ -269,14 +269,14 @@ namespace ToolManager.Windows
                     if (!flag)
                     {
                         DeleteDialog deleteDialog = new DeleteDialog();
-                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1);
+                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1);
                         deleteDialog.Info = new object[]
                         {
                             row.Cells["Name"].Value,
                             row.Cells["HolderFile"].Value,
                             row.Cells["Notes"].Value
                         };
-                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderImagesFolder) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
                         if (File.Exists(text))
                         {
                             deleteDialog.ItemImage = Image.FromFile(text);
@@ -310,7 +310,7 @@ namespace ToolManager.Windows
                         // If the user answers Yes, the tools are detached (HolderID cleared,
                         // holder type reset to 0) and the holder is deleted. If the user answers
                         // No, this holder is kept even after it was confirmed.
-                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 94), Languages.GetString(Languages.StringTypes.Caption, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
                             foreach (DataRowView dataRowView in array)
                             {
@@ -337,7 +337,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -370,7 +370,7 @@ namespace ToolManager.Windows
                     int num = Convert.ToInt32(dataRow[PrimaryKey].ToString());
                     dataRow.ItemArray = dataRowView.Row.ItemArray;
                     dataRow[PrimaryKey] = num;
-                    dataRow["Name"] = dataRowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.PostScript, 9);
+                    dataRow["Name"] = dataRowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     dataRow["Created"] = DateTime.Now;
                     // A copy counts as newly created, so any Modified stamp from the source is
                     // cleared.
@@ -385,18 +385,18 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
         private string GetHolderPathFile()
         {
-            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HoldersFolder) ?? "";
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) ?? "";
         }
 
         private string GetHolderPathImage()
         {
-            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderImagesFolder) ?? "";
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) ?? "";
         }
 
         /// <summary>
@@ -538,7 +538,7 @@ namespace ToolManager.Windows
 
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessage, 93), Languages.GetString(Languages.StringTypes.ErrorMessage, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         /// <summary>
         /// Imports the holder of one CAM tool. Target names for the holder file and the bitmap are
@@ -585,7 +585,7 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.ErrorMessage, 93), Languages.GetString(Languages.StringTypes.ErrorMessage, 0), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             catch
@@ -624,7 +624,7 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 23), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception ex)
@@ -645,23 +645,23 @@ namespace ToolManager.Windows
             {
                 if (ManagerDataGridView.SelectedRows.Count == 0)
                 {
-                    string msg0 = Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1));
-                    MessageBox.Show(msg0, Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    string msg0 = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1));
+                    MessageBox.Show(msg0, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     _logger.Info(msg0);
                     return;
                 }
                 if (JalnoVia.Managed.ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
                 {
-                    string msg = Languages.GetString(Languages.StringTypes.InformationMessage, 23);
-                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23);
+                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     _logger.Info(msg);
                     return;
                 }
                 Tool[] selectedTools = Tool.GetSelectedToolsFromGibbs();
                 if (selectedTools == null || selectedTools.Length == 0)
                 {
-                    string msg1 = Languages.GetString(Languages.StringTypes.ErrorMessage, 22);
-                    MessageBox.Show(msg1, Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    string msg1 = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 22);
+                    MessageBox.Show(msg1, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error(msg1);
                     return;
                 }
@@ -669,7 +669,7 @@ namespace ToolManager.Windows
                 var row = mdgv.SelectedRows[0];
                 if (!mdgv.Columns.Contains("HolderFile") || !mdgv.Columns.Contains("Name"))
                 {
-                    MessageBox.Show("Selected row doesn’t contain HolderFile/Name columns.", Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Selected row doesn’t contain HolderFile/Name columns.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error("Selected row doesn’t contain HolderFile/Name columns.");
                     return;
                 }
@@ -677,12 +677,12 @@ namespace ToolManager.Windows
                 string holderName = row.Cells["Name"]?.Value?.ToString() ?? "Holder";
                 if (string.IsNullOrWhiteSpace(holderFile))
                 {
-                    MessageBox.Show("Holder file is empty for the selected row.", Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Holder file is empty for the selected row.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error("Holder file is empty for the selected row.");
                     return;
                 }
 
-                string baseFolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HoldersFolder);
+                string baseFolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
                 // A relative HolderFile value is resolved against the holders folder.
                 string primaryPath = Path.IsPathRooted(holderFile) ? holderFile : Path.Combine(baseFolder, holderFile);
                 var candidates = new List<string> { primaryPath };
@@ -739,7 +739,7 @@ namespace ToolManager.Windows
                 catch (Exception hostEx)
                 {
                     var msg = "Failed to import holder:\n" + existingPath + "\n\n" + hostEx.GetType().FullName + ": " + hostEx.Message;
-                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error(msg);
                     return;
                 }
@@ -761,7 +761,7 @@ namespace ToolManager.Windows
                     {
                         var msg = "Holder attached to some tools but failed on others.\n\n" +
                                   attachEx.GetType().FullName + ": " + attachEx.Message;
-                        MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 2), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         _logger.Warn(msg);
                     }
                 }
@@ -775,7 +775,7 @@ namespace ToolManager.Windows
             catch (Exception ex)
             {
                 var msg = "Unexpected error: " + ex.GetType().FullName + ": " + ex.Message;
-                MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.Caption, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 _logger.Error(msg);
             }
         }
@@ -817,14 +817,14 @@ namespace ToolManager.Windows
                 return false;
             }
             // Trial licences print with a watermark.
-            bool includeWatermark = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.Trial;
+            bool includeWatermark = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO;
             DataGridPrintDocument.DocumentName = "Holder Report";
             DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
             DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
             // Margins are in hundredths of an inch.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
             // Printer must be set before preview starts, because PrintPage reads it.
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.PostScript, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, rentabular);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, rentabular);
             return true;
         }
 
@@ -846,7 +846,7 @@ namespace ToolManager.Windows
             }
             if (ManagerDataGridView.SelectedRows.Count > 0)
             {
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Holder);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.HOLDER);
                 DataRow row = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
                 HolderDialog holderDialog = new HolderDialog
                 {
@@ -861,7 +861,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.InformationMessage, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.DataBaseFields, Languages.LabelTypes.PluralWord, 1)), Languages.GetString(Languages.StringTypes.Caption, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

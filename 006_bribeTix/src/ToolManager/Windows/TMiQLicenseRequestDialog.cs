@@ -76,23 +76,23 @@ namespace ToolManager.Windows
         // -------------------------------------------------
         private void LicenseRequestDialog_Load(object sender, EventArgs e)
         {
-            Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 0);
-            NameLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 1);
-            CompanyLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 2);
-            CountryLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 3);
-            StateLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 4);
-            CityLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 5);
-            ZipCodeLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 6);
-            EmailLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 7);
-            PhoneNumberLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 8);
-            RequiredLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 9);
-            SaveButton.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 10);
-            SendButton.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 11);
-            InfoTextBox.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 12) + "\r\n\r\n";
-            InfoTextBox.Text += Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 13) + "\r\n\r\n";
-            InfoTextBox.Text += Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 14) + "\r\n\r\n";
-            InfoTextBox.Text += Lang.Languages.GetString(Lang.Languages.StringTypes.FormNames, Lang.Languages.LabelTypes.LicenseRequest, 15);
-            buttonLoadLicense.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.ButtonNames, 53);
+            Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 0);
+            NameLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 1);
+            CompanyLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 2);
+            CountryLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 3);
+            StateLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 4);
+            CityLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 5);
+            ZipCodeLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 6);
+            EmailLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 7);
+            PhoneNumberLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 8);
+            RequiredLabel.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 9);
+            SaveButton.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 10);
+            SendButton.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 11);
+            InfoTextBox.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 12) + "\r\n\r\n";
+            InfoTextBox.Text += Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 13) + "\r\n\r\n";
+            InfoTextBox.Text += Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 14) + "\r\n\r\n";
+            InfoTextBox.Text += Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LICENSE_REQUEST, 15);
+            buttonLoadLicense.Text = Lang.Languages.GetString(Lang.Languages.StringTypes.BUTTONS, 53);
             // An unrecognised program type keeps the designer's default image.
             if (_progType == bribeTix.Properties.Resources.PLUGIN)
             {
@@ -160,7 +160,7 @@ namespace ToolManager.Windows
 
         private string GetDestinationPath(string sourceFilePath, bool isLegacyLicense)
         {
-            string destinationFolder = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.LicenseFolder);
+            string destinationFolder = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.AllUserDataPath);
             if (!isLegacyLicense)
             {
                 string fileName = Path.GetFileName(sourceFilePath);
@@ -190,13 +190,13 @@ namespace ToolManager.Windows
 
         private void ShowSuccessMessage()
         {
-            MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 73), Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 77), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 73), Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 77), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void HandleError(System.Exception ex)
         {
             _logger.Error(ex.ToString());
-            MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 74) + "\r\n\n" + ex.Message, Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 74) + "\r\n\n" + ex.Message, Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void buttonLoadLicense_Click(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace ToolManager.Windows
                 CountryTextBox.Text == "" ||
                 EmailTextBox.Text == "")
             {
-                MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 50), Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 50), Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
             return true;
@@ -237,7 +237,7 @@ namespace ToolManager.Windows
             catch (System.Exception ex)
             {
                 _logger.Error(ex.ToString());
-                MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 51), Lang.Languages.GetString(Lang.Languages.StringTypes.LicenseMessages, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 51), Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -485,7 +485,7 @@ namespace ToolManager.Windows
         {
             // Windows paths are case-insensitive, so this is the same folder as ProgramDataDir.
             // CreateDirectory does nothing if the folder already exists.
-            string folderPath = @"C:\ProgramData\FendaVo";
+            string folderPath = ProgramDataDir;
             Directory.CreateDirectory(folderPath);
             string uniqueIdentifier = string.Empty;
 

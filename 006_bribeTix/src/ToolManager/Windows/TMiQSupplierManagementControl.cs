@@ -10,6 +10,7 @@ using ToolManager.ExtraComponents;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
 using ToolManager.Product;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows;
 
@@ -35,7 +36,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
             ManagerDataGridView.Data = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName]);
 
             // Load Grid layout from either xml file or if non-existent load & save defaults
-            ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Supplier);
+            ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.SUPPLIER);
         }
         catch (Exception ex)
         {
@@ -43,7 +44,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
             // Errors are always logged; the message box is only shown when the caller asks for it.
             if (showErrorMessage)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Supplier)) + "\r\n" + Languages.GetString(Languages.StringTypes.Error, 27), Languages.GetString(Languages.StringTypes.Error, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
@@ -55,10 +56,10 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         try
         {
             // Save Grid Configuration
-            SaveColumnLayout(ColumnInfoManager.ColumnTypes.Supplier);
+            SaveColumnLayout(ColumnInfoManager.ColumnTypes.SUPPLIER);
 
             // instantiate a data source
-            ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName]), ColumnInfoManager.ColumnTypes.Supplier);
+            ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName]), ColumnInfoManager.ColumnTypes.SUPPLIER);
 
             // Force refresh
             Invalidate();
@@ -143,7 +144,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
                 {
                     // Bring OK dialog
                     DeleteDialog dlg = new();
-                    dlg.Type = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Supplier);
+                    dlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier);
                     dlg.Info = new object[] { dgv.Cells["Name"].Value, dgv.Cells["Address1"].Value, dgv.Cells["Address2"].Value, dgv.Cells["ZipCode"].Value, dgv.Cells["City"].Value, dgv.Cells["State"].Value, dgv.Cells["Country"].Value };
                     // The picture is only shown when the file named in the Picture cell exists in
                     // the pictures folder; an empty cell gives the folder path, which fails
@@ -203,7 +204,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         }
         else
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Supplier)), Languages.GetString(Languages.StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 
@@ -236,7 +237,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
 
                 row.ItemArray = rowView.Row.ItemArray;
                 row["SupplierID"] = newId;
-                row["Name"] = rowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.Common, 9);
+                row["Name"] = rowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                 row["Created"] = DateTime.Now;
                 row["Modified"] = DBNull.Value;
 
@@ -247,7 +248,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         }
         else
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.Error, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Supplier)), Languages.GetString(Languages.StringTypes.Error, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -303,7 +304,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
 
         // Set up the datagridview printer object
         // Use False for the only selected columns option because we now want to use the selected column has printable flag in Supplier management, as well as for tool lists
-        Printer = new ToolManager.ExtraComponents.DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.Common, 21), new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point), System.Drawing.Color.Black, LicenseFile.GetLicenseFile().Company, true, orientation, splitpages);
+        Printer = new ToolManager.ExtraComponents.DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 21), new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point), System.Drawing.Color.Black, LicenseFile.GetLicenseFile().Company, true, orientation, splitpages);
 
         return true;
     }
@@ -327,7 +328,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
             if (ManagerDataGridView.SelectedRows.Count > 0)
             {
                 // save grid layout
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Supplier);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.SUPPLIER);
 
                 DataRow row = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
                 // Don't allow us to edit the default supplier
@@ -350,9 +351,9 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
             else
             {
                 MessageBox.Show(
-                    Languages.GetString(Languages.StringTypes.Error, 25).Replace("$TYPE",
-                        Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Supplier)),
-                    Languages.GetString(Languages.StringTypes.Error, 1), MessageBoxButtons.OK,
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
+                        Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
         }

@@ -206,7 +206,7 @@ namespace ToolManager.Windows
 
                 // The Picture cell holds a file name relative to the table-images folder. A
                 // missing file falls back to the built-in tool image.
-                string imagePath = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.TableImages) + "\\" + row.Cells["Picture"].Value.ToString();
+                string imagePath = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value.ToString();
 
                 if (File.Exists(imagePath))
                 {
@@ -218,7 +218,7 @@ namespace ToolManager.Windows
                 }
 
                 // Only SelectedRows[0] is shown, even when several rows are selected.
-                ItemNameLabel.Text = row.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LabelStrings, Languages.LabelTypes.TableManagement, 0);
+                ItemNameLabel.Text = row.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
                 SelectedItemNotes.Text = row.Cells["Notes"].Value.ToString();
             }
             else
@@ -259,7 +259,7 @@ namespace ToolManager.Windows
                 DataGridViewRow row = ManagerDataGridView.Rows[e.RowIndex];
                 DataGridViewCell cell = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
 
-                string imagePath = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.TableImages) + "\\" + row.Cells["Picture"].Value.ToString();
+                string imagePath = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value.ToString();
 
                 if (File.Exists(imagePath))
                 {
@@ -291,13 +291,13 @@ namespace ToolManager.Windows
             ContextMenuStrip contextMenu = new ContextMenuStrip();
             contextMenu.KeyDown += ContextMenu_KeyDown;
 
-            ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.CommonMenuStrings, 5));
+            ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 5));
             addMenuItem.Click += new EventHandler(ActionMenu_Add_Click);
 
-            ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.CommonMenuStrings, 8));
+            ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 8));
             deleteMenuItem.Click += new EventHandler(ActionMenu_Delete_Click);
 
-            ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.CommonMenuStrings, 9));
+            ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 9));
             duplicateMenuItem.Click += new EventHandler(ActionMenu_Duplicate_Click);
 
             contextMenu.Items.Add(addMenuItem);
@@ -308,9 +308,9 @@ namespace ToolManager.Windows
             // groupNames. groupIDs[i] must line up with groupNames[i].
             if (groupNames != null)
             {
-                ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.CommonMenuStrings, 33));
+                ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
 
-                ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LabelStrings, Languages.LabelTypes.TableManagement, 59));
+                ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
                 addNewToolStripMenuItem.Click += new EventHandler(ContextMenu_SubMenu_New_Click);
                 ToolStripSeparator separator = new ToolStripSeparator();
 
@@ -339,7 +339,7 @@ namespace ToolManager.Windows
             FavoritesDialog dlg = new FavoritesDialog();
 
             dlg.IsAdd = true;
-            dlg.FavoriteName = Languages.GetString(Languages.StringTypes.LabelStrings, Languages.LabelTypes.TableManagement, 59);
+            dlg.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59);
 
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

@@ -24,6 +24,7 @@ using ToolManager.MenuComponents;
 using ToolManager.Product;
 using ToolManager.Tools;
 using bribeTix;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -169,7 +170,7 @@ namespace ToolManager.Windows
 
                 ManagerDataGridView.Columns["StandardTool"].SortMode = DataGridViewColumnSortMode.Automatic;//allow sorting of standard tool.
 
-                this.ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Tool);
+                this.ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.TOOL);
 
                 ManagerDataGridView.ResumeLayout();
                 ManagerDataGridView.PerformLayout();
@@ -188,13 +189,13 @@ namespace ToolManager.Windows
             }
             catch (Exception ex)
             {
-                string message = Languages.GetString(Languages.StringTypes.MessageBox, 26).Replace(
-                                "$TYPE", Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Tool, 0)) +
-                        Environment.NewLine + Languages.GetString(Languages.StringTypes.MessageBox, 27);
+                string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace(
+                                "$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)) +
+                        Environment.NewLine + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27);
                 if (showErrorMessage)
                 {
                     MessageBox.Show(message,
-                        Languages.GetString(Languages.StringTypes.MessageBox, 0),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
@@ -210,8 +211,8 @@ namespace ToolManager.Windows
         {
             try
             {
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.Tool);
-                this.ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]), ColumnInfoManager.ColumnTypes.Tool);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.TOOL);
+                this.ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]), ColumnInfoManager.ColumnTypes.TOOL);
                 this.LoadFavoritesForContextMenu();
 
                 //Reapply the filters.
@@ -375,9 +376,9 @@ namespace ToolManager.Windows
                 {
                     // XML
                     DialogResult result = MessageBox.Show(
-                        Languages.GetString(Languages.StringTypes.MessageBox, 30) + "\r" + Environment.NewLine +
-                        Languages.GetString(Languages.StringTypes.MessageBox, 31) + Environment.NewLine +
-                        Languages.GetString(Languages.StringTypes.MessageBox, 32), Languages.GetString(Languages.StringTypes.MessageBox, 4),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 30) + "\r" + Environment.NewLine +
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 31) + Environment.NewLine +
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 32), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 4),
                         MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                     if (result == DialogResult.Yes)
@@ -584,7 +585,7 @@ namespace ToolManager.Windows
                     if (deleteAll == false)
                     {
                         deleteDialog = new DeleteDialog();
-                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Tool, 0);
+                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0);
 
                         deleteDialog.Info = new object[] {
                         row.Cells["Name"].Value,
@@ -593,7 +594,7 @@ namespace ToolManager.Windows
 
                         // A missing or null Picture value gives a path that does not exist, so no
                         // image is shown.
-                        string imagepath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Image) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string imagepath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
 
                         if (File.Exists(imagepath))
                             deleteDialog.ItemImage = Image.FromFile(imagepath);
@@ -636,9 +637,9 @@ namespace ToolManager.Windows
                 UpdateTable();
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 25).Replace("$TYPE",
-                    Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Tool, 0)),
-                    Languages.GetString(Languages.StringTypes.MessageBox, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
+                    Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         /// <summary>
         /// Exceptions are logged, not shown, so a failed duplicate gives no message to the user.
@@ -729,7 +730,7 @@ namespace ToolManager.Windows
 
                     newRow[PrimaryKey] = tempIDwholenumber;
                     // Example: "EndMill" becomes "EndMill_" plus the localized suffix.
-                    newRow["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.PrintOut, 9);
+                    newRow["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     newRow["Created"] = DateTime.Now;
                     // The copy counts as never modified.
                     newRow["Modified"] = DBNull.Value;
@@ -762,11 +763,11 @@ namespace ToolManager.Windows
 
             else
             {
-                string message = Languages.GetString(Languages.StringTypes.MessageBox, 25).Replace("$TYPE", Languages.GetString(
-              Languages.StringTypes.Label, Languages.LabelTypes.Tool, 0));
+                string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(
+              Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0));
                 _logger.Info(message);
                 MessageBox.Show(message,
-                    Languages.GetString(Languages.StringTypes.MessageBox, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         /// <summary>
@@ -1191,7 +1192,7 @@ namespace ToolManager.Windows
                 holderRow["Notes"] = "";
                 holderRow["Picture"] = imagePath;
 
-                holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Holder) + "\\" + filename;
+                holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + filename;
 
                 string randomName = Path.GetRandomFileName();
                 string tempFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Temp) + "\\" + randomName;
@@ -1261,8 +1262,8 @@ namespace ToolManager.Windows
                 {
                     if (tool.GibbsToolId == 0)
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 102),
-                            Languages.GetString(Languages.StringTypes.MessageBox, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                         // The argument is the tool's index in the sorted list. OpenToolDialog only
                         // checks that it is not negative, and it opens the first selected grid
                         // row.
@@ -1368,8 +1369,8 @@ namespace ToolManager.Windows
             {
                 if (tool.GibbsToolId == 0)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 102),
-                        Languages.GetString(Languages.StringTypes.MessageBox, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     OpenToolDialog(Convert.ToInt32(dataRow));
                     return; // Do not continue
                 }
@@ -1426,7 +1427,7 @@ namespace ToolManager.Windows
 
             Holder holder = new Holder
             {
-                File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Holder) + "\\" + file,
+                File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + file,
                 Name = name
             };
 
@@ -1463,8 +1464,8 @@ namespace ToolManager.Windows
                             //Warning Dialog to not show again
                             if (showWarning)
                             {
-                                DialogResult result = MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 96),
-                            Languages.GetString(Languages.StringTypes.MessageBox, 2), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                                DialogResult result = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 96),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
 
                                 if (result != DialogResult.OK)
                                     return false;
@@ -1504,12 +1505,12 @@ namespace ToolManager.Windows
 
         private string GetHolderPathFile()
         {
-            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Holder) ?? "";
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) ?? "";
         }
 
         private string GetHolderPathImage()
         {
-            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Image) ?? "";
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) ?? "";
         }
 
         /// <summary>
@@ -1609,8 +1610,8 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 93),
-                    Languages.GetString(Languages.StringTypes.MessageBox, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return 0;
@@ -1628,8 +1629,8 @@ namespace ToolManager.Windows
             // Check if any tools are selected to import into JalnoVia
             if (ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 23),
-                    Languages.GetString(Languages.StringTypes.MessageBox, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -1644,7 +1645,7 @@ namespace ToolManager.Windows
                     Tool tool = Tool.GetSelectedToolsFromGibbs()[0];
 
                     string tempImagePath = (tmp["Name"]?.ToString() + ".bmp").ToString();
-                    string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Image) + "\\" + tempImagePath;
+                    string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + tempImagePath;
                     DataRow tempRow;
                     int count1 = 1;
                     // Finds a free picture name. Example: "EM10.bmp", then "EM10_1.bmp",
@@ -1652,7 +1653,7 @@ namespace ToolManager.Windows
                     while (File.Exists(imagePath))
                     {
                         tempImagePath = (tmp["Name"]?.ToString() + "_" + count1).ToString() + ".bmp";
-                        imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Image) + "\\" + tempImagePath;
+                        imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + tempImagePath;
                         count1++;
                     }
                     ManagedToolFunctions.RenderTool(tool.Cell, imagePath);
@@ -1664,17 +1665,17 @@ namespace ToolManager.Windows
                     // its id and links.
                     RowFunctions.UpdateToolRow(ref tmp, tempRow);
 
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 19), Languages.GetString(Languages.StringTypes.MessageBox, 1),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 19), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 62), Languages.GetString(Languages.StringTypes.MessageBox, 1), MessageBoxButtons.OK);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 62), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK);
 
 
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 33),
-                    Languages.GetString(Languages.StringTypes.MessageBox, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 33),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             // The favourite and the grid index are restored after the reload below. The index is a
             // position, so after the rebind it may point at a different tool.
@@ -1731,7 +1732,7 @@ namespace ToolManager.Windows
 
             if (printDialog.ShowDialog() == DialogResult.OK)
             {
-                bool isTrialAcount = (LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.Trial);
+                bool isTrialAcount = (LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO);
 
                 DataGridPrintDocument.DocumentName = "Tool Report";
                 DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
@@ -1745,7 +1746,7 @@ namespace ToolManager.Windows
                 string favInfo = (CurrentFavoriteID == 0) ? "" : " - " + groupNames[CurrentFavoriteID - 1];
                 string selInfo = (showSelection.Value == true) ? " (Selection)" : "";
 
-                string title = Languages.GetString(Languages.StringTypes.PrintOut, 15) + favInfo + selInfo;
+                string title = Languages.GetString(Languages.StringTypes.BUTTONS, 15) + favInfo + selInfo;
 
                 // The trial flag and the licence company name are passed through to the printed
                 // report.
@@ -1783,7 +1784,7 @@ namespace ToolManager.Windows
                 int toolID = int.Parse(this.ManagerDataGridView.SelectedRows[0].Cells["ToolID"].Value.ToString());
 
                 // Save the column layout of the ToolManagement datagridview.
-                this.ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Tool);
+                this.ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.TOOL);
 
                 DataRow row = ((DataRowView)this.ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
 
@@ -1824,9 +1825,9 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 25).Replace("$TYPE",
-                Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Tool, 0)),
-                Languages.GetString(Languages.StringTypes.MessageBox, 1), MessageBoxButtons.OK,
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK,
                 MessageBoxIcon.Asterisk);
             }
         }
@@ -1844,7 +1845,7 @@ namespace ToolManager.Windows
             {
                 if (this.ManagerDataGridView.SelectedRows.Count > 0)
                 {
-                    this.ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Tool);
+                    this.ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.TOOL);
 
                     DataGridViewRow dgvrow = this.ManagerDataGridView.SelectedRows[0];
 
@@ -1905,9 +1906,9 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 25).Replace("$TYPE",
-                        Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Tool, 0)),
-                        Languages.GetString(Languages.StringTypes.MessageBox, 1), MessageBoxButtons.OK,
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
+                        Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                 }
             }
@@ -2157,7 +2158,7 @@ namespace ToolManager.Windows
                     // BAngle is hidden only on this first binding. LoadControl does not hide it.
                     this.ManagerDataGridView.Columns["BAngle"].Visible = false;
 
-                    this.ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Tool);
+                    this.ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.TOOL);
                     this.dataBindingComplete = true;
                 }
             }

@@ -31,8 +31,8 @@ namespace ToolManager.Windows
             this.tblLayoutPanel2 = new TableLayoutPanel();
             this.tblButtonLayout = new TableLayoutPanel();
             this.toolsBindingSource = new BindingSource(this.components);
-            this.fendaVo_DBDataSet = new bribeTix.FendaVo_DBDataSet();
-            this.toolsTableAdapter = new bribeTix.FendaVo_DBDataSetTableAdapters.ToolsTableAdapter();
+            this.fendaVo_DBDataSet = new ToolManager.FendaVo_DBDataSet();
+            this.toolsTableAdapter = new ToolManager.FendaVo_DBDataSetTableAdapters.GetToolsTableAdapter();
             this.pnlFixtureDataTable = new Panel();
             this.tabCtrlFixtures = new TabControl();
             this.Fixtures = new TabPage();
@@ -159,7 +159,7 @@ namespace ToolManager.Windows
             // 
             // toolsBindingSource
             // 
-            this.toolsBindingSource.DataMember = "Tools";
+            this.toolsBindingSource.DataMember = "GetTools";
             this.toolsBindingSource.DataSource = this.fendaVo_DBDataSet;
             // 
             // fendaVo_DBDataSet
@@ -254,9 +254,9 @@ namespace ToolManager.Windows
         #endregion
 
         private ToolTip toolTip1;
-        private bribeTix.FendaVo_DBDataSet fendaVo_DBDataSet;
+        private ToolManager.FendaVo_DBDataSet fendaVo_DBDataSet;
         private BindingSource toolsBindingSource;
-        private bribeTix.FendaVo_DBDataSetTableAdapters.ToolsTableAdapter toolsTableAdapter;
+        private ToolManager.FendaVo_DBDataSetTableAdapters.GetToolsTableAdapter toolsTableAdapter;
         private Panel pnlTopMenu;
         private TableLayoutPanel tblButtonLayout;
         private TableLayoutPanel tblLayoutPanel2;

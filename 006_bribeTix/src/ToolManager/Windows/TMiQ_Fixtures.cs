@@ -1,4 +1,3 @@
-using CSiTypes;
 using System;
 using System.Data;
 using System.Drawing;
@@ -9,15 +8,8 @@ using System.Windows;
 using System.Windows.Forms;
 using ToolManager;
 using ToolManager.Database;
-using ToolManager.Fixtures.CSiFixtureImport;
 using ToolManager.FileSystem;
-using ToolManager.GCode;
-using ToolManager.Images;
 using ToolManager.Lang;
-using ToolManager.Offsets;
-using ToolManager.PEX;
-using ToolManager.USC;
-using ToolManager.Utilities;
 using System.Data.SqlClient;
 using NLog;
 
@@ -98,9 +90,9 @@ namespace ToolManager.Windows
         {
             InitializeComponent();
             Languages.InitLanguage(ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "Language"));
-            this.Text = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Menus, 15);
-            tabCtrlFixtures.TabPages[0].Text = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Words, 34);
-            tabCtrlFixtures.TabPages[1].Text = Languages.GetString(Languages.StringTypes.UI, 20);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 15);
+            tabCtrlFixtures.TabPages[0].Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
+            tabCtrlFixtures.TabPages[1].Text = Languages.GetString(Languages.StringTypes.BUTTONS, 20);
 
 
 
@@ -170,7 +162,7 @@ namespace ToolManager.Windows
 
         private void BtnExport_Click(object sender, EventArgs e)
         {
-            string fixtString = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Words, 34);
+            string fixtString = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
             // The active tab is recognised by its caption. The constructor gives tab 0 the same
             // localized label, so a match means the Fixtures tab and anything else goes to
             // assemblies. Changing either caption source alone sends export to the wrong control.
@@ -186,7 +178,7 @@ namespace ToolManager.Windows
 
         private void BtnImport_Click(object sender, EventArgs e)
         {
-            string fixtString = Languages.GetString(Languages.StringTypes.Labels, Languages.LabelTypes.Words, 34);
+            string fixtString = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
             // Same caption test as export. On the assemblies tab this button runs that control's
             // add action rather than an import.
             if (tabCtrlFixtures.SelectedTab.Text == fixtString)

@@ -62,7 +62,7 @@ namespace ToolManager.Windows
 
             // Set after the language has been initialised above, so the title is looked up in the
             // user's language; the designer's English title is overwritten here.
-            this.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Menu_Text, ToolManager.Lang.Languages.LabelTypes.Menu, 17);
+            this.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOLMANAGER, 17);
 
 
             // Reads the shared tool database settings and checks the connection before anything is
@@ -83,7 +83,7 @@ namespace ToolManager.Windows
             pnlDataTable.Controls.Add(SupplierManagement);
             // Loading runs inside the constructor, before the Load event, so the supplier list is
             // already filled when the window first shows.
-            SupplierManagement.LoadControl(loadSaved: true);
+            SupplierManagement.LoadControl(showErrorMessage: true);
         }
 
         /// <summary>
@@ -168,9 +168,9 @@ namespace ToolManager.Windows
         private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.ToolTip toolTip1;
-        private bribeTix.FendaVo_DBDataSet fendaVo_DBDataSet;
+        private ToolManager.FendaVo_DBDataSet fendaVo_DBDataSet;
         private System.Windows.Forms.BindingSource toolsBindingSource;
-        private bribeTix.FendaVo_DBDataSetTableAdapters.ToolsTableAdapter toolsTableAdapter;
+        private ToolManager.FendaVo_DBDataSetTableAdapters.GetToolsTableAdapter toolsTableAdapter;
         private System.Windows.Forms.Panel pnlTopMenu;
         private System.Windows.Forms.TableLayoutPanel tblButtonLayout;
         private System.Windows.Forms.TableLayoutPanel tblLayoutPanel2;
@@ -208,8 +208,8 @@ namespace ToolManager.Windows
             this.tblLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.tblButtonLayout = new System.Windows.Forms.TableLayoutPanel();
             this.toolsBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.fendaVo_DBDataSet = new bribeTix.FendaVo_DBDataSet();
-            this.toolsTableAdapter = new bribeTix.FendaVo_DBDataSetTableAdapters.ToolsTableAdapter();
+            this.fendaVo_DBDataSet = new ToolManager.FendaVo_DBDataSet();
+            this.toolsTableAdapter = new ToolManager.FendaVo_DBDataSetTableAdapters.GetToolsTableAdapter();
             this.pnlDataTable = new System.Windows.Forms.Panel();
             this.pnlTopMenu.SuspendLayout();
             this.tblLayoutPanel2.SuspendLayout();
@@ -316,7 +316,7 @@ namespace ToolManager.Windows
             // 
             // toolsBindingSource
             // 
-            this.toolsBindingSource.DataMember = "Tools";
+            this.toolsBindingSource.DataMember = "GetTools";
             this.toolsBindingSource.DataSource = this.fendaVo_DBDataSet;
             // 
             // fendaVo_DBDataSet

@@ -8,9 +8,9 @@ namespace ToolManager.Windows
         private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.ToolTip toolTip1;
-        private bribeTix.FendaVo_DBDataSet fendaVo_DBDataSet;
+        private ToolManager.FendaVo_DBDataSet fendaVo_DBDataSet;
         private System.Windows.Forms.BindingSource toolsBindingSource;
-        private bribeTix.FendaVo_DBDataSetTableAdapters.ToolsTableAdapter toolsTableAdapter;
+        private ToolManager.FendaVo_DBDataSetTableAdapters.GetToolsTableAdapter toolsTableAdapter;
         private System.Windows.Forms.Panel pnlTopMenu;
         
         private System.Windows.Forms.Button btnBroachTools;
@@ -66,8 +66,8 @@ namespace ToolManager.Windows
             this.favoriteComboBox = new System.Windows.Forms.ComboBox();
             this.tblLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.toolsBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.fendaVo_DBDataSet = new global::bribeTix.FendaVo_DBDataSet();
-            this.toolsTableAdapter = new global::bribeTix.FendaVo_DBDataSetTableAdapters.ToolsTableAdapter();
+            this.fendaVo_DBDataSet = new global::ToolManager.FendaVo_DBDataSet();
+            this.toolsTableAdapter = new global::ToolManager.FendaVo_DBDataSetTableAdapters.GetToolsTableAdapter();
             this.pnlToolSelectIcons = new System.Windows.Forms.Panel();
             this.pnlHolderData = new System.Windows.Forms.Panel();
             this.tableDataGridViewHolder = new System.Windows.Forms.TableLayoutPanel();
@@ -388,7 +388,7 @@ namespace ToolManager.Windows
             // 
             // toolsBindingSource
             // 
-            this.toolsBindingSource.DataMember = "Tools";
+            this.toolsBindingSource.DataMember = "GetTools";
             this.toolsBindingSource.DataSource = this.fendaVo_DBDataSet;
             // 
             // fendaVo_DBDataSet

@@ -6,18 +6,15 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ToolManager.Language;
 using JalnoVia;
 using System.Runtime.ExceptionServices;
 using NLog;
 using System.Xml.Linq;
 using System.IO;
-using ToolManager.Shared.DataClasses.ToolManagement;
-using TMiQ_GTC = ToolManager.GTC.TMiQ_GTC;
+using TMiQ_GTC = ToolManager.GTC.SydeLin;
 using ToolManager.FileSystem;
 using ToolManager.Database;
 
-using ToolManager.ExternalAPIs;
 
 using JalnoVia.Holders;
 using Newtonsoft.Json;
@@ -26,12 +23,12 @@ using JalnoVia.ManagedUI;
 using JalnoVia.IntermediateTooling;
 using System.Diagnostics;
 using ToolManager;
-using BaseClasses.Tooling;
 using bribeTix;
-using Properties = bribeTix.Properties;
 
 namespace ToolManager.Windows
 {
+    using Properties = bribeTix.Properties;
+
     public partial class TMiQ_Tool : ManagedForm
     {
         private static readonly NLog.ILogger _logger = LogManager.GetCurrentClassLogger();
@@ -358,7 +355,7 @@ namespace ToolManager.Windows
                 }
 
                 // Tools are filled before the title, size and panel are chosen.
-                toolsTableAdapter.Fill(fendaVo_DBDataSet.Tools);
+                toolsTableAdapter.Fill(fendaVo_DBDataSet.GetTools);
 
                 SetFormProperties();
                 SetVisiblePanel();

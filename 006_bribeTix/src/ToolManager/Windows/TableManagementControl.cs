@@ -8,16 +8,11 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LORLEVEX.Controls.Library.CViewersAndGrids;
-using LORLEVEX.Controls.Library.CViewersAndGrids.DataGridViewPro;
-using LORLEVEX.Support;
 using ToolManager.Columns;
 using ToolManager.Database;
-using ToolManager.DataSets;
 using ToolManager.ExtraComponents;
 using ToolManager.Extra;
 using ToolManager.FileSystem;
-using ToolManager.Import_Export;
 using ToolManager.Lang;
 using ToolManager.MenuComponents;
 using bribeTix.Properties;
@@ -238,7 +233,7 @@ public class TableManagementControl : UserControl
 		// Only the first selected row is previewed. A missing picture file falls back to the
 		// built-in tool image.
 		DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).SelectedRows[0];
-		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ItemImage) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
+		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
 		if (File.Exists(path))
 		{
 			SelectedItemPicture.BackgroundImage = Image.FromFile(path);
@@ -247,7 +242,7 @@ public class TableManagementControl : UserControl
 		{
 			SelectedItemPicture.BackgroundImage = Resources.tool;
 		}
-		ItemNameLabel.Text = dataGridViewRow.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Common, 0);
+		ItemNameLabel.Text = dataGridViewRow.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
 		SelectedItemNotes.Text = dataGridViewRow.Cells["Notes"].Value.ToString();
 	}
 
@@ -270,7 +265,7 @@ public class TableManagementControl : UserControl
 		{
 			DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).Rows[e.RowIndex];
 			_ = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
-			string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ItemImage) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
+			string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
 			if (File.Exists(path))
 			{
 				// The cell rectangle is offset by the mouse position inside the cell, so the zoom
@@ -294,11 +289,11 @@ public class TableManagementControl : UserControl
 		}
 		ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
 		contextMenuStrip.KeyDown += ContextMenu_KeyDown;
-		ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 5));
+		ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 5));
 		toolStripMenuItem.Click += ActionMenu_Add_Click;
-		ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 8));
+		ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 8));
 		toolStripMenuItem2.Click += ActionMenu_Delete_Click;
-		ToolStripMenuItem toolStripMenuItem3 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 9));
+		ToolStripMenuItem toolStripMenuItem3 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 9));
 		toolStripMenuItem3.Click += ActionMenu_Duplicate_Click;
 		contextMenuStrip.Items.Add(toolStripMenuItem);
 		contextMenuStrip.Items.Add(toolStripMenuItem2);
@@ -307,8 +302,8 @@ public class TableManagementControl : UserControl
 		// LoadFavoritesForContextMenu does.
 		if (groupNames != null)
 		{
-			ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.ContextMenu, 33));
-			ToolStripMenuItem toolStripMenuItem5 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Common, 59));
+			ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
+			ToolStripMenuItem toolStripMenuItem5 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
 			toolStripMenuItem5.Click += ContextMenu_SubMenu_New_Click;
 			ToolStripSeparator value = new ToolStripSeparator();
 			toolStripMenuItem4.DropDownItems.Add(toolStripMenuItem5);
@@ -332,7 +327,7 @@ public class TableManagementControl : UserControl
 		FavoritesDialog favoritesDialog = new FavoritesDialog
 		{
 			IsAdd = true,
-			FavoriteName = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Common, 59)
+			FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59)
 		};
 		// The junction rows take their group key from the row just added, so the group row must be
 		// added first. UpdateTable runs even when the dialog is cancelled.

@@ -215,7 +215,7 @@ namespace ToolManager.Windows
             this.TCShiftXTextBox.Name = "TCShiftXTextBox";
             this.TCShiftXTextBox.Size = new System.Drawing.Size(50, 23);
             this.TCShiftXTextBox.TabIndex = 36;
-            this.TCShiftXTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.TCShiftXTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.TCShiftXTextBox.WordWrap = false;
             // 
             // ToolIdTextBox
@@ -230,7 +230,7 @@ namespace ToolManager.Windows
             this.ToolIdTextBox.Name = "ToolIdTextBox";
             this.ToolIdTextBox.Size = new System.Drawing.Size(50, 23);
             this.ToolIdTextBox.TabIndex = 36;
-            this.ToolIdTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.ToolIdTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // ToolHolderComboBox
             // 
@@ -323,7 +323,7 @@ namespace ToolManager.Windows
             this.TCShiftZTextBox.Name = "TCShiftZTextBox";
             this.TCShiftZTextBox.Size = new System.Drawing.Size(51, 23);
             this.TCShiftZTextBox.TabIndex = 33;
-            this.TCShiftZTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.TCShiftZTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // TCShiftYTextBox
             // 
@@ -336,7 +336,7 @@ namespace ToolManager.Windows
             this.TCShiftYTextBox.Name = "TCShiftYTextBox";
             this.TCShiftYTextBox.Size = new System.Drawing.Size(51, 23);
             this.TCShiftYTextBox.TabIndex = 33;
-            this.TCShiftYTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.TCShiftYTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // PresetZTextBox
             // 
@@ -349,7 +349,7 @@ namespace ToolManager.Windows
             this.PresetZTextBox.Name = "PresetZTextBox";
             this.PresetZTextBox.Size = new System.Drawing.Size(50, 23);
             this.PresetZTextBox.TabIndex = 32;
-            this.PresetZTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.PresetZTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // PresetYTextBox
             // 
@@ -363,7 +363,7 @@ namespace ToolManager.Windows
             this.PresetYTextBox.Name = "PresetYTextBox";
             this.PresetYTextBox.Size = new System.Drawing.Size(50, 23);
             this.PresetYTextBox.TabIndex = 32;
-            this.PresetYTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.PresetYTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // PresetXTextBox
             // 
@@ -377,7 +377,7 @@ namespace ToolManager.Windows
             this.PresetXTextBox.Name = "PresetXTextBox";
             this.PresetXTextBox.Size = new System.Drawing.Size(50, 23);
             this.PresetXTextBox.TabIndex = 32;
-            this.PresetXTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Linear;
+            this.PresetXTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // UseToolIdCheckBox
             // 

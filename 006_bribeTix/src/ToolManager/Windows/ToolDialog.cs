@@ -1,3 +1,4 @@
+using Tables = ToolManager.Database.Tables;
 namespace ToolManager.Windows
 {
     using System;
@@ -104,24 +105,24 @@ namespace ToolManager.Windows
         {
             _loaded = false;
 
-            Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.Tool, 0) +
-                   " " + Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 0);
-            NameLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 2);
-            OffsetLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 28);
-            PositionLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 31);
-            PresetLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 32);
-            UseToolIdCheckBox.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 109);
-            TCShiftLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 34);
-            CommentLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 35);
-            NotesLabel.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 1);
-            StandardToolCheckBox.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 107);
-            DialogOkButton.Text = Languages.GetString(Languages.StringTypes.Button, 0);
-            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.Button, 1);
-            AddAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 105);
-            ToolDataPage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 110);
+            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0) +
+                   " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
+            NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 2);
+            OffsetLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 28);
+            PositionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 31);
+            PresetLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 32);
+            UseToolIdCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 109);
+            TCShiftLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 34);
+            CommentLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 35);
+            NotesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 1);
+            StandardToolCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 107);
+            DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
+            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
+            AddAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 105);
+            ToolDataPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 110);
             MillLathePage.Text = string.Empty;
-            SpecToolPage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 113);
-            LogisticPage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 48);
+            SpecToolPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 113);
+            LogisticPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 48);
             // Attached here rather than in InitializeComponent, so every call of this method adds
             // one more subscription.
             ToolIdTextBox.Validating += ToolIdTextBox_Validating;
@@ -267,7 +268,7 @@ namespace ToolManager.Windows
                 // Row["Picture"] holds a file name relative to the images folder. If that file
                 // does not exist, the built-in tool image is shown instead.
                 _imageFilename = NewTool ? "" : Row["Picture"].ToString();
-                string s = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Images) + @"\" + _imageFilename;
+                string s = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + @"\" + _imageFilename;
                 Picture.BackgroundImage = File.Exists(s) ? Image.FromFile(s) : bribeTix.Properties.Resources.tool;
             }
 
@@ -303,7 +304,7 @@ namespace ToolManager.Windows
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
 
-            var toolImagesPath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Images);
+            var toolImagesPath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
 
             if (Directory.Exists(toolImagesPath))
             {
@@ -331,8 +332,8 @@ namespace ToolManager.Windows
                                 // On a name clash, Yes overwrites the folder copy. No or Cancel
                                 // keep the existing folder file, but its name is still used and
                                 // its image is shown.
-                                DialogResult dlgRes = MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 38).Replace("$NAME", toolImagesPath),
-                                    Languages.GetString(Languages.StringTypes.MessageBox, 2),
+                                DialogResult dlgRes = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 38).Replace("$NAME", toolImagesPath),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2),
                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                                 if (dlgRes == DialogResult.Yes)
                                     File.Copy(openFileDialog.FileName, fileName, true);
@@ -348,8 +349,8 @@ namespace ToolManager.Windows
                 }
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 37).Replace("$NAME", toolImagesPath),
-                    Languages.GetString(Languages.StringTypes.MessageBox, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 37).Replace("$NAME", toolImagesPath),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -359,8 +360,8 @@ namespace ToolManager.Windows
         /// </summary>
         private void InvalidNumberMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 97),
-                Languages.GetString(Languages.StringTypes.MessageBox, 0),
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 97),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -729,12 +730,12 @@ namespace ToolManager.Windows
             if (_imageFilename == GibbsImagePath && GibbsImagePath != null)
             {
                 string imageName = NameTextBox.Text.Trim() + ".bmp";
-                string fileName = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Images) + @"\" + imageName;
+                string fileName = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + @"\" + imageName;
                 int i = 1;
                 while(File.Exists(fileName))
                 {                    
                     imageName = NameTextBox.Text.Trim() + "_" + i + ".bmp";
-                    fileName = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Images) + @"\" + imageName;
+                    fileName = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + @"\" + imageName;
                     i++;
                 }
                 File.Copy(GibbsImagePath, fileName);
@@ -771,8 +772,8 @@ namespace ToolManager.Windows
         private void ToolUnitComboBox_IdxChange(object sender, EventArgs e)
         {
             if (_loaded)
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MessageBox, 100),
-                    Languages.GetString(Languages.StringTypes.MessageBox, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 100),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -785,7 +786,7 @@ namespace ToolManager.Windows
             {
                 var tt = new ToolTip
                 {
-                    ToolTipTitle = Languages.GetString(Languages.StringTypes.MessageBox, 100),
+                    ToolTipTitle = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 100),
                     UseFading = true,
                     UseAnimation = true,
                     IsBalloon = true,
@@ -794,7 +795,7 @@ namespace ToolManager.Windows
                     InitialDelay = 1000,
                     ReshowDelay = 0
                 };
-                tt.SetToolTip(ToolUnitComboBox, Languages.GetString(Languages.StringTypes.MessageBox, 101));
+                tt.SetToolTip(ToolUnitComboBox, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 101));
             }
                 // Runs whether or not _loaded is set, so this handler fires at most once.
                 ToolUnitComboBox.MouseHover -= ToolUnitComboBox_MouseHover;
@@ -813,7 +814,7 @@ namespace ToolManager.Windows
             DataTable temp = SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Clone();
             if (ToolClassComboBox.SelectedIndex == 0)     // Mill
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 111);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 111);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID < 200"))
@@ -829,7 +830,7 @@ namespace ToolManager.Windows
             }
             else if (ToolClassComboBox.SelectedIndex == 1) // Lathe
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 112);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 112);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID >= 200 AND ToolTypeID < 700"))
@@ -844,7 +845,7 @@ namespace ToolManager.Windows
             }
             else if (ToolClassComboBox.SelectedIndex == 2) // Form
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 121);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 121);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID >= 700"))
@@ -859,7 +860,7 @@ namespace ToolManager.Windows
             }
             else if (ToolClassComboBox.SelectedIndex == 3) // Probe
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 122);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 122);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID >= 550 AND ToolTypeID < 600"))
@@ -944,7 +945,7 @@ namespace ToolManager.Windows
         {
             FavoritesDialog favoritesDialog = new FavoritesDialog();
             favoritesDialog.IsAdd = true;
-            favoritesDialog.FavoriteName = Languages.GetString(Languages.StringTypes.LabelText, Languages.LabelTypes.General, 59);
+            favoritesDialog.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59);
             if(favoritesDialog.ShowDialog() == DialogResult.OK)
             {
                 if (_favoriteRow != null)

@@ -85,12 +85,12 @@ namespace ToolManager.Windows
                 if (ManagerDataGridView.Columns.Contains("StandardTool"))
                     ManagerDataGridView.Columns["StandardTool"].SortMode = DataGridViewColumnSortMode.Automatic;
 
-                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Tool);
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.TOOL);
 
                 ManagerDataGridView.ResumeLayout();
                 ManagerDataGridView.PerformLayout();
 
-                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.MENU, 12);
+                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 12);
                 TopPanel.Text2 = "";
 
                 if (favoritesMenu != null)
@@ -108,9 +108,9 @@ namespace ToolManager.Windows
 
                 if (showErrorMessage)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.TYPE, 0)) + 
-                                    "\r\n" + Languages.GetString(Languages.StringTypes.MESSAGE, 27),
-                                    Languages.GetString(Languages.StringTypes.MESSAGE, 0),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)) + 
+                                    "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -122,9 +122,9 @@ namespace ToolManager.Windows
             {
                 // The layout is saved before the grid is rebound so the current column setup is
                 // not lost.
-                SaveColumnLayout(ColumnInfoManager.ColumnTypes.Tool);
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.TOOL);
 
-                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]), ColumnInfoManager.ColumnTypes.Tool);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]), ColumnInfoManager.ColumnTypes.TOOL);
 
                 LoadFavoritesForContextMenu();
 
@@ -313,10 +313,10 @@ namespace ToolManager.Windows
                 }
                 else if (save.FilterIndex == 2)
                 {
-                    DialogResult exportAllTools = MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 30) + "\r" + "\r\n" +
-                                                                  Languages.GetString(Languages.StringTypes.MESSAGE, 31) + "\r\n" +
-                                                                  Languages.GetString(Languages.StringTypes.MESSAGE, 32),
-                                                                  Languages.GetString(Languages.StringTypes.MESSAGE, 4),
+                    DialogResult exportAllTools = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 30) + "\r" + "\r\n" +
+                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 31) + "\r\n" +
+                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 32),
+                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 4),
                                                                   MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                     // Same mapping as for CSV: Yes, No, or cancel.
@@ -560,12 +560,12 @@ namespace ToolManager.Windows
                     if (!deleteAll)
                     {
                         DeleteDialog deleteDlg = new DeleteDialog();
-                        deleteDlg.Type = Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.TYPE, 0);
+                        deleteDlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0);
                         deleteDlg.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
 
                         // With no picture value, the path ends in a backslash and names the
                         // folder, and File.Exists returns false for a folder.
-                        string imageFile = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.ToolImage) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string imageFile = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
 
                         if (File.Exists(imageFile))
                         {
@@ -612,7 +612,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.TYPE, 0)), Languages.GetString(Languages.StringTypes.MESSAGE, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -674,7 +674,7 @@ namespace ToolManager.Windows
                     rowToDuplicate[PrimaryKey] = originalKey;
                     rowToDuplicate["MillToolShankID"] = shankId;
                     // "Drill 5" becomes "Drill 5_" followed by the localised COMMON string 9.
-                    rowToDuplicate["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.COMMON, 9);
+                    rowToDuplicate["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
 
                     rowToDuplicate["Created"] = DateTime.Now;
                     // The copy counts as new: Created is set to now and Modified is cleared.
@@ -706,7 +706,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.TYPE, 0)), Languages.GetString(Languages.StringTypes.MESSAGE, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -901,9 +901,9 @@ namespace ToolManager.Windows
                 holderRow["Picture"] = imagePath;
 
                 // Export Holder to HolderFolderPath
-                holder.File = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderFile) + "\\" + fileName;
+                holder.File = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) + "\\" + fileName;
                 string tmpName = Path.GetRandomFileName();
-                string tempHolderPath = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.TemporaryFolder) + "\\" + tmpName;
+                string tempHolderPath = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.TempPath) + "\\" + tmpName;
                 holder.fromGibbs(gibbsId, tempHolderPath);
 
                 if (holderRow["Created"].ToString() == "")
@@ -961,7 +961,7 @@ namespace ToolManager.Windows
                 }
                 else if (selectedTool.GibbsToolId == 0)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 102), Languages.GetString(Languages.StringTypes.MESSAGE, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     // IndexOf gives the row's place in the sorted list. OpenToolDialog only checks
                     // that it is not negative and then opens the first selected grid row.
                     OpenToolDialog(Convert.ToInt32(selectedGridRows.IndexOf(dgRow)));
@@ -1015,7 +1015,7 @@ namespace ToolManager.Windows
 
             var exportHolder = new JalnoVia.Holders.Holder()
             {
-                File = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderFile) + "\\" + fileName,
+                File = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) + "\\" + fileName,
                 Name = name
             };
 
@@ -1041,7 +1041,7 @@ namespace ToolManager.Windows
 
                         if (showWarning)
                         {
-                            if (MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 96), Languages.GetString(Languages.StringTypes.MESSAGE, 2),
+                            if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 96), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2),
                                 MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
                                 return false;
 
@@ -1080,12 +1080,12 @@ namespace ToolManager.Windows
 
         private string GetHolderPathFile()
         {
-            return ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderFile) ?? "";
+            return ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) ?? "";
         }
 
         private string GetHolderPathImage()
         {
-            return ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.ToolImage) ?? "";
+            return ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) ?? "";
         }
 
         /// <summary>
@@ -1186,7 +1186,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 93), Languages.GetString(Languages.StringTypes.MESSAGE, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1203,7 +1203,7 @@ namespace ToolManager.Windows
 
             if (ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 23), Languages.GetString(Languages.StringTypes.MESSAGE, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -1222,13 +1222,13 @@ namespace ToolManager.Windows
                     // Old pictures are kept and a free name is picked: "Drill.bmp", then
                     // "Drill_1.bmp", then "Drill_2.bmp".
                     string imageName = row["Name"]?.ToString() + ".bmp";
-                    string imagePath = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.ToolImage) + @"\" + imageName;
+                    string imagePath = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) + @"\" + imageName;
                     int n = 1;
 
                     while (File.Exists(imagePath))
                     {
                         imageName = row["Name"]?.ToString() + "_" + n + ".bmp";
-                        imagePath = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.ToolImage) + @"\" + imageName;
+                        imagePath = ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) + @"\" + imageName;
                         n++;
                     }
 
@@ -1241,18 +1241,18 @@ namespace ToolManager.Windows
                     // never added to the table.
                     RowFunctions.UpdateToolRow(ref row, temp);
 
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 19), Languages.GetString(Languages.StringTypes.MESSAGE, 1),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 19), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 62), Languages.GetString(Languages.StringTypes.MESSAGE, 1),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 62), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                         MessageBoxButtons.OK);
                 }
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 33), Languages.GetString(Languages.StringTypes.MESSAGE, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 33), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1308,7 +1308,7 @@ namespace ToolManager.Windows
             if (printDialog.ShowDialog() != DialogResult.OK)
                 return false;
 
-            bool isTrial = (LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.TRIAL);
+            bool isTrial = (LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO);
 
             DataGridPrintDocument.DocumentName = "Tool Report";
             DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
@@ -1321,7 +1321,7 @@ namespace ToolManager.Windows
             // Favourite 0 adds no group name.
             string group = CurrentFavoriteID == 0 ? "" : " - " + this.groupNames[this.CurrentFavoriteID - 1];
             string selection = printSelectedRows ? " (Selection)" : "";
-            string title = Languages.GetString(Languages.StringTypes.COMMON, 15) + group + selection;
+            string title = Languages.GetString(Languages.StringTypes.BUTTONS, 15) + group + selection;
 
             Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, 
                                               title,
@@ -1352,7 +1352,7 @@ namespace ToolManager.Windows
                 int selectedToolTypeId = Convert.ToInt32 (row.Cells["ToolTypeID"].Value);
 
                 // The column layout is saved before the tool form opens.
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Tool);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.TOOL);
 
                 DataRow dr = ((DataRowView)row.DataBoundItem).Row;
                 ToolDefFormStandalone toolDefForm = new ToolDefFormStandalone(selectedToolClassId, selectedToolTypeId)
@@ -1376,7 +1376,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.TYPE, 0)), Languages.GetString(Languages.StringTypes.MESSAGE, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -1394,7 +1394,7 @@ namespace ToolManager.Windows
 
             if (ManagerDataGridView.SelectedRows.Count > 0)
             {
-                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.Tool);
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.TOOL);
 
                 DataGridViewRow row = ManagerDataGridView.SelectedRows[0];
                 int currentRowIdx = row.Index;
@@ -1440,7 +1440,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.MESSAGE, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABEL, Languages.LabelTypes.TYPE, 0)), Languages.GetString(Languages.StringTypes.MESSAGE, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -1889,7 +1889,7 @@ namespace ToolManager.Windows
                         bAngleColumn.Visible = false;
                     }
 
-                    ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.Tool);
+                    ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.TOOL);
 
                     this.dataBindingComplete = true;
                 }

@@ -104,7 +104,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -118,7 +118,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankDia
             // 
@@ -132,7 +132,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 71;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 

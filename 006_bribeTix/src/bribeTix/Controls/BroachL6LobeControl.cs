@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Media;
 
-using tmTool;
-using tmControl;
-using tmGibbs;
-using GCServiceManaged;
 using LORLEVEX.Controls.Library;
 
 namespace bribeTix.Controls

@@ -45,7 +45,7 @@ namespace bribeTix.Controls
             this.txtMthDiameter.Size = new System.Drawing.Size(63, 20);
             this.txtMthDiameter.TabIndex = 58;
             this.txtMthDiameter.Text = "Diameter";
-            this.txtMthDiameter.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthDiameter.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthHeight
             // 
@@ -59,7 +59,7 @@ namespace bribeTix.Controls
             this.txtMthHeight.Size = new System.Drawing.Size(62, 20);
             this.txtMthHeight.TabIndex = 61;
             this.txtMthHeight.Text = "Height";
-            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthKeywayWidth
             // 
@@ -73,7 +73,7 @@ namespace bribeTix.Controls
             this.txtMthKeywayWidth.Size = new System.Drawing.Size(63, 20);
             this.txtMthKeywayWidth.TabIndex = 71;
             this.txtMthKeywayWidth.Text = "KwyWidth";
-            this.txtMthKeywayWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthKeywayWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachEnd
             // 
@@ -133,7 +133,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -147,7 +147,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankDia
             // 
@@ -161,7 +161,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 71;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 
@@ -187,7 +187,7 @@ namespace bribeTix.Controls
             this.txtMthChamferLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthChamferLength.TabIndex = 71;
             this.txtMthChamferLength.Text = "Chamfer";
-            this.txtMthChamferLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthChamferLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // BroachLChamferControl
             // 

@@ -61,7 +61,7 @@ namespace bribeTix.Controls
             this.txtMthHeight.Size = new System.Drawing.Size(62, 20);
             this.txtMthHeight.TabIndex = 61;
             this.txtMthHeight.Text = "Height";
-            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthTipOffsetDist
             // 
@@ -75,7 +75,7 @@ namespace bribeTix.Controls
             this.txtMthTipOffsetDist.Size = new System.Drawing.Size(63, 20);
             this.txtMthTipOffsetDist.TabIndex = 71;
             this.txtMthTipOffsetDist.Text = "TipOfstDist";
-            this.txtMthTipOffsetDist.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthTipOffsetDist.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachEnd
             // 
@@ -135,7 +135,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -149,7 +149,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthIncludedAngle
             // 
@@ -163,7 +163,7 @@ namespace bribeTix.Controls
             this.txtMthIncludedAngle.Size = new System.Drawing.Size(63, 20);
             this.txtMthIncludedAngle.TabIndex = 71;
             this.txtMthIncludedAngle.Text = "Angle";
-            this.txtMthIncludedAngle.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthIncludedAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 
@@ -189,7 +189,7 @@ namespace bribeTix.Controls
             this.txtMthLengthOfEdge.Size = new System.Drawing.Size(63, 20);
             this.txtMthLengthOfEdge.TabIndex = 71;
             this.txtMthLengthOfEdge.Text = "LenOfEdge";
-            this.txtMthLengthOfEdge.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthLengthOfEdge.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // pnlTipTofstDistLbl
             // 
@@ -222,7 +222,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 58;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.InchesXD;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // BroachLCornerControl
             // 

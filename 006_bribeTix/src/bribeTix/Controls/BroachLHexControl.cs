@@ -319,7 +319,7 @@ namespace bribeTix.Controls
             this.txtMthAcrossCorners.Size = new System.Drawing.Size(62, 20);
             this.txtMthAcrossCorners.TabIndex = 61;
             this.txtMthAcrossCorners.Text = "Corners";
-            this.txtMthAcrossCorners.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthAcrossCorners.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachEnd
             // 
@@ -382,7 +382,7 @@ namespace bribeTix.Controls
             this.txtMthCornerRad.Size = new System.Drawing.Size(62, 20);
             this.txtMthCornerRad.TabIndex = 61;
             this.txtMthCornerRad.Text = "CornerRad";
-            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachSide
             // 
@@ -407,7 +407,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -421,7 +421,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 
@@ -447,7 +447,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 71;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // pnlCornerRadLbl
             // 
@@ -507,7 +507,7 @@ namespace bribeTix.Controls
             this.txtMthAcrossFlats.Size = new System.Drawing.Size(62, 20);
             this.txtMthAcrossFlats.TabIndex = 61;
             this.txtMthAcrossFlats.Text = "Flats";
-            this.txtMthAcrossFlats.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthAcrossFlats.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthAcrossFlats.TextChanged += new System.EventHandler(this.txtMthAcrossFlats_TextChanged);
             // 
             // BroachLHexControl

@@ -65,7 +65,7 @@ namespace bribeTix.Controls
             this.txtMthDiameter.Size = new System.Drawing.Size(63, 20);
             this.txtMthDiameter.TabIndex = 58;
             this.txtMthDiameter.Text = "Diameter";
-            this.txtMthDiameter.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthDiameter.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthHeight
             // 
@@ -79,7 +79,7 @@ namespace bribeTix.Controls
             this.txtMthHeight.Size = new System.Drawing.Size(62, 20);
             this.txtMthHeight.TabIndex = 61;
             this.txtMthHeight.Text = "Height";
-            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthKeywayWidth
             // 
@@ -93,7 +93,7 @@ namespace bribeTix.Controls
             this.txtMthKeywayWidth.Size = new System.Drawing.Size(63, 20);
             this.txtMthKeywayWidth.TabIndex = 71;
             this.txtMthKeywayWidth.Text = "KwyWidth";
-            this.txtMthKeywayWidth.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthKeywayWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachLKeyEnd
             // 
@@ -154,7 +154,7 @@ namespace bribeTix.Controls
             this.txtMthCornerRad.Size = new System.Drawing.Size(62, 20);
             this.txtMthCornerRad.TabIndex = 61;
             this.txtMthCornerRad.Text = "CornerRad";
-            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachSide
             // 
@@ -179,7 +179,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -193,7 +193,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankDia
             // 
@@ -207,7 +207,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 71;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.scInches;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 

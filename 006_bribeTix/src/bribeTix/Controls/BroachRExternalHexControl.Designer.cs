@@ -58,7 +58,7 @@ namespace bribeTix.Controls
             this.txtMthAcrossCorners.Size = new System.Drawing.Size(62, 20);
             this.txtMthAcrossCorners.TabIndex = 61;
             this.txtMthAcrossCorners.Text = "Corners";
-            this.txtMthAcrossCorners.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthAcrossCorners.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachEnd
             // 
@@ -121,7 +121,7 @@ namespace bribeTix.Controls
             this.txtMthCornerRad.Size = new System.Drawing.Size(62, 20);
             this.txtMthCornerRad.TabIndex = 61;
             this.txtMthCornerRad.Text = "CornerRad";
-            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachSide
             // 
@@ -146,7 +146,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -160,7 +160,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 
@@ -186,7 +186,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 71;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // pnlCornerRadLbl
             // 
@@ -246,7 +246,7 @@ namespace bribeTix.Controls
             this.txtMthAcrossFlats.Size = new System.Drawing.Size(62, 20);
             this.txtMthAcrossFlats.TabIndex = 61;
             this.txtMthAcrossFlats.Text = "Flats";
-            this.txtMthAcrossFlats.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthAcrossFlats.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthAcrossFlats.TextChanged += new System.EventHandler(this.txtMthAcrossFlats_TextChanged);
             // 
             // pnlOuterDiaLbl
@@ -281,7 +281,7 @@ namespace bribeTix.Controls
             this.txtMthOuterDia.Size = new System.Drawing.Size(62, 20);
             this.txtMthOuterDia.TabIndex = 78;
             this.txtMthOuterDia.Text = "OuterDia";
-            this.txtMthOuterDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOuterDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // BroachRExternalHexControl
             // 

@@ -60,7 +60,7 @@ namespace bribeTix.Controls
             this.txtMthHeight.Size = new System.Drawing.Size(62, 20);
             this.txtMthHeight.TabIndex = 61;
             this.txtMthHeight.Text = "Height";
-            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Imperial;
+            this.txtMthHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthKeywayWidth
             // 
@@ -74,7 +74,7 @@ namespace bribeTix.Controls
             this.txtMthKeywayWidth.Size = new System.Drawing.Size(63, 20);
             this.txtMthKeywayWidth.TabIndex = 71;
             this.txtMthKeywayWidth.Text = "KwyWidth";
-            this.txtMthKeywayWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Imperial;
+            this.txtMthKeywayWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachLKeyEnd
             // 
@@ -135,7 +135,7 @@ namespace bribeTix.Controls
             this.txtMthCornerRad.Size = new System.Drawing.Size(62, 20);
             this.txtMthCornerRad.TabIndex = 61;
             this.txtMthCornerRad.Text = "CornerRad";
-            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Imperial;
+            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picBroachSide
             // 
@@ -160,7 +160,7 @@ namespace bribeTix.Controls
             this.txtMthOverallLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthOverallLength.TabIndex = 61;
             this.txtMthOverallLength.Text = "OAL";
-            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Imperial;
+            this.txtMthOverallLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthCutLen
             // 
@@ -174,7 +174,7 @@ namespace bribeTix.Controls
             this.txtMthCutLen.Size = new System.Drawing.Size(63, 20);
             this.txtMthCutLen.TabIndex = 58;
             this.txtMthCutLen.Text = "CutLen";
-            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Imperial;
+            this.txtMthCutLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankDia
             // 
@@ -188,7 +188,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 71;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Imperial;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // grpView
             // 

@@ -114,7 +114,7 @@ namespace bribeTix.Controls
             this.txtMthBackRelief.Name = "txtMthBackRelief";
             this.txtMthBackRelief.Size = new System.Drawing.Size(51, 20);
             this.txtMthBackRelief.TabIndex = 30;
-            this.txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthBackRelief.Leave += new System.EventHandler(this.txtMthBackRelief_Leave);
             // 
             // txtMthTipRad
@@ -128,7 +128,7 @@ namespace bribeTix.Controls
             this.txtMthTipRad.Name = "txtMthTipRad";
             this.txtMthTipRad.Size = new System.Drawing.Size(51, 20);
             this.txtMthTipRad.TabIndex = 31;
-            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipRad.Leave += new System.EventHandler(this.txtMthTipRad_Leave);
             // 
             // txtMthInscribedDia
@@ -142,7 +142,7 @@ namespace bribeTix.Controls
             this.txtMthInscribedDia.Name = "txtMthInscribedDia";
             this.txtMthInscribedDia.Size = new System.Drawing.Size(51, 20);
             this.txtMthInscribedDia.TabIndex = 31;
-            this.txtMthInscribedDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInscribedDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInscribedDia.Leave += new System.EventHandler(this.txtMthInscribedDia_Leave);
             // 
             // txtMthInsertThickness
@@ -156,7 +156,7 @@ namespace bribeTix.Controls
             this.txtMthInsertThickness.Name = "txtMthInsertThickness";
             this.txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertThickness.TabIndex = 31;
-            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertThickness.Leave += new System.EventHandler(this.txtMthInsertThickness_Leave);
             // 
             // panel1

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LORLEVEX.Controls.Library;
-using tmControl;
 using ToolManager.Lang;
 
 namespace bribeTix.Controls
@@ -378,11 +377,11 @@ namespace bribeTix.Controls
 
         private void InitLanguage()
         {
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.Required, Languages.LabelTypes.ToolEditor, (int)EditorGeneralLabels.eTipRadius);
-            lblWidth.Text = Languages.GetString(Languages.StringTypes.Required, Languages.LabelTypes.ToolEditor, (int)EditorGeneralLabels.eWidth);
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.Required, Languages.LabelTypes.ToolEditor, (int)EditorGeneralLabels.eThickness);
-            lblLength.Text = Languages.GetString(Languages.StringTypes.Required, Languages.LabelTypes.ToolEditor, (int)EditorGeneralLabels.eLength);
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.Required, Languages.LabelTypes.ToolEditor, (int)EditorGeneralLabels.eBackRelief);
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.TipRad);
+            lblWidth.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Width);
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Thickness);
+            lblLength.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Length);
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.BackRelief);
         }
 
         private List<Tuple<string, double>> TipRadOptionValues()

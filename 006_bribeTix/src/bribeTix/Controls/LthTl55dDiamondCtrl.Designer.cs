@@ -80,7 +80,7 @@ namespace bribeTix.Controls
 
             #region Initialize Language
 
-            ToolManager.Lang.Languages.LanguageType language;
+            string language;
 
             language = ToolManager.FileSystem.ToolManagerFile.GetConfigFileRecord(ToolManager.FileSystem.ToolManagerFile.ConfigFilePath(), "Language");
 
@@ -101,7 +101,7 @@ namespace bribeTix.Controls
 
             #region Initialize Language
 
-            ToolManager.Lang.Languages.LanguageType language;
+            string language;
 
             language = ToolManager.FileSystem.ToolManagerFile.GetConfigFileRecord(ToolManager.FileSystem.ToolManagerFile.ConfigFilePath(), "Language");
 
@@ -130,10 +130,10 @@ namespace bribeTix.Controls
 
             #region Labels
 
-            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Tdf, ToolManager.Lang.Languages.LabelTypes.Lbl, ToolManager.Lang.Languages.Tdf.Common.TipRad);
-            lblInscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Tdf, ToolManager.Lang.Languages.LabelTypes.Lbl, ToolManager.Lang.Languages.Tdf.Common.InscribedCircle);
-            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Tdf, ToolManager.Lang.Languages.LabelTypes.Lbl, ToolManager.Lang.Languages.Tdf.Common.Thickness);
-            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Tdf, ToolManager.Lang.Languages.LabelTypes.Lbl, ToolManager.Lang.Languages.Tdf.Common.BackRelief);
+            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.TipRad);
+            lblInscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.InscribedCircle);
+            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.Thickness);
+            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.BackRelief);
 
             #endregion
 

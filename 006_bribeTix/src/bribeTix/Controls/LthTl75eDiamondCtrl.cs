@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using tmControl;
 using bribeTix;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
@@ -109,10 +108,10 @@ namespace bribeTix.Controls
         // ************************* 
         private void InitLanguage()
         {
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.strMisc, Languages.LabelTypes.lblDefLbl, 202); //(Language = Tip Rad)
-            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.strMisc, Languages.LabelTypes.lblDefLbl, 136); //(Language = Inscribed Dia.)
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.strMisc, Languages.LabelTypes.lblDefLbl, 94); //(Language = Thickness)
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.strMisc, Languages.LabelTypes.lblDefLbl, 211); //(Language = Back Relief)
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 202); //(Language = Tip Rad)
+            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 136); //(Language = Inscribed Dia.)
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 94); //(Language = Thickness)
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 211); //(Language = Back Relief)
         }
 
         private List<Tuple<string, double>> TipRadOptionValues()

@@ -195,10 +195,10 @@ namespace bribeTix.Controls
 
         private void InitLanguage()
         {
-            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.DgtiTiSetting, ToolManager.Lang.Languages.LabelTypes.Tool, 202);
-            lblInscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.DgtiTiSetting, ToolManager.Lang.Languages.LabelTypes.Tool, 136);
-            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.DgtiTiSetting, ToolManager.Lang.Languages.LabelTypes.Tool, 94);
-            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.DgtiTiSetting, ToolManager.Lang.Languages.LabelTypes.Tool, 211);
+            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 202);
+            lblInscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 136);
+            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 94);
+            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 211);
         }
 
         /// <summary>
@@ -1238,7 +1238,7 @@ namespace bribeTix.Controls
             txtMthBackRelief.Name = "txtMthBackRelief";
             txtMthBackRelief.Size = new System.Drawing.Size(51, 20);
             txtMthBackRelief.TabIndex = 30;
-            txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             txtMthBackRelief.Leave += txtMthBackRelief_Leave;
             // 
             // txtMthTipRad
@@ -1252,7 +1252,7 @@ namespace bribeTix.Controls
             txtMthTipRad.Name = "txtMthTipRad";
             txtMthTipRad.Size = new System.Drawing.Size(51, 20);
             txtMthTipRad.TabIndex = 31;
-            txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             txtMthTipRad.Leave += txtMthTipRad_Leave;
             // 
             // txtMthInscribedDia
@@ -1266,7 +1266,7 @@ namespace bribeTix.Controls
             txtMthInscribedDia.Name = "txtMthInscribedDia";
             txtMthInscribedDia.Size = new System.Drawing.Size(51, 20);
             txtMthInscribedDia.TabIndex = 31;
-            txtMthInscribedDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            txtMthInscribedDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             txtMthInscribedDia.Leave += txtMthInscribedDia_Leave;
             // 
             // txtMthInsertThickness
@@ -1280,7 +1280,7 @@ namespace bribeTix.Controls
             txtMthInsertThickness.Name = "txtMthInsertThickness";
             txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             txtMthInsertThickness.TabIndex = 31;
-            txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             txtMthInsertThickness.Leave += txtMthInsertThickness_Leave;
             // 
             // panel1

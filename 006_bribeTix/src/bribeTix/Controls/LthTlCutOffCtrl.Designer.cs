@@ -105,7 +105,7 @@ namespace bribeTix.Controls
             this.txtMthBackRelief.Name = "txtMthBackRelief";
             this.txtMthBackRelief.Size = new System.Drawing.Size(51, 20);
             this.txtMthBackRelief.TabIndex = 30;
-            this.txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthBackRelief.Leave += new System.EventHandler(this.txtMthBackRelief_Leave);
             // 
             // txtMthTipWidth
@@ -119,7 +119,7 @@ namespace bribeTix.Controls
             this.txtMthTipWidth.Name = "txtMthTipWidth";
             this.txtMthTipWidth.Size = new System.Drawing.Size(51, 20);
             this.txtMthTipWidth.TabIndex = 31;
-            this.txtMthTipWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipWidth.Leave += new System.EventHandler(this.txtMthTipWidth_Leave);
             // 
             // txtMthTipRad
@@ -133,7 +133,7 @@ namespace bribeTix.Controls
             this.txtMthTipRad.Name = "txtMthTipRad";
             this.txtMthTipRad.Size = new System.Drawing.Size(51, 20);
             this.txtMthTipRad.TabIndex = 31;
-            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipRad.Leave += new System.EventHandler(this.txtMthTipRad_Leave);
             // 
             // lblTipRad
@@ -167,7 +167,7 @@ namespace bribeTix.Controls
             this.txtMthFaceAngle.Name = "txtMthFaceAngle";
             this.txtMthFaceAngle.Size = new System.Drawing.Size(51, 20);
             this.txtMthFaceAngle.TabIndex = 30;
-            this.txtMthFaceAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthFaceAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFaceAngle.TextChanged += new System.EventHandler(this.txtMthFaceAngle_TextChanged);
             // 
             // lblInsertLength
@@ -191,7 +191,7 @@ namespace bribeTix.Controls
             this.txtMthInsertLength.Name = "txtMthInsertLength";
             this.txtMthInsertLength.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertLength.TabIndex = 30;
-            this.txtMthInsertLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertLength.Leave += new System.EventHandler(this.txtMthInsertLength_Leave);
             // 
             // lblInsertThickness
@@ -215,7 +215,7 @@ namespace bribeTix.Controls
             this.txtMthInsertThickness.Name = "txtMthInsertThickness";
             this.txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertThickness.TabIndex = 30;
-            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertThickness.Leave += new System.EventHandler(this.txtMthInsertThickness_Leave);
             // 
             // panel1

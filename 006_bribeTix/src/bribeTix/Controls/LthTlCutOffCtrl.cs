@@ -83,7 +83,7 @@ namespace bribeTix.Controls
             InitializeComponent();
             // The language is loaded from the config file before the labels are translated in the
             // Load handler.
-            Languages.InitLanguage(FileSystem.ToolManagerFile.GetConfigFileRecord(FileSystem.ToolManagerFile.ConfigFilePath(), "Language"));
+            Languages.InitLanguage(ToolManager.FileSystem.ToolManagerFile.GetConfigFileRecord(ToolManager.FileSystem.ToolManagerFile.ConfigFilePath(), "Language"));
 
             _ToolDefForm = form;
             // Subscribes to the owner's Other box so the control can switch between combo and text
@@ -97,7 +97,7 @@ namespace bribeTix.Controls
         public LthTlCutOffCtrl(ToolDefFormStandalone form)
         {
             InitializeComponent();
-            Languages.InitLanguage(FileSystem.ToolManagerFile.GetConfigFileRecord(FileSystem.ToolManagerFile.ConfigFilePath(), "Language"));
+            Languages.InitLanguage(ToolManager.FileSystem.ToolManagerFile.GetConfigFileRecord(ToolManager.FileSystem.ToolManagerFile.ConfigFilePath(), "Language"));
 
             _ToolDefStandalone = form;
             _ToolDefStandalone.OtherCheckboxChanged += _ToolDefFormStandalone_OtherCheckboxChanged;
@@ -112,12 +112,12 @@ namespace bribeTix.Controls
         {
             // The label ids refer to the language string table. The trailing comments give the
             // English meaning.
-            lblTipWidth.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Ctrl, 115);  //TipWidth
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Ctrl, 202);    //TipRad
-            lblFaceAngle.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Ctrl, 116); //FaceAngle
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Ctrl, 94);   //Thickness
-            lblInsertLength.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Ctrl, 89);   //Length
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.Ctrl, 211);    //Back Relief
+            lblTipWidth.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 115);  //TipWidth
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 202);    //TipRad
+            lblFaceAngle.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 116); //FaceAngle
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 94);   //Thickness
+            lblInsertLength.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 89);   //Length
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 211);    //Back Relief
 
         }
         /// <summary>

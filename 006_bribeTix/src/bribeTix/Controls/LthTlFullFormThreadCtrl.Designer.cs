@@ -121,7 +121,7 @@ namespace bribeTix.Controls
             this.txtMthInsertThickness.Name = "txtMthInsertThickness";
             this.txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertThickness.TabIndex = 30;
-            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertThickness.Leave += new System.EventHandler(this.txtMthInsertThickness_Leave);
             //
             // txtMthThreadTPI
@@ -135,7 +135,7 @@ namespace bribeTix.Controls
             this.txtMthThreadTPI.Name = "txtMthThreadTPI";
             this.txtMthThreadTPI.Size = new System.Drawing.Size(51, 20);
             this.txtMthThreadTPI.TabIndex = 31;
-            this.txtMthThreadTPI.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthThreadTPI.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthThreadTPI.Leave += new System.EventHandler(this.txtMthThreadTPI_Leave);
             // 
             // txtMthInscribedDia
@@ -149,7 +149,7 @@ namespace bribeTix.Controls
             this.txtMthInscribedDia.Name = "txtMthInscribedDia";
             this.txtMthInscribedDia.Size = new System.Drawing.Size(51, 20);
             this.txtMthInscribedDia.TabIndex = 31;
-            this.txtMthInscribedDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInscribedDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInscribedDia.Leave += new System.EventHandler(this.txtMthInscribedDia_Leave);
             //
             // panel1
@@ -209,7 +209,7 @@ namespace bribeTix.Controls
             this.txtMthThreadX.Name = "txtMthThreadX";
             this.txtMthThreadX.Size = new System.Drawing.Size(51, 20);
             this.txtMthThreadX.TabIndex = 30;
-            this.txtMthThreadX.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthThreadX.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthThreadX.Leave += new System.EventHandler(this.txtMthThreadX_Leave);
             //
             // txtMthThreadY
@@ -223,7 +223,7 @@ namespace bribeTix.Controls
             this.txtMthThreadY.Name = "txtMthThreadY";
             this.txtMthThreadY.Size = new System.Drawing.Size(51, 20);
             this.txtMthThreadY.TabIndex = 30;
-            this.txtMthThreadY.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthThreadY.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthThreadY.Leave += new System.EventHandler(this.txtMthThreadY_Leave);
             // 
             // pnlDetailsImage

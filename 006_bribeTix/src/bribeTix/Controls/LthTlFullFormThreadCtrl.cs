@@ -1,4 +1,3 @@
-using ManagedCSITool;
 using NLog;
 using System;
 using System.Collections.Generic;
@@ -100,15 +99,15 @@ namespace bribeTix.Controls
         }
         private void InitLanguage()
         {
-            lblStyle.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.GTC5x_Strings, ToolManager.Lang.Languages.LabelTypes.GTC5xLabels, 202);
+            lblStyle.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 202);
 
             // Both label texts are kept so that lblTPI can switch between them when the style
             // changes.
-            _ThreadTPI = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.GTC5x_Strings, ToolManager.Lang.Languages.LabelTypes.GTC5xLabels, 213);
-            _ThreadPitch = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.GTC5x_Strings, ToolManager.Lang.Languages.LabelTypes.GTC5xLabels, 123);
+            _ThreadTPI = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 213);
+            _ThreadPitch = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 123);
 
-            lblIscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.GTC5x_Strings, ToolManager.Lang.Languages.LabelTypes.GTC5xLabels, 136);
-            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.GTC5x_Strings, ToolManager.Lang.Languages.LabelTypes.GTC5xLabels, 94);
+            lblIscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 136);
+            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 94);
         }
 
         private List<string> ThreadStyleOptionValues()

@@ -130,7 +130,7 @@ namespace bribeTix.Controls
             this.txtMthInsertLength.Name = "txtMthInsertLength";
             this.txtMthInsertLength.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertLength.TabIndex = 30;
-            this.txtMthInsertLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertLength.Leave += new System.EventHandler(this.txtMthInsertLength_Leave);
             // 
             // txtMthInsertWidth
@@ -144,7 +144,7 @@ namespace bribeTix.Controls
             this.txtMthInsertWidth.Name = "txtMthInsertWidth";
             this.txtMthInsertWidth.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertWidth.TabIndex = 31;
-            this.txtMthInsertWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertWidth.Leave += new System.EventHandler(this.txtMthInsertWidth_Leave);
             // 
             // panel1
@@ -232,7 +232,7 @@ namespace bribeTix.Controls
             this.txtMthInsertThickness.Name = "txtMthInsertThickness";
             this.txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertThickness.TabIndex = 30;
-            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertThickness.Leave += new System.EventHandler(this.txtMthInsertThickness_Leave);
             // 
             // pnlInsertLengthLbl

@@ -130,7 +130,7 @@ namespace bribeTix.Controls
             this.txtMthBackRelief.Name = "txtMthBackRelief";
             this.txtMthBackRelief.Size = new System.Drawing.Size(51, 20);
             this.txtMthBackRelief.TabIndex = 30;
-            this.txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthBackRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthBackRelief.Leave += new System.EventHandler(this.txtMthBackRelief_Leave);
             // 
             // txtMthTipWidth
@@ -144,7 +144,7 @@ namespace bribeTix.Controls
             this.txtMthTipWidth.Name = "txtMthTipWidth";
             this.txtMthTipWidth.Size = new System.Drawing.Size(51, 20);
             this.txtMthTipWidth.TabIndex = 31;
-            this.txtMthTipWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipWidth.Leave += new System.EventHandler(this.txtMthTipWidth_Leave);
             // 
             // txtMthTipRad
@@ -158,7 +158,7 @@ namespace bribeTix.Controls
             this.txtMthTipRad.Name = "txtMthTipRad";
             this.txtMthTipRad.Size = new System.Drawing.Size(51, 20);
             this.txtMthTipRad.TabIndex = 31;
-            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipRad.Leave += new System.EventHandler(this.txtMthTipRad_Leave);
             // 
             // txtMthInsertWidth
@@ -172,7 +172,7 @@ namespace bribeTix.Controls
             this.txtMthInsertWidth.Name = "txtMthInsertWidth";
             this.txtMthInsertWidth.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertWidth.TabIndex = 31;
-            this.txtMthInsertWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertWidth.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertWidth.Leave += new System.EventHandler(this.txtMthInsertWidth_Leave);
             // 
             // lblTipRad
@@ -217,7 +217,7 @@ namespace bribeTix.Controls
             this.txtMthFaceAngle.Name = "txtMthFaceAngle";
             this.txtMthFaceAngle.Size = new System.Drawing.Size(51, 20);
             this.txtMthFaceAngle.TabIndex = 30;
-            this.txtMthFaceAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthFaceAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFaceAngle.Leave += new System.EventHandler(this.txtMthFaceAngle_Leave);
             // 
             // lblTipLength
@@ -241,7 +241,7 @@ namespace bribeTix.Controls
             this.txtMthTipLength.Name = "txtMthTipLength";
             this.txtMthTipLength.Size = new System.Drawing.Size(51, 20);
             this.txtMthTipLength.TabIndex = 30;
-            this.txtMthTipLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipLength.Leave += new System.EventHandler(this.txtMthTipLength_Leave);
             // 
             // chkDeflectionComp
@@ -267,7 +267,7 @@ namespace bribeTix.Controls
             this.txtMthDeflectionComp.Name = "txtMthDeflectionComp";
             this.txtMthDeflectionComp.Size = new System.Drawing.Size(51, 20);
             this.txtMthDeflectionComp.TabIndex = 30;
-            this.txtMthDeflectionComp.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthDeflectionComp.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDeflectionComp.Leave += new System.EventHandler(this.txtMthDeflectionComp_Leave);
             // 
             // lblInsertThickness
@@ -291,7 +291,7 @@ namespace bribeTix.Controls
             this.txtMthInsertThickness.Name = "txtMthInsertThickness";
             this.txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertThickness.TabIndex = 30;
-            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertThickness.Leave += new System.EventHandler(this.txtMthInsertThickness_Leave);
             // 
             // lblLength
@@ -315,7 +315,7 @@ namespace bribeTix.Controls
             this.txtMthInsertLength.Name = "txtMthInsertLength";
             this.txtMthInsertLength.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertLength.TabIndex = 30;
-            this.txtMthInsertLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthInsertLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthInsertLength.Leave += new System.EventHandler(this.txtMthInsertLength_Leave);
             // 
             // panel1

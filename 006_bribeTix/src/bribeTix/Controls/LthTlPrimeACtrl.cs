@@ -166,9 +166,9 @@ namespace bribeTix.Controls
 
         private void InitLanguage()
         {
-            lblTipRad.Text           = ToolManager.Lang.Languages.GetString  (ToolManager.Lang.Languages.StringTypes.BaseStrings, ToolManager.Lang.Languages.LabelTypes.LabelStrings,202);
-            lblInscribedDia.Text     = ToolManager.Lang.Languages.GetString  (ToolManager.Lang.Languages.StringTypes.BaseStrings, ToolManager.Lang.Languages.LabelTypes.LabelStrings, 136);
-            lblInsertThickness.Text  = ToolManager.Lang.Languages.GetString  (ToolManager.Lang.Languages.StringTypes.BaseStrings, ToolManager.Lang.Languages.LabelTypes.LabelStrings,94);
+            lblTipRad.Text           = ToolManager.Lang.Languages.GetString  (ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL,202);
+            lblInscribedDia.Text     = ToolManager.Lang.Languages.GetString  (ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 136);
+            lblInsertThickness.Text  = ToolManager.Lang.Languages.GetString  (ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL,94);
         }
        
         /// <summary>
@@ -649,7 +649,7 @@ namespace bribeTix.Controls
             txtMthTipRad.Name = "txtMthTipRad";
             txtMthTipRad.Size = new Size(51, 20);
             txtMthTipRad.TabIndex = 31;
-            txtMthTipRad.UnitScale = Scales.Length;
+            txtMthTipRad.UnitScale = Scales.Inches;
             txtMthTipRad.Leave += txtMthTipRad_Leave;
             txtMthInscribedDia.CalculateOnLeave = true;
             txtMthInscribedDia.Cue = "";
@@ -660,7 +660,7 @@ namespace bribeTix.Controls
             txtMthInscribedDia.Name = "txtMthInscribedDia";
             txtMthInscribedDia.Size = new Size(51, 20);
             txtMthInscribedDia.TabIndex = 31;
-            txtMthInscribedDia.UnitScale = Scales.Length;
+            txtMthInscribedDia.UnitScale = Scales.Inches;
             txtMthInscribedDia.Leave += txtMthInscribedDia_Leave;
             txtMthInsertThickness.CalculateOnLeave = true;
             txtMthInsertThickness.Cue = "";
@@ -671,7 +671,7 @@ namespace bribeTix.Controls
             txtMthInsertThickness.Name = "txtMthInsertThickness";
             txtMthInsertThickness.Size = new Size(51, 20);
             txtMthInsertThickness.TabIndex = 31;
-            txtMthInsertThickness.UnitScale = Scales.Length;
+            txtMthInsertThickness.UnitScale = Scales.Inches;
             txtMthInsertThickness.Leave += txtMthInsertThickness_Leave;
             panel1.Controls.Add(lblTipRad);
             panel1.Location = new Point(7, 14);

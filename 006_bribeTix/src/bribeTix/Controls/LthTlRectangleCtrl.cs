@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Gibbs.GTC;
 using LORLEVEX.Controls.Library;
-using LORLEVEX.Controls.MathEditor;
-using LORLEVEX.Controls.MathEditor.Docking;
-using TMiQUtilities;
 
 namespace bribeTix.Controls
 {
@@ -54,10 +50,10 @@ namespace bribeTix.Controls
 
         private void InitLanguage()
         {
-            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BasicText, ToolManager.Lang.Languages.LabelTypes.BasicText, 202);
-            lblSize.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BasicText, ToolManager.Lang.Languages.LabelTypes.BasicText, 86);
-            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BasicText, ToolManager.Lang.Languages.LabelTypes.BasicText, 94);
-            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.BasicText, ToolManager.Lang.Languages.LabelTypes.BasicText, 211);
+            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 202);
+            lblSize.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 86);
+            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 94);
+            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, 211);
         }
 
         /// <summary>

@@ -120,9 +120,9 @@ namespace bribeTix.Controls
         // Initialize Language
         private void InitLanguage()
         {
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.Tools, Languages.LabelTypes.Labels, 202);
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.Tools, Languages.LabelTypes.Labels, 94);
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.Tools, Languages.LabelTypes.Labels, 211);
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 202);
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 94);
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 211);
         }
 
         // Return tuple list of Tip Rad option values

@@ -143,10 +143,10 @@ namespace bribeTix.Controls
 		}
 		private void InitLanguage()
 		{
-            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Label, ToolManager.Lang.Languages.LabelTypes.PropertiesPanel, (int)ToolManager.Lang.Languages.PropertiesPanelString.TipRad);
-            lblInscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Label, ToolManager.Lang.Languages.LabelTypes.PropertiesPanel, (int)ToolManager.Lang.Languages.PropertiesPanelString.InscribedCircle);
-            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Label, ToolManager.Lang.Languages.LabelTypes.PropertiesPanel, (int)ToolManager.Lang.Languages.PropertiesPanelString.InsertThickness);
-            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.Label, ToolManager.Lang.Languages.LabelTypes.PropertiesPanel, (int)ToolManager.Lang.Languages.PropertiesPanelString.BackRelief);
+            lblTipRad.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.TipRad);
+            lblInscribedDia.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.InscribedCircle);
+            lblInsertThickness.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.Thickness);
+            lblBackRelief.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOL, (int)ToolManager.Lang.Languages.ToolLabels.BackRelief);
         }
 		#region "Methods"
 

@@ -3,19 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Resources;
 
-using bribeTix.Forms;
-using bribeTix.Forms.Tools.Controls;
-using bribeTix.Forms.Tools;
 using ToolManager;
 using ToolManager.Lang;
-using ToolManager.Images;
 using System.Linq;
-using tmFiles;
-using tmGibbs;
 using ToolManager.FileSystem;
-using GibbsProduct;
-using tmTool.Miscellaneous;
-using bribeTix.Tool_Wizard.Tools.Controls.Lathe;
 using LORLEVEX.Controls.Library;
 
 namespace bribeTix.Controls
@@ -158,10 +149,10 @@ namespace bribeTix.Controls
 
         private void InitLanguage()
         {
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.Form, Languages.LabelTypes.DIM, (int)Languages.DIM.RND_RAD);
-            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.Form, Languages.LabelTypes.DIM, (int)Languages.DIM.INSC_DI);
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.Form, Languages.LabelTypes.DIM, (int)Languages.DIM.THICK);
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.Form, Languages.LabelTypes.DIM, (int)Languages.DIM.BACK_RELIEF);
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.TipRad);
+            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.InscribedCircle);
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Thickness);
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.BackRelief);
         }
 
         #region Options Generator

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using ToolManager.FileSystem;
-using ToolManager.Gbx.Glib;
 using ToolManager.Lang;
 
 using LORLEVEX.Controls.Library;
@@ -100,10 +99,10 @@ namespace bribeTix.Controls
         // Language Strings
         private void InitLanguage()
         {
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.Tab, Languages.LabelTypes.Label, 202);                   // " = Tip Radius
-            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.Tab, Languages.LabelTypes.Label, 136);            // " = Inscribed Dia.
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.Tab, Languages.LabelTypes.Label, 94);            // " = Thickness
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.Tab, Languages.LabelTypes.Label, 211);             // " = Back Relief
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 202);                   // " = Tip Radius
+            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 136);            // " = Inscribed Dia.
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 94);            // " = Thickness
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 211);             // " = Back Relief
         }
 
         List<Tuple<string, double>> TipRadOptionValues()

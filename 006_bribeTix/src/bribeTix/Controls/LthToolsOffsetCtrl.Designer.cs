@@ -71,7 +71,7 @@ namespace bribeTix.Controls
 			this.txtMthToolLengthOffset.Name = "txtMthToolLengthOffset";
 			this.txtMthToolLengthOffset.Size = new System.Drawing.Size(48, 20);
 			this.txtMthToolLengthOffset.TabIndex = 34;
-			this.txtMthToolLengthOffset.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtMthToolLengthOffset.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// lblToolOfstNum
 			// 
@@ -104,7 +104,7 @@ namespace bribeTix.Controls
 			this.txtMthNotchRamp.Name = "txtMthNotchRamp";
 			this.txtMthNotchRamp.Size = new System.Drawing.Size(48, 20);
 			this.txtMthNotchRamp.TabIndex = 34;
-			this.txtMthNotchRamp.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtMthNotchRamp.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// lblStickoutLength
 			// 
@@ -127,7 +127,7 @@ namespace bribeTix.Controls
 			this.txtMthStickoutLength.Name = "txtMthStickoutLength";
 			this.txtMthStickoutLength.Size = new System.Drawing.Size(48, 20);
 			this.txtMthStickoutLength.TabIndex = 34;
-			this.txtMthStickoutLength.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtMthStickoutLength.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// lblHolderLen
 			// 
@@ -150,7 +150,7 @@ namespace bribeTix.Controls
 			this.txtMthHolderLen.Name = "txtMthHolderLen";
 			this.txtMthHolderLen.Size = new System.Drawing.Size(48, 20);
 			this.txtMthHolderLen.TabIndex = 34;
-			this.txtMthHolderLen.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtMthHolderLen.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// chkShankFrontAttachment
 			// 
@@ -249,7 +249,7 @@ namespace bribeTix.Controls
 			this.txtMthDiameterRelief.Name = "txtMthDiameterRelief";
 			this.txtMthDiameterRelief.Size = new System.Drawing.Size(48, 20);
 			this.txtMthDiameterRelief.TabIndex = 34;
-			this.txtMthDiameterRelief.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtMthDiameterRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// txtMthFaceRelief
 			// 
@@ -262,7 +262,7 @@ namespace bribeTix.Controls
 			this.txtMthFaceRelief.Name = "txtMthFaceRelief";
 			this.txtMthFaceRelief.Size = new System.Drawing.Size(48, 20);
 			this.txtMthFaceRelief.TabIndex = 34;
-			this.txtMthFaceRelief.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtMthFaceRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// panel1
 			// 

@@ -417,7 +417,7 @@ namespace bribeTix.Controls
 			this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankDia.TabIndex = 93;
 			this.txtMthShankDia.Text = "Shank Dia";
-			this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
 			// 
 			// txtMthShankTaperAngle
@@ -432,7 +432,7 @@ namespace bribeTix.Controls
 			this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
 			this.txtMthShankTaperAngle.TabIndex = 88;
 			this.txtMthShankTaperAngle.Text = "Taper Angle";
-			this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankTaperAngle.Visible = false;
 			this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
 			// 
@@ -448,7 +448,7 @@ namespace bribeTix.Controls
 			this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankTaperLength.TabIndex = 87;
 			this.txtMthShankTaperLength.Text = "Tpr Len";
-			this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankTaperLength.Visible = false;
 			this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
 			// 
@@ -464,7 +464,7 @@ namespace bribeTix.Controls
 			this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
 			this.txtMthOverAllLength.TabIndex = 82;
 			this.txtMthOverAllLength.Text = "Overall Ln";
-			this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
 			// 
 			// txtMthFluteLength
@@ -479,7 +479,7 @@ namespace bribeTix.Controls
 			this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
 			this.txtMthFluteLength.TabIndex = 83;
 			this.txtMthFluteLength.Text = "FluteLn";
-			this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
 			// 
 			// txtMthTipRad
@@ -494,7 +494,7 @@ namespace bribeTix.Controls
 			this.txtMthTipRad.Size = new System.Drawing.Size(63, 20);
 			this.txtMthTipRad.TabIndex = 80;
 			this.txtMthTipRad.Text = "Tip Rad";
-			this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthTipRad.TextChanged += new System.EventHandler(this.txtMthTipRad_TextChanged);
 			// 
 			// txtMthShankLargeDia
@@ -509,7 +509,7 @@ namespace bribeTix.Controls
 			this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankLargeDia.TabIndex = 86;
 			this.txtMthShankLargeDia.Text = "Lrg Dia";
-			this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankLargeDia.Visible = false;
 			this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
 			// 
@@ -526,7 +526,7 @@ namespace bribeTix.Controls
 			this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
 			this.txtMthDistToTransition.TabIndex = 85;
 			this.txtMthDistToTransition.Text = "Shank Dist to Trans";
-			this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthDistToTransition.Visible = false;
 			this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
 			// 
@@ -565,7 +565,7 @@ namespace bribeTix.Controls
 			this.txtMthTangentRad.Size = new System.Drawing.Size(63, 20);
 			this.txtMthTangentRad.TabIndex = 93;
 			this.txtMthTangentRad.Text = "TangentRad";
-			this.txtMthTangentRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthTangentRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthTangentRad.TextChanged += new System.EventHandler(this.txtMthTangentRad_TextChanged);
 			// 
 			// txtMthTopRad
@@ -580,7 +580,7 @@ namespace bribeTix.Controls
 			this.txtMthTopRad.Size = new System.Drawing.Size(63, 20);
 			this.txtMthTopRad.TabIndex = 93;
 			this.txtMthTopRad.Text = "TopRad";
-			this.txtMthTopRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthTopRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthTopRad.TextChanged += new System.EventHandler(this.txtMthTopRad_TextChanged);
 			// 
 			// MillBarrelMillCtrl

@@ -40,7 +40,7 @@ namespace bribeTix.Controls
 			this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankDia.TabIndex = 58;
 			this.txtMthShankDia.Text = "ShankDia";
-			this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
 			// 
 			// cboToolShankSelection
@@ -68,7 +68,7 @@ namespace bribeTix.Controls
 			this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
 			this.txtMthOverAllLength.TabIndex = 60;
 			this.txtMthOverAllLength.Text = "OveralLen";
-			this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
 			// 
 			// txtMthTipDist
@@ -83,7 +83,7 @@ namespace bribeTix.Controls
 			this.txtMthTipDist.Size = new System.Drawing.Size(62, 20);
 			this.txtMthTipDist.TabIndex = 61;
 			this.txtMthTipDist.Text = "TipDist";
-			this.txtMthTipDist.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthTipDist.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthTipDist.TextChanged += new System.EventHandler(this.txtMthTipDist_TextChanged);
 			// 
 			// txtMthDistToTransition
@@ -99,7 +99,7 @@ namespace bribeTix.Controls
 			this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
 			this.txtMthDistToTransition.TabIndex = 69;
 			this.txtMthDistToTransition.Text = "DistToTransition";
-			this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
 			// 
 			// txtMthShankLargeDia
@@ -114,7 +114,7 @@ namespace bribeTix.Controls
 			this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankLargeDia.TabIndex = 70;
 			this.txtMthShankLargeDia.Text = "LrgShnkDia";
-			this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
 			// 
 			// txtMthShankTaperLength
@@ -129,7 +129,7 @@ namespace bribeTix.Controls
 			this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankTaperLength.TabIndex = 71;
 			this.txtMthShankTaperLength.Text = "TprShnkLtn";
-			this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
 			// 
 			// txtMthShankTaperAngle
@@ -144,7 +144,7 @@ namespace bribeTix.Controls
 			this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
 			this.txtMthShankTaperAngle.TabIndex = 72;
 			this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-			this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
 			// 
 			// txtMthBoreDia
@@ -159,7 +159,7 @@ namespace bribeTix.Controls
 			this.txtMthBoreDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthBoreDia.TabIndex = 76;
 			this.txtMthBoreDia.Text = "BoreDia";
-			this.txtMthBoreDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+			this.txtMthBoreDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthBoreDia.TextChanged += new System.EventHandler(this.txtMthBoreDia_TextChanged);
 			// 
 			// picToolDimImage

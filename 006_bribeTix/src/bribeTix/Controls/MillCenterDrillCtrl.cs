@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLEVEX.Controls.Library;
-using tmGibbs;
-using tmTool;
 
 namespace bribeTix.Controls {
     public class MillCenterDrillCtrl : UserControl {
@@ -589,7 +587,7 @@ namespace bribeTix.Controls {
             txtMthPilotDia.Size = new Size(63, 20);
             txtMthPilotDia.TabIndex = 58;
             txtMthPilotDia.Text = "PilotDia";
-            txtMthPilotDia.UnitScale = Scales.Length;
+            txtMthPilotDia.UnitScale = Scales.Inches;
             txtMthPilotDia.TextChanged += new EventHandler(txtMthPilotDia_TextChanged);
             //
             // cboToolSizesSelection
@@ -613,7 +611,7 @@ namespace bribeTix.Controls {
             txtMthOverAllLength.Size = new Size(63, 20);
             txtMthOverAllLength.TabIndex = 60;
             txtMthOverAllLength.Text = "OveralLen";
-            txtMthOverAllLength.UnitScale = Scales.Length;
+            txtMthOverAllLength.UnitScale = Scales.Inches;
             txtMthOverAllLength.TextChanged += new EventHandler(txtMthOverAllLength_TextChanged);
             //
             // txtMthPilotLength
@@ -628,7 +626,7 @@ namespace bribeTix.Controls {
             txtMthPilotLength.Size = new Size(62, 20);
             txtMthPilotLength.TabIndex = 61;
             txtMthPilotLength.Text = "FluteLen";
-            txtMthPilotLength.UnitScale = Scales.Length;
+            txtMthPilotLength.UnitScale = Scales.Inches;
             txtMthPilotLength.TextChanged += new EventHandler(txtMthPilotLength_TextChanged);
             //
             // txtMthShankDia
@@ -643,7 +641,7 @@ namespace bribeTix.Controls {
             txtMthShankDia.Size = new Size(63, 20);
             txtMthShankDia.TabIndex = 70;
             txtMthShankDia.Text = "ShnkDia";
-            txtMthShankDia.UnitScale = Scales.Length;
+            txtMthShankDia.UnitScale = Scales.Inches;
             txtMthShankDia.TextChanged += new EventHandler(txtMthShankDia_TextChanged);
             //
             // txtMthDrillPointAngle
@@ -658,7 +656,7 @@ namespace bribeTix.Controls {
             txtMthDrillPointAngle.Size = new Size(63, 20);
             txtMthDrillPointAngle.TabIndex = 71;
             txtMthDrillPointAngle.Text = "DrillPointAngle";
-            txtMthDrillPointAngle.UnitScale = Scales.Length;
+            txtMthDrillPointAngle.UnitScale = Scales.Inches;
             txtMthDrillPointAngle.TextChanged += new EventHandler(txtMthDrillPointAngle_TextChanged);
             //
             // txtMthTipAng
@@ -673,7 +671,7 @@ namespace bribeTix.Controls {
             txtMthTipAng.Size = new Size(63, 20);
             txtMthTipAng.TabIndex = 76;
             txtMthTipAng.Text = "TipAng";
-            txtMthTipAng.UnitScale = Scales.Length;
+            txtMthTipAng.UnitScale = Scales.Inches;
             txtMthTipAng.TextChanged += new EventHandler(txtMthTipAng_TextChanged);
             //
             // picToolDimImage
@@ -727,7 +725,7 @@ namespace bribeTix.Controls {
             txtMthDrillDiaB.Size = new Size(63, 20);
             txtMthDrillDiaB.TabIndex = 58;
             txtMthDrillDiaB.Text = "DrillDiaB";
-            txtMthDrillDiaB.UnitScale = Scales.Length;
+            txtMthDrillDiaB.UnitScale = Scales.Inches;
             txtMthDrillDiaB.TextChanged += new EventHandler(txtMthDrillDiaB_TextChanged);
             //
             // txtMthProfRad
@@ -742,7 +740,7 @@ namespace bribeTix.Controls {
             txtMthProfRad.Size = new Size(63, 20);
             txtMthProfRad.TabIndex = 58;
             txtMthProfRad.Text = "ProfRad";
-            txtMthProfRad.UnitScale = Scales.Length;
+            txtMthProfRad.UnitScale = Scales.Inches;
             txtMthProfRad.TextChanged += new EventHandler(txtMthProfRad_TextChanged);
             //
             // txtMthDrillPointAng2
@@ -757,7 +755,7 @@ namespace bribeTix.Controls {
             txtMthDrillPointAng2.Size = new Size(63, 20);
             txtMthDrillPointAng2.TabIndex = 71;
             txtMthDrillPointAng2.Text = "DrillPointAngle2";
-            txtMthDrillPointAng2.UnitScale = Scales.Length;
+            txtMthDrillPointAng2.UnitScale = Scales.Inches;
             txtMthDrillPointAng2.TextChanged += new EventHandler(txtMthDrillPointAng2_TextChanged);
             //
             // MillCenterDrillCtrl

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using bribeTix.ToolingAPI.Tool;
 using Properties = bribeTix.Properties;
 using UtilityClasses = bribeTix.UtilityClasses;
 
@@ -460,7 +459,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 60;
             this.txtMthOverAllLength.Text = "OverallLen";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
             // 
             // txtMthFluteLength
@@ -475,7 +474,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLength.TabIndex = 61;
             this.txtMthFluteLength.Text = "FluteLen";
-            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
             // 
             // txtMthChamferHeight
@@ -490,7 +489,7 @@ namespace bribeTix.Controls
             this.txtMthChamferHeight.Size = new System.Drawing.Size(63, 20);
             this.txtMthChamferHeight.TabIndex = 62;
             this.txtMthChamferHeight.Text = "ChmfHeight";
-            this.txtMthChamferHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthChamferHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthChamferHeight.TextChanged += new System.EventHandler(this.txtMthChamferHeight_TextChanged);
             // 
             // txtMthDistToTransition
@@ -506,7 +505,7 @@ namespace bribeTix.Controls
             this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             this.txtMthDistToTransition.TabIndex = 69;
             this.txtMthDistToTransition.Text = "DistToTransition";
-            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDistToTransition.Visible = false;
             this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
             // 
@@ -522,7 +521,7 @@ namespace bribeTix.Controls
             this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankLargeDia.TabIndex = 70;
             this.txtMthShankLargeDia.Text = "LrgShankDia";
-            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankLargeDia.Visible = false;
             this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
             // 
@@ -538,7 +537,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 71;
             this.txtMthShankTaperLength.Text = "TprLen";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperLength.Visible = false;
             this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
             // 
@@ -554,7 +553,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 72;
             this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperAngle.Visible = false;
             this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
             // 
@@ -570,7 +569,7 @@ namespace bribeTix.Controls
             this.txtMthTipAngle.Size = new System.Drawing.Size(63, 20);
             this.txtMthTipAngle.TabIndex = 76;
             this.txtMthTipAngle.Text = "FluteTprAng";
-            this.txtMthTipAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipAngle.TextChanged += new System.EventHandler(this.txtMthTipAngle_TextChanged);
             // 
             // txtMthShankDia
@@ -585,7 +584,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 77;
             this.txtMthShankDia.Text = "ShnkDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
             // 
             // picToolDimImage
@@ -611,7 +610,7 @@ namespace bribeTix.Controls
             this.txtMthTipDia.Size = new System.Drawing.Size(62, 20);
             this.txtMthTipDia.TabIndex = 79;
             this.txtMthTipDia.Text = "TipDia";
-            this.txtMthTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipDia.TextChanged += new System.EventHandler(this.txtMthTipDia_TextChanged);
             // 
             // txtMthMainDia
@@ -626,7 +625,7 @@ namespace bribeTix.Controls
             this.txtMthMainDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthMainDia.TabIndex = 77;
             this.txtMthMainDia.Text = "MainDia";
-            this.txtMthMainDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthMainDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthMainDia.TextChanged += new System.EventHandler(this.txtMthMainDia_TextChanged);
             // 
             // MillCounterSinkCtrl

@@ -603,7 +603,7 @@ public class MillCvxTipTlCtrl : UserControl
         mTxtShankDia.Size = new Size(63, 20);
         mTxtShankDia.TabIndex = 57;
         mTxtShankDia.Text = "ShankDia";
-        mTxtShankDia.UnitScale = Scales.Inch;
+        mTxtShankDia.UnitScale = Scales.Inches;
         mTxtShankDia.Visible = false;
         // 
         // txtMthMainToolDia
@@ -618,7 +618,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthMainToolDia.Size = new Size(63, 20);
         txtMthMainToolDia.TabIndex = 58;
         txtMthMainToolDia.Text = "Main Dia";
-        txtMthMainToolDia.UnitScale = Scales.Inch;
+        txtMthMainToolDia.UnitScale = Scales.Inches;
         txtMthMainToolDia.TextChanged += txtMthMainToolDia_TextChanged;
         // 
         // cboToolShankSelection
@@ -643,7 +643,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthOverAllLength.Size = new Size(63, 20);
         txtMthOverAllLength.TabIndex = 60;
         txtMthOverAllLength.Text = "Overall Ln";
-        txtMthOverAllLength.UnitScale = Scales.Inch;
+        txtMthOverAllLength.UnitScale = Scales.Inches;
         txtMthOverAllLength.TextChanged += txtMthOverAllLength_TextChanged;
         // 
         // txtMthFluteLength
@@ -658,7 +658,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthFluteLength.Size = new Size(62, 20);
         txtMthFluteLength.TabIndex = 61;
         txtMthFluteLength.Text = "FluteLn";
-        txtMthFluteLength.UnitScale = Scales.Inch;
+        txtMthFluteLength.UnitScale = Scales.Inches;
         txtMthFluteLength.TextChanged += txtMthFluteLength_TextChanged;
         // 
         // txtMthCornerRad
@@ -673,7 +673,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthCornerRad.Size = new Size(63, 20);
         txtMthCornerRad.TabIndex = 62;
         txtMthCornerRad.Text = "Btm Corer Rad";
-        txtMthCornerRad.UnitScale = Scales.Inch;
+        txtMthCornerRad.UnitScale = Scales.Inches;
         txtMthCornerRad.TextChanged += cboToolShankSelection_SelectedIndexChanged;
         // 
         // txtMthDistToTransition
@@ -689,7 +689,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthDistToTransition.Size = new Size(62, 20);
         txtMthDistToTransition.TabIndex = 69;
         txtMthDistToTransition.Text = "Shank Dist to Trans";
-        txtMthDistToTransition.UnitScale = Scales.Inch;
+        txtMthDistToTransition.UnitScale = Scales.Inches;
         txtMthDistToTransition.Visible = false;
         txtMthDistToTransition.TextChanged += txtMthDistToTransition_TextChanged;
         // 
@@ -705,7 +705,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthShankLargeDia.Size = new Size(63, 20);
         txtMthShankLargeDia.TabIndex = 70;
         txtMthShankLargeDia.Text = "Lrg Dia";
-        txtMthShankLargeDia.UnitScale = Scales.Inch;
+        txtMthShankLargeDia.UnitScale = Scales.Inches;
         txtMthShankLargeDia.Visible = false;
         txtMthShankLargeDia.TextChanged += txtMthShankLargeDia_TextChanged;
         // 
@@ -721,7 +721,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthShankTaperLength.Size = new Size(63, 20);
         txtMthShankTaperLength.TabIndex = 71;
         txtMthShankTaperLength.Text = "Tpr Len";
-        txtMthShankTaperLength.UnitScale = Scales.Inch;
+        txtMthShankTaperLength.UnitScale = Scales.Inches;
         txtMthShankTaperLength.Visible = false;
         txtMthShankTaperLength.TextChanged += txtMthShankTaperLength_TextChanged;
         // 
@@ -737,7 +737,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthShankTaperAngle.Size = new Size(62, 20);
         txtMthShankTaperAngle.TabIndex = 72;
         txtMthShankTaperAngle.Text = "Taper Angle";
-        txtMthShankTaperAngle.UnitScale = Scales.Inch;
+        txtMthShankTaperAngle.UnitScale = Scales.Inches;
         txtMthShankTaperAngle.Visible = false;
         txtMthShankTaperAngle.TextChanged += txtMthShankTaperAngle_TextChanged;
         // 
@@ -753,7 +753,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthTipDia.Size = new Size(62, 20);
         txtMthTipDia.TabIndex = 73;
         txtMthTipDia.Text = "TipDia";
-        txtMthTipDia.UnitScale = Scales.Inch;
+        txtMthTipDia.UnitScale = Scales.Inches;
         txtMthTipDia.Visible = false;
         txtMthTipDia.TextChanged += txtMthTipDia_TextChanged;
         // 
@@ -769,7 +769,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthOptNonCutCentDia.Size = new Size(63, 20);
         txtMthOptNonCutCentDia.TabIndex = 74;
         txtMthOptNonCutCentDia.Text = "CenterDia";
-        txtMthOptNonCutCentDia.UnitScale = Scales.Inch;
+        txtMthOptNonCutCentDia.UnitScale = Scales.Inches;
         txtMthOptNonCutCentDia.Visible = false;
         txtMthOptNonCutCentDia.TextChanged += txtMthOptNonCutCentDia_TextChanged;
         // 
@@ -785,7 +785,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthOptTopCrnrRad.Size = new Size(63, 20);
         txtMthOptTopCrnrRad.TabIndex = 75;
         txtMthOptTopCrnrRad.Text = "Top Corner Rad";
-        txtMthOptTopCrnrRad.UnitScale = Scales.Inch;
+        txtMthOptTopCrnrRad.UnitScale = Scales.Inches;
         txtMthOptTopCrnrRad.Visible = false;
         txtMthOptTopCrnrRad.TextChanged += txtMthOptTopCrnrRad_TextChanged;
         // 
@@ -801,7 +801,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthOptTprAng.Size = new Size(63, 20);
         txtMthOptTprAng.TabIndex = 76;
         txtMthOptTprAng.Text = "Taper Ang";
-        txtMthOptTprAng.UnitScale = Scales.Inch;
+        txtMthOptTprAng.UnitScale = Scales.Inches;
         txtMthOptTprAng.Visible = false;
         txtMthOptTprAng.TextChanged += txtMthOptTprAng_TextChanged;
         // 
@@ -817,7 +817,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthShankDia.Size = new Size(63, 20);
         txtMthShankDia.TabIndex = 77;
         txtMthShankDia.Text = "Shank Dia";
-        txtMthShankDia.UnitScale = Scales.Inch;
+        txtMthShankDia.UnitScale = Scales.Inches;
         txtMthShankDia.TextChanged += txtMthShankDia_TextChanged;
         // 
         // picToolDimImage
@@ -842,7 +842,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthToolTipRad.Size = new Size(63, 20);
         txtMthToolTipRad.TabIndex = 62;
         txtMthToolTipRad.Text = "Tip Rad";
-        txtMthToolTipRad.UnitScale = Scales.Inch;
+        txtMthToolTipRad.UnitScale = Scales.Inches;
         txtMthToolTipRad.TextChanged += txtMthToolTipRad_TextChanged;
         // 
         // picToolDimImageOpts
@@ -867,7 +867,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthMainDiaOpts.Size = new Size(63, 20);
         txtMthMainDiaOpts.TabIndex = 77;
         txtMthMainDiaOpts.Text = "MainDiaOpts";
-        txtMthMainDiaOpts.UnitScale = Scales.Inch;
+        txtMthMainDiaOpts.UnitScale = Scales.Inches;
         txtMthMainDiaOpts.TextChanged += txtMthMainDiaOpts_TextChanged;
         // 
         // MillCvxTipTlCtrl

@@ -85,7 +85,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 93;
             this.txtMthShankDia.Text = @"Shank Dia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
             // 
             // txtMthShankTaperAngle
@@ -100,7 +100,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 88;
             this.txtMthShankTaperAngle.Text = @"Taper Angle";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperAngle.Visible = false;
             this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
             // 
@@ -116,7 +116,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 87;
             this.txtMthShankTaperLength.Text = @"Tpr Len";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperLength.Visible = false;
             this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
             // 
@@ -132,7 +132,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 82;
             this.txtMthOverAllLength.Text = @"Overall Ln";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
             // 
             // txtMthFluteLength
@@ -147,7 +147,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLength.TabIndex = 83;
             this.txtMthFluteLength.Text = @"FluteLn";
-            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
             // 
             // txtMthTipRad
@@ -162,7 +162,7 @@ namespace bribeTix.Controls
             this.txtMthTipRad.Size = new System.Drawing.Size(63, 20);
             this.txtMthTipRad.TabIndex = 80;
             this.txtMthTipRad.Text = @"Tip Rad";
-            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipRad.TextChanged += new System.EventHandler(this.txtMthTipRad_TextChanged);
             // 
             // txtMthShankLargeDia
@@ -177,7 +177,7 @@ namespace bribeTix.Controls
             this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankLargeDia.TabIndex = 86;
             this.txtMthShankLargeDia.Text = @"Lrg Dia";
-            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankLargeDia.Visible = false;
             this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
             // 
@@ -194,7 +194,7 @@ namespace bribeTix.Controls
             this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             this.txtMthDistToTransition.TabIndex = 85;
             this.txtMthDistToTransition.Text = "Shank Dist to Trans";
-            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDistToTransition.Visible = false;
             this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
             // 
@@ -233,7 +233,7 @@ namespace bribeTix.Controls
             this.txtMthToolDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthToolDia.TabIndex = 80;
             this.txtMthToolDia.Text = @"ToolDia";
-            this.txtMthToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthToolDia.TextChanged += new System.EventHandler(this.txtMthToolDia_TextChanged);
             // 
             // txtMthTaperAngle
@@ -248,7 +248,7 @@ namespace bribeTix.Controls
             this.txtMthTaperAngle.Size = new System.Drawing.Size(63, 20);
             this.txtMthTaperAngle.TabIndex = 93;
             this.txtMthTaperAngle.Text = @"TaperAngle";
-            this.txtMthTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.TwoDecimalPlaces;
+            this.txtMthTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTaperAngle.TextChanged += new System.EventHandler(this.txtMthTaperAngle_TextChanged);
             // 
             // MillDoveTailMillCtrl

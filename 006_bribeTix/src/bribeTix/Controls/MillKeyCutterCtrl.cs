@@ -670,7 +670,7 @@ namespace bribeTix.Controls
             txtMthMainToolDia.Size = new Size(63, 20);
             txtMthMainToolDia.TabIndex = 58;
             txtMthMainToolDia.Text = "ToolDia";
-            txtMthMainToolDia.UnitScale = Scales.Inch;
+            txtMthMainToolDia.UnitScale = Scales.Inches;
             txtMthMainToolDia.TextChanged += txtMthMainToolDia_TextChanged;
             // 
             // cboToolShankSelection
@@ -695,7 +695,7 @@ namespace bribeTix.Controls
             txtMthOverAllLength.Size = new Size(63, 20);
             txtMthOverAllLength.TabIndex = 60;
             txtMthOverAllLength.Text = "OveralLen";
-            txtMthOverAllLength.UnitScale = Scales.Inch;
+            txtMthOverAllLength.UnitScale = Scales.Inches;
             txtMthOverAllLength.TextChanged += txtMthOverAllLength_TextChanged;
             // 
             // txtMthFluteLength
@@ -710,7 +710,7 @@ namespace bribeTix.Controls
             txtMthFluteLength.Size = new Size(62, 20);
             txtMthFluteLength.TabIndex = 61;
             txtMthFluteLength.Text = "FluteLen";
-            txtMthFluteLength.UnitScale = Scales.Inch;
+            txtMthFluteLength.UnitScale = Scales.Inches;
             txtMthFluteLength.TextChanged += txtMthFluteLength_TextChanged;
             // 
             // txtMthCornerRadOpts
@@ -725,7 +725,7 @@ namespace bribeTix.Controls
             txtMthCornerRadOpts.Size = new Size(63, 20);
             txtMthCornerRadOpts.TabIndex = 62;
             txtMthCornerRadOpts.Text = "CornerRadOpts";
-            txtMthCornerRadOpts.UnitScale = Scales.Inch;
+            txtMthCornerRadOpts.UnitScale = Scales.Inches;
             txtMthCornerRadOpts.TextChanged += txtMthCornerRadOpt_TextChanged;
             // 
             // txtMthDistToTransition
@@ -741,7 +741,7 @@ namespace bribeTix.Controls
             txtMthDistToTransition.Size = new Size(62, 20);
             txtMthDistToTransition.TabIndex = 69;
             txtMthDistToTransition.Text = "DistToTransition";
-            txtMthDistToTransition.UnitScale = Scales.Inch;
+            txtMthDistToTransition.UnitScale = Scales.Inches;
             txtMthDistToTransition.Visible = false;
             txtMthDistToTransition.TextChanged += txtMthDistToTransition_TextChanged;
             // 
@@ -757,7 +757,7 @@ namespace bribeTix.Controls
             txtMthShankLargeDia.Size = new Size(63, 20);
             txtMthShankLargeDia.TabIndex = 70;
             txtMthShankLargeDia.Text = "LrgShnkDia";
-            txtMthShankLargeDia.UnitScale = Scales.Inch;
+            txtMthShankLargeDia.UnitScale = Scales.Inches;
             txtMthShankLargeDia.Visible = false;
             txtMthShankLargeDia.TextChanged += txtMthShankLargeDia_TextChanged;
             // 
@@ -773,7 +773,7 @@ namespace bribeTix.Controls
             txtMthShankTaperLength.Size = new Size(63, 20);
             txtMthShankTaperLength.TabIndex = 71;
             txtMthShankTaperLength.Text = "TprShnkLtn";
-            txtMthShankTaperLength.UnitScale = Scales.Inch;
+            txtMthShankTaperLength.UnitScale = Scales.Inches;
             txtMthShankTaperLength.Visible = false;
             txtMthShankTaperLength.TextChanged += txtMthShankTaperLength_TextChanged;
             // 
@@ -789,7 +789,7 @@ namespace bribeTix.Controls
             txtMthShankTaperAngle.Size = new Size(62, 20);
             txtMthShankTaperAngle.TabIndex = 72;
             txtMthShankTaperAngle.Text = "ShnkTprAng";
-            txtMthShankTaperAngle.UnitScale = Scales.Inch;
+            txtMthShankTaperAngle.UnitScale = Scales.Inches;
             txtMthShankTaperAngle.Visible = false;
             txtMthShankTaperAngle.TextChanged += txtMthShankTaperAngle_TextChanged;
             // 
@@ -805,7 +805,7 @@ namespace bribeTix.Controls
             txtMthOptTipDia.Size = new Size(62, 20);
             txtMthOptTipDia.TabIndex = 73;
             txtMthOptTipDia.Text = "TipDia";
-            txtMthOptTipDia.UnitScale = Scales.Inch;
+            txtMthOptTipDia.UnitScale = Scales.Inches;
             txtMthOptTipDia.Visible = false;
             txtMthOptTipDia.TextChanged += txtMthOptTipDia_TextChanged;
             // 
@@ -821,7 +821,7 @@ namespace bribeTix.Controls
             txtMthOptNonCutCentDia.Size = new Size(63, 20);
             txtMthOptNonCutCentDia.TabIndex = 74;
             txtMthOptNonCutCentDia.Text = "NonCutDia";
-            txtMthOptNonCutCentDia.UnitScale = Scales.Inch;
+            txtMthOptNonCutCentDia.UnitScale = Scales.Inches;
             txtMthOptNonCutCentDia.Visible = false;
             txtMthOptNonCutCentDia.TextChanged += txtMthOptNonCutCentDia_TextChanged;
             // 
@@ -837,7 +837,7 @@ namespace bribeTix.Controls
             txtMthOptCrnrRad.Size = new Size(63, 20);
             txtMthOptCrnrRad.TabIndex = 75;
             txtMthOptCrnrRad.Text = "TopCrnerRadOpts";
-            txtMthOptCrnrRad.UnitScale = Scales.Inch;
+            txtMthOptCrnrRad.UnitScale = Scales.Inches;
             txtMthOptCrnrRad.Visible = false;
             txtMthOptCrnrRad.TextChanged += txtMthCornerRad_TextChanged;
             // 
@@ -853,7 +853,7 @@ namespace bribeTix.Controls
             txtMthOptTprAng.Size = new Size(63, 20);
             txtMthOptTprAng.TabIndex = 76;
             txtMthOptTprAng.Text = "TprAng";
-            txtMthOptTprAng.UnitScale = Scales.Inch;
+            txtMthOptTprAng.UnitScale = Scales.Inches;
             txtMthOptTprAng.Visible = false;
             txtMthOptTprAng.TextChanged += txtMthOptTprAng_TextChanged;
             // 
@@ -869,7 +869,7 @@ namespace bribeTix.Controls
             txtMthShankDia.Size = new Size(63, 20);
             txtMthShankDia.TabIndex = 77;
             txtMthShankDia.Text = "ShankDia";
-            txtMthShankDia.UnitScale = Scales.Inch;
+            txtMthShankDia.UnitScale = Scales.Inches;
             txtMthShankDia.TextChanged += txtMthShankDia_TextChanged;
             // 
             // picToolDimImage
@@ -905,7 +905,7 @@ namespace bribeTix.Controls
             txtMthCornerRad.Size = new Size(63, 20);
             txtMthCornerRad.TabIndex = 62;
             txtMthCornerRad.Text = "CornerRad";
-            txtMthCornerRad.UnitScale = Scales.Inch;
+            txtMthCornerRad.UnitScale = Scales.Inches;
             txtMthCornerRad.TextChanged += txtMthCornerRad_TextChanged;
             // 
             // txtMthFluteLenOpts
@@ -920,7 +920,7 @@ namespace bribeTix.Controls
             txtMthFluteLenOpts.Size = new Size(62, 20);
             txtMthFluteLenOpts.TabIndex = 61;
             txtMthFluteLenOpts.Text = "FluteLenOpts";
-            txtMthFluteLenOpts.UnitScale = Scales.Inch;
+            txtMthFluteLenOpts.UnitScale = Scales.Inches;
             txtMthFluteLenOpts.TextChanged += txtMthFluteLengthOptions_TextChanged;
             // 
             // txtMthTopCornerRad
@@ -935,7 +935,7 @@ namespace bribeTix.Controls
             txtMthTopCornerRad.Size = new Size(63, 20);
             txtMthTopCornerRad.TabIndex = 77;
             txtMthTopCornerRad.Text = "TopCrnrRad";
-            txtMthTopCornerRad.UnitScale = Scales.Inch;
+            txtMthTopCornerRad.UnitScale = Scales.Inches;
             txtMthTopCornerRad.TextChanged += txtMthTopCornerRad_TextChanged;
             // 
             // MillKeyCutterCtrl

@@ -475,7 +475,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 93;
             this.txtMthShankDia.Text = "Shank Dia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
             // 
             // txtMthShankTaperAngle
@@ -490,7 +490,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 88;
             this.txtMthShankTaperAngle.Text = "Taper Angle";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperAngle.Visible = false;
             this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
             // 
@@ -506,7 +506,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 87;
             this.txtMthShankTaperLength.Text = "Tpr Len";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperLength.Visible = false;
             this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
             // 
@@ -522,7 +522,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 82;
             this.txtMthOverAllLength.Text = "Overall Ln";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
             // 
             // txtMthFluteLength
@@ -537,7 +537,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLength.TabIndex = 83;
             this.txtMthFluteLength.Text = "FluteLn";
-            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
             // 
             // txtMthMainToolDia
@@ -552,7 +552,7 @@ namespace bribeTix.Controls
             this.txtMthMainToolDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthMainToolDia.TabIndex = 80;
             this.txtMthMainToolDia.Text = "Main Dia";
-            this.txtMthMainToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthMainToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthMainToolDia.TextChanged += new System.EventHandler(this.txtMthMainToolDia_TextChanged);
             // 
             // txtMthShankLargeDia
@@ -567,7 +567,7 @@ namespace bribeTix.Controls
             this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankLargeDia.TabIndex = 86;
             this.txtMthShankLargeDia.Text = "Lrg Dia";
-            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankLargeDia.Visible = false;
             this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
             // 
@@ -584,7 +584,7 @@ namespace bribeTix.Controls
             this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             this.txtMthDistToTransition.TabIndex = 85;
             this.txtMthDistToTransition.Text = "Shank Dist to Trans";
-            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDistToTransition.Visible = false;
             this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
             // 

@@ -56,7 +56,7 @@ namespace bribeTix.Controls
       this.txtMthOverAllLength.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthOverAllLength.TabIndex = 60;
       this.txtMthOverAllLength.Text = "OverallLen";
-      this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthOverAllLength.TextChanged += new System.EventHandler( this.txtMthOverAllLength_TextChanged );
       // 
       // txtMthFluteLength
@@ -71,7 +71,7 @@ namespace bribeTix.Controls
       this.txtMthFluteLength.Size = new System.Drawing.Size( 62, 20 );
       this.txtMthFluteLength.TabIndex = 61;
       this.txtMthFluteLength.Text = "FluteLen";
-      this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthFluteLength.TextChanged += new System.EventHandler( this.txtMthFluteLength_TextChanged );
       // 
       // txtMthRadiusHeight
@@ -86,7 +86,7 @@ namespace bribeTix.Controls
       this.txtMthRadiusHeight.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthRadiusHeight.TabIndex = 62;
       this.txtMthRadiusHeight.Text = "RadHeight";
-      this.txtMthRadiusHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthRadiusHeight.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthRadiusHeight.TextChanged += new System.EventHandler( this.txtMthRadiusHeight_TextChanged );
       // 
       // txtMthDistToTransition
@@ -102,7 +102,7 @@ namespace bribeTix.Controls
       this.txtMthDistToTransition.Size = new System.Drawing.Size( 62, 20 );
       this.txtMthDistToTransition.TabIndex = 69;
       this.txtMthDistToTransition.Text = "DistToTransition";
-      this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthDistToTransition.Visible = false;
       this.txtMthDistToTransition.TextChanged += new System.EventHandler( this.txtMthDistToTransition_TextChanged );
       // 
@@ -118,7 +118,7 @@ namespace bribeTix.Controls
       this.txtMthShankLargeDia.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthShankLargeDia.TabIndex = 70;
       this.txtMthShankLargeDia.Text = "LrgShankDia";
-      this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankLargeDia.Visible = false;
       this.txtMthShankLargeDia.TextChanged += new System.EventHandler( this.txtMthShankLargeDia_TextChanged );
       // 
@@ -134,7 +134,7 @@ namespace bribeTix.Controls
       this.txtMthShankTaperLength.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthShankTaperLength.TabIndex = 71;
       this.txtMthShankTaperLength.Text = "TprLen";
-      this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankTaperLength.Visible = false;
       this.txtMthShankTaperLength.TextChanged += new System.EventHandler( this.txtMthShankTaperLength_TextChanged );
       // 
@@ -150,7 +150,7 @@ namespace bribeTix.Controls
       this.txtMthShankTaperAngle.Size = new System.Drawing.Size( 62, 20 );
       this.txtMthShankTaperAngle.TabIndex = 72;
       this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-      this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankTaperAngle.Visible = false;
       this.txtMthShankTaperAngle.TextChanged += new System.EventHandler( this.txtMthShankTaperAngle_TextChanged );
       // 
@@ -166,7 +166,7 @@ namespace bribeTix.Controls
       this.txtMthPilotDia.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthPilotDia.TabIndex = 76;
       this.txtMthPilotDia.Text = "PilotDia";
-      this.txtMthPilotDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthPilotDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthPilotDia.TextChanged += new System.EventHandler( this.txtMthPilotDia_TextChanged );
       // 
       // txtMthShankDia
@@ -181,7 +181,7 @@ namespace bribeTix.Controls
       this.txtMthShankDia.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthShankDia.TabIndex = 77;
       this.txtMthShankDia.Text = "ShnkDia";
-      this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankDia.TextChanged += new System.EventHandler( this.txtMthShankDia_TextChanged );
       // 
       // picToolDimImage
@@ -207,7 +207,7 @@ namespace bribeTix.Controls
       this.txtMthMainDia.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthMainDia.TabIndex = 77;
       this.txtMthMainDia.Text = "MainDia";
-      this.txtMthMainDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthMainDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthMainDia.TextChanged += new System.EventHandler( this.txtMthMainDia_TextChanged );
       // 
       // txtMthRadius
@@ -222,7 +222,7 @@ namespace bribeTix.Controls
       this.txtMthRadius.Size = new System.Drawing.Size( 63, 20 );
       this.txtMthRadius.TabIndex = 77;
       this.txtMthRadius.Text = "Radius";
-      this.txtMthRadius.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthRadius.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthRadius.TextChanged += new System.EventHandler( this.txtMthRadius_TextChanged );
       // 
       // MillRoundoverToolCtrl

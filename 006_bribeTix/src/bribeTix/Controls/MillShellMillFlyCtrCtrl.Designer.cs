@@ -65,7 +65,7 @@ namespace bribeTix.Controls
             this.txtMthMainToolDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthMainToolDia.TabIndex = 58;
             this.txtMthMainToolDia.Text = "ToolDia";
-            this.txtMthMainToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthMainToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthMainToolDia.TextChanged += new System.EventHandler(this.txtMthMainToolDia_TextChanged);
             // 
             // cboToolShankSelection
@@ -93,7 +93,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 60;
             this.txtMthOverAllLength.Text = "OveralLen";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
             // 
             // txtMthFluteLength
@@ -108,7 +108,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLength.TabIndex = 61;
             this.txtMthFluteLength.Text = "FluteLen";
-            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
             // 
             // txtMthCornerRadOpts
@@ -123,7 +123,7 @@ namespace bribeTix.Controls
             this.txtMthCornerRadOpts.Size = new System.Drawing.Size(63, 20);
             this.txtMthCornerRadOpts.TabIndex = 62;
             this.txtMthCornerRadOpts.Text = "CornerRadOpts";
-            this.txtMthCornerRadOpts.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCornerRadOpts.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthCornerRadOpts.TextChanged += new System.EventHandler(this.txtMthCornerRadOpts_TextChanged);
             // 
             // txtMthDistToTransition
@@ -139,7 +139,7 @@ namespace bribeTix.Controls
             this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             this.txtMthDistToTransition.TabIndex = 69;
             this.txtMthDistToTransition.Text = "DistToTransition";
-            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDistToTransition.Visible = false;
             this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
             // 
@@ -155,7 +155,7 @@ namespace bribeTix.Controls
             this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankLargeDia.TabIndex = 70;
             this.txtMthShankLargeDia.Text = "LrgShnkDia";
-            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankLargeDia.Visible = false;
             this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
             // 
@@ -171,7 +171,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 71;
             this.txtMthShankTaperLength.Text = "TprShnkLtn";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperLength.Visible = false;
             this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
             // 
@@ -187,7 +187,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 72;
             this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperAngle.Visible = false;
             this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
             // 
@@ -203,7 +203,7 @@ namespace bribeTix.Controls
             this.txtMthOptTipDia.Size = new System.Drawing.Size(62, 20);
             this.txtMthOptTipDia.TabIndex = 73;
             this.txtMthOptTipDia.Text = "TipDia";
-            this.txtMthOptTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOptTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOptTipDia.Visible = false;
             this.txtMthOptTipDia.TextChanged += new System.EventHandler(this.txtMthOptTipDia_TextChanged);
             // 
@@ -219,7 +219,7 @@ namespace bribeTix.Controls
             this.txtMthOptNonCutCentDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthOptNonCutCentDia.TabIndex = 74;
             this.txtMthOptNonCutCentDia.Text = "NonCutDia";
-            this.txtMthOptNonCutCentDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOptNonCutCentDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOptNonCutCentDia.Visible = false;
             this.txtMthOptNonCutCentDia.TextChanged += new System.EventHandler(this.txtMthOptNonCutCentDia_TextChanged);
             // 
@@ -235,7 +235,7 @@ namespace bribeTix.Controls
             this.txtMthOptTopCrnrRad.Size = new System.Drawing.Size(63, 20);
             this.txtMthOptTopCrnrRad.TabIndex = 75;
             this.txtMthOptTopCrnrRad.Text = "TopCrnerRad";
-            this.txtMthOptTopCrnrRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOptTopCrnrRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOptTopCrnrRad.Visible = false;
             this.txtMthOptTopCrnrRad.TextChanged += new System.EventHandler(this.txtMthOptTopCrnrRad_TextChanged);
             // 
@@ -251,7 +251,7 @@ namespace bribeTix.Controls
             this.txtMthOptTprAng.Size = new System.Drawing.Size(63, 20);
             this.txtMthOptTprAng.TabIndex = 76;
             this.txtMthOptTprAng.Text = "TprAng";
-            this.txtMthOptTprAng.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthOptTprAng.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOptTprAng.Visible = false;
             this.txtMthOptTprAng.TextChanged += new System.EventHandler(this.txtMthOptTprAng_TextChanged);
             // 
@@ -267,7 +267,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 77;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
             // 
             // picToolDimImage
@@ -303,7 +303,7 @@ namespace bribeTix.Controls
             this.txtMthCornerRad.Size = new System.Drawing.Size(63, 20);
             this.txtMthCornerRad.TabIndex = 62;
             this.txtMthCornerRad.Text = "CornerRad";
-            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthCornerRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthCornerRad.TextChanged += new System.EventHandler(this.txtMthCornerRad_TextChanged);
             // 
             // txtMthFluteLenOpts
@@ -318,7 +318,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLenOpts.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLenOpts.TabIndex = 61;
             this.txtMthFluteLenOpts.Text = "FluteLenOpts";
-            this.txtMthFluteLenOpts.UnitScale = LORLEVEX.Controls.Library.Scales.Length;
+            this.txtMthFluteLenOpts.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLenOpts.TextChanged += new System.EventHandler(this.txtMthFluteLengthOpts_TextChanged);
             // 
             // MillShellMillFlyCtrCtrl

@@ -54,7 +54,7 @@ namespace bribeTix.Controls
             this.txtMthMainToolDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthMainToolDia.TabIndex = 58;
             this.txtMthMainToolDia.Text = "ToolDia";
-            this.txtMthMainToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthMainToolDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthMainToolDia.TextChanged += new System.EventHandler(this.txtMthMainToolDia_TextChanged);
             // 
             // cboToolShankSelection
@@ -82,7 +82,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 60;
             this.txtMthOverAllLength.Text = "OveralLen";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
             // 
             // txtMthFluteLength
@@ -97,7 +97,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLength.TabIndex = 61;
             this.txtMthFluteLength.Text = "FluteLen";
-            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
             // 
             // txtMthDistToTransition
@@ -113,7 +113,7 @@ namespace bribeTix.Controls
             this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             this.txtMthDistToTransition.TabIndex = 69;
             this.txtMthDistToTransition.Text = "DistToTransition";
-            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDistToTransition.Visible = false;
             this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
             // 
@@ -129,7 +129,7 @@ namespace bribeTix.Controls
             this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankLargeDia.TabIndex = 70;
             this.txtMthShankLargeDia.Text = "LrgShnkDia";
-            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankLargeDia.Visible = false;
             this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
             // 
@@ -145,7 +145,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 71;
             this.txtMthShankTaperLength.Text = "TprShnkLtn";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperLength.Visible = false;
             this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
             // 
@@ -161,7 +161,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 72;
             this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperAngle.Visible = false;
             this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
             // 
@@ -177,7 +177,7 @@ namespace bribeTix.Controls
             this.txtMthThdAng.Size = new System.Drawing.Size(63, 20);
             this.txtMthThdAng.TabIndex = 76;
             this.txtMthThdAng.Text = "ThdAng";
-            this.txtMthThdAng.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthThdAng.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthThdAng.TextChanged += new System.EventHandler(this.txtMthThdAng_TextChanged);
             // 
             // txtMthShankDia
@@ -192,7 +192,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 77;
             this.txtMthShankDia.Text = "ShankDia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
             // 
             // picToolDimImage

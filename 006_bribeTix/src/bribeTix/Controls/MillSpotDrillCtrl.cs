@@ -399,7 +399,7 @@ namespace bribeTix.Controls
 			this.txtMthDrillDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthDrillDia.TabIndex = 58;
 			this.txtMthDrillDia.Text = "DrillDia";
-			this.txtMthDrillDia.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthDrillDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthDrillDia.TextChanged += new System.EventHandler(this.txtMthMainToolDia_TextChanged);
 			// 
 			// cboToolShankSelection
@@ -427,7 +427,7 @@ namespace bribeTix.Controls
 			this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
 			this.txtMthOverAllLength.TabIndex = 60;
 			this.txtMthOverAllLength.Text = "OveralLen";
-			this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
 			// 
 			// txtMthFluteLength
@@ -442,7 +442,7 @@ namespace bribeTix.Controls
 			this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
 			this.txtMthFluteLength.TabIndex = 61;
 			this.txtMthFluteLength.Text = "FluteLen";
-			this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
 			// 
 			// txtMthDistToTransition
@@ -458,7 +458,7 @@ namespace bribeTix.Controls
 			this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
 			this.txtMthDistToTransition.TabIndex = 69;
 			this.txtMthDistToTransition.Text = "DistToTransition";
-			this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
 			// 
 			// txtMthShankLargeDia
@@ -473,7 +473,7 @@ namespace bribeTix.Controls
 			this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankLargeDia.TabIndex = 70;
 			this.txtMthShankLargeDia.Text = "LrgShnkDia";
-			this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
 			// 
 			// txtMthShankTaperLength
@@ -488,7 +488,7 @@ namespace bribeTix.Controls
 			this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
 			this.txtMthShankTaperLength.TabIndex = 71;
 			this.txtMthShankTaperLength.Text = "TprShnkLtn";
-			this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
 			// 
 			// txtMthShankTaperAngle
@@ -503,7 +503,7 @@ namespace bribeTix.Controls
 			this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
 			this.txtMthShankTaperAngle.TabIndex = 72;
 			this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-			this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
 			// 
 			// txtMthTipAng
@@ -518,7 +518,7 @@ namespace bribeTix.Controls
 			this.txtMthTipAng.Size = new System.Drawing.Size(63, 20);
 			this.txtMthTipAng.TabIndex = 76;
 			this.txtMthTipAng.Text = "TipAng";
-			this.txtMthTipAng.UnitScale = LORLEVEX.Controls.Library.Scales.LenThous;
+			this.txtMthTipAng.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.txtMthTipAng.TextChanged += new System.EventHandler(this.txtMthTipAng_TextChanged);
 			// 
 			// picToolDimImage

@@ -436,7 +436,7 @@ namespace bribeTix.Controls
             txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             txtMthShankDia.TabIndex = 93;
             txtMthShankDia.Text = "Shank Dia";
-            txtMthShankDia.UnitScale = Scales.InchUnit;
+            txtMthShankDia.UnitScale = Scales.Inches;
             txtMthShankDia.TextChanged += txtMthShankDia_TextChanged;
             // 
             // txtMthShankTaperAngle
@@ -451,7 +451,7 @@ namespace bribeTix.Controls
             txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             txtMthShankTaperAngle.TabIndex = 88;
             txtMthShankTaperAngle.Text = "Taper Angle";
-            txtMthShankTaperAngle.UnitScale = Scales.InchUnit;
+            txtMthShankTaperAngle.UnitScale = Scales.Inches;
             txtMthShankTaperAngle.Visible = false;
             txtMthShankTaperAngle.TextChanged += txtMthShankTaperAngle_TextChanged;
             // 
@@ -467,7 +467,7 @@ namespace bribeTix.Controls
             txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             txtMthShankTaperLength.TabIndex = 87;
             txtMthShankTaperLength.Text = "Tpr Len";
-            txtMthShankTaperLength.UnitScale = Scales.InchUnit;
+            txtMthShankTaperLength.UnitScale = Scales.Inches;
             txtMthShankTaperLength.Visible = false;
             txtMthShankTaperLength.TextChanged += txtMthShankTaperLength_TextChanged;
             // 
@@ -483,7 +483,7 @@ namespace bribeTix.Controls
             txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             txtMthOverAllLength.TabIndex = 82;
             txtMthOverAllLength.Text = "Overall Ln";
-            txtMthOverAllLength.UnitScale = Scales.InchUnit;
+            txtMthOverAllLength.UnitScale = Scales.Inches;
             txtMthOverAllLength.TextChanged += txtMthOverAllLength_TextChanged;
             // 
             // txtMthFluteLength
@@ -498,7 +498,7 @@ namespace bribeTix.Controls
             txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             txtMthFluteLength.TabIndex = 83;
             txtMthFluteLength.Text = "FluteLn";
-            txtMthFluteLength.UnitScale = Scales.InchUnit;
+            txtMthFluteLength.UnitScale = Scales.Inches;
             txtMthFluteLength.TextChanged += txtMthFluteLength_TextChanged;
             // 
             // txtMthTipRad
@@ -513,7 +513,7 @@ namespace bribeTix.Controls
             txtMthTipRad.Size = new System.Drawing.Size(63, 20);
             txtMthTipRad.TabIndex = 80;
             txtMthTipRad.Text = "Tip Rad";
-            txtMthTipRad.UnitScale = Scales.InchUnit;
+            txtMthTipRad.UnitScale = Scales.Inches;
             txtMthTipRad.TextChanged += txtMthTipRad_TextChanged;
             // 
             // txtMthShankLargeDia
@@ -528,7 +528,7 @@ namespace bribeTix.Controls
             txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             txtMthShankLargeDia.TabIndex = 86;
             txtMthShankLargeDia.Text = "Lrg Dia";
-            txtMthShankLargeDia.UnitScale = Scales.InchUnit;
+            txtMthShankLargeDia.UnitScale = Scales.Inches;
             txtMthShankLargeDia.Visible = false;
             txtMthShankLargeDia.TextChanged += txtMthShankLargeDia_TextChanged;
             // 
@@ -545,7 +545,7 @@ namespace bribeTix.Controls
             txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             txtMthDistToTransition.TabIndex = 85;
             txtMthDistToTransition.Text = "Shank Dist to Trans";
-            txtMthDistToTransition.UnitScale = Scales.InchUnit;
+            txtMthDistToTransition.UnitScale = Scales.Inches;
             txtMthDistToTransition.Visible = false;
             txtMthDistToTransition.TextChanged += txtMthDistToTransition_TextChanged;
             // 
@@ -581,7 +581,7 @@ namespace bribeTix.Controls
             txtMthTangentRad.Size = new System.Drawing.Size(63, 20);
             txtMthTangentRad.TabIndex = 93;
             txtMthTangentRad.Text = "TangentRad";
-            txtMthTangentRad.UnitScale = Scales.InchUnit;
+            txtMthTangentRad.UnitScale = Scales.Inches;
             txtMthTangentRad.TextChanged += txtMthTangentRad_TextChanged;
 
             // MillTangentMillCtrl

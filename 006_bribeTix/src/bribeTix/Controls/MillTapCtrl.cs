@@ -346,7 +346,7 @@ namespace bribeTix.Controls
       this.txtMthTapDia.Size = new System.Drawing.Size(63, 20);
       this.txtMthTapDia.TabIndex = 58;
       this.txtMthTapDia.Text = "TapDia";
-      this.txtMthTapDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthTapDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthTapDia.TextChanged += new System.EventHandler(this.txtMthMainTapDia_TextChanged);
       // 
       // cboToolShankSelection
@@ -374,7 +374,7 @@ namespace bribeTix.Controls
       this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
       this.txtMthOverAllLength.TabIndex = 60;
       this.txtMthOverAllLength.Text = "OveralLen";
-      this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
       // 
       // txtMthFluteLength
@@ -389,7 +389,7 @@ namespace bribeTix.Controls
       this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
       this.txtMthFluteLength.TabIndex = 61;
       this.txtMthFluteLength.Text = "FluteLen";
-      this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
       // 
       // txtMthDistToTransition
@@ -405,7 +405,7 @@ namespace bribeTix.Controls
       this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
       this.txtMthDistToTransition.TabIndex = 69;
       this.txtMthDistToTransition.Text = "DistToTransition";
-      this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
       // 
       // txtMthShankLargeDia
@@ -420,7 +420,7 @@ namespace bribeTix.Controls
       this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
       this.txtMthShankLargeDia.TabIndex = 70;
       this.txtMthShankLargeDia.Text = "LrgShnkDia";
-      this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
       // 
       // txtMthShankTaperLength
@@ -435,7 +435,7 @@ namespace bribeTix.Controls
       this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
       this.txtMthShankTaperLength.TabIndex = 71;
       this.txtMthShankTaperLength.Text = "TprShnkLtn";
-      this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
       // 
       // txtMthShankTaperAngle
@@ -450,7 +450,7 @@ namespace bribeTix.Controls
       this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
       this.txtMthShankTaperAngle.TabIndex = 72;
       this.txtMthShankTaperAngle.Text = "ShnkTprAng";
-      this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
       // 
       // txtMthTipAng
@@ -465,7 +465,7 @@ namespace bribeTix.Controls
       this.txtMthTipAng.Size = new System.Drawing.Size(63, 20);
       this.txtMthTipAng.TabIndex = 76;
       this.txtMthTipAng.Text = "TipAng";
-      this.txtMthTipAng.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthTipAng.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthTipAng.TextChanged += new System.EventHandler(this.txtMthTipAng_TextChanged);
       // 
       // picToolDimImage
@@ -491,7 +491,7 @@ namespace bribeTix.Controls
       this.txtMthThdPitch.Size = new System.Drawing.Size(63, 20);
       this.txtMthThdPitch.TabIndex = 58;
       this.txtMthThdPitch.Text = "ThdPitch";
-      this.txtMthThdPitch.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthThdPitch.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthThdPitch.TextChanged += new System.EventHandler(this.txtMthThdPitch_TextChanged);
       // 
       // txtMthTipLen
@@ -506,7 +506,7 @@ namespace bribeTix.Controls
       this.txtMthTipLen.Size = new System.Drawing.Size(62, 20);
       this.txtMthTipLen.TabIndex = 77;
       this.txtMthTipLen.Text = "TipLen";
-      this.txtMthTipLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthTipLen.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthTipLen.TextChanged += new System.EventHandler(this.txtMthTipLen_TextChanged);
       // 
       // txtMthThdTpi
@@ -521,7 +521,7 @@ namespace bribeTix.Controls
       this.txtMthThdTpi.Size = new System.Drawing.Size(63, 20);
       this.txtMthThdTpi.TabIndex = 58;
       this.txtMthThdTpi.Text = "ThdTpi";
-      this.txtMthThdTpi.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+      this.txtMthThdTpi.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
       this.txtMthThdTpi.TextChanged += new System.EventHandler(this.txtMthThdTpi_TextChanged);
       // 
       // MillTapCtrl

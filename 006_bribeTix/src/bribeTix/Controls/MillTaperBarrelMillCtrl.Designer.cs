@@ -44,7 +44,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 93;
             this.txtMthShankDia.Text = "Shank Dia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankDia.TextChanged += new System.EventHandler(this.txtMthShankDia_TextChanged);
             // 
             // txtMthShankTaperAngle
@@ -59,7 +59,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 88;
             this.txtMthShankTaperAngle.Text = "Taper Angle";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperAngle.Visible = false;
             this.txtMthShankTaperAngle.TextChanged += new System.EventHandler(this.txtMthShankTaperAngle_TextChanged);
             // 
@@ -75,7 +75,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 87;
             this.txtMthShankTaperLength.Text = "Tpr Len";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankTaperLength.Visible = false;
             this.txtMthShankTaperLength.TextChanged += new System.EventHandler(this.txtMthShankTaperLength_TextChanged);
             // 
@@ -91,7 +91,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 82;
             this.txtMthOverAllLength.Text = "Overall Ln";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthOverAllLength.TextChanged += new System.EventHandler(this.txtMthOverAllLength_TextChanged);
             // 
             // txtMthFluteLength
@@ -106,7 +106,7 @@ namespace bribeTix.Controls
             this.txtMthFluteLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthFluteLength.TabIndex = 83;
             this.txtMthFluteLength.Text = "FluteLn";
-            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthFluteLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFluteLength.TextChanged += new System.EventHandler(this.txtMthFluteLength_TextChanged);
             // 
             // txtMthTipRad
@@ -121,7 +121,7 @@ namespace bribeTix.Controls
             this.txtMthTipRad.Size = new System.Drawing.Size(63, 20);
             this.txtMthTipRad.TabIndex = 80;
             this.txtMthTipRad.Text = "Tip Rad";
-            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthTipRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTipRad.TextChanged += new System.EventHandler(this.txtMthTipRad_TextChanged);
             // 
             // txtMthShankLargeDia
@@ -136,7 +136,7 @@ namespace bribeTix.Controls
             this.txtMthShankLargeDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankLargeDia.TabIndex = 86;
             this.txtMthShankLargeDia.Text = "Lrg Dia";
-            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthShankLargeDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthShankLargeDia.Visible = false;
             this.txtMthShankLargeDia.TextChanged += new System.EventHandler(this.txtMthShankLargeDia_TextChanged);
             // 
@@ -153,7 +153,7 @@ namespace bribeTix.Controls
             this.txtMthDistToTransition.Size = new System.Drawing.Size(62, 20);
             this.txtMthDistToTransition.TabIndex = 85;
             this.txtMthDistToTransition.Text = "Shank Dist to Trans";
-            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthDistToTransition.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthDistToTransition.Visible = false;
             this.txtMthDistToTransition.TextChanged += new System.EventHandler(this.txtMthDistToTransition_TextChanged);
             // 
@@ -192,7 +192,7 @@ namespace bribeTix.Controls
             this.txtMthProfileRad.Size = new System.Drawing.Size(63, 20);
             this.txtMthProfileRad.TabIndex = 93;
             this.txtMthProfileRad.Text = "ProfileRad";
-            this.txtMthProfileRad.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthProfileRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthProfileRad.TextChanged += new System.EventHandler(this.txtMthProfileRad_TextChanged);
             // 
             // txtMthTopRad
@@ -207,7 +207,7 @@ namespace bribeTix.Controls
             this.txtMthTopRad.Size = new System.Drawing.Size(63, 20);
             this.txtMthTopRad.TabIndex = 93;
             this.txtMthTopRad.Text = "TopRad";
-            this.txtMthTopRad.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthTopRad.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTopRad.TextChanged += new System.EventHandler(this.txtMthTopRad_TextChanged);
             // 
             // txtMthFlatDia
@@ -222,7 +222,7 @@ namespace bribeTix.Controls
             this.txtMthFlatDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthFlatDia.TabIndex = 80;
             this.txtMthFlatDia.Text = "Flat Dia";
-            this.txtMthFlatDia.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthFlatDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthFlatDia.TextChanged += new System.EventHandler(this.txtMthFlatDia_TextChanged);
             // 
             // txtMthTaperAngle
@@ -237,7 +237,7 @@ namespace bribeTix.Controls
             this.txtMthTaperAngle.Size = new System.Drawing.Size(63, 20);
             this.txtMthTaperAngle.TabIndex = 93;
             this.txtMthTaperAngle.Text = "TaperAngle";
-            this.txtMthTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Auto;
+            this.txtMthTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             this.txtMthTaperAngle.TextChanged += new System.EventHandler(this.txtMthTaperAngle_TextChanged);
             // 
             // MillTaperBarrelMillCtrl

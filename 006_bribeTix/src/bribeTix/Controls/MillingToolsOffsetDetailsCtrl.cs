@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using ToolManager.Lang;
-using ToolManager.Schema;
 
 namespace bribeTix.Controls
 {
@@ -34,10 +33,10 @@ namespace bribeTix.Controls
 
         private void MillingToolsOffsetDetailsCtrl_Load(object sender, EventArgs e)
         {
-            lblNumOfFlutes.Text = Languages.GetString(Languages.StringTypes.Control, Languages.LabelTypes.ControlMillTools, 46);
-            lblLengthOutOfHolder.Text = Languages.GetString(Languages.StringTypes.Control, Languages.LabelTypes.ControlMillTools, 223);
-            lblToolLengthOfstNum.Text = Languages.GetString(Languages.StringTypes.Control, Languages.LabelTypes.ControlMillTools, 222);
-            lblCutterCompOfstNum.Text = Languages.GetString(Languages.StringTypes.Control, Languages.LabelTypes.ControlMillTools, 224);
+            lblNumOfFlutes.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 46);
+            lblLengthOutOfHolder.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 223);
+            lblToolLengthOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 222);
+            lblCutterCompOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 224);
             
             // Because only one owner is ever set, else-if picks the one that exists. If neither is
             // set, the boxes keep their designer defaults.

@@ -52,7 +52,7 @@ namespace bribeTix.Controls
 			this.mFaceRelief.Size = new System.Drawing.Size(48, 20);
 			this.mFaceRelief.TabIndex = 37;
 			this.mFaceRelief.Text = "1";
-			this.mFaceRelief.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.mFaceRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// lblFaceRelief
 			// 
@@ -75,7 +75,7 @@ namespace bribeTix.Controls
 			this.mTxtDiaRelief.Size = new System.Drawing.Size(48, 20);
 			this.mTxtDiaRelief.TabIndex = 38;
 			this.mTxtDiaRelief.Text = "1";
-			this.mTxtDiaRelief.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.mTxtDiaRelief.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// lblDiaRelief
 			// 
@@ -98,7 +98,7 @@ namespace bribeTix.Controls
 			this.txtToolLengthOffset.Size = new System.Drawing.Size(48, 20);
 			this.txtToolLengthOffset.TabIndex = 39;
 			this.txtToolLengthOffset.Text = "1";
-			this.txtToolLengthOffset.UnitScale = LORLEVEX.Controls.Library.Scales.MM;
+			this.txtToolLengthOffset.UnitScale = LORLEVEX.Controls.Library.Scales.Meters;
 			// 
 			// lblToolOfstNum
 			// 

@@ -1,9 +1,6 @@
 using LORLEVEX.Controls.Library;
 using System.Drawing;
 using System.Windows.Forms;
-using tmControl;
-using tmGibbs;
-using tmTool;
 using bribeTix.Properties;
 
 namespace bribeTix.Controls
@@ -52,7 +49,7 @@ namespace bribeTix.Controls
             this.txtMthShankNeckDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankNeckDia.TabIndex = 93;
             this.txtMthShankNeckDia.Text = "Shank Dia";
-            this.txtMthShankNeckDia.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthShankNeckDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankTaperAngle
             // 
@@ -66,7 +63,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 88;
             this.txtMthShankTaperAngle.Text = "Taper Angle";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankTaperLength
             // 
@@ -80,7 +77,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 87;
             this.txtMthShankTaperLength.Text = "Tpr Len";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthOverAllLength
             // 
@@ -94,7 +91,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 82;
             this.txtMthOverAllLength.Text = "Overall Ln";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthProbeTipLength
             // 
@@ -108,7 +105,7 @@ namespace bribeTix.Controls
             this.txtMthProbeTipLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthProbeTipLength.TabIndex = 83;
             this.txtMthProbeTipLength.Text = "TipLn";
-            this.txtMthProbeTipLength.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthProbeTipLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthTipDia
             // 
@@ -122,7 +119,7 @@ namespace bribeTix.Controls
             this.txtMthTipDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthTipDia.TabIndex = 80;
             this.txtMthTipDia.Text = "Main Dia";
-            this.txtMthTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankDia
             // 
@@ -136,7 +133,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 86;
             this.txtMthShankDia.Text = "Shank Dia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankNeckLength
             // 
@@ -151,7 +148,7 @@ namespace bribeTix.Controls
             this.txtMthShankNeckLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankNeckLength.TabIndex = 85;
             this.txtMthShankNeckLength.Text = "Shank Neck Length";
-            this.txtMthShankNeckLength.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthShankNeckLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picToolDimImageOpts
             // 
@@ -175,7 +172,7 @@ namespace bribeTix.Controls
             this.txtMthMaxDeflection.Size = new System.Drawing.Size(62, 20);
             this.txtMthMaxDeflection.TabIndex = 83;
             this.txtMthMaxDeflection.Text = "MaxDeflection";
-            this.txtMthMaxDeflection.UnitScale = LORLEVEX.Controls.Library.Scales.distance;
+            this.txtMthMaxDeflection.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // pnlMaxDeflectionLbl
             // 

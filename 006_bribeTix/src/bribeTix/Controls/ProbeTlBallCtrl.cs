@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using LORLEVEX.Controls.Library;
-using tmControl;
-using tmGibbs;
-using tmTool;
 using bribeTix.Properties;
 
 namespace bribeTix.Controls

@@ -45,7 +45,7 @@ namespace bribeTix.Controls
             this.txtMthShankNeckDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankNeckDia.TabIndex = 93;
             this.txtMthShankNeckDia.Text = "Shank Dia";
-            this.txtMthShankNeckDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankNeckDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankTaperAngle
             // 
@@ -59,7 +59,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperAngle.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankTaperAngle.TabIndex = 88;
             this.txtMthShankTaperAngle.Text = "Taper Angle";
-            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankTaperAngle.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankTaperLength
             // 
@@ -73,7 +73,7 @@ namespace bribeTix.Controls
             this.txtMthShankTaperLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankTaperLength.TabIndex = 87;
             this.txtMthShankTaperLength.Text = "Tpr Len";
-            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankTaperLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthOverAllLength
             // 
@@ -87,7 +87,7 @@ namespace bribeTix.Controls
             this.txtMthOverAllLength.Size = new System.Drawing.Size(63, 20);
             this.txtMthOverAllLength.TabIndex = 82;
             this.txtMthOverAllLength.Text = "Overall Ln";
-            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthOverAllLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthProbeTipLength
             // 
@@ -101,7 +101,7 @@ namespace bribeTix.Controls
             this.txtMthProbeTipLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthProbeTipLength.TabIndex = 83;
             this.txtMthProbeTipLength.Text = "TipLn";
-            this.txtMthProbeTipLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthProbeTipLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthTipDia
             // 
@@ -115,7 +115,7 @@ namespace bribeTix.Controls
             this.txtMthTipDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthTipDia.TabIndex = 80;
             this.txtMthTipDia.Text = "Main Dia";
-            this.txtMthTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthTipDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankDia
             // 
@@ -129,7 +129,7 @@ namespace bribeTix.Controls
             this.txtMthShankDia.Size = new System.Drawing.Size(63, 20);
             this.txtMthShankDia.TabIndex = 86;
             this.txtMthShankDia.Text = "Shank Dia";
-            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankDia.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // txtMthShankNeckLength
             // 
@@ -144,7 +144,7 @@ namespace bribeTix.Controls
             this.txtMthShankNeckLength.Size = new System.Drawing.Size(62, 20);
             this.txtMthShankNeckLength.TabIndex = 85;
             this.txtMthShankNeckLength.Text = "Shank Neck Length";
-            this.txtMthShankNeckLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthShankNeckLength.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // picToolDimImageOpts
             // 
@@ -168,7 +168,7 @@ namespace bribeTix.Controls
             this.txtMthMaxDeflection.Size = new System.Drawing.Size(62, 20);
             this.txtMthMaxDeflection.TabIndex = 83;
             this.txtMthMaxDeflection.Text = "MaxDefl";
-            this.txtMthMaxDeflection.UnitScale = LORLEVEX.Controls.Library.Scales.Inch;
+            this.txtMthMaxDeflection.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // pnlMaxDeflectionLbl
             // 

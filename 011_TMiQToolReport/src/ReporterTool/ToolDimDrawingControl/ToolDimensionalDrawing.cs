@@ -54,7 +54,7 @@ namespace ReporterTool.ToolDimDrawingControl
 
             // The XMLFile name is appended to a fixed folder; a missing file throws
             // FileNotFoundException out of this method, before any control is added.
-            var configurations = ConfigurationsLoader.LoadConfigurations("C:\\Program Files\\FendaVo\\Report\\ToolDimDrawingControl\\DrawingConfigurations\\" + xmlFilePath);
+            var configurations = ConfigurationsLoader.LoadConfigurations(TMiQToolReport.ReportFileManager.TMiQIniParams()["InstDir"] + "\\Report\\ToolDimDrawingControl\\DrawingConfigurations\\" + xmlFilePath);
             // No auto-scaling, so the pixel positions in the XML land exactly where they were laid
             // out.
             this.AutoScaleMode = AutoScaleMode.None;
@@ -83,10 +83,10 @@ namespace ReporterTool.ToolDimDrawingControl
         {
 
             // Load image
-            var imageFilePath = @"C:\Program Files\FendaVo\Report\ToolDimDrawingControl\ToolDwgImages\tool.png";
+            var imageFilePath = TMiQToolReport.ReportFileManager.TMiQIniParams()["InstDir"] + @"\Report\ToolDimDrawingControl\ToolDwgImages\tool.png";
             // The image name comes from the XML; for example ImageName "EndMill" resolves to
             // EndMill.png in this folder.
-            var imagePath = @"C:\Program Files\FendaVo\Report\ToolDimDrawingControl\ToolDwgImages\" + config.Image.ImageName + ".png";
+            var imagePath = TMiQToolReport.ReportFileManager.TMiQIniParams()["InstDir"] + @"\Report\ToolDimDrawingControl\ToolDwgImages\" + config.Image.ImageName + ".png";
             try
             {
                 Image imageNew = null;

@@ -34,7 +34,7 @@ namespace JalnoVia.API.Data
             // An instance is created only to read the virtual CustomDataName, which cannot be
             // reached statically.
             T retVal = new T();
-            if ((RENLERIA.gc_GetPartCustomDataSize(retVal.CustomDataName, out size) == 0) &&
+            if ((GCAPI.gc_GetPartCustomDataSize(retVal.CustomDataName, out size) == 0) &&
                 (size > 0))
             {
                 return true;
@@ -51,14 +51,14 @@ namespace JalnoVia.API.Data
             bool deserializationSucceded = false;
             int size = 0;
             T retVal = new T();
-            if ((RENLERIA.gc_GetPartCustomDataSize(retVal.CustomDataName, out size) == 0) && (size > 0))
+            if ((GCAPI.gc_GetPartCustomDataSize(retVal.CustomDataName, out size) == 0) && (size > 0))
             {
                 try
                 {
                     // One more character of capacity than the reported size, to leave room for a
                     // terminator.
                     StringBuilder data = new StringBuilder(size + 1);
-                    RENLERIA.gc_GetPartCustomData(retVal.CustomDataName, data);
+                    GCAPI.gc_GetPartCustomData(retVal.CustomDataName, data);
                     string dataStr = data.ToString();
 
                     //#20058 - don't try to deserialize trailing null terminating characters!
@@ -185,7 +185,7 @@ namespace JalnoVia.API.Data
                 XML.Serialize(stream, this);
                 StringBuilder bytes = new StringBuilder(Encoding.UTF8.GetString(stream.ToArray()));
                 stream.Close();
-                RENLERIA.gc_SetPartCustomData(CustomDataName, bytes.Length, bytes);
+                GCAPI.gc_SetPartCustomData(CustomDataName, bytes.Length, bytes);
 
                 //#20058 - Temporarily write to registry as well as part data
                 //   so that legacy data isn't lost if the user switches to a version

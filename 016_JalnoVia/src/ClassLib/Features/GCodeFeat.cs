@@ -32,7 +32,7 @@ namespace JalnoVia.ClassLib.Features
           return String.Empty;
         string str = System.Text.Encoding.ASCII.GetString(this.data);
         // Strips the terminator and padding that GetString keeps in the decoded string.
-        return RENLERIA.ToTrimedString(str);
+        return GCAPI.ToTrimedString(str);
       }
       set {
         if (String.IsNullOrEmpty(value))

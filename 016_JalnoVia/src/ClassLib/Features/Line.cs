@@ -93,12 +93,12 @@ namespace JalnoVia.ClassLib.Features
     /// <summary>
     /// Fills the existing coord arrays in place; p0 and p1 must already be allocated.
     /// </summary>
-    public virtual void from_feat(Feat feat) { RENLERIA.gc_GetFeatEnds(feat.ptr, p0.coord, p1.coord); }
+    public virtual void from_feat(Feat feat) { GCAPI.gc_GetFeatEnds(feat.ptr, p0.coord, p1.coord); }
 
     /// <summary>
     /// The last argument 1 writes a feed move; Rapid passes 0 and Thread passes 2.
     /// </summary>
-    public virtual void to_feat(Feat feat) { RENLERIA.gc_SetFeatLine(feat.ptr, p0.coord, p1.coord, 1); }
+    public virtual void to_feat(Feat feat) { GCAPI.gc_SetFeatLine(feat.ptr, p0.coord, p1.coord, 1); }
 #endregion
   }
 }

@@ -26,7 +26,7 @@ namespace JalnoVia.ClassLib.Features
     /// <summary>
     /// from_wp and to_wp are passed by ref and overwritten from the native feature.
     /// </summary>
-    public void from_feat(Feat feat) { RENLERIA.gc_GetFeatPartMove(feat.ptr, ref from_wp, ref to_wp, pos.coord, daxis.coord, haxis.coord); }
-    public void to_feat(Feat feat) { RENLERIA.gc_SetFeatPartMove(feat.ptr, from_wp, to_wp, pos.coord, daxis.coord, haxis.coord); }
+    public void from_feat(Feat feat) { GCAPI.gc_GetFeatPartMove(feat.ptr, ref from_wp, ref to_wp, pos.coord, daxis.coord, haxis.coord); }
+    public void to_feat(Feat feat) { GCAPI.gc_SetFeatPartMove(feat.ptr, from_wp, to_wp, pos.coord, daxis.coord, haxis.coord); }
   }
 }

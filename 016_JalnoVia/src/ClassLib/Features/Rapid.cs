@@ -14,6 +14,6 @@ namespace JalnoVia.ClassLib.Features
     /// <summary>
     /// Type 0 writes a rapid move.
     /// </summary>
-    public override void to_feat(Feat feat) { RENLERIA.gc_SetFeatLine(feat.ptr, p0.coord, p1.coord, 0); }
+    public override void to_feat(Feat feat) { GCAPI.gc_SetFeatLine(feat.ptr, p0.coord, p1.coord, 0); }
   }
 }

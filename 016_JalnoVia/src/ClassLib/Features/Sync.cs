@@ -7,7 +7,7 @@ namespace JalnoVia.ClassLib.Features
   /// </summary>
   public class Sync : IFeatData
   {
-    public RENLERIA.gc_SyncID id;
+    public GCAPI.gc_SyncID id;
     private bool postable = true;
 
     public Sync()
@@ -15,10 +15,10 @@ namespace JalnoVia.ClassLib.Features
       this.id.main_id = 0;
       this.id.sub_id = 0;
     }
-    public Sync(RENLERIA.gc_SyncID the_id, bool output)
+    public Sync(GCAPI.gc_SyncID the_id, bool output)
     {
       // Copies the fields into a new struct rather than keeping the_id.
-      this.id = new RENLERIA.gc_SyncID() { main_id = the_id.main_id, sub_id = the_id.sub_id };
+      this.id = new GCAPI.gc_SyncID() { main_id = the_id.main_id, sub_id = the_id.sub_id };
       this.postable = output;
     }
     public Sync(int mainID, int subId, bool output)
@@ -36,8 +36,8 @@ namespace JalnoVia.ClassLib.Features
     /// <summary>
     /// Both id and postable are overwritten from the native feature.
     /// </summary>
-    public virtual void from_feat(Feat feat) { RENLERIA.gc_GetFeatSync(feat.ptr, ref id, ref postable); }
+    public virtual void from_feat(Feat feat) { GCAPI.gc_GetFeatSync(feat.ptr, ref id, ref postable); }
 
-    public virtual void to_feat(Feat feat) { RENLERIA.gc_SetFeatSync(feat.ptr, id, postable); }
+    public virtual void to_feat(Feat feat) { GCAPI.gc_SetFeatSync(feat.ptr, id, postable); }
   }
 }

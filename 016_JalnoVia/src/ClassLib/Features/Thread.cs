@@ -19,7 +19,7 @@ namespace JalnoVia.ClassLib.Features
     public override void to_feat(Feat feat)
     {
       // Type 2 writes a threading move.
-      RENLERIA.gc_SetFeatLine(feat.ptr, p0.coord, p1.coord, 2);
+      GCAPI.gc_SetFeatLine(feat.ptr, p0.coord, p1.coord, 2);
     }
   }
 }

@@ -61,11 +61,11 @@ namespace ToolManager.Windows.Controls
 
         public void LoadControl()
         {
-            ItemNumberLabel.Text = Languages.GetString(Languages.StringTypes.TOOL_FORM, Languages.LabelTypes.GEOMETRY_TOOL,
+            ItemNumberLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS,
                                                        44);
-            BarcodeLabel.Text = Languages.GetString(Languages.StringTypes.TOOL_FORM, Languages.LabelTypes.GEOMETRY_TOOL,
+            BarcodeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS,
                                                     43);
-            SupplierLabel.Text = Languages.GetString(Languages.StringTypes.TOOL_FORM, Languages.LabelTypes.GEOMETRY_TOOL,
+            SupplierLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS,
                                                      45);
 
             this.SupplierComboBox.DisplayMember = "Name";

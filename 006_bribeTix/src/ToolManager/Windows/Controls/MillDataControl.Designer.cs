@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ToolManager.Database;
 using ToolManager.Lang;
-using ToolManager.Windows.Controls.DataPages;
 
 namespace ToolManager.Windows.Controls
 {
@@ -143,7 +142,7 @@ namespace ToolManager.Windows.Controls
             this.ToolDiameterTextBox.Name = "ToolDiameterTextBox";
             this.ToolDiameterTextBox.Size = new System.Drawing.Size(50, 23);
             this.ToolDiameterTextBox.TabIndex = 35;
-            this.ToolDiameterTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.English;
+            this.ToolDiameterTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // ShankRadTextBox
             // 
@@ -156,7 +155,7 @@ namespace ToolManager.Windows.Controls
             this.ShankRadTextBox.Name = "ShankRadTextBox";
             this.ShankRadTextBox.Size = new System.Drawing.Size(50, 23);
             this.ShankRadTextBox.TabIndex = 37;
-            this.ShankRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.English;
+            this.ShankRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // ShankNeckRadTextBox
             // 
@@ -169,7 +168,7 @@ namespace ToolManager.Windows.Controls
             this.ShankNeckRadTextBox.Name = "ShankNeckRadTextBox";
             this.ShankNeckRadTextBox.Size = new System.Drawing.Size(50, 23);
             this.ShankNeckRadTextBox.TabIndex = 38;
-            this.ShankNeckRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.English;
+            this.ShankNeckRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // ShankNeckLengthTextBox
             // 
@@ -182,7 +181,7 @@ namespace ToolManager.Windows.Controls
             this.ShankNeckLengthTextBox.Name = "ShankNeckLengthTextBox";
             this.ShankNeckLengthTextBox.Size = new System.Drawing.Size(50, 23);
             this.ShankNeckLengthTextBox.TabIndex = 39;
-            this.ShankNeckLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.English;
+            this.ShankNeckLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // ShankTaperLengthTextBox
             // 
@@ -195,7 +194,7 @@ namespace ToolManager.Windows.Controls
             this.ShankTaperLengthTextBox.Name = "ShankTaperLengthTextBox";
             this.ShankTaperLengthTextBox.Size = new System.Drawing.Size(50, 23);
             this.ShankTaperLengthTextBox.TabIndex = 40;
-            this.ShankTaperLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.English;
+            this.ShankTaperLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // ShankTaperAngleTextBox
             // 
@@ -208,7 +207,7 @@ namespace ToolManager.Windows.Controls
             this.ShankTaperAngleTextBox.Name = "ShankTaperAngleTextBox";
             this.ShankTaperAngleTextBox.Size = new System.Drawing.Size(50, 23);
             this.ShankTaperAngleTextBox.TabIndex = 41;
-            this.ShankTaperAngleTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.English;
+            this.ShankTaperAngleTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
             // 
             // HolderIdTextBox
             // 

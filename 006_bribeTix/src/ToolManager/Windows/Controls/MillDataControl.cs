@@ -4,8 +4,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using ToolManager.Database;
-using ToolManager.Info;
 using ToolManager.Lang;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows.Controls
 {
@@ -36,13 +36,13 @@ namespace ToolManager.Windows.Controls
         public void LoadControl()
         {
             #region Labels
-            HolderIdLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.HolderNum);
-            ToolDiameterLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.ToolDia);
-            ShankDiaLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.ShankDia);
-            ShankNeckDiaLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.ShankNeckDia);
-            ShankNeckLengthLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.ShankNeckLen);
-            ShankTaperLengthLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.ShankTaperLen);
-            ShankTaperAngleLabel.Text = Languages.GetString(Languages.StringTypes.Label, Languages.LabelTypes.WindowsControls, (int)Languages.WindowsControls.ShankTaperAng);
+            HolderIdLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.HolderID);
+            ToolDiameterLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Tool_Diameter);
+            ShankDiaLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Shank_Diameter);
+            ShankNeckDiaLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Shank_Neck_Diameter);
+            ShankNeckLengthLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Shank_Neck_Length);
+            ShankTaperLengthLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Shank_Taper_Length);
+            ShankTaperAngleLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, (int)Languages.DetailsLabels.Shank_Taper_Angle);
             #endregion Labels
 
             #region ComboBoxes

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ToolManager.Database;
 using ToolManager.Windows;
 using ToolManager.Lang;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows.Controls
 {
@@ -144,13 +145,13 @@ namespace ToolManager.Windows.Controls
         /// </summary>
         public void LoadControl()
         {
-            HolderIdLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 114);
-            ToolDiameterLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 115);
-            ShankDiaLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 116);
-            ShankNeckDiaLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 117);
-            ShankNeckLengthLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 118);
-            ShankTaperLengthLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 119);
-            ShankTaperAngleLabel.Text = Languages.GetString(Languages.StringTypes.MSG, Languages.LabelTypes.LABEL, 120);
+            HolderIdLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 114);
+            ToolDiameterLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 115);
+            ShankDiaLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 116);
+            ShankNeckDiaLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 117);
+            ShankNeckLengthLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 118);
+            ShankTaperLengthLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 119);
+            ShankTaperAngleLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 120);
 
             #region OrientationCombo
             this.OrientationComboBox.DisplayMember = "Name";
@@ -586,7 +587,7 @@ namespace ToolManager.Windows.Controls
 			this.ToolDiameterTextBox.Name = "ToolDiameterTextBox";
 			this.ToolDiameterTextBox.Size = new System.Drawing.Size(50, 23);
 			this.ToolDiameterTextBox.TabIndex = 35;
-			this.ToolDiameterTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Ten;
+			this.ToolDiameterTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			this.ToolDiameterTextBox.Visible = false;
 			// 
 			// ShankRadTextBox
@@ -600,7 +601,7 @@ namespace ToolManager.Windows.Controls
 			this.ShankRadTextBox.Name = "ShankRadTextBox";
 			this.ShankRadTextBox.Size = new System.Drawing.Size(50, 23);
 			this.ShankRadTextBox.TabIndex = 37;
-			this.ShankRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Ten;
+			this.ShankRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			// 
 			// ShankNeckRadTextBox
 			// 
@@ -613,7 +614,7 @@ namespace ToolManager.Windows.Controls
 			this.ShankNeckRadTextBox.Name = "ShankNeckRadTextBox";
 			this.ShankNeckRadTextBox.Size = new System.Drawing.Size(50, 23);
 			this.ShankNeckRadTextBox.TabIndex = 38;
-			this.ShankNeckRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Ten;
+			this.ShankNeckRadTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			// 
 			// ShankNeckLengthTextBox
 			// 
@@ -626,7 +627,7 @@ namespace ToolManager.Windows.Controls
 			this.ShankNeckLengthTextBox.Name = "ShankNeckLengthTextBox";
 			this.ShankNeckLengthTextBox.Size = new System.Drawing.Size(50, 23);
 			this.ShankNeckLengthTextBox.TabIndex = 39;
-			this.ShankNeckLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Ten;
+			this.ShankNeckLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			// 
 			// ShankTaperLengthTextBox
 			// 
@@ -639,7 +640,7 @@ namespace ToolManager.Windows.Controls
 			this.ShankTaperLengthTextBox.Name = "ShankTaperLengthTextBox";
 			this.ShankTaperLengthTextBox.Size = new System.Drawing.Size(50, 23);
 			this.ShankTaperLengthTextBox.TabIndex = 40;
-			this.ShankTaperLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Ten;
+			this.ShankTaperLengthTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			// 
 			// ShankTaperAngleTextBox
 			// 
@@ -652,7 +653,7 @@ namespace ToolManager.Windows.Controls
 			this.ShankTaperAngleTextBox.Name = "ShankTaperAngleTextBox";
 			this.ShankTaperAngleTextBox.Size = new System.Drawing.Size(50, 23);
 			this.ShankTaperAngleTextBox.TabIndex = 41;
-			this.ShankTaperAngleTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Ten;
+			this.ShankTaperAngleTextBox.UnitScale = LORLEVEX.Controls.Library.Scales.Inches;
 			// 
 			// HolderIdTextBox
 			// 

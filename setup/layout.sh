@@ -47,3 +47,28 @@ done
 
 # AllUserDataPath/Backup (BackupPath) and UserDataPath.
 mkdir -p "$shared/Backup" "${HOME:-/root}/.config/FendaVo"
+
+# TMiQToolReport (011): the built report program and its libraries go to InstDir/Report, beside its
+# data (ToolDataCFG.xml, the drawing layouts, Logo.png and PoweredBy.png, copied above from
+# setup/InstDir/Report), where TMiQ_Tools starts it.
+report_bin="$here/../projects/TMiQToolReport/bin/Debug/net48"
+if [ -d "$report_bin" ]; then
+    cp -R "$report_bin/." "$instdir/Report/"
+fi
+
+# The sample database the settings offer to restore after creating a database (BackupPath).
+cp "$here/Backup/FendaVo Sample Database.bak" "$shared/Backup/"
+
+# Start files of the standalone program: the NLog configuration (its Log.txt keeps the demo
+# period's first-run date, read back by DemoPeriodManager) and the demo period's EULA text.
+userdir=${HOME:-/root}/.config/FendaVo
+mkdir -p "$userdir/Eula"
+cp "$here/UserData/NLog.config" "$userdir/NLog.config"
+cp "$here/UserData/Eula/"*.TXT "$userdir/Eula/"
+
+# GaldaRio.exe where the tool editor starts it (InstDir/GaldaRio), when it has been built.
+galdario=$here/../projects/GaldaRio/bin/${CONFIGURATION:-Debug}/net48
+if [ -f "$galdario/GaldaRio.exe" ]; then
+    mkdir -p "$instdir/GaldaRio"
+    cp -R "$galdario/." "$instdir/GaldaRio/"
+fi

@@ -89,6 +89,10 @@ namespace ToolManager.Database
                 string xmlString = ReplaceForeignKeys(path);
                 reader2 = XmlReader.Create(new StringReader(xmlString));               
  
+                // MillTools rows refer to their shanks, which follow the tools in the file, so the
+                // tools are held back until the shanks are in.
+                DataTable toolTable = null;
+
                 // read the backup file.
                 while (reader2.Read())
                 {
@@ -125,7 +129,7 @@ namespace ToolManager.Database
                             // key.
                             if (tabName == "Tools")
                             {
-                                LoadToolTables(dt);
+                                toolTable = dt;
                             }
                             else if (tabName == "ToolsToolFavorites")
                             {
@@ -138,10 +142,18 @@ namespace ToolManager.Database
                             else
                             {
                                 LoadTable(dt);
+                                if (tabName == "MillToolShanks" && toolTable != null)
+                                {
+                                    LoadToolTables(toolTable);
+                                    toolTable = null;
+                                }
                             }
                         }
                     }                    
                 }
+
+                if (toolTable != null)
+                    LoadToolTables(toolTable);
 
                 if (reader2 != null)
                 {
@@ -675,6 +687,10 @@ namespace ToolManager.Database
           pkStr = "'" + pkVal.ToString().Replace("'", "''") + "'";
         }
 
+
+        // A link table (no identity, two ID columns first, e.g. StocksTools) is keyed on both.
+        if (!isIdentity && table.Columns.Count > 1 && table.Columns[1].ColumnName.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && row[1] is IFormattable)
+          pkStr += " AND " + QuoteIdentifier(table.Columns[1].ColumnName) + " = " + ((IFormattable)row[1]).ToString(null, invariant);
 
         //generate the insert command
         script.AppendLine("IF NOT EXISTS (SELECT 1 FROM " + tableName + " WHERE " + QuoteIdentifier(table.Columns[0].ColumnName) + " = " + pkStr + ")");

@@ -220,6 +220,10 @@ namespace ToolManager.Database
         /// </summary>
         public int ExecuteNonQuery(string sql)
         {
+            // A script for an empty table has no statement at all.
+            if (string.IsNullOrWhiteSpace(sql))
+                return 0;
+
             bool opened = false;
             try
             {

@@ -11,7 +11,6 @@ using ToolManager;
 using ToolManager.Database;
 using ToolManager.Database.Tables;
 using ToolManager.Lang;
-using tmControl;
 using static ToolManager.Lang.Languages;
 
 

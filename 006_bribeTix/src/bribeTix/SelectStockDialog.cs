@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using tmFiles;
 using tmSQL;
 using ToolManager;
 using ToolManager.Database;

@@ -85,7 +85,7 @@ namespace bribeTix
             StringBuilder sb = new StringBuilder(1200);
 
             try {
-                GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.EXECUTABLE_FOLDER, sb, 1200);
+                GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.gc_eAppPath, sb, 1200);
             }
             catch (Exception ) {
                 return DEFAULT;

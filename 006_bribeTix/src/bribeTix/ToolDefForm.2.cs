@@ -79,8 +79,8 @@ namespace bribeTix
         private void PopulateStocks()
         {
             int toolId = ToolId;
-            DataTable stocksTable = Database.SQLServerConnection.Connection.MyDataSet.Tables[Stocks.TableName];
-            DataTable stocksToolsTable = Database.SQLServerConnection.Connection.MyDataSet.Tables[StocksTools.TableName];
+            DataTable stocksTable = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[Stocks.TableName];
+            DataTable stocksToolsTable = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[StocksTools.TableName];
             // The grid is bound to a fresh table built here, not to StocksTools. Edits in the grid
             // reach the data set only through UpdateQuantity and UpdateQuantityFromCell.
             DataTable dgvTable = new DataTable();
@@ -138,7 +138,7 @@ namespace bribeTix
 
             row.Cells["Quantity"].Value = currentQuantity;
 
-            DataTable stocksToolsTable = Database.SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.StocksTools.TableName];
+            DataTable stocksToolsTable = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.StocksTools.TableName];
             DataRow[] rows = stocksToolsTable.Select($"StockID = {stockId} AND ToolID = {toolId}", null, DataViewRowState.CurrentRows);
 
             if (rows.Length > 0)
@@ -165,9 +165,9 @@ namespace bribeTix
 
             // Pushes the in-memory change to the database. Inserts run before deletes and updates,
             // so a row added above is saved in the same pass as a changed or deleted one.
-            Database.SQLServerConnection.Connection.InsertAll();
-            Database.SQLServerConnection.Connection.DeleteAll();
-            Database.SQLServerConnection.Connection.UpdateAll();
+            ToolManager.Database.SQLServerConnection.Connection.InsertAll();
+            ToolManager.Database.SQLServerConnection.Connection.DeleteAll();
+            ToolManager.Database.SQLServerConnection.Connection.UpdateAll();
 
             // Rebuilds the grid from the data set so the shown quantity matches the stored row,
             // for example after a row with quantity 0 was deleted.
@@ -246,7 +246,7 @@ namespace bribeTix
                 return;
             }
 
-            DataTable stocksToolsTable = Database.SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.StocksTools.TableName];
+            DataTable stocksToolsTable = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.StocksTools.TableName];
 
             // Rows.Find needs a primary key. When the table has none, the key is set once to
             // (StockID, ToolID), and it stays on the shared table for later lookups.
@@ -282,7 +282,7 @@ namespace bribeTix
 
             // Only the StocksTools adapter is saved here, unlike the Insert/Delete/Update sequence
             // in UpdateQuantity.
-            Database.SQLServerConnection.Connection.objStockTools.Update(Database.SQLServerConnection.Connection.MyDataSet);
+            ToolManager.Database.SQLServerConnection.Connection.objStockTools.Update(ToolManager.Database.SQLServerConnection.Connection.MyDataSet);
 
             // Rebinding resets the grid's DataSource from inside CellValueChanged, so the cell
             // being edited is replaced by a new row.
@@ -290,7 +290,7 @@ namespace bribeTix
         }
         private void PopulateSuppliers()
         {
-            DataView df = new DataView(Database.SQLServerConnection.Connection.MyDataSet.Tables[Database.Tables.Supplier.TableName]);
+            DataView df = new DataView(ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.Supplier.TableName]);
             cboSupplier.DataSource = df;
             cboSupplier.DisplayMember = "Name";
             cboSupplier.ValueMember = "SupplierID";

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ToolManager.FileSystem;
 using bribeTix.UtilityClasses;
+using ToolManager.Tools;
 using LORLEVEX.Controls.Library;
 using JalnoVia.ManagedUI;
 
@@ -23,16 +24,16 @@ namespace bribeTix
             // whatever value the property held beforehand.
             switch (toolClassId)
             {
-                case ToolClass.ToolClassMill:
+                case (int)ToolClass.MillTool:
                     LoadMillToolClassControls();
                     break;
-                case ToolClass.ToolClassLathe:
+                case (int)ToolClass.LatheTool:
                     LoadTurnToolClassControls();
                     break;
-                case ToolClass.ToolClassBroach:
+                case (int)ToolClass.BroachingTool:
                     LoadBroachToolClassControls();
                     break;
-                case ToolClass.ToolClassProbe:
+                case (int)ToolClass.Probe:
                     LoadProbeToolClassControls();
                     break;
             }
@@ -43,301 +44,297 @@ namespace bribeTix
             {
                 // Several types share one editor class: rough/finish, round nose and chamfer mills
                 // all use MillRghFinTlCtrl. Any of them assigns the same RoughFinEMCtrl field.
-                case ToolType.ToolTypeMillRoughFinEndmill:
+                case (int)ToolTypes.REMT:
                     RoughFinEMCtrl = new Controls.MillRghFinTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoughFinEMCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillRoundNose:
+                case (int)ToolTypes.FEMT:
                     RoughFinEMCtrl = new Controls.MillRghFinTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoughFinEMCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillBullNose:
+                case (int)ToolTypes.BEMT:
                     BallMillControl = new Controls.MillBallMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BallMillControl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillShellFlyCutter:
+                case (int)ToolTypes.ShellMT:
                     ShellFlyMillCtrl = new Controls.MillShellMillFlyCtrCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ShellFlyMillCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillFace:
+                case (int)ToolTypes.FaceMT:
                     FaceMillCtrl = new Controls.MillFaceMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(FaceMillCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillKeyCutter:
+                case (int)ToolTypes.KeyCutMT:
                     KeyCutterCtrl = new Controls.MillKeyCutterCtrl(this);
                     pnlToolSizeDetails.Controls.Add(KeyCutterCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillDrill:
+                case (int)ToolTypes.DrillMT:
                     DrillCtrl = new Controls.MillDrillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(DrillCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillCenterDrill:
+                case (int)ToolTypes.CenterDrillMT:
                     CenterDrillCtrl = new Controls.MillCenterDrillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(CenterDrillCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillSpotDrill:
+                case (int)ToolTypes.SpotDrillMT:
                     SpotDrillCtrl = new Controls.MillSpotDrillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(SpotDrillCtrl);
                     SupportsOptions = false;
                     break;
             
             
-                case ToolType.ToolTypeMillBore:
+                case (int)ToolTypes.BoreMT:
                     BoreToolCtrl = new Controls.MillBoreCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BoreToolCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillTap:
+                case (int)ToolTypes.TapMT:
                     TapCtrl = new Controls.MillTapCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TapCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillCounterSink:
+                case (int)ToolTypes.CounterSinkMT:
                     CounterSinkToolCtrl = new Controls.MillCounterSinkCtrl(this);
                     pnlToolSizeDetails.Controls.Add(CounterSinkToolCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillReamer:
+                case (int)ToolTypes.ReamerMT:
                     ReamerToolCtrl = new Controls.MillReamerCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ReamerToolCtrl);
                     SupportsOptions = true;
                     break;
 
 
-                case ToolType.ToolTypeMillChamfer:
+                case (int)ToolTypes.SpotFaceMT:
                     RoughFinEMCtrl = new Controls.MillRghFinTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoughFinEMCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillShellMill:
+                case (int)ToolTypes.FlyCutMT:
                     ShellFlyMillCtrl = new Controls.MillShellMillFlyCtrCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ShellFlyMillCtrl);
                     break;
-                case ToolType.ToolTypeMillSinglePointThreadMill:
+                case (int)ToolTypes.ThrdMillHalfProfMT:
                     SinglePtThdMillCtrl = new Controls.MillSnglPtThdMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(SinglePtThdMillCtrl);
                     break;
-                case ToolType.ToolTypeMillBackBoreTool:
+                case (int)ToolTypes.BackBoreMT:
                     BackBoreCtrl = new Controls.MillBackBoreCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BackBoreCtrl);
                     SupportsOptions = false;
                     break;
                 // A ball tap reuses the plain tap editor and the TapCtrl field.
-                case ToolType.ToolTypeMillTapBall:
+                case (int)ToolTypes.RigidTapMT:
                     TapCtrl = new Controls.MillTapCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TapCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillRoundoverTool:
+                case (int)ToolTypes.RoundOverMT:
                     RoundoverToolCtrl = new Controls.MillRoundoverToolCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoundoverToolCtrl);
                     SupportsOptions = false;
                     break;
                 // Straight and ball mills set only the options flag and get no size editor here.
-                case ToolType.ToolTypeMillStraight:
+                case (int)ToolTypes._2DFormMT:
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillBall:
+                case (int)ToolTypes._3DFormMT:
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillFullFormThreadMill:
+                case (int)ToolTypes.ThrdMillFullProfMT:
                     FullFormThdMillCtrl = new Controls.MillFullFormThdMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(FullFormThdMillCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillLollipop:
+                case (int)ToolTypes.LolliMT:
                     LolliPopCtrl = new Controls.MillLolliPopCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LolliPopCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillConvexTip:
+                case (int)ToolTypes.ConvexTipMT:
                     ConvexMillControl = new Controls.MillCvxTipTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ConvexMillControl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillBarrelMill:
+                case (int)ToolTypes.BarrelMT:
                     BarrelMillCtrl = new Controls.MillBarrelMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BarrelMillCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillDoveTailMill:
+                case (int)ToolTypes.DoveTailMT:
                     DoveTailMillCtrl = new Controls.MillDoveTailMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(DoveTailMillCtrl);
                     SupportsOptions = false;
                     break;
-                case ToolType.ToolTypeMillButtonDrill:
+                case (int)ToolTypes.InsertedMT:
                     break;
-                case ToolType.ToolTypeMillCustomMillingTool:
+                case (int)ToolTypes.CustomMT:
                     break;
-                case ToolType.ToolTypeMillTurboDrill:
-                    break;
-                case ToolType.ToolTypeMillTangentEndmill:
+                case (int)ToolTypes.TangentMT:
                     TangentMillCtrl = new Controls.MillTangentMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TangentMillCtrl);
                     SupportsOptions = true;
                     break;
-                case ToolType.ToolTypeMillTaperBarrelMill:
+                case (int)ToolTypes.TaperedBarrelMT:
                     TaperBarrelMillCtrl = new Controls.MillTaperBarrelMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TaperBarrelMillCtrl);
                     SupportsOptions = true;
                     break;
             
             
-                case ToolType.ToolTypeLatheCustom:
+                case (int)ToolTypes.CustomLT:
                     break;
                 //Lathe Diamonds
-                case ToolType.ToolTypeLathe80Diamond:
+                case (int)ToolTypes._80DiaCLT:
                     L80DiamondCtrl = new Controls.LthTl80DiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L80DiamondCtrl);
                     break;
-                case ToolType.ToolTypeLathe55Diamond:
+                case (int)ToolTypes._55DiaDLT:
                     L55DiamondCtrl = new Controls.LthTl55dDiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L55DiamondCtrl);
                     break;
-                case ToolType.ToolTypeLathe35Diamond:
+                case (int)ToolTypes._35DiaVLT:
                     L35DiamondCtrl = new Controls.LthTl35vDiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L35DiamondCtrl);
                     break;
-                case ToolType.ToolTypeLatheRoundNoseTool:
+                case (int)ToolTypes.RoundRLT:
                     LthRoundCtrl = new Controls.LthTlRoundCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthRoundCtrl);
                     break;
-                case ToolType.ToolTypeLatheSquareTool:
+                case (int)ToolTypes.SquareSLT:
                     LthSquareCtrl = new Controls.LthTlSquareCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthSquareCtrl);
                     break;
-                case ToolType.ToolTypeLatheTriangleTool:
+                case (int)ToolTypes.TriangleTLT:
                     LthTriangleCtrl = new Controls.LthTlTriangleCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthTriangleCtrl);
                     break;
-                case ToolType.ToolTypeLatheTrigonTool:
+                case (int)ToolTypes.TrigonWLT:
                     LthTrigonCtrl = new Controls.LthTlTrigonCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthTrigonCtrl);
                     break;
-                case ToolType.ToolTypeLathePentagonTool:
+                case (int)ToolTypes.PentagonPLT:
                     LthPentagonCtrl = new Controls.LthTlPentagonCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthPentagonCtrl);
                     break;
-                case ToolType.ToolTypeLatheParallelogram:
+                case (int)ToolTypes.Parallel55KLT:
                     LthParallelogramCtrl = new Controls.LthTl55ParallelogramCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthParallelogramCtrl);
                     break;
-                case ToolType.ToolTypeLatheRectangleTool:
+                case (int)ToolTypes.RectangleLLT:
                     LthRectangleCtrl = new Controls.LthTlRectangleCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthRectangleCtrl);
                     break;
-                case ToolType.ToolTypeLatheGroovingTool:
+                case (int)ToolTypes.GrooveLT:
                     LthGroovingCtrl = new Controls.LthTlGroovingCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthGroovingCtrl);
                     break;
-                case ToolType.ToolTypeLatheCutOffTool:
+                case (int)ToolTypes.CutOffLT:
                     LthCutOffCtrl = new Controls.LthTlCutOffCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthCutOffCtrl);
                     break;
-                case ToolType.ToolTypeLatheGrooveStyleTool:
+                case (int)ToolTypes.ThreadNLT:
                     LthGrooveStyleThdCtrl = new Controls.LthTlGrooveStyleThdCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthGrooveStyleThdCtrl);
                     break;
-                case ToolType.ToolTypeLatheFullFormThready:
+                case (int)ToolTypes.ThreadLLT:
                     LthFullFormThreadCtrl = new Controls.LthTlFullFormThreadCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthFullFormThreadCtrl);
                     break;
-                case ToolType.ToolTypeLatheTriangularThreadTool:
+                case (int)ToolTypes.ProfileVNLT:
                     Lth35VNProfileCtrl = new Controls.LthTl35VNProfileCtrl(this);
                     pnlToolSizeDetails.Controls.Add(Lth35VNProfileCtrl);
                     break;
-                case ToolType.ToolTypeLatheRightOffsetTool:
+                case (int)ToolTypes._2DFormLT:
                     break;
-                case ToolType.ToolTypeLatheLeftOffsetTool:
+                case (int)ToolTypes._3DFormLT:
                     break;
-                case ToolType.ToolTypeLathePrismaticTool:
+                case (int)ToolTypes.UtilLT:
                     break;
                 // The 80-degree pineapple type is served by the LthTl75eDiamondCtrl editor stored
                 // in L75DiamondCtrl.
-                case ToolType.ToolTypeLathePineapple80:
+                case (int)ToolTypes._75DiaELT:
                     L75DiamondCtrl = new Controls.LthTl75eDiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L75DiamondCtrl);
                     break;
-                case ToolType.ToolTypeLatheConvexShapeTool:
+                case (int)ToolTypes.PrimeA:
                     LthPrimeACtrl = new Controls.LthTlPrimeACtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthPrimeACtrl);
                     break;
-                case ToolType.ToolTypeLatheConcaveShapeTool:
+                case (int)ToolTypes.PrimeB:
                     LthPrimeBCtrl = new Controls.LthTlPrimeBCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthPrimeBCtrl);
-                    break;
-                case ToolType.ToolTypeLatheProfileTool:
                     break;
             
             
                 //Probe Tools
-                case ToolType.ToolTypeProbeCustom:
+                case (int)ToolTypes._2DFormPT:
                     break;
                 // Probe and broach editors are built without the form reference that mill and
                 // lathe editors receive.
-                case ToolType.ToolTypeProbeBall:
+                case (int)ToolTypes.BallPT:
                     ProbeBallCtrl = new Controls.ProbeTlBallCtrl();
                     pnlToolSizeDetails.Controls.Add(ProbeBallCtrl);
                     break;
-                case ToolType.ToolTypeProbeDisk:
+                case (int)ToolTypes.DiscPT:
                     ProbeDiskCtrl = new Controls.ProbeTlDiskCtrl();
                     pnlToolSizeDetails.Controls.Add(ProbeDiskCtrl);
                     break;
-                case ToolType.ToolTypeProbeCylinder:
+                case (int)ToolTypes.CylinderPT:
                     ProbeCylinderCtrl = new Controls.ProbeTlCylinderCtrl();
                     pnlToolSizeDetails.Controls.Add(ProbeCylinderCtrl);
                     break;
-                case ToolType.ToolTypeBroachRHexCustom:
+                case (int)ToolTypes.rotHexBrch:
                     BroachRHexCtrl = new Controls.BroachRHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachRHexCtrl);
                     break;
-                case ToolType.ToolTypeBroachRHex:
+                case (int)ToolTypes.rotDblHexBrch:
                     BroachRDHexCtrl = new Controls.BroachRDHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachRDHexCtrl);
                     break;
-                case ToolType.ToolTypeBroachRRectangle:
+                case (int)ToolTypes.rotRetBrch:
                     BroachRRectangleCtrl = new Controls.BroachRRectangleControl();
                     pnlToolSizeDetails.Controls.Add(BroachRRectangleCtrl);
                     break;
-                case ToolType.ToolTypeBroachR6Lobe:
+                case (int)ToolTypes.rotHexalBrch:
                     BroachR6LobeCtrl = new Controls.BroachR6LobeControl();
                     pnlToolSizeDetails.Controls.Add(BroachR6LobeCtrl);
                     break;
-                case ToolType.ToolTypeBroachRExternalHex:
+                case (int)ToolTypes.rotExtHexRotBrch:
                     BroachRExternalHexCtrl = new Controls.BroachRExternalHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachRExternalHexCtrl);
                     break;
-                case ToolType.ToolTypeBroachRCustom:
+                case (int)ToolTypes.rot2DfrmBrch:
                     break;
-                case ToolType.ToolTypeBroachLHex:
+                case (int)ToolTypes.linHexBrch:
                     BroachLHexCtrl = new Controls.BroachLHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachLHexCtrl);
                     break;
-                case ToolType.ToolTypeBroachLKey:
+                case (int)ToolTypes.linKeyBrch:
                     BroachLKeyCtrl = new Controls.BroachLKeyControl();
                     pnlToolSizeDetails.Controls.Add(BroachLKeyCtrl);
                     break;
-                case ToolType.ToolTypeBroachLChamfer:
+                case (int)ToolTypes.linChamBrch:
                     BroachLChamferCtrl = new Controls.BroachLChamferControl();
                     pnlToolSizeDetails.Controls.Add(BroachLChamferCtrl);
                     break;
-                case ToolType.ToolTypeBroachLCorner:
+                case (int)ToolTypes.linCornBrch:
                     BroachLCornerCtrl = new Controls.BroachLCornerControl();
                     pnlToolSizeDetails.Controls.Add(BroachLCornerCtrl);
                     break;
-                case ToolType.ToolTypeBroachL6Lobe:
+                case (int)ToolTypes.linHexalBrch:
                     BroachL6LobeCtrl = new Controls.BroachL6LobeControl();
                     pnlToolSizeDetails.Controls.Add(BroachL6LobeCtrl);
                     break;
-                case ToolType.ToolTypeBroachLCustom:
+                case (int)ToolTypes.lin2DfrmBrch:
                     break;
             }
         }
@@ -437,7 +434,7 @@ namespace bribeTix
             BroachTlOfstCtrl.pnlSetupOrientDir.Visible = !BroachSupportsDuplication;
             BroachTlOfstCtrl.radBtnCW.Checked = BroachSetupAngleCW;
             BroachTlOfstCtrl.radBtnCCW.Checked = !BroachSetupAngleCW;
-            BroachTlOfstCtrl.txtMthToolLengthOffset.Text = ToolLengthOffsetNum.ToString(Utils.UnitsFormat(ToolUnitsOption));
+            BroachTlOfstCtrl.txtMthToolLengthOffset.Text = ToolLengthOffsetNum.ToString();
             BroachTlOfstCtrl.txtMthLengthOutOfHolder.Text = LengthOutOfHolder.ToString(Utils.UnitsFormat(ToolUnitsOption));
             BroachTlOfstCtrl.cboDuplicateType.Visible = BroachSupportsDuplication;
             // BroachDuplicationType is used directly as a list index, so it must fall within the
@@ -486,28 +483,28 @@ namespace bribeTix
             switch (zoneName)
             {
                 case "VQ1":
-                    LatheToolOrientationID = ToolOrientation.OrientationVQ1;
+                    LatheToolOrientationID = (int)LatheToolOrientation.VQ1;
                     break;
                 case "VQ2":
-                    LatheToolOrientationID = ToolOrientation.OrientationVQ2;
+                    LatheToolOrientationID = (int)LatheToolOrientation.VQ2;
                     break;
                 case "VQ3":
-                    LatheToolOrientationID = ToolOrientation.OrientationVQ3;
+                    LatheToolOrientationID = (int)LatheToolOrientation.VQ3;
                     break;
                 case "VQ4":
-                    LatheToolOrientationID = ToolOrientation.OrientationVQ4;
+                    LatheToolOrientationID = (int)LatheToolOrientation.VQ4;
                     break;
                 case "HQ1":
-                    LatheToolOrientationID = ToolOrientation.OrientationHQ1;
+                    LatheToolOrientationID = (int)LatheToolOrientation.HQ1;
                     break;
                 case "HQ2":
-                    LatheToolOrientationID = ToolOrientation.OrientationHQ2;
+                    LatheToolOrientationID = (int)LatheToolOrientation.HQ2;
                     break;
                 case "HQ3":
-                    LatheToolOrientationID = ToolOrientation.OrientationHQ3;
+                    LatheToolOrientationID = (int)LatheToolOrientation.HQ3;
                     break;
                 case "HQ4":
-                    LatheToolOrientationID = ToolOrientation.OrientationHQ4;
+                    LatheToolOrientationID = (int)LatheToolOrientation.HQ4;
                     break;
             }
             LatheToolCrossImageUpdate();
@@ -521,28 +518,28 @@ namespace bribeTix
         {
             switch (LatheToolOrientationID)
             {
-                case ToolOrientation.OrientationVQ1:
+                case (int)LatheToolOrientation.VQ1:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossVQ1;
                     break;
-                case ToolOrientation.OrientationVQ2:
+                case (int)LatheToolOrientation.VQ2:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossVQ2;
                     break;
-                case ToolOrientation.OrientationVQ3:
+                case (int)LatheToolOrientation.VQ3:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossVQ3;
                     break;
-                case ToolOrientation.OrientationVQ4:
+                case (int)LatheToolOrientation.VQ4:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossVQ4;
                     break;
-                case ToolOrientation.OrientationHQ1:
+                case (int)LatheToolOrientation.HQ1:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossHQ1;
                     break;
-                case ToolOrientation.OrientationHQ2:
+                case (int)LatheToolOrientation.HQ2:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossHQ2;
                     break;
-                case ToolOrientation.OrientationHQ3:
+                case (int)LatheToolOrientation.HQ3:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossHQ3;
                     break;
-                case ToolOrientation.OrientationHQ4:
+                case (int)LatheToolOrientation.HQ4:
                     LatheCrossCtrl.BackgroundImage = Properties.Resources.LatheCrossHQ4;
                     break;
             }
@@ -557,16 +554,16 @@ namespace bribeTix
             switch (zoneName)
             {
                 case "South":
-                    ProbeToolOrientationID = ToolOrientation.OrientationProbeSouth;
+                    ProbeToolOrientationID = (int)MillToolOrientation.South;
                     break;
                 case "West":
-                    ProbeToolOrientationID = ToolOrientation.OrientationProbeWest;
+                    ProbeToolOrientationID = (int)MillToolOrientation.West;
                     break;
                 case "North":
-                    ProbeToolOrientationID = ToolOrientation.OrientationProbeNorth;
+                    ProbeToolOrientationID = (int)MillToolOrientation.North;
                     break;
                 case "East":
-                    ProbeToolOrientationID = ToolOrientation.OrientationProbeEast;
+                    ProbeToolOrientationID = (int)MillToolOrientation.East;
                     break;
             }
             ProbeToolCrossImageUpdate();
@@ -580,16 +577,16 @@ namespace bribeTix
         {
             switch (ProbeToolOrientationID)
             {
-                case ToolOrientation.OrientationProbeSouth:
+                case (int)MillToolOrientation.South:
                     ProbeCrossCtrl.BackgroundImage = Properties.Resources.ProbeSouth;
                     break;
-                case ToolOrientation.OrientationProbeWest:
+                case (int)MillToolOrientation.West:
                     ProbeCrossCtrl.BackgroundImage = Properties.Resources.ProbeWest;
                     break;
-                case ToolOrientation.OrientationProbeNorth:
+                case (int)MillToolOrientation.North:
                     ProbeCrossCtrl.BackgroundImage = Properties.Resources.ProbeNorth;
                     break;
-                case ToolOrientation.OrientationProbeEast:
+                case (int)MillToolOrientation.East:
                     ProbeCrossCtrl.BackgroundImage = Properties.Resources.ProbeEast;
                     break;
             }
@@ -637,21 +634,21 @@ namespace bribeTix
         {
             switch (ToolClassID)
             {
-                case ToolClass.ToolClassMill:
+                case (int)ToolClass.MillTool:
                     LoadMillToolData();
                     chkOptions.Visible = true;
                     chkOther.Visible = false;
                     break;
-                case ToolClass.ToolClassLathe:
+                case (int)ToolClass.LatheTool:
                     LoadLatheToolData();
                     chkOther.Visible = SupportsOther;
                     chkOptions.Visible = false;
                     break;
 
-                case ToolClass.ToolClassBroach:
+                case (int)ToolClass.BroachingTool:
                     LoadBroachingToolData();
                     break;
-                case ToolClass.ToolClassProbe:
+                case (int)ToolClass.Probe:
                     LoadProbeToolData();
                     break;
             }

@@ -86,7 +86,7 @@ namespace bribeTix
       chkOptions.Checked = HasToolOptions;
       cboSupplier.SelectedIndex = SupplierID;
 
-      // The units and holder combos are set before the text boxes. txtZendavexToolMatl below
+      // The units and holder combos are set before the text boxes. txtFritzToolMatl below
       // copies cboToolMatl.Text, so it depends on the material index already being set above.
       SetToolUnitsCombo();
       SetToolHolderTypeCombo();
@@ -102,7 +102,7 @@ namespace bribeTix
       txtTMiQNotes.Text = TMiQNotes.ToString();
       chkStandardTool.Checked = StandardTool;
       // This shows the text of the material just selected, not the raw ID.
-      txtZendavexToolMatl.Text = cboToolMatl.Text;
+      txtFritzToolMatl.Text = cboToolMatl.Text;
       txtTMiQ_ID.Text = TMiQToolID.ToString();
 
       // The offset control may not exist for every tool, so its boxes are filled only when it is

@@ -720,7 +720,7 @@ namespace bribeTix
         /// </summary>
         void ThreadAngleTxtState()
         {
-            if (ToolTypeID == (int)ToolType.TYPE_THREADMILL)
+            if (ToolTypeID == (int)ToolManager.Tools.ToolTypes.ThrdMillFullProfMT)
             {
                 switch (ThreadTaperOption)
                 {
@@ -748,7 +748,7 @@ namespace bribeTix
         /// </summary>
         void FluteLenghtTxtState()
         {
-            if (ToolTypeID == (int)ToolType.TYPE_THREADMILL)
+            if (ToolTypeID == (int)ToolManager.Tools.ToolTypes.ThrdMillFullProfMT)
             {
                 switch (ToolUnitsOption)
                 {

@@ -218,7 +218,7 @@ namespace bribeTix
         {
             // In new-tool mode the rows are saved and the form stays open. In other modes the
             // listeners handle saving before the form closes.
-            if (Mode == ToolDefMode.NewTool)
+            if (Mode == ToolFormMode.CreateNew)
             {
                 Connection.InsertAll();
                 Connection.UpdateAll();

@@ -18,319 +18,301 @@ namespace bribeTix
             // first, then the type switch adds the size panel for the specific tool type.
             switch (toolClassId)
             {
-                case (int)ToolClassID.Mill:
+                case (int)ToolClass.MillTool:
                     LoadMillToolClassControls();
                     break;
-                case (int)ToolClassID.Lathe:
+                case (int)ToolClass.LatheTool:
                     LoadTurnToolClassControls();
                     break;
-                case (int)ToolClassID.Broaching:
+                case (int)ToolClass.BroachingTool:
                     LoadBroachToolClassControls();
                     break;
-                case (int)ToolClassID.Probe:
+                case (int)ToolClass.Probe:
                     LoadProbeToolClassControls();
                     break;
             }
 
-            // One switch mixes ids from MillTools, LatheTools, BroachTools and ProbeTools, so the
-            // compiler only accepts it while no two of those case values are equal as ints. A new
-            // tool type must get an id that is unique across all four enums.
+            // One switch mixes the mill, lathe, broach and probe ids of ToolTypes, which are unique
+            // across the families.
             switch (toolTypeId)
             {
                 // Mill size panels receive this form; most of them also set SupportsOptions, which
                 // records whether the type offers the Options checkbox.
-                case (int)MillTools.END_RGH_FIN:
+                case (int)ToolTypes.REMT:
                     {
                         RoughFinEMCtrl = new bribeTix.Controls.MillRghFinTlCtrl(this);
                         pnlToolSizeDetails.Controls.Add(RoughFinEMCtrl);
                         SupportsOptions = true;
                         break;
                     }
-                case (int)MillTools.MILL_RGH_FIN:
+                case (int)ToolTypes.FEMT:
                     RoughFinEMCtrl = new bribeTix.Controls.MillRghFinTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoughFinEMCtrl);
                     SupportsOptions = true;
                     break;
                 // A ball mill uses its own panel, unlike the end, mill and rough mill types, which
                 // share MillRghFinTlCtrl.
-                case (int)MillTools.BALL_MILL:
+                case (int)ToolTypes.BEMT:
                     BallMillControl = new bribeTix.Controls.MillBallMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BallMillControl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.SHELL_MILL_FLY:
+                case (int)ToolTypes.ShellMT:
                     ShellFlyMillCtrl = new bribeTix.Controls.MillShellMillFlyCtrCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ShellFlyMillCtrl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.FACE_MILL:
+                case (int)ToolTypes.FaceMT:
                     FaceMillCtrl = new bribeTix.Controls.MillFaceMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(FaceMillCtrl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.KEY_CUTTER:
+                case (int)ToolTypes.KeyCutMT:
                     KeyCutterCtrl = new bribeTix.Controls.MillKeyCutterCtrl(this);
                     pnlToolSizeDetails.Controls.Add(KeyCutterCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.DRILL:
+                case (int)ToolTypes.DrillMT:
                     DrillCtrl = new bribeTix.Controls.MillDrillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(DrillCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.CN_DRILL:
+                case (int)ToolTypes.CenterDrillMT:
                     CenterDrillCtrl = new bribeTix.Controls.MillCenterDrillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(CenterDrillCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.SPOT_DRILL:
+                case (int)ToolTypes.SpotDrillMT:
                     SpotDrillCtrl = new bribeTix.Controls.MillSpotDrillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(SpotDrillCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.BORE_TOOL:
+                case (int)ToolTypes.BoreMT:
                     BoreToolCtrl = new bribeTix.Controls.MillBoreCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BoreToolCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.TAP:
+                case (int)ToolTypes.TapMT:
                     TapCtrl = new bribeTix.Controls.MillTapCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TapCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.COUNTER_SINK:
+                case (int)ToolTypes.CounterSinkMT:
                     CounterSinkToolCtrl = new bribeTix.Controls.MillCounterSinkCtrl(this);
                     pnlToolSizeDetails.Controls.Add(CounterSinkToolCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.REAMER:
+                case (int)ToolTypes.ReamerMT:
                     ReamerToolCtrl = new bribeTix.Controls.MillReamerCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ReamerToolCtrl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.RGH_MILL:
+                case (int)ToolTypes.SpotFaceMT:
                     RoughFinEMCtrl = new bribeTix.Controls.MillRghFinTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoughFinEMCtrl);
                     SupportsOptions = true;
                     break;
                 // A slot mill reuses the shell/fly mill panel and the ShellFlyMillCtrl field.
-                case (int)MillTools.SLOT_MILL:
+                case (int)ToolTypes.FlyCutMT:
                     ShellFlyMillCtrl = new bribeTix.Controls.MillShellMillFlyCtrCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ShellFlyMillCtrl);
                     break;
-                case (int)MillTools.SNGL_MILL:
+                case (int)ToolTypes.ThrdMillHalfProfMT:
                     SinglePtThdMillCtrl = new bribeTix.Controls.MillSnglPtThdMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(SinglePtThdMillCtrl);
                     break;
-                case (int)MillTools.BACK_BORE:
+                case (int)ToolTypes.BackBoreMT:
                     BackBoreCtrl = new bribeTix.Controls.MillBackBoreCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BackBoreCtrl);
                     SupportsOptions = false;
                     break;
                 // TAP2 reuses the tap panel and the TapCtrl field.
-                case (int)MillTools.TAP2:
+                case (int)ToolTypes.RigidTapMT:
                     TapCtrl = new bribeTix.Controls.MillTapCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TapCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.ROUNDOVER_TOOL:
+                case (int)ToolTypes.RoundOverMT:
                     RoundoverToolCtrl = new bribeTix.Controls.MillRoundoverToolCtrl(this);
                     pnlToolSizeDetails.Controls.Add(RoundoverToolCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.CHAMFERING_TOOL:
+                case (int)ToolTypes._2DFormMT:
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.MILL_MILL:
+                case (int)ToolTypes._3DFormMT:
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.FULL_FORM_THD:
+                case (int)ToolTypes.ThrdMillFullProfMT:
                     FullFormThdMillCtrl = new bribeTix.Controls.MillFullFormThdMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(FullFormThdMillCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.LOLLIPOP:
+                case (int)ToolTypes.LolliMT:
                     LolliPopCtrl = new bribeTix.Controls.MillLolliPopCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LolliPopCtrl);
                     SupportsOptions = false;
                     break;
-                case (int)MillTools.CV_TIP:
+                case (int)ToolTypes.ConvexTipMT:
                     ConvexMillControl = new bribeTix.Controls.MillCvxTipTlCtrl(this);
                     pnlToolSizeDetails.Controls.Add(ConvexMillControl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.BARREL_MILL:
+                case (int)ToolTypes.BarrelMT:
                     BarrelMillCtrl = new bribeTix.Controls.MillBarrelMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(BarrelMillCtrl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.DOVE_TAIL:
+                case (int)ToolTypes.DoveTailMT:
                     DoveTailMillCtrl = new bribeTix.Controls.MillDoveTailMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(DoveTailMillCtrl);
                     SupportsOptions = false;
                     break;
-                // Adapters, extensions and collets have no size panel.
-                case (int)MillTools.ADAPTER:
+                // Adapters have no size panel.
+                case (int)ToolTypes.InsertedMT:
                     break;
-                case (int)MillTools.EXTENSION:
-                    break;
-                case (int)MillTools.COLLET:
-                    break;
-                case (int)MillTools.MILL_TANGENT:
+                case (int)ToolTypes.TangentMT:
                     TangentMillCtrl = new bribeTix.Controls.MillTangentMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TangentMillCtrl);
                     SupportsOptions = true;
                     break;
-                case (int)MillTools.MILL_TAPERED_BARREL:
+                case (int)ToolTypes.TaperedBarrelMT:
                     TaperBarrelMillCtrl = new bribeTix.Controls.MillTaperBarrelMillCtrl(this);
                     pnlToolSizeDetails.Controls.Add(TaperBarrelMillCtrl);
                     SupportsOptions = true;
                     break;
-                case (int)LatheTools.THREAD_WIRE:
-                    break;
                 // Lathe size panels receive this form; probe and broach panels below are built
                 // without it.
-                case (int)LatheTools.TL80D:
+                case (int)ToolTypes._80DiaCLT:
                     L80DiamondCtrl = new bribeTix.Controls.LthTl80DiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L80DiamondCtrl);
                     break;
-                case (int)LatheTools.TL55D:
+                case (int)ToolTypes._55DiaDLT:
                     L55DiamondCtrl = new bribeTix.Controls.LthTl55dDiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L55DiamondCtrl);
                     break;
-                case (int)LatheTools.TL35V:
+                case (int)ToolTypes._35DiaVLT:
                     L35DiamondCtrl = new bribeTix.Controls.LthTl35vDiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L35DiamondCtrl);
                     break;
-                case (int)LatheTools.ROUND:
+                case (int)ToolTypes.RoundRLT:
                     LthRoundCtrl = new bribeTix.Controls.LthTlRoundCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthRoundCtrl);
                     break;
-                case (int)LatheTools.SQUARE:
+                case (int)ToolTypes.SquareSLT:
                     LthSquareCtrl = new bribeTix.Controls.LthTlSquareCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthSquareCtrl);
                     break;
-                case (int)LatheTools.TRIANGLE:
+                case (int)ToolTypes.TriangleTLT:
                     LthTriangleCtrl = new bribeTix.Controls.LthTlTriangleCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthTriangleCtrl);
                     break;
-                case (int)LatheTools.TRIGON:
+                case (int)ToolTypes.TrigonWLT:
                     LthTrigonCtrl = new bribeTix.Controls.LthTlTrigonCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthTrigonCtrl);
                     break;
-                case (int)LatheTools.PENTAGON:
+                case (int)ToolTypes.PentagonPLT:
                     LthPentagonCtrl = new bribeTix.Controls.LthTlPentagonCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthPentagonCtrl);
                     break;
-                case (int)LatheTools.PARALLELOGRAM:
+                case (int)ToolTypes.Parallel55KLT:
                     LthParallelogramCtrl = new bribeTix.Controls.LthTl55ParallelogramCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthParallelogramCtrl);
                     break;
-                case (int)LatheTools.RECTANGLE:
+                case (int)ToolTypes.RectangleLLT:
                     LthRectangleCtrl = new bribeTix.Controls.LthTlRectangleCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthRectangleCtrl);
                     break;
-                case (int)LatheTools.GROOVE_TL:
+                case (int)ToolTypes.GrooveLT:
                     LthGroovingCtrl = new bribeTix.Controls.LthTlGroovingCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthGroovingCtrl);
                     break;
-                case (int)LatheTools.CUT_OFF_TL:
+                case (int)ToolTypes.CutOffLT:
                     LthCutOffCtrl = new bribeTix.Controls.LthTlCutOffCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthCutOffCtrl);
                     break;
-                case (int)LatheTools.GROOVE_THREAD:
+                case (int)ToolTypes.ThreadNLT:
                     LthGrooveStyleThdCtrl = new bribeTix.Controls.LthTlGrooveStyleThdCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthGrooveStyleThdCtrl);
                     break;
-                case (int)LatheTools.FULLFORM_THREAD:
+                case (int)ToolTypes.ThreadLLT:
                     LthFullFormThreadCtrl = new bribeTix.Controls.LthTlFullFormThreadCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthFullFormThreadCtrl);
                     break;
-                case (int)LatheTools.TL35VN:
+                case (int)ToolTypes.ProfileVNLT:
                     Lth35VNProfileCtrl = new bribeTix.Controls.LthTl35VNProfileCtrl(this);
                     pnlToolSizeDetails.Controls.Add(Lth35VNProfileCtrl);
                     break;
-                case (int)LatheTools.GROOVE_TL_THREAD:
+                case (int)ToolTypes._2DFormLT:
                     break;
-                case (int)LatheTools.THREATING_TL:
+                case (int)ToolTypes._3DFormLT:
                     break;
-                case (int)LatheTools.TL_ADAPTER:
+                case (int)ToolTypes.UtilLT:
                     break;
-                case (int)LatheTools.TL_EXTENSION:
-                    break;
-                case (int)LatheTools.TL75E:
+                case (int)ToolTypes._75DiaELT:
                     L75DiamondCtrl = new bribeTix.Controls.LthTl75eDiamondCtrl(this);
                     pnlToolSizeDetails.Controls.Add(L75DiamondCtrl);
                     break;
-                case (int)LatheTools.PRIME_A:
+                case (int)ToolTypes.PrimeA:
                     LthPrimeACtrl = new bribeTix.Controls.LthTlPrimeACtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthPrimeACtrl);
                     break;
-                case (int)LatheTools.PRIME_B:
+                case (int)ToolTypes.PrimeB:
                     LthPrimeBCtrl = new bribeTix.Controls.LthTlPrimeBCtrl(this);
                     pnlToolSizeDetails.Controls.Add(LthPrimeBCtrl);
                     break;
-                // Broaching types are split between BroachTools L_ and R_ ids; several of them
-                // (removal, L circle, L rectangle, R external square) get no size panel.
-                case (int)BroachTools.REMOVAL:
-                    break;
-                case (int)ProbeTools.BALL:
+                // Broaching types are split between linear and rotary ids.
+                case (int)ToolTypes.BallPT:
                     ProbeBallCtrl = new bribeTix.Controls.ProbeTlBallCtrl();
                     pnlToolSizeDetails.Controls.Add(ProbeBallCtrl);
                     break;
-                case (int)ProbeTools.DISK:
+                case (int)ToolTypes.DiscPT:
                     ProbeDiskCtrl = new bribeTix.Controls.ProbeTlDiskCtrl();
                     pnlToolSizeDetails.Controls.Add(ProbeDiskCtrl);
                     break;
-                case (int)ProbeTools.CYLINDER:
+                case (int)ToolTypes.CylinderPT:
                     ProbeCylinderCtrl = new bribeTix.Controls.ProbeTlCylinderCtrl();
                     pnlToolSizeDetails.Controls.Add(ProbeCylinderCtrl);
                     break;
-                case (int)BroachTools.BROACH_L_HEX:
+                case (int)ToolTypes.linHexBrch:
                     BroachLHexCtrl = new bribeTix.Controls.BroachLHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachLHexCtrl);
                     break;
-                case (int)BroachTools.BROACH_L_KEY:
+                case (int)ToolTypes.linKeyBrch:
                     BroachLKeyCtrl = new bribeTix.Controls.BroachLKeyControl();
                     pnlToolSizeDetails.Controls.Add(BroachLKeyCtrl);
                     break;
-                case (int)BroachTools.BROACH_L_CHMFR:
+                case (int)ToolTypes.linChamBrch:
                     BroachLChamferCtrl = new bribeTix.Controls.BroachLChamferControl();
                     pnlToolSizeDetails.Controls.Add(BroachLChamferCtrl);
                     break;
-                case (int)BroachTools.BROACH_L_CORNER:
+                case (int)ToolTypes.linCornBrch:
                     BroachLCornerCtrl = new bribeTix.Controls.BroachLCornerControl();
                     pnlToolSizeDetails.Controls.Add(BroachLCornerCtrl);
                     break;
-                case (int)BroachTools.BROACH_L_6LOBE:
+                case (int)ToolTypes.linHexalBrch:
                     BroachL6LobeCtrl = new bribeTix.Controls.BroachL6LobeControl();
                     pnlToolSizeDetails.Controls.Add(BroachL6LobeCtrl);
                     break;
-                case (int)BroachTools.BROACH_L_CIR:
-                    break;
-                case (int)BroachTools.BROACH_L_RECT:
-                    break;
-                case (int)BroachTools.BROACH_R_HEX:
+                case (int)ToolTypes.rotHexBrch:
                     BroachRHexCtrl = new bribeTix.Controls.BroachRHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachRHexCtrl);
                     break;
-                case (int)BroachTools.BROACH_R_DHEX:
+                case (int)ToolTypes.rotDblHexBrch:
                     BroachRDHexCtrl = new bribeTix.Controls.BroachRDHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachRDHexCtrl);
                     break;
-                case (int)BroachTools.BROACH_R_RECT:
+                case (int)ToolTypes.rotRetBrch:
                     BroachRRectangleCtrl = new bribeTix.Controls.BroachRRectangleControl();
                     pnlToolSizeDetails.Controls.Add(BroachRRectangleCtrl);
                     break;
-                case (int)BroachTools.BROACH_R_6LOBE:
+                case (int)ToolTypes.rotHexalBrch:
                     BroachR6LobeCtrl = new bribeTix.Controls.BroachR6LobeControl();
                     pnlToolSizeDetails.Controls.Add(BroachR6LobeCtrl);
                     break;
-                case (int)BroachTools.BROACH_R_EXT_HEX:
+                case (int)ToolTypes.rotExtHexRotBrch:
                     BroachRExternalHexCtrl = new bribeTix.Controls.BroachRExternalHexControl();
                     pnlToolSizeDetails.Controls.Add(BroachRExternalHexCtrl);
-                    break;
-                case (int)BroachTools.BROACH_R_EXT_SQ:
                     break;
 
 
@@ -435,7 +417,7 @@ namespace bribeTix
             BroachTlOfstCtrl.radBtnCW.Checked = BroachSetupAngleCW;
             BroachTlOfstCtrl.radBtnCCW.Checked = !BroachSetupAngleCW;
             BroachTlOfstCtrl.txtMthToolLengthOffset.Text =
-                ToolLengthOffsetNum.ToString(Utils.UnitsFormat(ToolUnitsOption));
+                ToolLengthOffsetNum.ToString();
             BroachTlOfstCtrl.txtMthLengthOutOfHolder.Text =
                 LengthOutOfHolder.ToString(Utils.UnitsFormat(ToolUnitsOption));
             BroachTlOfstCtrl.cboDuplicateType.Visible = BroachSupportsDuplication;
@@ -653,24 +635,24 @@ namespace bribeTix
         {
             switch (ToolClassID)
             {
-                case (int)ToolClasses.Mill:
+                case (int)ToolClass.MillTool:
                     LoadMillToolData();
                     // Milling shows Options here whatever SupportsOptions holds.
                     chkOptions.Visible = true;
                     chkOther.Visible = false;
                     break;
 
-                case (int)ToolClasses.Lathe:
+                case (int)ToolClass.LatheTool:
                     LoadLatheToolData();
                     chkOther.Visible = SupportsOther;
                     chkOptions.Visible = false;
                     break;
 
-                case (int)ToolClasses.Broaching:
+                case (int)ToolClass.BroachingTool:
                     LoadBroachingToolData();
                     break;
 
-                case (int)ToolClasses.Probe:
+                case (int)ToolClass.Probe:
                     LoadProbeToolData();
                     break;
             }

@@ -115,7 +115,7 @@ namespace bribeTix
             // This box copies the combo's display text, so it has to come after
             // cboToolMatl.SelectedIndex is set above. If it ran earlier, it would show the
             // previous or empty selection.
-            txtZendavexToolMatl.Text = cboToolMatl.Text;
+            txtFritzToolMatl.Text = cboToolMatl.Text;
             txtTMiQ_ID.Text = TMiQToolID.ToString();
             // The mill offsets control can be null, so its text boxes are filled only when it
             // exists.

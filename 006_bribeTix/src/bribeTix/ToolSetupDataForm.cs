@@ -59,12 +59,12 @@ namespace bribeTix
             var gibbsToolPD = new StringBuilder(1024);
             // The return code is not checked here; an empty or absent folder simply adds nothing
             // in ScanMdds.
-            GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.fpToolPD, gibbsToolPD, gibbsToolPD.Capacity);
+            GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.gc_eMDD_PD_Path, gibbsToolPD, gibbsToolPD.Capacity);
             ScanMdds(gibbsToolPD.ToString(), set);
 
             // 2) Secondary machine PD (optional)
             var gibbs2ndPD = new StringBuilder(1024);
-            int rc = GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.fp2ndToolPD, gibbs2ndPD, gibbs2ndPD.Capacity);
+            int rc = GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.gc_eGlobalMDDPath, gibbs2ndPD, gibbs2ndPD.Capacity);
             // The secondary folder is scanned only when the call returns 0.
             if (rc == 0) ScanMdds(gibbs2ndPD.ToString(), set);
 
@@ -223,7 +223,7 @@ namespace bribeTix
             var curPDPath = new StringBuilder(1200);
             var BUFF_SIZE = 1200;
 
-            GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.fpInterToolPD, curPDPath, BUFF_SIZE);
+            GCAPI.gc_GetFolderPath(GCAPI.teFolderPaths.gc_eIntermediateTooling_PD_Path, curPDPath, BUFF_SIZE);
 
             return curPDPath.ToString();
         }

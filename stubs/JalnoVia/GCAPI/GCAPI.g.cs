@@ -8,57 +8,53 @@ using System.Runtime.InteropServices;
 using JalnoVia.StandIn;
 
 public static partial class GCAPI {
-  public static void gc_AddPluginCMD(global::System.IntPtr cmdRepository, global::JalnoVia.GCAPI.gc_rPluginCommandInfo cmdInfo) {
-    HostObjects.Note(HostObjects.Global, "AddPluginCMD", cmdRepository, cmdInfo);
-  }
-
   public static void gc_ClearFeat(global::System.IntPtr ft_) {
-    HostObjects.Note(HostObjects.Global, "ClearFeat", ft_);
+    HostObjects.Note(new HandleRef(null, ft_), "ClearFeat");
   }
 
   public static void gc_ClearProgItrErrors(global::System.IntPtr pi_) {
-    HostObjects.Note(HostObjects.Global, "ClearProgItrErrors", pi_);
+    HostObjects.Note(new HandleRef(null, pi_), "ClearProgItrErrors");
   }
 
   public static void gc_ClearProgItrInterOpEvents(global::System.IntPtr pi_, int flow) {
-    HostObjects.Note(HostObjects.Global, "ClearProgItrInterOpEvents", pi_, flow);
+    HostObjects.Note(new HandleRef(null, pi_), "ClearProgItrInterOpEvents", flow);
   }
 
   public static void gc_CopyFeat(global::System.IntPtr arg0, global::System.IntPtr ft_) {
-    HostObjects.Note(HostObjects.Global, "CopyFeat", arg0, ft_);
+    HostObjects.Note(new HandleRef(null, arg0), "CopyFeat", ft_);
   }
 
   public static void gc_CopyNode(global::System.IntPtr ptr, ref global::System.IntPtr ptr1) {
-    ptr1 = HostObjects.Get(HostObjects.Global, "CopyNode", ptr1);
+    ptr1 = HostObjects.Copy(new HandleRef(null, ptr), "CopyNode");
   }
 
   public static void gc_CopyTree(global::System.IntPtr arg0, ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, "CopyTree", ptr);
+    ptr = HostObjects.Copy(new HandleRef(null, arg0), "CopyTree");
   }
 
   public static void gc_CreateEmptyFeat(ref global::System.IntPtr ft_) {
-    ft_ = HostObjects.Get(HostObjects.Global, "CreateEmptyFeat", ft_);
+    ft_ = HostObjects.New("CreateEmptyFeat");
   }
 
   public static void gc_CreateEmptyNode(ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, "CreateEmptyNode", ptr);
+    ptr = HostObjects.New("CreateEmptyNode");
   }
 
   public static void gc_DeleteFeat(global::System.IntPtr ft_) {
-    HostObjects.Note(HostObjects.Global, "DeleteFeat", ft_);
+    HostObjects.Delete(new HandleRef(null, ft_));
   }
 
   public static void gc_DeleteNode(global::System.IntPtr ptr) {
-    HostObjects.Note(HostObjects.Global, "DeleteNode", ptr);
+    HostObjects.Delete(new HandleRef(null, ptr));
   }
 
   public static void gc_FindNodeFromID(global::System.IntPtr arg0, global::JalnoVia.GCAPI.gc_kNodeID id, ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, "FindNodeFromID", ptr);
+    ptr = HostObjects.Get(new HandleRef(null, arg0), "FindNodeFromID", ptr);
   }
 
   public static int gc_FindNodeFromName(global::System.IntPtr arg0, string name, ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, HostObjects.Key("FindNodeFromName", name), ptr);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("FindNodeFromName", name)) ? 0 : -1;
+    ptr = HostObjects.Get(new HandleRef(null, arg0), HostObjects.Key("FindNodeFromName", name), ptr);
+    return HostObjects.Has(new HandleRef(null, arg0), HostObjects.Key("FindNodeFromName", name)) ? 0 : -1;
   }
 
   public static global::System.IntPtr gc_GetAppWindowHandle() {
@@ -66,12 +62,12 @@ public static partial class GCAPI {
   }
 
   public static void gc_GetAxisNodeInfo(global::System.IntPtr ptr, ref global::JalnoVia.GCAPI.gc_AxisNodeType retVal, ref int nomAxis) {
-    retVal = HostObjects.Get(HostObjects.Global, "AxisNodeInfo" + "#0", retVal);
-    nomAxis = HostObjects.Get(HostObjects.Global, "AxisNodeInfo" + "#1", nomAxis);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), "AxisNodeInfo" + "#0", retVal);
+    nomAxis = HostObjects.Get(new HandleRef(null, ptr), "AxisNodeInfo" + "#1", nomAxis);
   }
 
   public static void gc_GetAxisNodeVal(global::System.IntPtr ptr, ref double retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "AxisNodeVal", retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), "AxisNodeVal", retVal);
   }
 
   public static void gc_GetCS(int csNumber, double[] Elements) {
@@ -79,51 +75,61 @@ public static partial class GCAPI {
   }
 
   public static void gc_GetFeatAtt(global::System.IntPtr ft_, int type, int retVal) {
-    HostObjects.Note(HostObjects.Global, "GetFeatAtt", ft_, type, retVal);
+    HostObjects.Note(new HandleRef(null, ft_), "GetFeatAtt", type, retVal);
   }
 
   public static void gc_GetFeatAxisMove(global::System.IntPtr arg0, ref double version, ref int axisCount) {
-    version = HostObjects.Get(HostObjects.Global, "FeatAxisMove" + "#0", version);
-    axisCount = HostObjects.Get(HostObjects.Global, "FeatAxisMove" + "#1", axisCount);
+    version = HostObjects.Get(new HandleRef(null, arg0), "FeatAxisMove" + "#0", version);
+    axisCount = HostObjects.Get(new HandleRef(null, arg0), "FeatAxisMove" + "#1", axisCount);
   }
 
   public static int gc_GetFeatAxisMoveData2(global::System.IntPtr arg0, global::JalnoVia.GCAPI.gc_AxisMoveRec2[] new_info) {
-    HostObjects.Fill(HostObjects.Global, "FeatAxisMoveData2", new_info);
-    return HostObjects.Has(HostObjects.Global, "FeatAxisMoveData2") ? 0 : -1;
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatAxisMoveData2", new_info);
+    return HostObjects.Has(new HandleRef(null, arg0), "FeatAxisMoveData2") ? 0 : -1;
   }
 
   public static void gc_GetFeatCS(global::System.IntPtr ft_, ref int retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "FeatCS", retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ft_), "FeatCS", retVal);
+  }
+
+  public static void gc_GetFeatCustom(global::System.IntPtr arg0, global::System.Text.StringBuilder buffer, ref int size, ref double time) {
+    buffer?.Clear().Append(HostObjects.Get<string>(new HandleRef(null, arg0), "FeatCustom" + "#0"));
+    size = HostObjects.Get(new HandleRef(null, arg0), "FeatCustom" + "#1", size);
+    time = HostObjects.Get(new HandleRef(null, arg0), "FeatCustom" + "#2", time);
+  }
+
+  public static void gc_GetFeatCustomData(global::System.IntPtr arg0, byte[] data) {
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatCustomData", data);
   }
 
   public static void gc_GetFeatEnds(global::System.IntPtr arg0, double[] arg1, double[] arg2) {
-    HostObjects.Fill(HostObjects.Global, "FeatEnds" + "#0", arg1);
-    HostObjects.Fill(HostObjects.Global, "FeatEnds" + "#1", arg2);
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatEnds" + "#0", arg1);
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatEnds" + "#1", arg2);
   }
 
   public static void gc_GetFeatName(global::System.IntPtr ft_, global::System.Text.StringBuilder buffer) {
-    HostObjects.Note(HostObjects.Global, "GetFeatName", ft_, buffer);
+    buffer?.Clear().Append(HostObjects.Get<string>(new HandleRef(null, ft_), "FeatName"));
+  }
+
+  public static void gc_GetFeatNodeSynchPos(global::System.IntPtr arg0, ref global::JalnoVia.GCAPI.gc_kNodePos pos) {
+    pos = HostObjects.Get(new HandleRef(null, arg0), "FeatNodeSynchPos", pos);
   }
 
   public static void gc_GetFeatPartMove(global::System.IntPtr arg0, ref int from_wp, ref int to_wp, double[] arg3, double[] arg4, double[] arg5) {
-    from_wp = HostObjects.Get(HostObjects.Global, "FeatPartMove" + "#0", from_wp);
-    to_wp = HostObjects.Get(HostObjects.Global, "FeatPartMove" + "#1", to_wp);
-    HostObjects.Fill(HostObjects.Global, "FeatPartMove" + "#2", arg3);
-    HostObjects.Fill(HostObjects.Global, "FeatPartMove" + "#3", arg4);
-    HostObjects.Fill(HostObjects.Global, "FeatPartMove" + "#4", arg5);
+    from_wp = HostObjects.Get(new HandleRef(null, arg0), "FeatPartMove" + "#0", from_wp);
+    to_wp = HostObjects.Get(new HandleRef(null, arg0), "FeatPartMove" + "#1", to_wp);
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatPartMove" + "#2", arg3);
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatPartMove" + "#3", arg4);
+    HostObjects.Fill(new HandleRef(null, arg0), "FeatPartMove" + "#4", arg5);
   }
 
   public static void gc_GetFeatSync(global::System.IntPtr arg0, ref global::JalnoVia.GCAPI.gc_SyncID id, ref bool postable) {
-    id = HostObjects.Get(HostObjects.Global, "FeatSync" + "#0", id);
-    postable = HostObjects.Get(HostObjects.Global, "FeatSync" + "#1", postable);
+    id = HostObjects.Get(new HandleRef(null, arg0), "FeatSync" + "#0", id);
+    postable = HostObjects.Get(new HandleRef(null, arg0), "FeatSync" + "#1", postable);
   }
 
   public static void gc_GetFeatType(global::System.IntPtr ft_, ref global::JalnoVia.GCAPI.teGeoType retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "FeatType", retVal);
-  }
-
-  public static int gc_GetFolderPath(global::JalnoVia.GCAPI.teFolderPaths eFolderPath, global::System.Text.StringBuilder path, int arg2) {
-    return HostObjects.Get<int>(HostObjects.Global, HostObjects.Key("FolderPath", eFolderPath, arg2));
+    retVal = HostObjects.Get(new HandleRef(null, ft_), "FeatType", retVal);
   }
 
   public static void gc_GetLanguage(ref global::JalnoVia.GCAPI.gc_eLangauges _lang) {
@@ -135,31 +141,31 @@ public static partial class GCAPI {
   }
 
   public static void gc_GetNodeChild(global::System.IntPtr ptr, int ix, ref global::System.IntPtr retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, HostObjects.Key("NodeChild", ix), retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), HostObjects.Key("NodeChild", ix), retVal);
   }
 
   public static void gc_GetNodeChildCount(global::System.IntPtr ptr, ref int retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "NodeChildCount", retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), "NodeChildCount", retVal);
   }
 
   public static void gc_GetNodeID(global::System.IntPtr ptr, ref global::JalnoVia.GCAPI.gc_kNodeID retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "NodeID", retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), "NodeID", retVal);
   }
 
   public static void gc_GetNodeName(global::System.IntPtr ptr, byte[] value) {
-    HostObjects.Fill(HostObjects.Global, "NodeName", value);
+    HostObjects.Fill(new HandleRef(null, ptr), "NodeName", value);
   }
 
   public static void gc_GetNodeParent(global::System.IntPtr ptr, ref global::System.IntPtr retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "NodeParent", retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), "NodeParent", retVal);
   }
 
   public static void gc_GetNodeTransform(global::System.IntPtr arg0, global::System.IntPtr arg1, global::JalnoVia.GCAPI.gc_AxisCategorySet zeroed, double[] arg3) {
-    HostObjects.Fill(HostObjects.Global, "NodeTransform", arg3);
+    HostObjects.Fill(new HandleRef(null, arg0), "NodeTransform", arg3);
   }
 
   public static void gc_GetNodeUserName(global::System.IntPtr ptr, byte[] value) {
-    HostObjects.Fill(HostObjects.Global, "NodeUserName", value);
+    HostObjects.Fill(new HandleRef(null, ptr), "NodeUserName", value);
   }
 
   public static int gc_GetNumOps(out int nOps) {
@@ -203,7 +209,7 @@ public static partial class GCAPI {
   }
 
   public static void gc_GetPartCustomData(string arg0, global::System.Text.StringBuilder data) {
-    HostObjects.Note(HostObjects.Global, "GetPartCustomData", arg0, data);
+    data?.Clear().Append(HostObjects.Get<string>(HostObjects.Global, HostObjects.Key("PartCustomData", arg0)));
   }
 
   public static int gc_GetPartCustomDataSize(string arg0, out int size) {
@@ -211,30 +217,17 @@ public static partial class GCAPI {
     return HostObjects.Has(HostObjects.Global, HostObjects.Key("PartCustomDataSize", arg0)) ? 0 : -1;
   }
 
-  public static int gc_GetPartInfoD(global::JalnoVia.GCAPI.tePartInfo id, double[] myval) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("PartInfoD", id), myval);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("PartInfoD", id)) ? 0 : -1;
-  }
-
-  public static void gc_GetPartInfoI(global::JalnoVia.GCAPI.tePartInfo arg0, out int iUnit) {
-    iUnit = HostObjects.Get<int>(HostObjects.Global, HostObjects.Key("PartInfoI", arg0));
-  }
-
   public static int gc_GetPathBBox(global::System.IntPtr ptrPath, double[] arg1) {
-    HostObjects.Fill(HostObjects.Global, "PathBBox", arg1);
-    return HostObjects.Has(HostObjects.Global, "PathBBox") ? 0 : -1;
+    HostObjects.Fill(new HandleRef(null, ptrPath), "PathBBox", arg1);
+    return HostObjects.Has(new HandleRef(null, ptrPath), "PathBBox") ? 0 : -1;
   }
 
   public static void gc_GetPathFeat(global::System.IntPtr pathPtr, int ix, ref global::System.IntPtr f) {
-    f = HostObjects.Get(HostObjects.Global, HostObjects.Key("PathFeat", ix), f);
+    f = HostObjects.Get(new HandleRef(null, pathPtr), HostObjects.Key("PathFeat", ix), f);
   }
 
   public static void gc_GetPathNumFeat(global::System.IntPtr pathPtr, ref int size) {
-    size = HostObjects.Get(HostObjects.Global, "PathNumFeat", size);
-  }
-
-  public static int gc_GetPluginCMDDef(string cmdName, string comment, global::JalnoVia.GCAPI.gc_tePluginCmdType arg2, int arg3) {
-    return HostObjects.Get<int>(HostObjects.Global, HostObjects.Key("PluginCMDDef", cmdName, comment, arg2, arg3));
+    size = HostObjects.Get(new HandleRef(null, pathPtr), "PathNumFeat", size);
   }
 
   public static int gc_GetProcInfoD(int iIndex, global::JalnoVia.GCAPI.teProcInfo id, double[] myVal) {
@@ -263,234 +256,229 @@ public static partial class GCAPI {
   }
 
   public static void gc_GetProgIterator(global::System.IntPtr pi_) {
-    HostObjects.Note(HostObjects.Global, "GetProgIterator", pi_);
+    HostObjects.Note(new HandleRef(null, pi_), "GetProgIterator");
   }
 
   public static void gc_GetProgItrAxes(global::System.IntPtr pi_, global::JalnoVia.GCAPI.gc_AxisName[] names, double[] vals, global::JalnoVia.GCAPI.gc_CustomAxisType[] types, double[] ul_limit, double[] ll_limit) {
-    HostObjects.Fill(HostObjects.Global, "ProgItrAxes" + "#0", names);
-    HostObjects.Fill(HostObjects.Global, "ProgItrAxes" + "#1", vals);
-    HostObjects.Fill(HostObjects.Global, "ProgItrAxes" + "#2", types);
-    HostObjects.Fill(HostObjects.Global, "ProgItrAxes" + "#3", ul_limit);
-    HostObjects.Fill(HostObjects.Global, "ProgItrAxes" + "#4", ll_limit);
+    HostObjects.Fill(new HandleRef(null, pi_), "ProgItrAxes" + "#0", names);
+    HostObjects.Fill(new HandleRef(null, pi_), "ProgItrAxes" + "#1", vals);
+    HostObjects.Fill(new HandleRef(null, pi_), "ProgItrAxes" + "#2", types);
+    HostObjects.Fill(new HandleRef(null, pi_), "ProgItrAxes" + "#3", ul_limit);
+    HostObjects.Fill(new HandleRef(null, pi_), "ProgItrAxes" + "#4", ll_limit);
   }
 
   public static void gc_GetProgItrAxisCount(global::System.IntPtr pi_, ref int count) {
-    count = HostObjects.Get(HostObjects.Global, "ProgItrAxisCount", count);
+    count = HostObjects.Get(new HandleRef(null, pi_), "ProgItrAxisCount", count);
   }
 
   public static void gc_GetProgItrAxisSet(global::System.IntPtr pi_, int flow, global::System.Text.StringBuilder axisSet) {
-    HostObjects.Note(HostObjects.Global, "GetProgItrAxisSet", pi_, flow, axisSet);
+    axisSet?.Clear().Append(HostObjects.Get<string>(new HandleRef(null, pi_), HostObjects.Key("ProgItrAxisSet", flow)));
   }
 
   public static void gc_GetProgItrCRCState(global::System.IntPtr pi_, int flow, ref int on) {
-    on = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrCRCState", flow), on);
+    on = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrCRCState", flow), on);
   }
 
   public static void gc_GetProgItrErrorCount(global::System.IntPtr pi_, ref int n) {
-    n = HostObjects.Get(HostObjects.Global, "ProgItrErrorCount", n);
+    n = HostObjects.Get(new HandleRef(null, pi_), "ProgItrErrorCount", n);
   }
 
   public static void gc_GetProgItrErrorType(global::System.IntPtr pi_, int ix, ref global::JalnoVia.GCAPI.gc_ProgItrErr e) {
-    e = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrErrorType", ix), e);
+    e = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrErrorType", ix), e);
   }
 
   public static void gc_GetProgItrFeat(global::System.IntPtr pi_, int flow, ref global::System.IntPtr feat) {
-    feat = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeat", flow), feat);
+    feat = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeat", flow), feat);
   }
 
   public static void gc_GetProgItrFeatCS(global::System.IntPtr pi_, int flow, ref int CS) {
-    CS = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeatCS", flow), CS);
+    CS = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeatCS", flow), CS);
   }
 
   public static void gc_GetProgItrFeatParams(global::System.IntPtr pi_, int flow, ref double startT, ref double unused) {
-    startT = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeatParams", flow) + "#0", startT);
-    unused = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeatParams", flow) + "#1", unused);
+    startT = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeatParams", flow) + "#0", startT);
+    unused = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeatParams", flow) + "#1", unused);
   }
 
-  public static void gc_GetProgItrFeatState(global::System.IntPtr pi_, int flow, ref object state) {
-    state = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeatState", flow), state);
+  public static void gc_GetProgItrFeatState(global::System.IntPtr pi_, int flow, ref global::JalnoVia.GCAPI.teProgItrState state) {
+    state = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeatState", flow), state);
   }
 
   public static void gc_GetProgItrFeatType(global::System.IntPtr pi_, int flow, ref global::JalnoVia.GCAPI.teGeoType featType) {
-    featType = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeatType", flow), featType);
+    featType = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeatType", flow), featType);
   }
 
   public static void gc_GetProgItrFeedPerRev(global::System.IntPtr pi_, int flow, ref bool fpr) {
-    fpr = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeedPerRev", flow), fpr);
+    fpr = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeedPerRev", flow), fpr);
   }
 
   public static void gc_GetProgItrFeedRateEx(global::System.IntPtr pi_, int flow, ref double feed) {
-    feed = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFeedRateEx", flow), feed);
+    feed = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFeedRateEx", flow), feed);
   }
 
   public static void gc_GetProgItrFlowBlocked(global::System.IntPtr pi_, int flow, ref int iBlocked) {
-    iBlocked = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFlowBlocked", flow), iBlocked);
+    iBlocked = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFlowBlocked", flow), iBlocked);
   }
 
   public static void gc_GetProgItrFlowDone(global::System.IntPtr pi_, int flow, ref int iDone) {
-    iDone = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrFlowDone", flow), iDone);
+    iDone = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrFlowDone", flow), iDone);
   }
 
   public static void gc_GetProgItrInterOpEvent(global::System.IntPtr pi_, int flow, int ix, ref global::JalnoVia.GCAPI.gc_InterOpEvent evt) {
-    evt = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrInterOpEvent", flow, ix), evt);
+    evt = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrInterOpEvent", flow, ix), evt);
   }
 
   public static void gc_GetProgItrInterOpEventCount(global::System.IntPtr pi_, int flow, ref int n) {
-    n = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrInterOpEventCount", flow), n);
+    n = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrInterOpEventCount", flow), n);
   }
 
   public static void gc_GetProgItrInterpSet(global::System.IntPtr pi_, int flow, ref global::JalnoVia.GCAPI.gc_InterpSet set) {
-    set = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrInterpSet", flow), set);
+    set = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrInterpSet", flow), set);
   }
 
   public static void gc_GetProgItrInterpSet2(global::System.IntPtr pi_, int flow, ref global::JalnoVia.GCAPI.gc_InterpSet2 set) {
-    set = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrInterpSet2", flow), set);
+    set = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrInterpSet2", flow), set);
   }
 
   public static void gc_GetProgItrMachMatrix(global::System.IntPtr pi_, int flow, double t, double[] arg3) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("ProgItrMachMatrix", flow), arg3);
+    HostObjects.Fill(new HandleRef(null, pi_), HostObjects.Key("ProgItrMachMatrix", flow), arg3);
   }
 
   public static void gc_GetProgItrNextAxisSet(global::System.IntPtr pi_, int flow, global::System.Text.StringBuilder axisSet) {
-    HostObjects.Note(HostObjects.Global, "GetProgItrNextAxisSet", pi_, flow, axisSet);
+    axisSet?.Clear().Append(HostObjects.Get<string>(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextAxisSet", flow)));
   }
 
   public static void gc_GetProgItrNextInterpSet(global::System.IntPtr pi_, int flow, ref global::JalnoVia.GCAPI.gc_InterpSet set) {
-    set = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextInterpSet", flow), set);
+    set = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextInterpSet", flow), set);
   }
 
   public static void gc_GetProgItrNextInterpSet2(global::System.IntPtr pi_, int flow, ref global::JalnoVia.GCAPI.gc_InterpSet2 set) {
-    set = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextInterpSet2", flow), set);
+    set = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextInterpSet2", flow), set);
   }
 
   public static void gc_GetProgItrNextOpInstance(global::System.IntPtr pi_, int flow, ref int next_opinst) {
-    next_opinst = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextOpInstance", flow), next_opinst);
+    next_opinst = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextOpInstance", flow), next_opinst);
   }
 
   public static void gc_GetProgItrNextOpNum(global::System.IntPtr pi_, int flow, ref int next_op) {
-    next_op = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextOpNum", flow), next_op);
+    next_op = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextOpNum", flow), next_op);
   }
 
   public static void gc_GetProgItrNextOpTree(global::System.IntPtr arg0, int flow, ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextOpTree", flow), ptr);
+    ptr = HostObjects.Get(new HandleRef(null, arg0), HostObjects.Key("ProgItrNextOpTree", flow), ptr);
   }
 
   public static void gc_GetProgItrNextTGNum(global::System.IntPtr pi_, int flow, ref int next_tg) {
-    next_tg = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextTGNum", flow), next_tg);
+    next_tg = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextTGNum", flow), next_tg);
   }
 
   public static void gc_GetProgItrNextToolNum(global::System.IntPtr pi_, int flow, ref int next_tool) {
-    next_tool = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextToolNum", flow), next_tool);
+    next_tool = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextToolNum", flow), next_tool);
   }
 
   public static void gc_GetProgItrNextWPNum(global::System.IntPtr pi_, int flow, ref int next_wp) {
-    next_wp = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrNextWPNum", flow), next_wp);
+    next_wp = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrNextWPNum", flow), next_wp);
   }
 
   public static void gc_GetProgItrNumReleasedSyncs(global::System.IntPtr pi_, ref int iReleased) {
-    iReleased = HostObjects.Get(HostObjects.Global, "ProgItrNumReleasedSyncs", iReleased);
+    iReleased = HostObjects.Get(new HandleRef(null, pi_), "ProgItrNumReleasedSyncs", iReleased);
   }
 
   public static void gc_GetProgItrOpInstance(global::System.IntPtr pi_, int flow, ref int opinst) {
-    opinst = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrOpInstance", flow), opinst);
+    opinst = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrOpInstance", flow), opinst);
   }
 
   public static void gc_GetProgItrOpNum(global::System.IntPtr pi_, int flow, ref int op) {
-    op = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrOpNum", flow), op);
+    op = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrOpNum", flow), op);
   }
 
   public static void gc_GetProgItrOpNumAfterNext(global::System.IntPtr pi_, int flow, ref int op_after_next) {
-    op_after_next = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrOpNumAfterNext", flow), op_after_next);
+    op_after_next = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrOpNumAfterNext", flow), op_after_next);
   }
 
   public static void gc_GetProgItrPrevTree(global::System.IntPtr arg0, ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, "ProgItrPrevTree", ptr);
+    ptr = HostObjects.Get(new HandleRef(null, arg0), "ProgItrPrevTree", ptr);
   }
 
   public static void gc_GetProgItrRotAngles(global::System.IntPtr pi_, int flow, double t, double[] arg3) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("ProgItrRotAngles", flow), arg3);
+    HostObjects.Fill(new HandleRef(null, pi_), HostObjects.Key("ProgItrRotAngles", flow), arg3);
   }
 
-  public static void gc_GetProgItrRotError(global::System.IntPtr pi_, int flow, double param, ref object err) {
-    err = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrRotError", flow), err);
+  public static void gc_GetProgItrRotError(global::System.IntPtr pi_, int flow, double param, ref global::JalnoVia.GCAPI.teProgItrRotErr err) {
+    err = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrRotError", flow), err);
   }
 
   public static void gc_GetProgItrRotMatrix(global::System.IntPtr pi_, int flow, double t, double[] arg3) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("ProgItrRotMatrix", flow), arg3);
+    HostObjects.Fill(new HandleRef(null, pi_), HostObjects.Key("ProgItrRotMatrix", flow), arg3);
   }
 
   public static void gc_GetProgItrTGAngles(global::System.IntPtr pi_, int tg, double[] arg2) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("ProgItrTGAngles", tg), arg2);
+    HostObjects.Fill(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGAngles", tg), arg2);
   }
 
   public static void gc_GetProgItrTGCurWP(global::System.IntPtr pi_, int tg, ref int wp) {
-    wp = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrTGCurWP", tg), wp);
+    wp = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGCurWP", tg), wp);
   }
 
   public static void gc_GetProgItrTGDir(global::System.IntPtr pi_, int tg, ref int dir) {
-    dir = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrTGDir", tg), dir);
+    dir = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGDir", tg), dir);
   }
 
   public static void gc_GetProgItrTGNum(global::System.IntPtr pi_, int flow, ref int tg) {
-    tg = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrTGNum", flow), tg);
+    tg = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGNum", flow), tg);
   }
 
   public static void gc_GetProgItrTGPos(global::System.IntPtr pi_, int tg, int tool, int wp, double[] arg4) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("ProgItrTGPos", tg, tool, wp), arg4);
+    HostObjects.Fill(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGPos", tg, tool, wp), arg4);
   }
 
   public static void gc_GetProgItrTGRPM(global::System.IntPtr pi_, int tg, ref double rpm) {
-    rpm = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrTGRPM", tg), rpm);
+    rpm = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGRPM", tg), rpm);
   }
 
   public static void gc_GetProgItrTGTCPState(global::System.IntPtr pi_, int tg, ref int on) {
-    on = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrTGTCPState", tg), on);
+    on = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGTCPState", tg), on);
   }
 
   public static void gc_GetProgItrTGToolNum(global::System.IntPtr pi_, int tg, ref int tool) {
-    tool = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrTGToolNum", tg), tool);
+    tool = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGToolNum", tg), tool);
   }
 
   public static void gc_GetProgItrToolCS(global::System.IntPtr pi_, int flow, ref int toolCS) {
-    toolCS = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrToolCS", flow), toolCS);
+    toolCS = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrToolCS", flow), toolCS);
   }
 
   public static void gc_GetProgItrToolNum(global::System.IntPtr pi_, int flow, ref int tool) {
-    tool = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrToolNum", flow), tool);
+    tool = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrToolNum", flow), tool);
   }
 
   public static void gc_GetProgItrTree(global::System.IntPtr arg0, ref global::System.IntPtr ptr) {
-    ptr = HostObjects.Get(HostObjects.Global, "ProgItrTree", ptr);
+    ptr = HostObjects.Get(new HandleRef(null, arg0), "ProgItrTree", ptr);
   }
 
   public static void gc_GetProgItrWPDir(global::System.IntPtr pi_, int wp, ref int dir) {
-    dir = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrWPDir", wp), dir);
+    dir = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrWPDir", wp), dir);
   }
 
   public static void gc_GetProgItrWPNum(global::System.IntPtr pi_, int flow, ref int wpNum) {
-    wpNum = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrWPNum", flow), wpNum);
+    wpNum = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrWPNum", flow), wpNum);
   }
 
   public static void gc_GetProgItrWPPos(global::System.IntPtr pi_, int wp, double[] arg2) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("ProgItrWPPos", wp), arg2);
+    HostObjects.Fill(new HandleRef(null, pi_), HostObjects.Key("ProgItrWPPos", wp), arg2);
   }
 
   public static void gc_GetProgItrWPRPM(global::System.IntPtr pi_, int wp, ref double rpm) {
-    rpm = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrWPRPM", wp), rpm);
+    rpm = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrWPRPM", wp), rpm);
   }
 
   public static void gc_GetProgItrWPRPMFixed(global::System.IntPtr pi_, int wp, ref int isrpm) {
-    isrpm = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProgItrWPRPMFixed", wp), isrpm);
+    isrpm = HostObjects.Get(new HandleRef(null, pi_), HostObjects.Key("ProgItrWPRPMFixed", wp), isrpm);
   }
 
   public static int gc_GetSelShapeBBox(int iShape, double[] arg1) {
     HostObjects.Fill(HostObjects.Global, HostObjects.Key("SelShapeBBox", iShape), arg1);
     return HostObjects.Has(HostObjects.Global, HostObjects.Key("SelShapeBBox", iShape)) ? 0 : -1;
-  }
-
-  public static int gc_GetWPStockBox(int iWP, double[] myBox) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("WPStockBox", iWP), myBox);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("WPStockBox", iWP)) ? 0 : -1;
   }
 
   public static void gc_IdentityMatrix(double[] Elements) {
@@ -502,7 +490,7 @@ public static partial class GCAPI {
   }
 
   public static void gc_IsNodeEmpty(global::System.IntPtr ptr, ref bool retVal) {
-    retVal = HostObjects.Get(HostObjects.Global, "IsNodeEmpty", retVal);
+    retVal = HostObjects.Get(new HandleRef(null, ptr), "IsNodeEmpty", retVal);
   }
 
   public static int gc_IsPartOpen() {
@@ -510,8 +498,7 @@ public static partial class GCAPI {
   }
 
   public static int gc_IsTCAxis(global::System.IntPtr ptr) {
-    HostObjects.Note(HostObjects.Global, "IsTCAxis", ptr);
-    return 0;
+    return HostObjects.Get<int>(new HandleRef(null, ptr), "IsTCAxis");
   }
 
   public static bool gc_IsThisPartFromFilePackage(bool arg0) {
@@ -548,58 +535,52 @@ public static partial class GCAPI {
     HostObjects.Fill(HostObjects.Global, "NormalizeMatrix", Elements);
   }
 
-  public static int gc_OptionAvail(global::JalnoVia.GCAPI.gc_teGCLicenseOptions eOption, ref int iAvail) {
-    iAvail = HostObjects.Get(HostObjects.Global, HostObjects.Key("OptionAvail", eOption), iAvail);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("OptionAvail", eOption)) ? 0 : -1;
-  }
-
   public static void gc_PathAddFeat(global::System.IntPtr pathPtr, global::System.IntPtr arg1) {
-    HostObjects.Note(HostObjects.Global, "PathAddFeat", pathPtr, arg1);
+    HostObjects.Note(new HandleRef(null, pathPtr), "PathAddFeat", arg1);
   }
 
   public static void gc_PathClear(global::System.IntPtr pathPtr) {
-    HostObjects.Note(HostObjects.Global, "PathClear", pathPtr);
+    HostObjects.Note(new HandleRef(null, pathPtr), "PathClear");
   }
 
   public static void gc_PathCopy(global::System.IntPtr pathPtr, ref global::System.IntPtr pCopiedPath) {
-    pCopiedPath = HostObjects.Get(HostObjects.Global, "PathCopy", pCopiedPath);
+    pCopiedPath = HostObjects.Get(new HandleRef(null, pathPtr), "PathCopy", pCopiedPath);
   }
 
   public static void gc_PathCreate(ref global::System.IntPtr pathPtr) {
-    pathPtr = HostObjects.Get(HostObjects.Global, "PathCreate", pathPtr);
+    pathPtr = HostObjects.New("PathCreate");
   }
 
   public static void gc_PathDelete(global::System.IntPtr pathPtr) {
-    HostObjects.Note(HostObjects.Global, "PathDelete", pathPtr);
+    HostObjects.Delete(new HandleRef(null, pathPtr));
   }
 
   public static void gc_PathTransform(global::System.IntPtr pathPtr, double[] arg1) {
-    HostObjects.Fill(HostObjects.Global, "PathTransform", arg1);
+    HostObjects.Fill(new HandleRef(null, pathPtr), "PathTransform", arg1);
   }
 
   public static void gc_ProgIteratorCopy(global::System.IntPtr pi_, global::System.IntPtr pi_1) {
-    HostObjects.Note(HostObjects.Global, "ProgIteratorCopy", pi_, pi_1);
+    HostObjects.Note(new HandleRef(null, pi_), "ProgIteratorCopy", pi_1);
   }
 
   public static void gc_ProgIteratorDelete(global::System.IntPtr pi_) {
-    HostObjects.Note(HostObjects.Global, "ProgIteratorDelete", pi_);
+    HostObjects.Delete(new HandleRef(null, pi_));
   }
 
   public static void gc_ProgIteratorDone(global::System.IntPtr pi_, ref bool done_) {
-    done_ = HostObjects.Get(HostObjects.Global, "ProgIteratorDone", done_);
+    done_ = HostObjects.Get(new HandleRef(null, pi_), "ProgIteratorDone", done_);
   }
 
   public static int gc_ProgIteratorNext(global::System.IntPtr pi_) {
-    HostObjects.Note(HostObjects.Global, "ProgIteratorNext", pi_);
-    return 0;
+    return HostObjects.Get<int>(new HandleRef(null, pi_), "ProgIteratorNext");
   }
 
   public static void gc_ProgIteratorReset(global::System.IntPtr pi_, global::JalnoVia.GCAPI.gc_ProgItrParams pms) {
-    HostObjects.Note(HostObjects.Global, "ProgIteratorReset", pi_, pms);
+    HostObjects.Note(new HandleRef(null, pi_), "ProgIteratorReset", pms);
   }
 
   public static void gc_ProgIteratorTime(global::System.IntPtr pi_, ref double t) {
-    t = HostObjects.Get(HostObjects.Global, "ProgIteratorTime", t);
+    t = HostObjects.Get(new HandleRef(null, pi_), "ProgIteratorTime", t);
   }
 
   public static int gc_RegisterCustomProcessType(string name, global::JalnoVia.GCAPI.gc_eOpType type, global::JalnoVia.GCAPI.gc_tCamPalCustomProcCallBack userProc, global::System.IntPtr userData, int iLvlAvail, string arg5) {
@@ -616,32 +597,51 @@ public static partial class GCAPI {
     HostObjects.Fill(HostObjects.Global, "ScalingMatrix", mtx);
   }
 
-  public static void gc_SetFeatInitAxisState(global::System.IntPtr arg0, int axisCount, global::JalnoVia.GCAPI.gc_AxisMoveRec2[] axesArray) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("FeatInitAxisState", arg0, axisCount), (global::JalnoVia.GCAPI.gc_AxisMoveRec2[])axesArray?.Clone());
+  public static void gc_SetFeatCustom(global::System.IntPtr arg0, string name, byte[] data, int arg3, double time) {
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatCustom", name) + "#0", (byte[])data?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatCustom", name) + "#1", arg3);
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatCustom", name) + "#2", time);
   }
 
-  public static void gc_SetFeatInitNodePos(global::System.IntPtr arg0, ref object pos) {
-    pos = HostObjects.Get(HostObjects.Global, "FeatInitNodePos", pos);
+  public static void gc_SetFeatInitAxisState(global::System.IntPtr arg0, int axisCount, global::JalnoVia.GCAPI.gc_AxisMoveRec2[] axesArray) {
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatInitAxisState", axisCount), (global::JalnoVia.GCAPI.gc_AxisMoveRec2[])axesArray?.Clone());
+  }
+
+  public static void gc_SetFeatInitNodePos(global::System.IntPtr arg0, ref global::JalnoVia.GCAPI.gc_kNodePos pos) {
+    HostObjects.Set(new HandleRef(null, arg0), "FeatInitNodePos", pos);
   }
 
   public static void gc_SetFeatLine(global::System.IntPtr arg0, double[] arg1, double[] arg2, int arg3) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("FeatLine", arg0, arg1, arg2), arg3);
+    HostObjects.Set(new HandleRef(null, arg0), "FeatLine" + "#0", (double[])arg1?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), "FeatLine" + "#1", (double[])arg2?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), "FeatLine" + "#2", arg3);
+  }
+
+  public static void gc_SetFeatNodeSynchPos(global::System.IntPtr arg0, ref global::JalnoVia.GCAPI.gc_kNodePos pos) {
+    HostObjects.Set(new HandleRef(null, arg0), "FeatNodeSynchPos", pos);
   }
 
   public static void gc_SetFeatPartMove(global::System.IntPtr arg0, int from_wp, int to_wp, double[] arg3, double[] arg4, double[] arg5) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("FeatPartMove", arg0, from_wp, to_wp, arg3, arg4), (double[])arg5?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatPartMove", from_wp, to_wp) + "#0", (double[])arg3?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatPartMove", from_wp, to_wp) + "#1", (double[])arg4?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), HostObjects.Key("FeatPartMove", from_wp, to_wp) + "#2", (double[])arg5?.Clone());
   }
 
   public static void gc_SetFeatSync(global::System.IntPtr arg0, global::JalnoVia.GCAPI.gc_SyncID id, bool postable) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("FeatSync", arg0, id), postable);
+    HostObjects.Set(new HandleRef(null, arg0), "FeatSync" + "#0", id);
+    HostObjects.Set(new HandleRef(null, arg0), "FeatSync" + "#1", postable);
   }
 
   public static void gc_SetNodePos(global::System.IntPtr arg0, ref global::JalnoVia.GCAPI.gc_InterpSet interp_set, global::JalnoVia.GCAPI.gc_AxisCategorySet zeroed, double[] arg3) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("NodePos", arg0, zeroed), (double[])arg3?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), "NodePos" + "#0", interp_set);
+    HostObjects.Set(new HandleRef(null, arg0), "NodePos" + "#1", zeroed);
+    HostObjects.Set(new HandleRef(null, arg0), "NodePos" + "#2", (double[])arg3?.Clone());
   }
 
   public static void gc_SetNodePos2(global::System.IntPtr arg0, ref global::JalnoVia.GCAPI.gc_InterpSet2 interp_set, global::JalnoVia.GCAPI.gc_AxisCategorySet zeroed, double[] arg3) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("NodePos2", arg0, zeroed), (double[])arg3?.Clone());
+    HostObjects.Set(new HandleRef(null, arg0), "NodePos2" + "#0", interp_set);
+    HostObjects.Set(new HandleRef(null, arg0), "NodePos2" + "#1", zeroed);
+    HostObjects.Set(new HandleRef(null, arg0), "NodePos2" + "#2", (double[])arg3?.Clone());
   }
 
   public static int gc_SetOpInfoD(int iIndex, global::JalnoVia.GCAPI.teOpInfo id, double[] myVal) {
@@ -658,43 +658,38 @@ public static partial class GCAPI {
     HostObjects.Set(HostObjects.Global, HostObjects.Key("PartCustomData", CustomDataName, arg1), bytes);
   }
 
-  public static int gc_SetPartInfoI(int id, int[] myVal) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("PartInfoI", id), (int[])myVal?.Clone());
-    return 0;
-  }
-
   public static int gc_SetProcInfoD(int iIndex, global::JalnoVia.GCAPI.teProcInfo id, double[] myVal) {
     HostObjects.Set(HostObjects.Global, HostObjects.Key("ProcInfoD", iIndex, id), (double[])myVal?.Clone());
     return 0;
   }
 
   public static int gc_SetProcInfoI(int iIndex, global::JalnoVia.GCAPI.teProcInfo id, ref int value) {
-    value = HostObjects.Get(HostObjects.Global, HostObjects.Key("ProcInfoI", iIndex, id), value);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("ProcInfoI", iIndex, id)) ? 0 : -1;
+    HostObjects.Set(HostObjects.Global, HostObjects.Key("ProcInfoI", iIndex, id), value);
+    return 0;
   }
 
   public static int gc_SetProgItrAliasTGs(global::System.IntPtr itr, int arg1, int[] arg2) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("ProgItrAliasTGs", itr, arg1), (int[])arg2?.Clone());
+    HostObjects.Set(new HandleRef(null, itr), HostObjects.Key("ProgItrAliasTGs", arg1), (int[])arg2?.Clone());
     return 0;
   }
 
   public static void gc_SetProgItrTGAngle(global::System.IntPtr pi_, int tg, int i, double arg3) {
-    HostObjects.Set(HostObjects.Global, HostObjects.Key("ProgItrTGAngle", pi_, tg, i), arg3);
+    HostObjects.Set(new HandleRef(null, pi_), HostObjects.Key("ProgItrTGAngle", tg, i), arg3);
   }
 
   public static int gc_SynchProgItrAxes(global::System.IntPtr itr, int arg1, global::System.IntPtr[] arg2, global::JalnoVia.GCAPI.gc_AxisSynchType syncType) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("SynchProgItrAxes", arg1), arg2);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("SynchProgItrAxes", arg1)) ? 0 : -1;
+    HostObjects.Fill(new HandleRef(null, itr), HostObjects.Key("SynchProgItrAxes", arg1), arg2);
+    return HostObjects.Has(new HandleRef(null, itr), HostObjects.Key("SynchProgItrAxes", arg1)) ? 0 : -1;
   }
 
   public static int gc_SynchProgItrAxes2(global::System.IntPtr itr, int arg1, global::System.IntPtr[] arg2, global::JalnoVia.GCAPI.gc_AxisSynchType syncType, double mult) {
-    HostObjects.Fill(HostObjects.Global, HostObjects.Key("SynchProgItrAxes2", arg1), arg2);
-    return HostObjects.Has(HostObjects.Global, HostObjects.Key("SynchProgItrAxes2", arg1)) ? 0 : -1;
+    HostObjects.Fill(new HandleRef(null, itr), HostObjects.Key("SynchProgItrAxes2", arg1), arg2);
+    return HostObjects.Has(new HandleRef(null, itr), HostObjects.Key("SynchProgItrAxes2", arg1)) ? 0 : -1;
   }
 
   public static int gc_TransformFeat(global::System.IntPtr feat, double[] arg1) {
-    HostObjects.Fill(HostObjects.Global, "TransformFeat", arg1);
-    return HostObjects.Has(HostObjects.Global, "TransformFeat") ? 0 : -1;
+    HostObjects.Fill(new HandleRef(null, feat), "TransformFeat", arg1);
+    return HostObjects.Has(new HandleRef(null, feat), "TransformFeat") ? 0 : -1;
   }
 
   public static void gc_TransformPos(double[] Elements, double[] pos) {

@@ -9,7 +9,7 @@ using JalnoVia.StandIn;
 
 internal partial class InternalAPI {
   public static void gci_GetAppCustomData(string arg0, global::System.Text.StringBuilder data) {
-    HostObjects.Note(HostObjects.Global, "GetAppCustomData", arg0, data);
+    data?.Clear().Append(HostObjects.Get<string>(HostObjects.Global, HostObjects.Key("AppCustomData", arg0)));
   }
 
   public static int gci_GetAppCustomDataSize(string CustomDataName, out int size) {

@@ -12,10 +12,6 @@ internal partial class APIPINVOKE {
     return HostObjects.Get<int>(HostObjects.Global, "A_AXIS");
   }
 
-  public static global::System.IntPtr AddMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "AddMatrix", "trMatrix");
-  }
-
   public static global::System.IntPtr AdditionalCS_get_h_vec(global::System.Runtime.InteropServices.HandleRef self) {
     return HostObjects.GetObject(self, "h_vec", "CPt3D");
   }
@@ -41,7 +37,8 @@ internal partial class APIPINVOKE {
   }
 
   public static void AdditionalCS_set_vecs(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef h_vec, global::System.Runtime.InteropServices.HandleRef v_vec) {
-    HostObjects.Set(self, HostObjects.Key("vecs", h_vec.Handle), v_vec.Handle);
+    HostObjects.Set(self, "vecs" + "#0", h_vec.Handle);
+    HostObjects.Set(self, "vecs" + "#1", v_vec.Handle);
   }
 
   public static global::System.IntPtr AllOffsetFreedom() {
@@ -717,7 +714,7 @@ internal partial class APIPINVOKE {
   }
 
   public static bool CFlowAxisSet_in_interp_set(global::System.Runtime.InteropServices.HandleRef self, int ix) {
-    HostObjects.Set(self, "in_interp", ix);
+    return HostObjects.Get<bool>(self, HostObjects.Key("in_interp_set", ix));
   }
 
   public static int CFlowAxisSet_n_axes(global::System.Runtime.InteropServices.HandleRef self) {
@@ -789,7 +786,7 @@ internal partial class APIPINVOKE {
   }
 
   public static int CMachDef_add_axis_set(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef the_set) {
-    HostObjects.Set(self, "add_axis", the_set.Handle);
+    return HostObjects.Get<int>(self, "add_axis_set");
   }
 
   public static global::System.IntPtr CMachDef_add_config(global::System.Runtime.InteropServices.HandleRef self, string name) {
@@ -897,7 +894,7 @@ internal partial class APIPINVOKE {
   }
 
   public static global::System.IntPtr CMachDef_axis_set__SWIG_0(global::System.Runtime.InteropServices.HandleRef self, int ix) {
-    HostObjects.Set(self, "axis", ix);
+    return HostObjects.GetObject(self, HostObjects.Key("axis_set", ix), "CFlowAxisSet");
   }
 
   public static int CMachDef_axis_set_count(global::System.Runtime.InteropServices.HandleRef self) {
@@ -1053,7 +1050,7 @@ internal partial class APIPINVOKE {
   }
 
   public static bool CMachDef_delete_axis_set(global::System.Runtime.InteropServices.HandleRef self, int ix) {
-    HostObjects.Set(self, "delete_axis", ix);
+    return HostObjects.Get<bool>(self, HostObjects.Key("delete_axis_set", ix));
   }
 
   public static void CMachDef_delete_coolant(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef coolant_itr) {
@@ -1125,7 +1122,7 @@ internal partial class APIPINVOKE {
   }
 
   public static int CMachDef_find_axis_set__SWIG_1(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef id) {
-    HostObjects.Set(self, "find_axis", id.Handle);
+    return HostObjects.Get<int>(self, "find_axis_set");
   }
 
   public static int CMachDef_find_park_loc__SWIG_0(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef id, global::System.Runtime.InteropServices.HandleRef the_loc) {
@@ -1190,7 +1187,7 @@ internal partial class APIPINVOKE {
   }
 
   public static string CMachDef_get_default_axis_set(global::System.Runtime.InteropServices.HandleRef self, int flow) {
-    HostObjects.Set(self, "get_default_axis", flow);
+    return HostObjects.Get<string>(self, HostObjects.Key("default_axis_set", flow));
   }
 
   public static global::System.IntPtr CMachDef_get_mach_sim_views(global::System.Runtime.InteropServices.HandleRef self) {
@@ -1474,7 +1471,8 @@ internal partial class APIPINVOKE {
   }
 
   public static void CMachDef_set_auto_park_loc(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef id, global::System.Runtime.InteropServices.HandleRef info) {
-    HostObjects.Set(self, HostObjects.Key("auto_park_loc", id.Handle), info.Handle);
+    HostObjects.Set(self, "auto_park_loc" + "#0", id.Handle);
+    HostObjects.Set(self, "auto_park_loc" + "#1", info.Handle);
   }
 
   public static void CMachDef_set_comments(global::System.Runtime.InteropServices.HandleRef self, string sComments) {
@@ -1514,11 +1512,13 @@ internal partial class APIPINVOKE {
   }
 
   public static void CMachDef_set_op_change_info(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef id, global::System.Runtime.InteropServices.HandleRef info) {
-    HostObjects.Set(self, HostObjects.Key("op_change_info", id.Handle), info.Handle);
+    HostObjects.Set(self, "op_change_info" + "#0", id.Handle);
+    HostObjects.Set(self, "op_change_info" + "#1", info.Handle);
   }
 
   public static void CMachDef_set_pos_side_override(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef key, global::System.Runtime.InteropServices.HandleRef vec) {
-    HostObjects.Set(self, HostObjects.Key("pos_side_override", key.Handle), vec.Handle);
+    HostObjects.Set(self, "pos_side_override" + "#0", key.Handle);
+    HostObjects.Set(self, "pos_side_override" + "#1", vec.Handle);
   }
 
   public static void CMachDef_set_pos_side_vec(global::System.Runtime.InteropServices.HandleRef self, global::System.Runtime.InteropServices.HandleRef vec) {
@@ -1794,7 +1794,7 @@ internal partial class APIPINVOKE {
   }
 
   public static string CTGDef_get_access_wp_def_axis_set(global::System.Runtime.InteropServices.HandleRef self, int index) {
-    HostObjects.Set(self, "get_access_wp_def_axis", index);
+    return HostObjects.Get<string>(self, HostObjects.Key("access_wp_def_axis_set", index));
   }
 
   public static int CTGDef_get_access_wp_unique_id(global::System.Runtime.InteropServices.HandleRef self, int index) {
@@ -1946,7 +1946,8 @@ internal partial class APIPINVOKE {
   }
 
   public static void CTGDef_set_auto_generate_tool_pos__SWIG_0(global::System.Runtime.InteropServices.HandleRef self, bool gen, global::System.Runtime.InteropServices.HandleRef pos) {
-    HostObjects.Set(self, HostObjects.Key("auto_generate_tool_pos", gen), pos.Handle);
+    HostObjects.Set(self, "auto_generate_tool_pos" + "#0", gen);
+    HostObjects.Set(self, "auto_generate_tool_pos" + "#1", pos.Handle);
   }
 
   public static void CTGDef_set_auto_generate_tool_pos__SWIG_1(global::System.Runtime.InteropServices.HandleRef self, bool gen) {
@@ -2077,10 +2078,6 @@ internal partial class APIPINVOKE {
     return HostObjects.Get<int>(HostObjects.Global, "C_AXIS");
   }
 
-  public static global::System.IntPtr ClassifyMatrix(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.GetObject(arg0, "ClassifyMatrix", "trMatrix");
-  }
-
   public static bool ClearVolParams_straight_in_machine_space_get(global::System.Runtime.InteropServices.HandleRef self) {
     return HostObjects.Get<bool>(self, "straight_in_machine_space");
   }
@@ -2107,10 +2104,6 @@ internal partial class APIPINVOKE {
 
   public static int CompCount(global::System.Runtime.InteropServices.HandleRef mach_def, int type) {
     return HostObjects.Get<int>(mach_def, HostObjects.Key("CompCount", type));
-  }
-
-  public static global::System.IntPtr ConcatMatrices(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "ConcatMatrices", "trMatrix");
   }
 
   public static global::System.IntPtr ConfigDef_SWIGUpcast(global::System.IntPtr self) {
@@ -2161,20 +2154,12 @@ internal partial class APIPINVOKE {
     return HostObjects.GetObject(self, "unique_id", "UniqueNodeID");
   }
 
-  public static double DFLT_TOO_SMALL__get() {
-    return HostObjects.Get<double>(HostObjects.Global, "DFLT_TOO_SMALL_");
-  }
-
   public static int D_AXIS_get() {
     return HostObjects.Get<int>(HostObjects.Global, "D_AXIS");
   }
 
   public static global::System.IntPtr DifferenceMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef d0, global::System.Runtime.InteropServices.HandleRef h0, global::System.Runtime.InteropServices.HandleRef pos0, global::System.Runtime.InteropServices.HandleRef d1, global::System.Runtime.InteropServices.HandleRef h1, global::System.Runtime.InteropServices.HandleRef pos1) {
     return HostObjects.GetObject(arg0, "DifferenceMatrix", "trMatrix");
-  }
-
-  public static bool EqualMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.Get<bool>(arg0, "EqualMatrix");
   }
 
   public static bool ExtendedMTGInfo_add_flow_axis(global::System.Runtime.InteropServices.HandleRef self, int flow, string axis_name) {
@@ -2317,10 +2302,6 @@ internal partial class APIPINVOKE {
     return HostObjects.GetObject(type, "DefaultFreedom", "TransformFreedom");
   }
 
-  public static global::System.IntPtr GetIdentityMatrix(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.GetObject(arg0, "IdentityMatrix", "trMatrix");
-  }
-
   public static int GetNodeParent(global::System.Runtime.InteropServices.HandleRef mach_def, global::System.Runtime.InteropServices.HandleRef node) {
     return HostObjects.Get<int>(mach_def, "NodeParent");
   }
@@ -2366,7 +2347,7 @@ internal partial class APIPINVOKE {
   }
 
   public static string HeadDef_get_access_wp_def_axis_set(global::System.Runtime.InteropServices.HandleRef self, int index) {
-    HostObjects.Set(self, "get_access_wp_def_axis", index);
+    return HostObjects.Get<string>(self, HostObjects.Key("access_wp_def_axis_set", index));
   }
 
   public static int HeadDef_get_access_wp_unique_id(global::System.Runtime.InteropServices.HandleRef self, int index) {
@@ -2419,14 +2400,6 @@ internal partial class APIPINVOKE {
 
   public static int HiUserID(global::System.Runtime.InteropServices.HandleRef mach_def, int type) {
     return HostObjects.Get<int>(mach_def, HostObjects.Key("HiUserID", type));
-  }
-
-  public static global::System.IntPtr InvertMatrix__SWIG_0(global::System.Runtime.InteropServices.HandleRef arg0, bool allow_throw) {
-    return HostObjects.GetObject(arg0, "InvertMatrix", "trMatrix");
-  }
-
-  public static global::System.IntPtr InvertMatrix__SWIG_1(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.GetObject(arg0, "InvertMatrix", "trMatrix");
   }
 
   public static double MAX_DPM_get() {
@@ -2517,22 +2490,6 @@ internal partial class APIPINVOKE {
     return HostObjects.Get<bool>(arg0, "MatrixPlanar");
   }
 
-  public static int MatrixPlane(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.Get<int>(arg0, "MatrixPlane");
-  }
-
-  public static global::System.IntPtr MatrixScale(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "MatrixScale", "CPt3D");
-  }
-
-  public static bool MatrixScaleNonUniform(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.Get<bool>(arg0, "MatrixScaleNonUniform");
-  }
-
-  public static bool MatrixScaleNonUniform2d(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.Get<bool>(arg0, "MatrixScaleNonUniform2d");
-  }
-
   public static global::System.IntPtr MirrorMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1, global::System.Runtime.InteropServices.HandleRef arg2) {
     return HostObjects.GetObject(arg0, "MirrorMatrix", "trMatrix");
   }
@@ -2543,10 +2500,6 @@ internal partial class APIPINVOKE {
 
   public static global::System.IntPtr NoOrientFreedom() {
     return HostObjects.GetObject(HostObjects.Global, "NoOrientFreedom", "OrientFreedom");
-  }
-
-  public static global::System.IntPtr NormalizeMatrix(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.GetObject(arg0, "NormalizeMatrix", "trMatrix");
   }
 
   public static bool OpChangeInfo_before_get(global::System.Runtime.InteropServices.HandleRef self) {
@@ -2765,14 +2718,6 @@ internal partial class APIPINVOKE {
     return HostObjects.GetObject(arg0, "Rotate2dMatrix", "trMatrix");
   }
 
-  public static global::System.IntPtr RotationMatrix__SWIG_0(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1, double arg2, double arg3) {
-    return HostObjects.GetObject(arg0, "RotationMatrix", "trMatrix");
-  }
-
-  public static global::System.IntPtr RotationMatrix__SWIG_1(global::System.Runtime.InteropServices.HandleRef arg0, double arg1, double arg2) {
-    return HostObjects.GetObject(arg0, "RotationMatrix", "trMatrix");
-  }
-
   public static bool SamePlane(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1, global::System.Runtime.InteropServices.HandleRef arg2) {
     return HostObjects.Get<bool>(arg0, "SamePlane");
   }
@@ -2781,16 +2726,8 @@ internal partial class APIPINVOKE {
     HostObjects.Note(freedom, "ScaleFreedom", scale);
   }
 
-  public static global::System.IntPtr ScaleMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "ScaleMatrix", "trMatrix");
-  }
-
   public static void ScaleOrientFreedom(global::System.Runtime.InteropServices.HandleRef freedom, double scale) {
     HostObjects.Note(freedom, "ScaleOrientFreedom", scale);
-  }
-
-  public static global::System.IntPtr ScalingMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "ScalingMatrix", "trMatrix");
   }
 
   public static int SpindleStateOptions_ePSSpindleOffPrefs_get(global::System.Runtime.InteropServices.HandleRef self) {
@@ -2881,40 +2818,8 @@ internal partial class APIPINVOKE {
     return HostObjects.Get<bool>(self, HostObjects.Key("update_entry", entry_ix, name));
   }
 
-  public static global::System.IntPtr SubtractMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "SubtractMatrix", "trMatrix");
-  }
-
   public static global::System.IntPtr TransformBBox(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
     return HostObjects.GetObject(arg0, "TransformBBox", "SWIGTYPE_p_trRealRect");
-  }
-
-  public static global::System.IntPtr TransformNorm(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "TransformNorm", "CPt3D");
-  }
-
-  public static global::System.IntPtr TransformNorm2d(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "TransformNorm2d", "CPt3D");
-  }
-
-  public static global::System.IntPtr TransformPos(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "TransformPos", "CPt3D");
-  }
-
-  public static global::System.IntPtr TransformPos2d(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "TransformPos2d", "CPt3D");
-  }
-
-  public static global::System.IntPtr TranslateMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "TranslateMatrix", "trMatrix");
-  }
-
-  public static global::System.IntPtr TranslationMatrix(global::System.Runtime.InteropServices.HandleRef arg0, global::System.Runtime.InteropServices.HandleRef arg1) {
-    return HostObjects.GetObject(arg0, "TranslationMatrix", "trMatrix");
-  }
-
-  public static global::System.IntPtr TransposeMatrix(global::System.Runtime.InteropServices.HandleRef arg0) {
-    return HostObjects.GetObject(arg0, "TransposeMatrix", "trMatrix");
   }
 
   public static int UniqueNodeID_id_get(global::System.Runtime.InteropServices.HandleRef self) {
@@ -2939,18 +2844,6 @@ internal partial class APIPINVOKE {
 
   public static bool ValidLatheReceptor(global::System.Runtime.InteropServices.HandleRef type) {
     return HostObjects.Get<bool>(type, "ValidLatheReceptor");
-  }
-
-  public static int XFORM_ROT_get() {
-    return HostObjects.Get<int>(HostObjects.Global, "XFORM_ROT");
-  }
-
-  public static int XFORM_SCALE_get() {
-    return HostObjects.Get<int>(HostObjects.Global, "XFORM_SCALE");
-  }
-
-  public static int XFORM_TRANS_get() {
-    return HostObjects.Get<int>(HostObjects.Global, "XFORM_TRANS");
   }
 
   public static int X_AXIS_get() {
@@ -3199,30 +3092,6 @@ internal partial class APIPINVOKE {
 
   public static void delete_trRotTblRotInfo(global::System.Runtime.InteropServices.HandleRef self) {
     HostObjects.Delete(self);
-  }
-
-  public static bool make_unit_2d__SWIG_0(global::System.Runtime.InteropServices.HandleRef vec, double too_small) {
-    return HostObjects.Get<bool>(vec, "make_unit_2d");
-  }
-
-  public static bool make_unit_2d__SWIG_1(global::System.Runtime.InteropServices.HandleRef vec) {
-    return HostObjects.Get<bool>(vec, "make_unit_2d");
-  }
-
-  public static bool make_unit__SWIG_0(global::System.Runtime.InteropServices.HandleRef vec, double too_small) {
-    return HostObjects.Get<bool>(vec, "make_unit");
-  }
-
-  public static bool make_unit__SWIG_1(global::System.Runtime.InteropServices.HandleRef vec) {
-    return HostObjects.Get<bool>(vec, "make_unit");
-  }
-
-  public static bool make_unit__SWIG_2(global::System.Runtime.InteropServices.HandleRef vec, double too_small) {
-    return HostObjects.Get<bool>(vec, "make_unit");
-  }
-
-  public static bool make_unit__SWIG_3(global::System.Runtime.InteropServices.HandleRef vec) {
-    return HostObjects.Get<bool>(vec, "make_unit");
   }
 
   public static global::System.IntPtr new_AdditionalCS__SWIG_0() {
@@ -3629,66 +3498,12 @@ internal partial class APIPINVOKE {
     return HostObjects.New("trRotTblRotInfo");
   }
 
-  public static global::System.IntPtr normalize_2d__SWIG_0(global::System.Runtime.InteropServices.HandleRef vec, double too_small) {
-    return HostObjects.GetObject(vec, "normalize_2d", "CPt3D");
-  }
-
-  public static global::System.IntPtr normalize_2d__SWIG_1(global::System.Runtime.InteropServices.HandleRef vec) {
-    return HostObjects.GetObject(vec, "normalize_2d", "CPt3D");
-  }
-
-  public static global::System.IntPtr normalize__SWIG_0(global::System.Runtime.InteropServices.HandleRef vec, double too_small) {
-    return HostObjects.GetObject(vec, "normalize", "CPt2D");
-  }
-
-  public static global::System.IntPtr normalize__SWIG_1(global::System.Runtime.InteropServices.HandleRef vec) {
-    return HostObjects.GetObject(vec, "normalize", "CPt2D");
-  }
-
-  public static global::System.IntPtr normalize__SWIG_2(global::System.Runtime.InteropServices.HandleRef vec, double too_small) {
-    return HostObjects.GetObject(vec, "normalize", "CPt3D");
-  }
-
-  public static global::System.IntPtr normalize__SWIG_3(global::System.Runtime.InteropServices.HandleRef vec) {
-    return HostObjects.GetObject(vec, "normalize", "CPt3D");
-  }
-
   public static global::System.IntPtr pt_ptr__SWIG_0(global::System.Runtime.InteropServices.HandleRef pt) {
     return HostObjects.GetObject(pt, "pt_ptr", "CPt3D");
   }
 
   public static global::System.IntPtr pt_ref__SWIG_0(global::System.Runtime.InteropServices.HandleRef pt) {
     return HostObjects.GetObject(pt, "pt_ref", "CPt3D");
-  }
-
-  public static bool set_mag_2d__SWIG_0(global::System.Runtime.InteropServices.HandleRef vec, double mag, double too_small) {
-    HostObjects.Set(vec, HostObjects.Key("mag_2d", mag), too_small);
-    return true;
-  }
-
-  public static bool set_mag_2d__SWIG_1(global::System.Runtime.InteropServices.HandleRef vec, double mag) {
-    HostObjects.Set(vec, "mag_2d", mag);
-    return true;
-  }
-
-  public static bool set_mag__SWIG_0(global::System.Runtime.InteropServices.HandleRef vec, double mag, double too_small) {
-    HostObjects.Set(vec, HostObjects.Key("mag", mag), too_small);
-    return true;
-  }
-
-  public static bool set_mag__SWIG_1(global::System.Runtime.InteropServices.HandleRef vec, double mag) {
-    HostObjects.Set(vec, "mag", mag);
-    return true;
-  }
-
-  public static bool set_mag__SWIG_2(global::System.Runtime.InteropServices.HandleRef vec, double mag, double too_small) {
-    HostObjects.Set(vec, HostObjects.Key("mag", mag), too_small);
-    return true;
-  }
-
-  public static bool set_mag__SWIG_3(global::System.Runtime.InteropServices.HandleRef vec, double mag) {
-    HostObjects.Set(vec, "mag", mag);
-    return true;
   }
 
 }

@@ -12,6 +12,10 @@ using JalnoVia.StandIn;
 
 internal partial class APIPINVOKE {
 
+  static APIPINVOKE() {
+    HostExports.Install();
+  }
+
   /// <summary>
   /// Holds an exception the native side raised during a call until the proxy checks Pending.
   /// </summary>

@@ -2403,7 +2403,8 @@ internal partial class APIPINVOKE {
   }
 
   public static void GC_BroachingTool_SetFeedrate__SWIG_0(global::System.Runtime.InteropServices.HandleRef self, int entryIndex, double feedrate, bool isPerTooth) {
-    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex, feedrate), isPerTooth);
+    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex) + "#0", feedrate);
+    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex) + "#1", isPerTooth);
   }
 
   public static void GC_BroachingTool_SetFeedrate__SWIG_1(global::System.Runtime.InteropServices.HandleRef self, int entryIndex, double feedrate) {
@@ -6249,7 +6250,8 @@ internal partial class APIPINVOKE {
   }
 
   public static void GC_MillToolBase_SetFeedrate(global::System.Runtime.InteropServices.HandleRef self, int entryIndex, double feedrate, bool isPerTooth) {
-    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex, feedrate), isPerTooth);
+    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex) + "#0", feedrate);
+    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex) + "#1", isPerTooth);
   }
 
   public static void GC_MillToolBase_SetFluteLen(global::System.Runtime.InteropServices.HandleRef self, double len) {
@@ -7466,7 +7468,8 @@ internal partial class APIPINVOKE {
   }
 
   public static void GC_Tap_SetFeedrate(global::System.Runtime.InteropServices.HandleRef self, int entryIndex, double feedrate, bool isPerTooth) {
-    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex, feedrate), isPerTooth);
+    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex) + "#0", feedrate);
+    HostObjects.Set(self, HostObjects.Key("Feedrate", entryIndex) + "#1", isPerTooth);
   }
 
   public static void GC_Tap_SetNonCuttingLen(global::System.Runtime.InteropServices.HandleRef self, double len) {

@@ -113,14 +113,26 @@ namespace JalnoVia.StandIn
             }
         }
 
+        /// <summary>
+        /// The object behind a handle. A null handle is an access violation, as in the host; a handle
+        /// the table does not know (one the host handed out through a struct) gets an empty object.
+        /// </summary>
         private static HostObject Bag(HandleRef h)
         {
-            var o = Find(h.Handle);
-            if (o == null)
+            if (h.Handle == IntPtr.Zero)
             {
-                throw new AccessViolationException("JalnoVia stand-in: no native object at 0x" + ((long)h.Handle).ToString("x"));
+                throw new AccessViolationException("JalnoVia stand-in: native call on a null object");
             }
-            return o;
+            lock (_lock)
+            {
+                HostObject o;
+                if (!_objects.TryGetValue((long)h.Handle, out o))
+                {
+                    o = new HostObject { Class = "native" };
+                    _objects[(long)h.Handle] = o;
+                }
+                return o;
+            }
         }
 
         public static string Key(string name, params object[] idx)

@@ -107,7 +107,20 @@ static class Gen
 
         // one member per distinct signature; unknown types from one site are filled by another
         var members = new Dictionary<string, Site>();
-        foreach (var g in sites.GroupBy(s => s.Ns + "|" + s.Owner + "|" + s.Name + "|" + s.Params.Count))
+        // sites of one name and arity whose known parameter types differ are separate overloads
+        var groups = new List<List<Site>>();
+        foreach (var g0 in sites.GroupBy(s => s.Ns + "|" + s.Owner + "|" + s.Name + "|" + s.Params.Count))
+        {
+            var subs = new List<List<Site>>();
+            foreach (var s in g0.OrderBy(x => x.Params.Count(p => p.Type == "object" || p.Type == "null")))
+            {
+                var home = subs.FirstOrDefault(sub => Enumerable.Range(0, s.Params.Count).All(k =>
+                    Wild(s.Params[k].Type) || Wild(sub[0].Params[k].Type) || (s.Params[k].Type == sub[0].Params[k].Type && s.Params[k].Ref == sub[0].Params[k].Ref)));
+                if (home == null) subs.Add(new List<Site> { s }); else home.Add(s);
+            }
+            groups.AddRange(subs);
+        }
+        foreach (var g in groups)
         {
             var first = g.First();
             var merged = new Site { Ns = first.Ns, Owner = first.Owner, Name = first.Name, Params = new List<Param>() };
@@ -172,6 +185,8 @@ static class Gen
         }
         return 0;
     }
+
+    static bool Wild(string t) => t == "object" || t == "null";
 
     static string Namespace(SyntaxNode n)
     {
@@ -358,14 +373,14 @@ static class Gen
                 yield return "return HostObjects.TypeOf(" + self + ");";
                 yield break;
             }
-            if (member.EndsWith("_get") && rest.Count == 0)
+            if (member.EndsWith("_get") && rest.Count == 0 && m.Ret != "void")
             {
                 string f = member.Substring(0, member.Length - 4);
                 if (!hasSelf) f = (cls2 != null ? cls2 + "." : "") + f;
                 foreach (var l in Read(m, self, Q(f))) yield return l;
                 yield break;
             }
-            if (member.EndsWith("_set") && rest.Count == 1)
+            if (member.EndsWith("_set") && rest.Count == 1 && m.Ret == "void")
             {
                 string f = member.Substring(0, member.Length - 4);
                 if (!hasSelf) f = (cls2 != null ? cls2 + "." : "") + f;
@@ -382,8 +397,28 @@ static class Gen
             foreach (var l in Accessor(m, self, member, rest)) yield return l;
             yield break;
         }
-        // GCAPI / InternalAPI natives: state of the open part, kept in the global bag
+        // GCAPI / InternalAPI natives: state of the open part, kept in the global bag; a first
+        // IntPtr argument is the native object (feature, path, node, iterator) the call is about
         string gm = name.StartsWith("gci_") ? name.Substring(4) : name.StartsWith("gc_") ? name.Substring(3) : name;
+        if (!hasSelf && ps.Count > 0 && ps[0].Type == "global::System.IntPtr" && ps[0].Ref == RefKind.None)
+        {
+            hasSelf = true;
+            self = "new HandleRef(null, " + ps[0].Name + ")";
+            rest = ps.Skip(1).ToList();
+        }
+        var made = rest.FirstOrDefault(p => p.Ref != RefKind.None && p.Type == "global::System.IntPtr");
+        if (made != null && (gm.Contains("Create") || gm.StartsWith("Copy") || gm.StartsWith("New")))
+        {
+            yield return made.Name + " = HostObjects." + (gm.StartsWith("Copy") && hasSelf ? "Copy(" + self + ", " + Q(gm) + ")" : "New(" + Q(gm) + ")") + ";";
+            if (m.Ret != "void") yield return "return " + (m.Ret == "int" ? "0" : Default(m.Ret)) + ";";
+            yield break;
+        }
+        if (hasSelf && (gm.Contains("Delete") || gm.Contains("Destroy")) && rest.Count == 0)
+        {
+            yield return "HostObjects.Delete(" + self + ");";
+            if (m.Ret != "void") yield return "return " + (m.Ret == "int" ? "0" : Default(m.Ret)) + ";";
+            yield break;
+        }
         foreach (var l in Accessor(m, hasSelf ? self : "HostObjects.Global", gm, rest, native: true)) yield return l;
     }
 
@@ -433,10 +468,24 @@ static class Gen
         }
         var lines = new List<string>();
         // a setter's value is its last by-value argument; the by-value ones before it pick the entry
-        if (verb == "set" && rest.Count > 0 && rest.Last().Ref == RefKind.None)
+        if (verb == "set" && rest.Count > 0 && rest.Last().Ref != RefKind.Out)
         {
-            var val = rest.Last();
-            var idx = rest.Take(rest.Count - 1).Where(p => p.Ref == RefKind.None).ToList();
+            // the value: the last argument, or all of them after the entry's index when there are several
+            var vals = rest.Skip(rest.TakeWhile(IsIndex).Count()).ToList();
+            if (vals.Count == 0) vals = rest.Skip(rest.Count - 1).ToList();
+            var idx = rest.Take(rest.Count - vals.Count).ToList();
+            var val = vals.Last();
+            string key0 = Key(field, idx);
+            if (vals.Count > 1)
+            {
+                for (int i = 0; i < vals.Count; i++)
+                {
+                    var v = vals[i];
+                    lines.Add("HostObjects.Set(" + self + ", " + key0 + " + \"#" + i + "\", " + (v.Type.EndsWith("[]") ? "(" + v.Type + ")" + v.Name + "?.Clone()" : Arg(v)) + ");");
+                }
+                if (m.Ret != "void") lines.Add("return " + (native && m.Ret == "int" ? "0" : m.Ret == "bool" ? "true" : Default(m.Ret)) + ";");
+                return lines;
+            }
             string key = Key(field, idx);
             lines.Add("HostObjects.Set(" + self + ", " + key + ", " + (val.Type.EndsWith("[]") ? "(" + val.Type + ")" + val.Name + "?.Clone()" : Arg(val)) + ");");
             foreach (var p in rest.Where(p => p.Ref == RefKind.Out)) lines.Add(p.Name + " = " + Default(p.Type) + ";");
@@ -446,7 +495,7 @@ static class Gen
         if (verb == "get" || verb == "set" || rest.Any(p => p.Ref != RefKind.None || p.Type.EndsWith("[]")))
         {
             // outputs: ref/out parameters and arrays the native side fills
-            var outs = rest.Where(p => p.Ref != RefKind.None || (p.Type.EndsWith("[]") && p.Type != "string[]")).ToList();
+            var outs = rest.Where(p => p.Ref != RefKind.None || (p.Type.EndsWith("[]") && p.Type != "string[]") || p.Type == "global::System.Text.StringBuilder").ToList();
             var idx = rest.Where(p => !outs.Contains(p) && IsIndex(p)).ToList();
             string key = Key(field, idx);
             if (outs.Count > 0)
@@ -455,7 +504,9 @@ static class Gen
                 {
                     var p = outs[i];
                     string k = outs.Count == 1 ? key : key + " + \"#" + i + "\"";
-                    if (p.Type.EndsWith("[]") && p.Ref == RefKind.None)
+                    if (p.Type == "global::System.Text.StringBuilder")
+                        lines.Add(p.Name + "?.Clear().Append(HostObjects.Get<string>(" + self + ", " + k + "));");
+                    else if (p.Type.EndsWith("[]") && p.Ref == RefKind.None)
                         lines.Add("HostObjects.Fill(" + self + ", " + k + ", " + p.Name + ");");
                     else if (p.Ref == RefKind.Ref)
                         lines.Add(p.Name + " = HostObjects.Get(" + self + ", " + k + ", " + p.Name + ");");

@@ -46,12 +46,21 @@ namespace SqlServerStandIn
         public bool Disabled { get; set; }
     }
 
+    public sealed class IndexDef
+    {
+        public string Name { get; set; }
+        public bool Unique { get; set; }
+        /// <summary>Quoted column names, each with DESC where given.</summary>
+        public List<string> Columns { get; set; } = new List<string>();
+    }
+
     public sealed class TableDef
     {
         public string Name { get; set; }
         public int ObjectId { get; set; }
         public List<ColumnDef> Columns { get; set; } = new List<ColumnDef>();
         public List<ConstraintDef> Constraints { get; set; } = new List<ConstraintDef>();
+        public List<IndexDef> Indexes { get; set; } = new List<IndexDef>();
         public DateTime Created { get; set; }
         public DateTime Modified { get; set; }
 
@@ -91,13 +100,13 @@ namespace SqlServerStandIn
             Conn.Open();
             Exec("PRAGMA foreign_keys = ON");
             Exec(@"CREATE TABLE IF NOT EXISTS __tsql_objects(object_id int PRIMARY KEY, name nvarchar(128) COLLATE NOCASE, type char(2), parent_object_id int,
-                     create_date datetime, modify_date datetime, is_system_named bit, definition nvarchar(max))");
+                     create_date datetime, modify_date datetime, is_system_named bit, definition nvarchar(-1))");
             Exec(@"CREATE TABLE IF NOT EXISTS __tsql_columns(object_id int, table_name nvarchar(128) COLLATE NOCASE, column_id int, name nvarchar(128) COLLATE NOCASE,
                      type_name nvarchar(128), max_length smallint, char_length int, precision tinyint, scale tinyint, is_nullable bit, is_identity bit,
-                     is_computed bit, computed_definition nvarchar(max), default_definition nvarchar(max), collation_name nvarchar(128),
+                     is_computed bit, computed_definition nvarchar(-1), default_definition nvarchar(-1), collation_name nvarchar(128),
                      numeric_precision tinyint, numeric_radix smallint, numeric_scale int, datetime_precision smallint, seed_value bigint, increment_value bigint)");
             Exec(@"CREATE TABLE IF NOT EXISTS __tsql_identity(table_name nvarchar(128) COLLATE NOCASE PRIMARY KEY, seed bigint, increment bigint, current_value bigint, used bit)");
-            Exec(@"CREATE TABLE IF NOT EXISTS __tsql_meta(key nvarchar(128) PRIMARY KEY, value nvarchar(max))");
+            Exec(@"CREATE TABLE IF NOT EXISTS __tsql_meta(key nvarchar(128) PRIMARY KEY, value nvarchar(-1))");
             Load();
             RegisterFunctions();
             CreateViews();
@@ -297,7 +306,7 @@ namespace SqlServerStandIn
             foreach (var c in t.Columns)
             {
                 var ty = c.Type();
-                var s = new StringBuilder(Q(c.Name)).Append(' ').Append(ty.ToString());
+                var s = new StringBuilder(Q(c.Name)).Append(' ').Append(ty.SqliteDecl);
                 if (c.Computed != null)
                 {
                     s.Append(" AS (").Append(Translator.ExpressionForSchema(c.Computed, this)).Append(") VIRTUAL");
@@ -334,6 +343,9 @@ namespace SqlServerStandIn
             sb.Append(string.Join(", ", items)).Append(')');
             return sb.ToString();
         }
+
+        public string IndexDdl(TableDef t, IndexDef ix) =>
+            "CREATE " + (ix.Unique ? "UNIQUE " : "") + "INDEX " + Q(t.Name + "." + ix.Name) + " ON " + Q(t.Name) + " (" + string.Join(", ", ix.Columns) + ")";
 
         /// <summary>Triggers that number identity columns as IDENTITY(seed, increment) does.</summary>
         public void CreateIdentityTriggers(TableDef t)
@@ -396,6 +408,7 @@ namespace SqlServerStandIn
                     Exec("INSERT INTO __tsql_identity VALUES($1, $2, $3, $4, 0)", newDef.Name, ic.IdentitySeed, ic.IdentityIncrement, ic.IdentitySeed);
                 if (ic == null) Exec("DELETE FROM __tsql_identity WHERE table_name = $1", newDef.Name);
                 CreateIdentityTriggers(newDef);
+                foreach (var ix in newDef.Indexes) Exec(IndexDdl(newDef, ix));
             }
             finally
             {
@@ -472,6 +485,7 @@ namespace SqlServerStandIn
                 string s = ToText(a[0]); int n = Math.Max(0, Math.Min(s.Length, Convert.ToInt32(a[1], CultureInfo.InvariantCulture)));
                 return (object)s.Substring(s.Length - n);
             }, true);
+            Conn.CreateFunction("replicate", (object[] a) => a[0] == null || a[1] == null ? null : (object)string.Concat(Enumerable.Repeat(ToText(a[0]), Math.Max(0, Convert.ToInt32(a[1], CultureInfo.InvariantCulture)))), true);
             Conn.CreateFunction("year", (object[] a) => a[0] == null ? null : (object)(long)ToDate(a[0]).Year, true);
             Conn.CreateFunction("month", (object[] a) => a[0] == null ? null : (object)(long)ToDate(a[0]).Month, true);
             Conn.CreateFunction("day", (object[] a) => a[0] == null ? null : (object)(long)ToDate(a[0]).Day, true);

@@ -465,7 +465,7 @@ namespace SqlServerStandIn
                             foreach (var c in td.Columns.Skip(before))
                             {
                                 var ty = c.Type();
-                                string def = Database.Q(c.Name) + " " + ty + (c.Computed != null ? " AS (" + Translator.ExpressionForSchema(c.Computed, db) + ") VIRTUAL" : ty.IsString ? " COLLATE NOCASE" : "");
+                                string def = Database.Q(c.Name) + " " + ty.SqliteDecl + (c.Computed != null ? " AS (" + Translator.ExpressionForSchema(c.Computed, db) + ") VIRTUAL" : ty.IsString ? " COLLATE NOCASE" : "");
                                 db.Exec("ALTER TABLE " + Database.Q(td.Name) + " ADD COLUMN " + def);
                             }
                             db.Tables[td.Name] = td;

@@ -557,7 +557,7 @@ namespace SqlServerStandIn
                 case "INSERT":
                     {
                         string sql = tr.Insert(q.Tokens, out var table);
-                        long n = NonQuery(sql, tr.Params, "INSERT");
+                        long n = NonQuery(sql, tr.Params, "INSERT", table);
                         _s.RowCount = n;
                         if (table.IdentityColumn != null && n > 0)
                         {
@@ -570,16 +570,16 @@ namespace SqlServerStandIn
                     }
                 case "UPDATE":
                     {
-                        string sql = tr.Update(q.Tokens, out _);
-                        long n = NonQuery(sql, tr.Params, "UPDATE");
+                        string sql = tr.Update(q.Tokens, out var table);
+                        long n = NonQuery(sql, tr.Params, "UPDATE", table);
                         _s.RowCount = n;
                         StatementDone(scope, TdsConst.CmdUpdate, n);
                         return;
                     }
                 case "DELETE":
                     {
-                        string sql = tr.Delete(q.Tokens, out _);
-                        long n = NonQuery(sql, tr.Params, "DELETE");
+                        string sql = tr.Delete(q.Tokens, out var table);
+                        long n = NonQuery(sql, tr.Params, "DELETE", table);
                         _s.RowCount = n;
                         StatementDone(scope, TdsConst.CmdDelete, n);
                         return;
@@ -659,12 +659,15 @@ namespace SqlServerStandIn
                 cols.Add(col);
             }
             if (cols.Count == 0) return;
+            // values are converted before anything is written, so a conversion error leaves no half row
+            for (int r = 0; r < rows.Count; r++)
+                for (int i = 0; i < cols.Count; i++)
+                {
+                    if (rows[r][i] == null) { cols[i].Nullable = true; continue; }
+                    rows[r][i] = cols[i].Type.Convert(rows[r][i]);
+                }
             _w.ColMetadata(cols);
-            foreach (var r in rows)
-            {
-                try { _w.Row(cols, r); }
-                catch (SqlError e) { throw new SqlError(e.Number, e.Class, e.Message); }
-            }
+            foreach (var r in rows) _w.Row(cols, r);
             StatementDone(scope, TdsConst.CmdSelect, rows.Count);
         }
 
@@ -763,6 +766,48 @@ namespace SqlServerStandIn
             {
                 stmt.Dispose();
             }
+        }
+
+        long NonQuery(string sql, Dictionary<string, object> prms, string kind, TableDef table)
+        {
+            try
+            {
+                return NonQuery(sql, prms, kind);
+            }
+            catch (SqlError e) when (e.Number == 2627 || e.Number == 547)
+            {
+                throw Explain(e, kind, table);
+            }
+        }
+
+        /// <summary>Names the constraint a key or foreign-key error is about, as SQL Server's message does.</summary>
+        SqlError Explain(SqlError e, string kind, TableDef table)
+        {
+            if (e.Number == 2627)
+            {
+                var m = System.Text.RegularExpressions.Regex.Match(e.Message, @"UNIQUE constraint failed: ([^)]*)\)");
+                if (m.Success)
+                {
+                    var cols = m.Groups[1].Value.Split(',').Select(x => x.Trim()).Select(x => x.Substring(x.IndexOf('.') + 1)).ToList();
+                    var k = table.Constraints.FirstOrDefault(c => (c.Kind == "PK" || c.Kind == "UQ") && c.Columns.Count == cols.Count && c.Columns.All(cc => cols.Contains(cc, StringComparer.OrdinalIgnoreCase)));
+                    if (k != null)
+                        return new SqlError(2627, 14, $"Violation of {(k.Kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY")} constraint '{k.Name}'. Cannot insert duplicate key in object 'dbo.{table.Name}'.", true);
+                    var ix = table.Indexes.FirstOrDefault(x => x.Unique);
+                    if (ix != null)
+                        return new SqlError(2601, 14, $"Cannot insert duplicate key row in object 'dbo.{table.Name}' with unique index '{ix.Name}'.", true);
+                }
+                return e;
+            }
+            if (!e.Message.Contains("FOREIGN KEY")) return e;
+            if (kind == "DELETE")
+            {
+                var refs = Db.Tables.Values.SelectMany(t => t.Constraints.Where(c => c.Kind == "F" && !c.Disabled && c.RefTable.Equals(table.Name, StringComparison.OrdinalIgnoreCase)).Select(c => (t, c))).ToList();
+                string names = string.Join(", ", refs.Select(r => $"\"{r.c.Name}\" (table \"dbo.{r.t.Name}\", column '{string.Join("', '", r.c.Columns)}')"));
+                return new SqlError(547, 16, $"The DELETE statement conflicted with the REFERENCE constraint {names}. The conflict occurred in database \"{Db.Name}\".", true);
+            }
+            var fks = table.Constraints.Where(c => c.Kind == "F" && !c.Disabled).ToList();
+            string list = string.Join(", ", fks.Select(c => $"\"{c.Name}\" (column '{string.Join("', '", c.Columns)}' to table \"dbo.{c.RefTable}\")"));
+            return new SqlError(547, 16, $"The {kind} statement conflicted with the FOREIGN KEY constraint of table \"dbo.{table.Name}\": one of {list}. The conflict occurred in database \"{Db.Name}\".", true);
         }
 
         long NonQuery(string sql, Dictionary<string, object> prms, string kind)

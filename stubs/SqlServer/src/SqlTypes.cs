@@ -52,9 +52,7 @@ namespace SqlServerStandIn
             { "nvarchar", BaseType.NVarChar }, { "varchar", BaseType.VarChar }, { "nchar", BaseType.NChar }, { "char", BaseType.Char },
             { "text", BaseType.Text }, { "ntext", BaseType.NText }, { "sysname", BaseType.NVarChar }, { "xml", BaseType.NText },
             { "varbinary", BaseType.VarBinary }, { "binary", BaseType.Binary }, { "image", BaseType.Image }, { "timestamp", BaseType.Binary }, { "rowversion", BaseType.Binary },
-            { "uniqueidentifier", BaseType.UniqueIdentifier },
-            // SQLite storage classes, for values that come from expressions
-            { "REAL", BaseType.Float }, { "BLOB", BaseType.VarBinary }, { "NUMERIC", BaseType.Float }
+            { "uniqueidentifier", BaseType.UniqueIdentifier }
         };
 
         public static bool IsTypeName(string name) => Names.ContainsKey(name);
@@ -152,6 +150,12 @@ namespace SqlServerStandIn
                 default: return TypeName;
             }
         }
+
+        /// <summary>The declared type as SQLite accepts it (MAX written as -1), which Parse reads back.</summary>
+        public string SqliteDecl => ToString().Replace("(max)", "(-1)");
+
+        /// <summary>Bytes of a decimal value on the wire (sign byte included), by precision.</summary>
+        public int DecimalLength => Precision <= 9 ? 5 : Precision <= 19 ? 9 : Precision <= 28 ? 13 : 17;
 
         /// <summary>Bytes a value of this type takes at most, as sys.columns.max_length reports.</summary>
         public int MaxLength

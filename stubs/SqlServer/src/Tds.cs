@@ -15,6 +15,30 @@ namespace SqlServerStandIn
         public bool Nullable = true;
         public bool Identity;
         public bool Computed;
+
+        /// <summary>
+        /// A NOT NULL column of a fixed-size type goes out as that type (INT4, FLT8, ...) without a
+        /// length byte, as SQL Server sends it; the client does not take INTN for such a column.
+        /// </summary>
+        public byte FixedType
+        {
+            get
+            {
+                if (Nullable) return 0;
+                switch (Type.Base)
+                {
+                    case BaseType.Int: return 0x38;
+                    case BaseType.BigInt: return 0x7F;
+                    case BaseType.SmallInt: return 0x34;
+                    case BaseType.TinyInt: return 0x30;
+                    case BaseType.Bit: return 0x32;
+                    case BaseType.Float: return 0x3E;
+                    case BaseType.Real: return 0x3B;
+                    case BaseType.DateTime: case BaseType.SmallDateTime: return 0x3D;
+                    default: return 0;
+                }
+            }
+        }
     }
 
     public static class TdsConst
@@ -102,7 +126,8 @@ namespace SqlServerStandIn
                 if (c.Computed) flags |= 0x0020;
                 if (!c.Identity && !c.Computed) flags |= 0x0008; // updateable: read/write
                 UShort(flags);
-                TypeInfo(c.Type);
+                if (c.FixedType != 0) Byte(c.FixedType);
+                else TypeInfo(c.Type);
                 BVarChar(c.Name ?? "");
             }
         }
@@ -110,7 +135,21 @@ namespace SqlServerStandIn
         public void Row(IList<ResultColumn> cols, object[] values)
         {
             Byte(TdsConst.TokRow);
-            for (int i = 0; i < cols.Count; i++) Value(cols[i].Type, values[i]);
+            for (int i = 0; i < cols.Count; i++)
+            {
+                if (cols[i].FixedType != 0) FixedValue(cols[i].Type, values[i]);
+                else Value(cols[i].Type, values[i]);
+            }
+        }
+
+        /// <summary>A value of a NOT NULL fixed-size column: the bytes of Value without the length byte.</summary>
+        void FixedValue(SqlType t, object v)
+        {
+            var tmp = new TdsWriter();
+            tmp.Value(t, v);
+            var b = tmp.ToArray();
+            if (b.Length < 2) throw new SqlError(515, 16, "A NULL value came out of a NOT NULL column.");
+            _ms.Write(b, 1, b.Length - 1);
         }
 
         public void ReturnStatus(int value) { Byte(TdsConst.TokReturnStatus); Int(value); }
@@ -145,7 +184,7 @@ namespace SqlServerStandIn
                 case BaseType.Float: Byte(0x6D); Byte(8); break;
                 case BaseType.Real: Byte(0x6D); Byte(4); break;
                 case BaseType.Decimal: case BaseType.Money:
-                    Byte(0x6A); Byte((byte)t.MaxLength); Byte(t.Precision == 0 ? (byte)18 : t.Precision); Byte(t.Scale); break;
+                    Byte(0x6A); Byte((byte)t.DecimalLength); Byte(t.Precision == 0 ? (byte)18 : t.Precision); Byte(t.Scale); break;
                 case BaseType.DateTime: case BaseType.SmallDateTime: Byte(0x6F); Byte(8); break;
                 case BaseType.DateTime2: Byte(0x2A); Byte(t.Scale); break;
                 case BaseType.Date: Byte(0x28); break;
@@ -186,7 +225,7 @@ namespace SqlServerStandIn
                     {
                         if (v == null) { Byte(0); return; }
                         decimal m = (decimal)t.Convert(v);
-                        int len = t.MaxLength;
+                        int len = t.DecimalLength;
                         Byte((byte)len);
                         Byte(m < 0 ? (byte)0 : (byte)1);
                         var unscaled = new BigInteger(Math.Abs(m) * Pow10(t.Scale));

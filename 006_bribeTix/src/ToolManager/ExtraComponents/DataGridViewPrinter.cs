@@ -78,8 +78,9 @@ namespace ToolManager.ExtraComponents
         /// </summary>
         public bool DrawDataGridView(Graphics g)
         {
-            Rectangle bounds = printDocument.DefaultPageSettings.Bounds;
-            Margins margins = printDocument.DefaultPageSettings.Margins;
+            Rectangle bounds;
+            Margins margins;
+            ReadPage(out bounds, out margins);
             float left = bounds.Left + margins.Left;
             float top = bounds.Top + margins.Top;
             float pageWidth = bounds.Width - margins.Left - margins.Right;
@@ -178,6 +179,26 @@ namespace ToolManager.ExtraComponents
                 pageNumber = 0;
             }
             return morePages;
+        }
+
+        /// <summary>
+        /// The page size and margins of the document. Without any installed printer they cannot be
+        /// read (Mono throws InvalidPrinterException); the page is then a portrait Letter page with
+        /// the margins the table screens set (0.6" sides, 0.2" top, 0.5" bottom), so the table can
+        /// still be drawn, e.g. onto a bitmap.
+        /// </summary>
+        private void ReadPage(out Rectangle bounds, out Margins margins)
+        {
+            try
+            {
+                bounds = printDocument.DefaultPageSettings.Bounds;
+                margins = printDocument.DefaultPageSettings.Margins;
+            }
+            catch (InvalidPrinterException)
+            {
+                bounds = new Rectangle(0, 0, 850, 1100);
+                margins = new Margins(60, 60, 20, 50);
+            }
         }
 
         private static string CellText(DataGridViewRow row, DataGridViewColumn column)

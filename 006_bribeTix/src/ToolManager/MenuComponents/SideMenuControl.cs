@@ -284,6 +284,19 @@ namespace ToolManager.MenuComponents
             MenuPanel.ResumeLayout(true);
         }
 
+        /// <summary>
+        /// Buttons, labels and the combo box take the width of the menu, whatever font scaling
+        /// the platform applies.
+        /// </summary>
+        private void MenuPanel_Resize(object sender, EventArgs e)
+        {
+            int width = Math.Max(50, MenuPanel.ClientSize.Width - MenuPanel.Padding.Horizontal - 6);
+            foreach (Control control in MenuPanel.Controls)
+            {
+                control.Width = width;
+            }
+        }
+
         private static void MarkButton(Button button, bool current)
         {
             button.BackColor = current ? Color.LightSteelBlue : Color.White;
@@ -384,7 +397,7 @@ namespace ToolManager.MenuComponents
             label.ForeColor = System.Drawing.Color.SteelBlue;
             label.Margin = new System.Windows.Forms.Padding(3, 12, 3, 3);
             label.Name = name;
-            label.Size = new System.Drawing.Size(180, 18);
+            label.Size = new System.Drawing.Size(172, 18);
             label.Text = text;
         }
 
@@ -396,7 +409,7 @@ namespace ToolManager.MenuComponents
             button.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             button.Margin = new System.Windows.Forms.Padding(3, 1, 3, 1);
             button.Name = name;
-            button.Size = new System.Drawing.Size(180, 26);
+            button.Size = new System.Drawing.Size(172, 26);
             button.TabIndex = tabIndex;
             button.Text = text;
             button.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -462,6 +475,7 @@ namespace ToolManager.MenuComponents
             this.MenuPanel.Size = new System.Drawing.Size(195, 684);
             this.MenuPanel.TabIndex = 0;
             this.MenuPanel.WrapContents = false;
+            this.MenuPanel.Resize += new System.EventHandler(this.MenuPanel_Resize);
             // 
             // labels and buttons
             // 
@@ -482,11 +496,10 @@ namespace ToolManager.MenuComponents
             // FavoritesComboBox
             // 
             this.FavoritesComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.FavoritesComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.FavoritesComboBox.FormattingEnabled = true;
             this.FavoritesComboBox.Margin = new System.Windows.Forms.Padding(3, 1, 3, 1);
             this.FavoritesComboBox.Name = "FavoritesComboBox";
-            this.FavoritesComboBox.Size = new System.Drawing.Size(180, 21);
+            this.FavoritesComboBox.Size = new System.Drawing.Size(172, 21);
             this.FavoritesComboBox.TabIndex = 5;
             this.FavoritesComboBox.SelectedValueChanged += new System.EventHandler(this.FavoritesComboBox_SelectedValueChanged);
             SetupButton(this.AddFavoriteButton, "AddFavoriteButton", 6, "Edit");

@@ -108,8 +108,6 @@ namespace ToolManager.MenuComponents
             // 
             // TopPanelControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ActiveBorder;
             this.Controls.Add(this.TitleLabel);
             this.Controls.Add(this.HomeButton);

@@ -967,9 +967,9 @@ namespace ToolManager.Windows
                 ToolHolderComboBox.Visible = true;
 
                 if (ToolClassComboBox.SelectedIndex == 0)//Mill
-                    ((MillDataControl)_millLatheControl).HolderType = Convert.ToInt32(MillToolHolderType.End_Mill_Holder);
+                    ((MillDataControl)_millLatheControl).HolderType = Convert.ToInt32(MillToolHolderType.MToolHolder);
                 else if (ToolClassComboBox.SelectedIndex == 1)//Lathe
-                    ((LatheDataControl)_millLatheControl).HolderType = Convert.ToInt32(LatheToolHolderType.QC_Style_Holder);
+                    ((LatheDataControl)_millLatheControl).HolderType = Convert.ToInt32(LatheToolHolderType.TlHolder);
             }
             else
                 ToolHolderComboBox.Visible = false;

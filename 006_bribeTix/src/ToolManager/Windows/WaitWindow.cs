@@ -42,7 +42,7 @@ namespace ToolManager.Windows
             // 
             // WaitProgressBar
             // 
-            this.WaitProgressBar.Location = new System.Drawing.Point(12, 12);
+            this.WaitProgressBar.Location = new System.Drawing.Point(12, 18);
             this.WaitProgressBar.MarqueeAnimationSpeed = 30;
             this.WaitProgressBar.Name = "WaitProgressBar";
             this.WaitProgressBar.Size = new System.Drawing.Size(300, 23);
@@ -54,7 +54,7 @@ namespace ToolManager.Windows
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(324, 47);
+            this.ClientSize = new System.Drawing.Size(324, 60);
             this.ControlBox = false;
             this.Controls.Add(this.WaitProgressBar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -63,9 +63,9 @@ namespace bribeTix.Controls
         {
             string feedUnitsStr = Resources.InchNumFmt;
 
-            // Only tmMillimeters picks the metric format; every other InchUnits value formats as
+            // Only Metric picks the metric format; every other InchUnits value formats as
             // inches.
-            if (InchUnits == (int)ToolProfile.UnitConstants.tmMillimeters)
+            if (InchUnits == (int)ToolManager.Tools.ToolUnits.Metric)
             {
                 feedUnitsStr = Resources.MMNumFmt;
             }

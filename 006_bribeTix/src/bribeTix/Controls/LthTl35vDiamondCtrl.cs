@@ -420,8 +420,8 @@ namespace bribeTix.Controls
         /// </summary>
         public void SetFieldsAndImages()
         {
-            Bitmap InchScaleImage = Properties.Resources.InchNumFmt;
-            Bitmap MMScaleImage = null;
+            string InchScaleImage = Properties.Resources.InchNumFmt;
+            string MMScaleImage = null;
 
             if (InchUnits == 0)
             {

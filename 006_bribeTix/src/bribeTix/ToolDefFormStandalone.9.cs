@@ -1,0 +1,620 @@
+using System.Drawing;
+using System.Windows.Forms;
+using ToolManager.Database;
+using System;
+using System.Diagnostics;
+using System.Data;
+using System.Linq;
+using ToolManager.Lang;
+using ToolManager.Windows;
+using ToolManager.FileSystem;
+using System.IO;
+using System.Text;
+using static ToolManager.Lang.Languages;
+using static ToolManager.Database.SQLServerConnection;
+using static ToolManager.FileSystem.ToolManagerFolder;
+using static ToolManager.FileSystem.ToolManagerFile;
+using ToolManager.Database.Tables;
+
+namespace bribeTix
+{
+    /// <summary>
+    /// The event handlers of the standalone tool editor, the counterpart of ToolDefForm.7.cs. The
+    /// standalone program runs without JalnoVia, so nothing here calls the CAM host: the two
+    /// buttons that only work against a JalnoVia part are hidden.
+    /// </summary>
+    public partial class ToolDefFormStandalone : Form
+    {
+        #region Private methods
+        /// <summary>
+        /// Hides the buttons that need an open JalnoVia part (export the tool to the part, take
+        /// the part's tool image).
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            BtnExport.Visible = false;
+            btnGetGibbsImage.Visible = false;
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Updates the tool image based on what direction is selected in the UI
+        /// </summary>
+        private void MillToolCrossImageUpdate()
+        {
+            // Directions 0 to 3 map to south, west, north and east. Any other value leaves the
+            // current image in place.
+            switch (ToolSelectedDirection)
+            {
+                case 0:
+                    MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossSouth;
+                    break;
+                case 1:
+                    MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossWest;
+                    break;
+                case 2:
+                    MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossNorth;
+                    break;
+                case 3:
+                    MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossEast;
+                    break;
+            }
+        }
+
+        private void ChkToolID_CheckedChanged(object sender, EventArgs e)
+        {
+            //If the check box is checked, UseGibbsToolID shall be TRUE,
+            // else be FALSE.
+            UseGibbsToolID = chkToolID.Checked;
+
+            // Stored at once so the row matches the check box even if the form is closed without
+            // other edits.
+            Row["UseGibbsToolID"] = UseGibbsToolID;
+
+            ShowOrHideToolIDTxt();
+        }
+
+        /// <summary>
+        /// Shows the text box for tool ID and enables it when the Gibbs tool ID is used.
+        /// </summary>
+        private void ShowOrHideToolIDTxt()
+        {
+            // The box is always visible. Only its enabled state follows UseGibbsToolID.
+            txtToolID.Visible = true;
+            txtToolID.Enabled = UseGibbsToolID;
+        }
+
+        private void ChkOptions_CheckedChanged(object sender, EventArgs e)
+        {
+            //If the check box is checked, HasToolOptions shall be TRUE,
+            // else be FALSE.
+            HasToolOptions = chkOptions.Checked;
+
+            SetToolImageAndFields();
+        }
+
+        private void CboToolUnits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            //This set of code does the opposite of what you'd expect.
+            //The feeds and speeds program gets the data flipped around.
+            //This flips the data back around to where it should be.
+            if (cboToolUnits.SelectedIndex == 0)
+                ToolUnitsOption = 1;
+            else
+                ToolUnitsOption = 0;
+
+            //Set the image in the inch/metric box.
+            SetToolImageAndFields();
+
+            // The row is written after SetToolImageAndFields, so the stored ToolUnitID is the
+            // flipped value.
+            Row["ToolUnitID"] = ToolUnitsOption;
+        }
+
+        /// <summary>
+        /// Writes a feeds and speeds question and starts the lookup program.
+        /// </summary>
+        private void BtnFeedsAndSpeeds_Click(object sender, EventArgs e)
+        {
+            SubmitQuestion();
+        }
+
+        /// <summary>
+        /// The standalone form picks the part material and the cut type from lists, where the
+        /// plug-in form takes the part's material, alloy and hardness.
+        /// </summary>
+        private void SubmitQuestion()
+        {
+            try
+            {
+                string strPartMaterial = cboTMiQPartMatl.Text;
+                string strCutType = cboTMiQCutType.Text;
+
+                // The lookup text box takes priority, and the tool material combo is used only
+                // when it is empty.
+                string strToolMaterial = txtFritzToolMatl.Text;
+
+                //Fall back to the tool def material if none is set.
+                if (txtFritzToolMatl.Text == "") { strToolMaterial = cboToolMatl.Text; }
+
+                string strFritzEXE = FolderPath(FolderType.InstallDir) + @"\GaldaRio\GaldaRio.exe";
+
+                // Creating the file truncates any earlier question, so the lookup program reads
+                // only this one. Closing flushes the writer before the program starts.
+                using (StreamWriter streamWriter = new StreamWriter(new FileStream(FolderPath(FolderType.AllUserDataPath) + @"\Question.txt", FileMode.Create)))
+                {
+                    streamWriter.WriteLine($"Please suggest feeds and speeds for " +
+                        $"the following based on the knowledge that you have of the" +
+                        $" Sandvic Coromant Machining Calculator.");
+                    streamWriter.WriteLine($"The material I will be cutting is " +
+                        $"{strPartMaterial}.");
+                    streamWriter.WriteLine($"The type of cut I will be making will " +
+                        $"be {strCutType} with a {strToolMaterial} tool.");
+                    streamWriter.WriteLine($"List the tool parameters first, " +
+                        $"the material next, the cut type and then the feeds and " +
+                        $"speeds.");
+                    streamWriter.WriteLine($"Format the parameters portion of " +
+                        $"your response as a list with one parameter per line.");
+                    streamWriter.WriteLine($"Provide the information in imperial " +
+                        $"measurement.");
+                    streamWriter.WriteLine($"Add a note at the end \"Note: These " +
+                        $"are recommendations to be used as a start point. You " +
+                        $"should always consult with a qualified tooling " +
+                        $"representative or " +
+                        $"the documentation provided by your tooling manufacturer.\"");
+                }
+
+                //Start process:
+                Process.Start(strFritzEXE);
+            }
+            catch (Exception ex)
+            {
+                // Any failure, from writing the file or starting the program, is logged and not
+                // shown to the user.
+                _logger.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The question needs a part material, so the lookup is offered only once one is chosen.
+        /// </summary>
+        private void cboTMiQPartMatl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            btnFeedsAndSpeeds.Enabled = cboTMiQPartMatl.SelectedIndex >= 0;
+        }
+
+        /// <summary>
+        /// Exporting a tool to a JalnoVia part needs the plug-in; the button is hidden here.
+        /// </summary>
+        private void BtnExport_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void PicTool_Clicked(object sender, EventArgs e)
+        {
+            GetImageFile getImageFile = new GetImageFile();
+            string picture = getImageFile.BrowseToImage();
+            // A cancelled dialog keeps the current picture.
+            if (picture == "")
+                return;
+
+            Picture = picture;
+            _ImageFilename = Picture;
+            Row["Picture"] = Picture;
+            LoadToolImage();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            // A new tool is saved and the form stays open. An existing tool is saved by the
+            // listeners before the form closes.
+            if (NewTool)
+            {
+                Connection.InsertAll();
+                Connection.UpdateAll();
+            }
+            else
+            {
+                try
+                {
+                    // Raised before Close, so handlers still see the form's current values.
+                    UpdateButtonClicked?.Invoke(this, EventArgs.Empty);
+                    Close();
+                }
+                catch (Exception ex)
+                {
+                    _logger.Error(ex);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Raised when the Other check box changes. The lathe geometry controls listen to it to
+        /// switch between the standard insert lists and free entry.
+        /// </summary>
+        public event EventHandler<CheckboxStateChangedEventArgs> OtherCheckboxChanged;
+
+        private void _ToolDefFormStandalone_OtherCheckboxChanged(object sender, EventArgs e)
+        {
+            OtherCheckboxChanged?.Invoke(this, new CheckboxStateChangedEventArgs(chkOther.Checked));
+        }
+
+        /// <summary>
+        /// Intended to make clone code reusable.
+        /// </summary>
+        public DataTable FavoriteJunctionDataSource
+        {
+            get { return Connection.MyDataSet.Tables[ToolsToolFavorites.TableName]; }
+        }
+
+        /// <summary>
+        /// Intended to make clone code reusable.
+        /// </summary>
+        public string FavoritePrimaryKey
+        {
+            get { return ToolFavorites.PrimaryKey; }
+        }
+
+        // The favorite ID found for the current tool in the tool favorites junction table (0 if none).
+        protected int CurrentFavoriteID { get; set; }
+
+        ///<summary>
+        /// btnClone method: Adds a new row to the tools table with the exact data of the base tool selected.
+        /// </summary>
+        private void btnClone_Click(object sender, EventArgs e)
+        {
+            //Sort the tool and holder lists.
+            DataView dvToolList = new DataView(Connection.MyDataSet.Tables[Tools.TableName]);
+            DataView dvHolderList = new DataView(Connection.MyDataSet.Tables[MillToolShanks.TableName]);
+            DataView dvFavorites = new DataView(Connection.MyDataSet.Tables[ToolsToolFavorites.TableName]);
+            string strToolIDColumnName = "ToolID";
+            dvToolList.Sort = strToolIDColumnName;
+            dvHolderList.Sort = "MillToolShankID";
+
+            //Find the current tool row index and load that into a data row. The standalone form
+            // knows its tool from Row (TMiQToolID).
+            int rowIndex = dvToolList.Find(TMiQToolID);
+            if (rowIndex < 0)
+                return;
+            DataRowView currentRow = dvToolList[rowIndex];
+
+            dvFavorites.RowFilter = string.Format("[ToolID] = {0}", TMiQToolID);
+
+            if (dvFavorites.Count > 0)
+            {
+                // Only the first favorite row for the tool is carried over.
+                CurrentFavoriteID = Convert.ToInt32(dvFavorites[0]["ToolFavoriteID"]);
+            }
+            else
+                CurrentFavoriteID = 0;
+
+            //Pull the "holder ID" from the current row.
+            string strHolderID = currentRow.Row["MillToolShankID"].ToString();
+
+            //If the string is not null, create a new row and fill it with the data of the current holder.
+            int holderIndex = strHolderID != "" ? dvHolderList.Find(Convert.ToInt32(strHolderID)) : -1;
+            if (holderIndex >= 0)
+            {
+                DataRowView holderRow = dvHolderList[holderIndex];
+                DataRow newHolderRow = Connection.MyDataSet.Tables[MillToolShanks.TableName].NewRow();
+                // NewRow fills the auto-increment key, so the new ID is read before the ItemArray
+                // copy overwrites it with the source holder's ID, and put back afterwards.
+                int holderID = Convert.ToInt32(newHolderRow["MillToolShankID"].ToString());
+                newHolderRow.ItemArray = holderRow.Row.ItemArray;
+                newHolderRow["MillToolShankID"] = holderID;
+
+                Connection.MyDataSet.Tables[MillToolShanks.TableName].Rows.Add(newHolderRow);
+                // The holder is inserted before the tool row is built, so the new MillToolShankID
+                // below refers to a holder that exists.
+                Connection.InsertMillToolShanks();
+                strHolderID = newHolderRow["MillToolShankID"].ToString();
+            }
+            else
+                strHolderID = "";
+
+            //Create a new row and fill it with the data of the current tool.
+            DataRow newToolRow = Connection.MyDataSet.Tables[Tools.TableName].NewRow();
+            // As with the holder, the generated tool ID is captured before ItemArray replaces
+            // every column with the source tool's values.
+            int toolNextID = Convert.ToInt32(newToolRow[strToolIDColumnName].ToString());
+            newToolRow.ItemArray = currentRow.Row.ItemArray;
+            if (int.TryParse(strHolderID, out int currentHolderId)) newToolRow["MillToolShankID"] = currentHolderId;
+            else newToolRow["MillToolShankID"] = DBNull.Value;
+            //Change the data so that this tool is unique. Give the tool it's own next ID, set clone name, created/modified.
+            newToolRow[strToolIDColumnName] = toolNextID;
+            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.BUTTONS, 9);
+            newToolRow["Created"] = DateTime.Now;
+            newToolRow["Modified"] = DBNull.Value;
+
+            //Add the new row to the Tools table.
+            Connection.MyDataSet.Tables[Tools.TableName].Rows.Add(newToolRow);
+
+            // Every clone gets a junction row with favorite ID 0, and one for the source tool's
+            // group when it had one.
+            DataRow newToolFavoriteRow = FavoriteJunctionDataSource.NewRow();
+            newToolFavoriteRow[FavoritePrimaryKey] = Convert.ToString(0);
+            newToolFavoriteRow[strToolIDColumnName] = newToolRow[strToolIDColumnName];
+
+            FavoriteJunctionDataSource.Rows.Add(newToolFavoriteRow);
+
+            if (CurrentFavoriteID != 0)
+            {
+                DataRow newToolFavoriteRowExisting = FavoriteJunctionDataSource.NewRow();
+                newToolFavoriteRowExisting[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                newToolFavoriteRowExisting[strToolIDColumnName] = newToolRow[strToolIDColumnName];
+
+                FavoriteJunctionDataSource.Rows.Add(newToolFavoriteRowExisting);
+            }
+
+            // The clone is saved at once and the list is refreshed.
+            Connection.InsertAll();
+            Connection.UpdateAll();
+            UpdateButtonClicked?.Invoke(this, EventArgs.Empty);
+        }
+        #endregion
+
+        private void chkAddAllTools_CheckedChanged(object sender, EventArgs e)
+        {
+            AddAll = chkAddAllTools.Checked;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            // The image must be copied first, so the Picture column holds the final file name
+            // before InsertAll and UpdateAll save it.
+            SaveTempImage();
+            Connection.InsertAll();
+            Connection.UpdateAll();
+            this.Close();
+        }
+
+        private void SaveTempImage()
+        {
+            // An image that came with an imported tool is copied into the picture folder once.
+            if (_ImageFilename == GibbsImagePath &&
+                GibbsImagePath != null)
+            {
+                string itemNum = txtTMiQ_ID.Text;
+                // The first candidate name is tool name plus item number, for example
+                // "Drill_42.bmp".
+                string strFileName = txtToolName.Text.Trim() + "_" + itemNum + ".bmp";
+
+                string newFilepath = $"{FolderPath(FolderType.PicturePath)}\\{strFileName}";
+
+                // On a clash the item number is dropped and a counter is used instead:
+                // "Drill_1.bmp", "Drill_2.bmp" and so on until a free name is found.
+                int increment = 1;
+                while (File.Exists(newFilepath))
+                {
+                    strFileName = txtToolName.Text.Trim() + "_" + increment.ToString() + ".bmp";
+                    newFilepath = $"{FolderPath(FolderType.PicturePath)}\\{strFileName}";
+
+                    increment++;
+                }
+
+                File.Copy(GibbsImagePath, newFilepath);
+
+                GibbsImagePath = strFileName;
+                Row["Picture"] = strFileName;
+            }
+            else // Going to use the existing image
+            {
+                Row["Picture"] = _ImageFilename;
+            }
+        }
+
+        #region Edit/Delete/Leave events
+        private void cboToolMatl_Leave(object sender, EventArgs e)
+        {
+            // The combo's selected index is stored as the material ID. It is -1 when nothing is
+            // selected.
+            Row["MaterialID"] = cboToolMatl.SelectedIndex;
+            txtFritzToolMatl.Text = cboToolMatl.Text;
+        }
+
+        private void txtToolID_Leave(object sender, EventArgs e)
+        {
+            if (txtToolID.Text != "")
+            {
+                Row["GibbsToolID"] = Convert.ToInt32(txtToolID.Text);
+            }
+            else
+            {
+                // Empty text is not written to the row. The user is warned and focus returns to
+                // the box.
+                EmptyTextBoxMessage(txtToolID);
+            }
+        }
+
+        private void txtToolgroupPosition_Leave(object sender, EventArgs e)
+        {
+            if (txtToolgroupPosition.Text != "")
+            {
+                Row["ToolGroupPosition"] = Convert.ToInt32(txtToolgroupPosition.Text);
+            }
+            else
+            {
+                EmptyTextBoxMessage(txtToolgroupPosition);
+            }
+        }
+
+        private void cboSpindleDir_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Row["MillToolSpindleDirectionID"] = cboSpindleDir.SelectedIndex;
+        }
+
+        private void txtToolComment_TextChanged(object sender, EventArgs e)
+        {
+            Row["Comment"] = txtToolComment.Text;
+        }
+
+        private void txtToolName_TextChanged(object sender, EventArgs e)
+        {
+            Row["Name"] = txtToolName.Text;
+        }
+        #endregion
+
+        private void btnManageGroups_Click(object sender, EventArgs e)
+        {
+            FavoriteManagementWindow window = new FavoriteManagementWindow
+            {
+                FavoriteTableName = ToolFavorites.TableName,
+                FavoriteIdField = ToolFavorites.PrimaryKey,
+                JunctionTableName = ToolsToolFavorites.TableName,
+                TableIdField = "ToolID",
+                TableName = "Tools",
+                NameColumnText = "Tools",
+                CommentColumnText = "Notes"
+            };
+
+            window.ShowDialog();
+            // The favorites list is reloaded after the dialog closes, so groups added or renamed
+            // there show up.
+            PopulateFavorites();
+        }
+
+        private void OnItemNumTextChanged(object sender, EventArgs e)
+        {
+            // The bar code always mirrors the item number text.
+            UpdateItemBarCode();
+            TMiQItemNumber = txtTMiQItemNum.Text;
+            Row["ItemNumber"] = txtTMiQItemNum.Text;
+        }
+
+        private void UpdateItemBarCode()
+        {
+            txtBarCode.Text = txtTMiQItemNum.Text;
+        }
+
+        public void EmptyTextBoxMessage(TextBox field)
+        {
+            MessageBox.Show(Languages.GetString(StringTypes.POPUP_MESSAGES, 104));
+            field.Focus();
+        }
+
+        private void txtTMiQNotes_Leave(object sender, EventArgs e)
+        {
+            Row["Notes"] = txtTMiQNotes.Text;
+        }
+
+        private void cboSupplier_Leave(object sender, EventArgs e)
+        {
+            // As with material, the supplier ID is the combo index, so the combo order must match
+            // the supplier IDs.
+            Row["SupplierID"] = cboSupplier.SelectedIndex;
+        }
+
+        private void chkStandardTool_Leave(object sender, EventArgs e)
+        {
+            Row["StandardTool"] = chkStandardTool.Checked;
+        }
+
+        private void ckLstBoxToolFavorites_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void ckLstBoxToolFavorites_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // The guard stops the initial checks made while the list is filled from writing
+            // junction rows back.
+            if (isFormLoaded)
+            {
+                string itemCheckedText = ckLstBoxToolFavorites.Items[e.Index].ToString();
+                // When no favorite name matches, the key is 0, which AddToFavorites ignores.
+                int favoriteID = toolFavorites.FirstOrDefault(x => x.Value == itemCheckedText).Key;
+                // CurrentValue is the state before the click. Checked here means the user is
+                // unchecking, so the link is removed.
+                if (e.CurrentValue == CheckState.Checked)
+                {
+                    RemoveFromFavorites(TMiQToolID, favoriteID);
+                }
+                else
+                {
+                    AddToFavorites(TMiQToolID, favoriteID);
+                }
+
+                // Inserts, then deletes, then saves run on every toggle, so the add or remove is
+                // stored at once rather than on OK.
+                Connection.InsertAll();     //Insert Junction
+                Connection.DeleteAll();     //Delete in Junction
+                Connection.UpdateAll();     //Save Junction
+            }
+        }
+
+        private void AddToFavorites(int toolID, int favoriteID)
+        {
+            if (favoriteID == 0) return;
+
+            var toolsToolFavoritesTable = Connection.MyDataSet.Tables[ToolsToolFavorites.TableName];
+            // Checks for an existing pair so that checking a group twice never adds a duplicate
+            // junction row.
+            var favoriteExists = toolsToolFavoritesTable.Select($"ToolFavoriteID = {favoriteID} AND ToolID = {toolID}").Length != 0;
+
+            if (favoriteExists) return;
+
+            DataRow newFavoriteRow = toolsToolFavoritesTable.NewRow();
+            newFavoriteRow["ToolFavoriteID"] = favoriteID;
+            newFavoriteRow["ToolID"] = toolID;
+
+            toolsToolFavoritesTable.Rows.Add(newFavoriteRow);
+        }
+
+        private void RemoveFromFavorites(int toolID, int favoriteID)
+        {
+            object[] findKeys = { favoriteID, toolID };
+            _containsDataView = new DataView(Connection.MyDataSet.Tables[ToolsToolFavorites.TableName]);
+            // The sort columns must be in the same order as findKeys, favorite first and tool
+            // second, or Find matches the wrong columns.
+            _containsDataView.Sort = "ToolFavoriteID, ToolID";
+
+            int rowIndex = _containsDataView.Find(findKeys);
+
+            // A missing pair gives -1 and nothing is deleted.
+            if (rowIndex >= 0)
+                _containsDataView[rowIndex].Delete();
+        }
+
+        /// <summary>
+        /// Without JalnoVia there is no part image to take, so this picks a picture file like a
+        /// click on the picture does. The button is hidden in the standalone form.
+        /// </summary>
+        private void btnGetGibbsImage_Click(object sender, EventArgs e)
+        {
+            PicTool_Clicked(sender, e);
+        }
+
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+            var mgmtForm = new StockManagementForm();
+
+            mgmtForm.ShowDialog();
+
+            // Stocks are reloaded after the management dialog closes, so changes made there are
+            // picked up.
+            PopulateStocks();
+        }
+
+        private void txtMthShankSize_TextChanged(object sender, EventArgs e)
+        {
+            // Text that is not a number yet (while typing) is not stored.
+            if (isLoaded && double.TryParse(txtMthShankSize.Text, out double shankSize))
+            {
+                Row["HolderDataShankSize"] = shankSize;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

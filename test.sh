@@ -7,13 +7,19 @@ ROOT=$(pwd)
 export MONO_IOMAP=all
 dotnet build ToolManager.sln -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 # run-time files the programs read at start
-[ -x setup/layout.sh ] && bash setup/layout.sh
+bash setup/layout.sh --force
+
+# the SQL Server stand-in, on the port that setup/FendaVo.INI names, with a fresh data folder
+SQLDATA=$(mktemp -d /tmp/toolmanager-sqldata.XXXX)
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$SQLDATA" > /tmp/toolmanager-sqlserver.log 2>&1 &
+SQLSERVER=$!
+for i in $(seq 1 50); do grep -q listening /tmp/toolmanager-sqlserver.log && break; sleep 0.2; done
 
 DISP=:${TEST_DISPLAY:-77}
 Xvfb $DISP -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
 XVFB=$!
 export DISPLAY=$DISP
-trap 'kill $XVFB 2>/dev/null' EXIT
+trap 'kill $XVFB $SQLSERVER 2>/dev/null' EXIT
 sleep 1
 
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)

@@ -5,7 +5,6 @@ using JalnoVia.PelveTo;
 
 using ToolManager.Database;
 using ToolManager.Database.Tables;
-using ToolManager.Helper;
 using ToolManager.Tools;
 
 namespace ToolManager.Tools

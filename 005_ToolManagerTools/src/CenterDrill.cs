@@ -145,15 +145,15 @@ namespace ToolManager.Tools
             switch (CenterDrillType)
             {
                 case 0:
-                    gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_teCDT_SHORT);
+                    gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_CDrill_A);
                     break;
                     
                 case 1:
-                    gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_teCDT_LONG);
+                    gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_CDrill_B);
                     break;
 
                 case 2:
-                    gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_teCDT_ANGLED);
+                    gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_CDrill_R);
                     break;
             }
         }

@@ -95,7 +95,7 @@ namespace ToolManager.Tools
 
             // set gibbs settings 
             GC_FullProfileThreadMill gcTool = (GC_FullProfileThreadMill)this.gibbsMillTool;
-            gcTool.SetThreadStyle(this.MillThreadStyle);
+            gcTool.SetThreadStyle((GC_FullProfileThreadMill.gc_eFullMillThreadStyle)this.MillThreadStyle);
             gcTool.SetNumTeeth(this.NumberOfTeeth);
         }
         #endregion // IGibbsTool

@@ -83,7 +83,7 @@ namespace ToolManager.Tools
 			base.FromGibbs(position);
 
 			GC_ThreadLLT gcLLT = gibbsLatheTool as GC_ThreadLLT;
-			ThreadStyle = gcLLT.GetThreadStyle();
+			ThreadStyle = (LT_Thread.LT_ThreadStyle)gcLLT.GetThreadStyle();
 			// The CAM call fills this three-element buffer in place.
 			double[] te = new double[3];
 			gcLLT.GetThreadEdge(te);
@@ -104,7 +104,7 @@ namespace ToolManager.Tools
 
 			GC_ThreadLLT gcLLT = gibbsLatheTool as GC_ThreadLLT;
 			// The half insert tip angle is loaded but not written back here.
-			gcLLT.SetThreadStyle(ThreadStyle);
+			gcLLT.SetThreadStyle((GC_ThreadLLT.gc_eThreadLStyle)ThreadStyle);
 			gcLLT.SetThreadEdge(ThreadEdge);
 			gcLLT.SetRootRad(RootRadius);
 			gcLLT.SetCrestRad(CrestRadius);

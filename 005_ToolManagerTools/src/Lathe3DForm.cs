@@ -78,7 +78,7 @@ namespace ToolManager.Tools
 			IntPtr solidPath = ManagedToolFunctions.Get3DSolidPath(FormToolFile);
 			if (solidPath != IntPtr.Zero)
 			{
-				((GC_GibbsTool)gibbsLatheTool).CreateProfile(solidPath);
+				((GC_LantalinTool)gibbsLatheTool).CreateProfile(solidPath);
 				ManagedToolFunctions.SetToolSectionPath(position, solidPath);
 			}
 			else

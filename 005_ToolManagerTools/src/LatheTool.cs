@@ -339,7 +339,7 @@ namespace ToolManager.Tools
 
             CanBeObtuse = gibbsLatheTool.CanBeObtuse();
 
-            Orientation = gibbsLatheTool.GetOrientation();
+            Orientation = (LatheToolOrientation)gibbsLatheTool.GetOrientation();
 
             IntermediateToolingNonStandardAttachement = gibbsLatheTool.GetITNonStdAttachment();
 
@@ -352,11 +352,11 @@ namespace ToolManager.Tools
             if ((int)gibbsLatheTool.GetSizeEnum() < 0)
                 SizeEnum = LatheToolSize.undef_size;
             else
-                SizeEnum = gibbsLatheTool.GetSizeEnum();
+                SizeEnum = (LatheToolSize)gibbsLatheTool.GetSizeEnum();
 
             Size = gibbsLatheTool.GetSize();
 
-            LatheHolderType = gibbsLatheTool.GetLatheHolderType();
+            LatheHolderType = (LatheToolHolderType)gibbsLatheTool.GetLatheHolderType();
 
             TipOffset = gibbsLatheTool.GetTipOffset();
 
@@ -399,11 +399,11 @@ namespace ToolManager.Tools
 
             HolderDataLeadAngle = gibbsLatheTool.GetHolderDataLeadAngle();
 
-            HolderDataCuttingDirection = gibbsLatheTool.GetHolderDataCutDir();
+            HolderDataCuttingDirection = (PrimaryCuttingDir)gibbsLatheTool.GetHolderDataCutDir();
 
-            HolderDataDimensionType = gibbsLatheTool.GetHolderDataDimType();
+            HolderDataDimensionType = (HolderDimType)gibbsLatheTool.GetHolderDataDimType();
 
-            CustomHolderAttachment = gibbsLatheTool.GetCustomHolderAttachment();
+            CustomHolderAttachment = (LatheHolderDef)gibbsLatheTool.GetCustomHolderAttachment();
 
             UseStandardTouchOff = gibbsLatheTool.UseStandardTouchOff();
 
@@ -427,17 +427,17 @@ namespace ToolManager.Tools
                 // Form lathe tools take only the orientation, holder type, thickness, notch ramp
                 // and holder data settings. Their NaN values are passed through unchecked, unlike
                 // in the branch below.
-                gibbsLatheTool.SetOrientation(Orientation);
-                gibbsLatheTool.SetLatheHolderType(LatheHolderType);
+                gibbsLatheTool.SetOrientation((JalnoVia.PelveTo.gc_teLTlOrient)Orientation);
+                gibbsLatheTool.SetLatheHolderType((JalnoVia.PelveTo.gc_LTlHolderType)LatheHolderType);
                 gibbsLatheTool.SetThickness(Thickness);
                 gibbsLatheTool.SetNotchRamp(NothchRamp);
-                gibbsLatheTool.SetHolderDataCutDir(HolderDataCuttingDirection);
-                gibbsLatheTool.SetHolderDataDimType(HolderDataDimensionType);
-                gibbsLatheTool.SetCustomHolderAttachment(CustomHolderAttachment);
+                gibbsLatheTool.SetHolderDataCutDir((JalnoVia.PelveTo.gc_tePrimaryCuttingDir)HolderDataCuttingDirection);
+                gibbsLatheTool.SetHolderDataDimType((JalnoVia.PelveTo.gc_teHolderDimType)HolderDataDimensionType);
+                gibbsLatheTool.SetCustomHolderAttachment((JalnoVia.PelveTo.gc_teLHolderDef)CustomHolderAttachment);
             }
             else
             {
-                gibbsLatheTool.SetOrientation(Orientation);
+                gibbsLatheTool.SetOrientation((JalnoVia.PelveTo.gc_teLTlOrient)Orientation);
                 gibbsLatheTool.SetITNonStdAttachment(IntermediateToolingNonStandardAttachement);
 
                 // NaN means the column was NULL, so the setter is skipped and the station keeps
@@ -451,7 +451,7 @@ namespace ToolManager.Tools
                 if (!double.IsNaN(Size))
                     gibbsLatheTool.SetSize(Size);
 
-                gibbsLatheTool.SetLatheHolderType(LatheHolderType);
+                gibbsLatheTool.SetLatheHolderType((JalnoVia.PelveTo.gc_LTlHolderType)LatheHolderType);
 
                 if (!double.IsNaN(TipOffset))
                     gibbsLatheTool.SetTipOffset(TipOffset);
@@ -499,11 +499,11 @@ namespace ToolManager.Tools
                 if (!double.IsNaN(HolderDataLeadAngle))
                     gibbsLatheTool.SetHolderDataLeadAngle(HolderDataLeadAngle);
 
-                gibbsLatheTool.SetHolderDataCutDir(HolderDataCuttingDirection);
+                gibbsLatheTool.SetHolderDataCutDir((JalnoVia.PelveTo.gc_tePrimaryCuttingDir)HolderDataCuttingDirection);
 
-                gibbsLatheTool.SetHolderDataDimType(HolderDataDimensionType);
+                gibbsLatheTool.SetHolderDataDimType((JalnoVia.PelveTo.gc_teHolderDimType)HolderDataDimensionType);
 
-                gibbsLatheTool.SetCustomHolderAttachment(CustomHolderAttachment);
+                gibbsLatheTool.SetCustomHolderAttachment((JalnoVia.PelveTo.gc_teLHolderDef)CustomHolderAttachment);
 
                 gibbsLatheTool.SetUseStandardTouchOff(UseStandardTouchOff);
 

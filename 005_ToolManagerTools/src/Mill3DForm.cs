@@ -20,7 +20,7 @@ namespace ToolManager.Tools
         /// instead.
         /// </summary>
         private const string ext = ".x_t";
-        private JalnoVia.PelveTo.GC_GibbsTool _tool;
+        private JalnoVia.PelveTo.GC_LantalinTool _tool;
         protected JalnoVia.PelveTo.GC_Mill3DForm mill3DForm;
 
         /// <summary>

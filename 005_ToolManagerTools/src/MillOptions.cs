@@ -25,12 +25,12 @@ namespace ToolManager.Tools
         {
             switch (options.GetObjectType())
             {
-                case gc_teOptionsType.GC_UNDEFINEDOPTIONS:
+                case gc_teOptionsType.gc_eUndefinedOpts:
                     break;
-                case gc_teOptionsType.GC_BASEMILLOPTIONS:
+                case gc_teOptionsType.gc_BaseMillOptions:
                     return new MillOptions { Type = OptionsType.BaseMillOptions };
 
-                case gc_teOptionsType.GC_TAPERMILLOPTIONS:
+                case gc_teOptionsType.gc_eTaperOpts:
                     // The "as" cast gives null if the object type and the CAM class disagree, and
                     // the getter call then throws.
                     var tmo = options as GC_TaperMillOptions;
@@ -40,7 +40,7 @@ namespace ToolManager.Tools
                         TaperAngle = tmo.GetTaperAngle()
                     };
 
-                case gc_teOptionsType.GC_NONCUTTINGOPTIONS:
+                case gc_teOptionsType.gc_eNonCuttingOpts:
                     var ncopts = options as GC_NonCuttionOptions;
                     return new NonCuttingOptions
                     {
@@ -49,7 +49,7 @@ namespace ToolManager.Tools
                         NonCuttingRadius = ncopts.GetNonCuttingRad()
                     };
 
-                case gc_teOptionsType.GC_TOPCORNEROPTIONS:
+                case gc_teOptionsType.gc_eTopCornerRadOpts:
                     var tcrad = options as GC_TopCornerOptions;
                     return new TopCornerOptions
                     {
@@ -59,7 +59,7 @@ namespace ToolManager.Tools
                         TopCornerRadius = tcrad.GetTopCornerRad()
                     };
 
-                case gc_teOptionsType.GC_LOLLIPOPOPTIONS:
+                case gc_teOptionsType.gc_eLollipopOpts:
                     var lpopt = options as GC_LollipopOpts;
                     return new LollipopOptions
                     {
@@ -67,7 +67,7 @@ namespace ToolManager.Tools
                         Length = lpopt.GetLen()
                     };
 
-                case gc_teOptionsType.GC_TCRNDRAFTOPTIONS:
+                case gc_teOptionsType.gc_eTCRNDraftOpts:
                     var tcrndraft = options as GC_TCRNDraftOptions;
                     return new TCRNDraftOptions
                     {
@@ -88,7 +88,7 @@ namespace ToolManager.Tools
         /// </summary>
         public void ToGibbs(GC_MillOptions opt)
         {
-            opt.SetUnits(Units);
+            opt.SetUnits((gc_teToolUnits)Units);
 
             switch (Type)
             {

@@ -29,14 +29,14 @@ namespace ToolManager.Tools
 
             switch (shank.GetObjectType())
             {
-                case gc_teShankType.GC_UNDEFINEDSHANK:
+                case gc_teShankType.gc_UndefinedShank:
                     return new MillShank()
                     {
                         Type = ShankType.UndefinedShank
                     };
                 // Each case uses the CAM object type to pick the subclass, so Type always matches
                 // the object built.
-                case gc_teShankType.GC_STEPPEDSHANK:
+                case gc_teShankType.gc_eStepShank:
                     {
                         var stepss = shank as GC_SteppedShank;
                         return new SteppedShank
@@ -48,7 +48,7 @@ namespace ToolManager.Tools
                             NeckRadius = stepss.GetNeckRad()
                         };
                     }
-                case gc_teShankType.GC_STRAIGHTSHANK:
+                case gc_teShankType.gc_eStraightShank:
                     {
                         var ss = shank as GC_StraightShank;
                         return new StraightShank
@@ -57,7 +57,7 @@ namespace ToolManager.Tools
                             Radius = ss.GetRad()
                         };
                     }
-                case gc_teShankType.GC_TAPERSHANK:
+                case gc_teShankType.gc_eTaperShank:
                     {
                         var ss = shank as GC_TaperedShank;
                         return new TaperedShank
@@ -82,7 +82,7 @@ namespace ToolManager.Tools
         public void ToGibbs(GC_MillShank shank)
         {
             shank.SetRad(Radius);
-            shank.SetUnits(Units);
+            shank.SetUnits((gc_teToolUnits)Units);
             switch (Type)
             {
                 case ShankType.UndefinedShank:

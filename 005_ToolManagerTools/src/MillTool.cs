@@ -256,10 +256,10 @@ namespace ToolManager.Tools
                 Options = null;
             }
 
-            SpindleDirection = gibbsMillTool.GetSpindleDir();
-            Orientation = gibbsMillTool.GetOrientation();
-            MillHolderType = gibbsMillTool.GetMillHolderType();
-            FrontHolderType = gibbsMillTool.GetFrontHolderType();
+            SpindleDirection = (Direction)gibbsMillTool.GetSpindleDir();
+            Orientation = (MillToolOrientation)gibbsMillTool.GetOrientation();
+            MillHolderType = (MillToolHolderType)gibbsMillTool.GetMillHolderType();
+            FrontHolderType = (MillToolFrontHolderType)gibbsMillTool.GetFrontHolderType();
 
             LeadTip = gibbsMillTool.GetLeadTip();
             TopCornerRadius = gibbsMillTool.GetTopCornerRad();
@@ -295,10 +295,10 @@ namespace ToolManager.Tools
             {
                 case ShankType.StepShank:
                     gibbsMillTool.GetShank().SetRad(Shank.Radius);
-                    gibbsMillTool.GetShank().SetUnits(Units);
+                    gibbsMillTool.GetShank().SetUnits((gc_teToolUnits)Units);
                     // The shank type is set after radius and units but before the casts below,
                     // which rely on the CAM shank being of the stepped or tapered type.
-                    gibbsMillTool.SetShankType(Shank.Type);
+                    gibbsMillTool.SetShankType((gc_teShankType)Shank.Type);
                     var steppedShank = Shank as SteppedShank;
                     ((GC_SteppedShank)gibbsMillTool.GetShank()).SetNeckLen(steppedShank.NeckLength);
                     ((GC_SteppedShank)gibbsMillTool.GetShank()).SetNeckRad(steppedShank.NeckRadius);
@@ -306,16 +306,16 @@ namespace ToolManager.Tools
                     break;
                 case ShankType.StraightShank:
                     gibbsMillTool.GetShank().SetRad(Shank.Radius);
-                    gibbsMillTool.GetShank().SetUnits(Units);
-                    gibbsMillTool.SetShankType(Shank.Type);
+                    gibbsMillTool.GetShank().SetUnits((gc_teToolUnits)Units);
+                    gibbsMillTool.SetShankType((gc_teShankType)Shank.Type);
                     // The shank type is set twice; the second call leaves the CAM tool with
                     // SHANK_TYPE_uordef rather than the straight type just set.
-                    gibbsMillTool.SetShankType(JalnoVia.PelveTo.gc_teShankType.SHANK_TYPE_uordef);
+                    gibbsMillTool.SetShankType(JalnoVia.PelveTo.gc_teShankType.gc_UndefinedShank);
                     break;
                 case ShankType.TaperShank:
                     gibbsMillTool.GetShank().SetRad(Shank.Radius);
-                    gibbsMillTool.GetShank().SetUnits(Units);
-                    gibbsMillTool.SetShankType(Shank.Type);
+                    gibbsMillTool.GetShank().SetUnits((gc_teToolUnits)Units);
+                    gibbsMillTool.SetShankType((gc_teShankType)Shank.Type);
                     var taperedShank = Shank as TaperedShank;
                     ((GC_TaperedShank)gibbsMillTool.GetShank()).SetNeckLen(taperedShank.NeckLength);
                     ((GC_TaperedShank)gibbsMillTool.GetShank()).SetNeckRad(taperedShank.NeckRadius);
@@ -336,19 +336,19 @@ namespace ToolManager.Tools
             // system from here.
             if (ToolType == ToolTypes._2DFormMT || ToolType == ToolTypes._3DFormMT)
             {
-                gibbsMillTool.SetSpindleDir(SpindleDirection);
-                gibbsMillTool.SetOrientation(Orientation);
-                gibbsMillTool.SetMillHolderType(MillHolderType);
-                gibbsMillTool.SetFrontHolderType(FrontHolderType);
+                gibbsMillTool.SetSpindleDir((gc_teDirection)SpindleDirection);
+                gibbsMillTool.SetOrientation((gc_teMTlOrient)Orientation);
+                gibbsMillTool.SetMillHolderType((gc_teMHolderOpt)MillHolderType);
+                gibbsMillTool.SetFrontHolderType((gc_teMHolderDesc)FrontHolderType);
                 gibbsMillTool.SetNumFlutes(NumberOfFlutes);
                 gibbsMillTool.SetCRCOffset(CutterRadiusCompensationOffset);
             }
             else
             {
-                gibbsMillTool.SetSpindleDir(SpindleDirection);
-                gibbsMillTool.SetOrientation(Orientation);
-                gibbsMillTool.SetMillHolderType(MillHolderType);
-                gibbsMillTool.SetFrontHolderType(FrontHolderType);
+                gibbsMillTool.SetSpindleDir((gc_teDirection)SpindleDirection);
+                gibbsMillTool.SetOrientation((gc_teMTlOrient)Orientation);
+                gibbsMillTool.SetMillHolderType((gc_teMHolderOpt)MillHolderType);
+                gibbsMillTool.SetFrontHolderType((gc_teMHolderDesc)FrontHolderType);
                 gibbsMillTool.SetRad(Radius);
                 gibbsMillTool.SetLeadTip(LeadTip);
                 gibbsMillTool.SetTopCornerRad(TopCornerRadius);

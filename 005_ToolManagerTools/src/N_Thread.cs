@@ -85,8 +85,8 @@ namespace ToolManager.Tools
 
 			// The cast gives null for a tool of another kind, so the calls below throw.
 			GC_ThreadNLT gcNLT = gibbsLatheTool as GC_ThreadNLT;
-			ThreadStyle = gcNLT.GetThreadStyle();
-			ThreadType = gcNLT.GetThreadType();
+			ThreadStyle = (N_Thread.N_ThreadStyle)gcNLT.GetThreadStyle();
+			ThreadType = (N_Thread.N_ThreadType)gcNLT.GetThreadType();
 			Width = gcNLT.GetWidth();
 			FlatLength = gcNLT.GetFlatLen();
 		}
@@ -96,8 +96,8 @@ namespace ToolManager.Tools
 			base.ToGibbs(position);
 
 			GC_ThreadNLT gcNLT = gibbsLatheTool as GC_ThreadNLT;
-			gcNLT.SetThreadStyle(ThreadStyle);
-			gcNLT.SetThreadType(ThreadType);
+			gcNLT.SetThreadStyle((GC_ThreadNLT.gc_eThreadNStyle)ThreadStyle);
+			gcNLT.SetThreadType((GC_ThreadNLT.gc_eThreadNType)ThreadType);
 			gcNLT.SetWidth(Width);
 			gcNLT.SetFlatLen(FlatLength);
 

@@ -405,12 +405,12 @@ namespace ToolManager.Tools
             // before this point.
             Shank.Units = Units;
 
-            ShankType = gibbisProbeTool.GetShankType();
-            Orientation = gibbisProbeTool.GetOrientation();
-            VectorOrientation = gibbisProbeTool.GetVectorOrientation();
-            MillHolderType = gibbisProbeTool.GetMillHolderType();
-            FrontHolderType = gibbisProbeTool.GetFrontHolderType();
-            ToolHolderType = gibbisProbeTool.GetCustomHolderType();
+            ShankType = (ShankType)gibbisProbeTool.GetShankType();
+            Orientation = (MillToolOrientation)gibbisProbeTool.GetOrientation();
+            VectorOrientation = (MillToolOrientation)gibbisProbeTool.GetVectorOrientation();
+            MillHolderType = (MillToolHolderType)gibbisProbeTool.GetMillHolderType();
+            FrontHolderType = (MillToolFrontHolderType)gibbisProbeTool.GetFrontHolderType();
+            ToolHolderType = (ToolHolderType)gibbisProbeTool.GetCustomHolderType();
             ShankRad = gibbisProbeTool.GetShankRad();
             ShankLen = gibbisProbeTool.GetShankLen();
             Len = gibbisProbeTool.GetLen();
@@ -450,7 +450,7 @@ namespace ToolManager.Tools
                         // GetShank is called again for every setter, so each change goes to the
                         // shank the tray tool currently holds.
                         gibbisProbeTool.GetShank().SetRad(Shank.Radius);
-                        gibbisProbeTool.GetShank().SetUnits(Units);
+                        gibbisProbeTool.GetShank().SetUnits((gc_teToolUnits)Units);
                         break;
                     }
                 // The casts below assume the tray tool's shank already has the same kind as
@@ -458,7 +458,7 @@ namespace ToolManager.Tools
                 case ShankType.StepShank:
                     {
                         gibbisProbeTool.GetShank().SetRad(Shank.Radius);
-                        gibbisProbeTool.GetShank().SetUnits(Units);
+                        gibbisProbeTool.GetShank().SetUnits((gc_teToolUnits)Units);
                         var shank = Shank as SteppedShank;
                         ((GC_SteppedShank)gibbisProbeTool.GetShank()).SetNeckLen(shank.NeckLength);
                         ((GC_SteppedShank)gibbisProbeTool.GetShank()).SetNeckRad(shank.NeckRadius);
@@ -468,7 +468,7 @@ namespace ToolManager.Tools
                 case ShankType.TaperShank:
                     {
                         gibbisProbeTool.GetShank().SetRad(Shank.Radius);
-                        gibbisProbeTool.GetShank().SetUnits(Units);
+                        gibbisProbeTool.GetShank().SetUnits((gc_teToolUnits)Units);
                         var shank = Shank as TaperedShank;
                         ((GC_TaperedShank)gibbisProbeTool.GetShank()).SetNeckLen(shank.NeckLength);
                         ((GC_TaperedShank)gibbisProbeTool.GetShank()).SetNeckRad(shank.NeckRadius);
@@ -480,9 +480,9 @@ namespace ToolManager.Tools
             }
             // VectorOrientation, RawCRCOffset, EffectiveToolLen, ZOffset and the two type strings
             // are read from the tray and stored, but they are not written back here.
-            gibbisProbeTool.SetOrientation(Orientation);
-            gibbisProbeTool.SetMillHolderType(MillHolderType);
-            gibbisProbeTool.SetFrontHolderType(FrontHolderType);
+            gibbisProbeTool.SetOrientation((gc_teMTlOrient)Orientation);
+            gibbisProbeTool.SetMillHolderType((gc_teMHolderOpt)MillHolderType);
+            gibbisProbeTool.SetFrontHolderType((gc_teMHolderDesc)FrontHolderType);
             gibbisProbeTool.SetShankRad(ShankRad);
             gibbisProbeTool.SetShankLen(ShankLen);
             gibbisProbeTool.SetLen(Len);
@@ -490,7 +490,7 @@ namespace ToolManager.Tools
             gibbisProbeTool.SetTipRad(TipRad);
             gibbisProbeTool.SetMaxDeflection(MaxDeflection);
             gibbisProbeTool.SetCRCOffset(CRCOffset);
-            gibbisProbeTool.SetCustomHolderType(ToolHolderType);
+            gibbisProbeTool.SetCustomHolderType((gc_teToolHolderType)ToolHolderType);
             gibbisProbeTool.SetStickOutLen(StickOutLen);
         }
 

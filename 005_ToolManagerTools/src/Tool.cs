@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.Common;
 using System.Runtime.InteropServices;
 using ToolManager.Lang;
-using ToolManager.SQL;
 using ToolManager.Holders;
 
 namespace ToolManager.Tools
@@ -19,7 +18,7 @@ namespace ToolManager.Tools
     /// </summary>
     public class Tool
     {
-        protected JalnoVia.PelveTo.GC_GibbsTool gibbsTool;
+        protected JalnoVia.PelveTo.GC_LantalinTool gibbsTool;
 
         #region Properties
 
@@ -304,203 +303,203 @@ namespace ToolManager.Tools
         /// </summary>
         public static Tool GetToolFromGibbs(int position)
         {
-            JalnoVia.PelveTo.GC_GibbsTool t = JalnoVia.PelveTo.API.GetTool(position);
+            JalnoVia.PelveTo.GC_LantalinTool t = JalnoVia.PelveTo.API.GetTool(position);
             if (t == null) return null;
 
             JalnoVia.PelveTo.gc_teToolTypes tool_type =  t.GetObjectType();
             switch (tool_type)
             {
-                case JalnoVia.PelveTo.gc_teToolTypes.REMT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eREMT:
                     return new RoughEndMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.FEMT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eFEMT:
                     return new FinishEndMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.BEMT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eBEMT:
                     return new BallEndMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.CGFM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eConvexTipMT:
                     return new ConvexTipMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LOLLI:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eLolliMT:
                     return new Lollipop(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.TAM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eTangentMT:
                     return new TangentMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.BBM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eBarrelMT:
                     return new BarrelMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.TBBM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eTaperedBarrelMT:
                     return new TaperedBarrelMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.DTM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eDoveTailMT:
                     return new DoveTailMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.SMT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eShellMT:
                     return new ShellMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.FMT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eFaceMT:
                     return new FaceMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.FCT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eFlyCutMT:
                     return new FlyCutter(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.KCT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eKeyCutMT:
                     return new KeyCutter(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.THRFPT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eThrdMillFullProfMT:
                     return new FullProfileThreadMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.DRILL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eDrillMT:
                     return new Drill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.CENTER:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCenterDrillMT:
                     return new CenterDrill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.SPOT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eSpotDrillMT:
                     return new SpotDrill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.BORE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eBoreMT:
                     return new Bore(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.BACKBORE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eBackBoreMT:
                     return new BackBore(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.TAP:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eTapMT:
                     return new Tap(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.RIGIDTAP:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eRigidTapMT:
                     return new RigidTap(position);               
 
-                case JalnoVia.PelveTo.gc_teToolTypes.SPOTFC:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eSpotFaceMT:
                     return new SpotFaceTool(position);               
 
-                case JalnoVia.PelveTo.gc_teToolTypes.REAMER:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eReamerMT:
                     return new Reamer(position);               
 
-                case JalnoVia.PelveTo.gc_teToolTypes.CSINK:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCounterSinkMT:
                     return new CounterSink(position);              
 
-                case JalnoVia.PelveTo.gc_teToolTypes.RNDOVER:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eRoundOverMT:
                     return new RoundOver(position);
  
-                case JalnoVia.PelveTo.gc_teToolTypes._2DFRM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e2DFormMT:
                     return new Mill2DForm(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes._3DFRM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e3DFormMT:
                     return new Mill3DForm(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.TCD:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCustomMT:
                     throw new NotImplementedException();
-                case JalnoVia.PelveTo.gc_teToolTypes.PROBE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eGenericProbeMT:
                     throw new NotImplementedException();
 
                 // The CAM type names do not line up one to one with the class names here. DMD55C
                 // builds C_80Diamond and DMD80D builds E_75Diamond, so keep these pairs as they
                 // are when editing.
-                case JalnoVia.PelveTo.gc_teToolTypes.DMD55C:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e80DiaCLT:
                     return new C_80Diamond(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.DMD80D:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e75DiaELT:
                     return new E_75Diamond(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.DMD55D:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e55DiaDLT:
                     return new D_55Diamond(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.DMD35V:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e35DiaVLT:
                     return new V_35Diamond(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LATTOOL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eRoundRLT:
                     return new R_Round(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTVEE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eSquareSLT:
                     return new S_Square(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTDVNEE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eTriangleTLT:
                     return new T_Triangle(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTDIEDGE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eTrigonWLT:
                     return new W_Trigon(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTPENT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_ePentagonPLT:
                     return new P_Pentagon(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTKNEE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eParallel55KLT:
                     return new K_Parallel(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTRECT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eRectangleLLT:
                     return new L_Rectangle(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTGRV:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eGrooveLT:
                     return new GroovingLathe(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTCUTOFF:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCutOffLT:
                     return new CutOffLathe(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTTHRSGL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eThreadNLT:
                     return new N_Thread(position);
 
                 // THRFLT builds ThreadMill from the CAM side, while ThrdMillHalfProfMT is its
                 // database counterpart.
-                case JalnoVia.PelveTo.gc_teToolTypes.THRFLT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eThrdMillHalfProfMT:
                     return new ThreadMill(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LVNED:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eProfileVNLT:
                     return new VN_Profile(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LT2DFRM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e2DFormLT:
                     return new Lathe2DForm(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LT3DFRM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e3DFormLT:
                     return new Lathe3DForm(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTUTIL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eUtilLT:
                     return new UtilLT(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.TCT:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCustomLT:
                     throw new NotImplementedException();
 
-                case JalnoVia.PelveTo.gc_teToolTypes.LTTHRMUL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eThreadLLT:
                     return new LT_Thread(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.CT_PRIME_A:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_ePrimeALT:
                     return new CoroTurnPrimeA(position);
 
-                case JalnoVia.PelveTo.gc_teToolTypes.CT_PRIME_B:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_ePrimeBLT:
                     return new CoroTurnPrimeB(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.USER_TOOL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCustomMF:
                     throw new NotImplementedException();
                 #region BroachingTool
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHLHEX:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eHexagonLinearBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHLKEY:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eKeywayLinearBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHLCHMF:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eChamferLinearBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHLCORN:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCornerLinearBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHLHEXAL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eHexalobularLinearBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHRHEX:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eHexagonRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHRDBLHEX:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eDoubleHexagonRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHRRETKEY:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eRectangleRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHRHEXAL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eHexalobularRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHREXTHEXRND:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eExtHexRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHR2DFORM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e2DFormRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.BRCHR3DFORM:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_e3DFormRotaryBT:
                     return new BroachingTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.CMMPROBE:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCustomPT:
                     return new ProbeTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.PROBE_BALL:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eBallPT:
                     return new ProbeTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.PROBE_DISC:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eDiscPT:
                     return new ProbeTool(position);
-                case JalnoVia.PelveTo.gc_teToolTypes.PROBE_MULTI_DIA:
+                case JalnoVia.PelveTo.gc_teToolTypes.gc_eCylinderPT:
                     return new ProbeTool(position);
                 #endregion
 
@@ -938,7 +937,7 @@ namespace ToolManager.Tools
             ToolGroupPosition = gibbsTool.GetTGPos();
             SubPosition = gibbsTool.GetSubPos();
             UseSubPosition = gibbsTool.GetUseSubPos();
-            HolderType = gibbsTool.GetCustomHolderType();
+            HolderType = (ToolHolderType)gibbsTool.GetCustomHolderType();
             Comment = gibbsTool.GetComment();
             IntermediateToolingCsName = gibbsTool.GetITCSName();
             double[] pp = new double[3];
@@ -948,7 +947,7 @@ namespace ToolManager.Tools
             double[] tcs = new double[3];
             gibbsTool.GetTCShift(tcs);
             TurretCShift = tcs ;
-            Units = gibbsTool.GetUnits();
+            Units = (ToolUnits)gibbsTool.GetUnits();
             HolderId = gibbsTool.GetHolderID();
             HasIntermediateTooling = gibbsTool.HasIT();
 
@@ -967,7 +966,7 @@ namespace ToolManager.Tools
             // GibbsToolId. Cell must therefore be read before this line.
             if (UseGibbsToolId == false) GibbsToolId = Cell;
 
-            ToolType = gibbsTool.GetObjectType();
+            ToolType = (ToolTypes)gibbsTool.GetObjectType();
             StickOutLength = RoundGibbsValue(gibbsTool.GetStickOutLen());
             StandardTool = false;
         }
@@ -992,7 +991,7 @@ namespace ToolManager.Tools
                 // back. If the read-back still returns null, the setters below throw.
                 if (gibbsTool == null)
                 {
-                    JalnoVia.PelveTo.API.CreateGibbsTool(position, ToolType);
+                    JalnoVia.PelveTo.API.CreateLantalinTool(position, (JalnoVia.PelveTo.gc_teToolTypes)ToolType);
                     gibbsTool = JalnoVia.PelveTo.API.GetTool(position);
                 }
 
@@ -1030,14 +1029,14 @@ namespace ToolManager.Tools
                     gibbsTool.SetTGPos(ToolGroupPosition);
                     gibbsTool.SetSubPos(SubPosition);
                     gibbsTool.SetUseSubPos(UseSubPosition);
-                    gibbsTool.SetCustomHolderType(HolderType);
+                    gibbsTool.SetCustomHolderType((JalnoVia.PelveTo.gc_teToolHolderType)HolderType);
                     gibbsTool.SetComment(Comment);
                     // PresetPoint and TurretCShift are passed as three-element arrays. After a
                     // database read they are always length 3.
                     gibbsTool.SetPresetPt(PresetPoint);
                     gibbsTool.SetUsePresetAsFull(UsePresetAsFullOffset);
                     gibbsTool.SetTCShift(TurretCShift);
-                    gibbsTool.SetUnits(Units);
+                    gibbsTool.SetUnits((JalnoVia.PelveTo.gc_teToolUnits)Units);
                     gibbsTool.SetHolderID(HolderId);
                     gibbsTool.SetStickOutLen(StickOutLength);
                     

@@ -3,11 +3,8 @@ using System.Data;
 
 using JalnoVia.PelveTo;
 
-using ToolManager.Classes;
 using ToolManager.Database;
 using ToolManager.Database.Tables;
-using ToolManager.Helper;
-using ToolManager.Libraries.Tools;
 using ToolManager.Tools;
 
 namespace ToolManager.Tools

@@ -288,6 +288,10 @@ public static class BackupConversion
 	{
 		StringWriter toolWriter = new StringWriter();
 		StringWriter shankWriter = new StringWriter();
+		// A line first, as in the other translators, so Substring(41) below cuts the XML
+		// declaration and nothing more with either line ending.
+		toolWriter.WriteLine();
+		shankWriter.WriteLine();
 
 		var toolMain = new StringWriter();
 		toolMain.WriteLine("<NewDataSet>");
@@ -318,8 +322,8 @@ public static class BackupConversion
 			// The row's index, not its legacy ID, becomes the shank ID that links the two records.
 			// With three tools, the shank IDs are 0, 1 and 2.
 			string[] toolXmls = ReadToolNode(xml.FirstChild.ChildNodes[i], i);
-			toolMain.Write(toolXmls[0]);
-			shankMain.Write(toolXmls[1]);
+			toolMain.Write(toolXmls[1]);
+			shankMain.Write(toolXmls[0]);
 		}
 
 		toolMain.Write("</NewDataSet>");

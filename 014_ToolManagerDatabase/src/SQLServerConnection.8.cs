@@ -424,7 +424,7 @@ namespace ToolManager.Database
 
             var relations = new List<Action<DataSet>>
             {
-                Holders.FK_Holders_HolderClasses,
+                Tables.Holders.FK_Holders_HolderClasses,
                 HoldersHolderFavorites.FK_HoldersHolderFavorites_HolderFavorites,
                 HoldersHolderFavorites.FK_HoldersHolderFavorites_Holders,
                 MillToolShanks.FK_MillToolShanks_MillToolShankTypes,

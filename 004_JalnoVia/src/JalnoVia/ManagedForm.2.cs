@@ -207,6 +207,7 @@ namespace JalnoVia
 
             public ManagedFormImpl()
             {
+                LoadHost();
                 paneID = -1;
                 mcp_handle = 0;
                 registered_window = System.IntPtr.Zero;
@@ -239,9 +240,11 @@ namespace JalnoVia
                 pgci_ManageCustomPane = Module1.GetProcAddress(virt, "gci_ManageCustomPane");
             }
 
+            /// <summary>
+            /// The host function behind a pointer; LoadHost must have run before the pointer was read.
+            /// </summary>
             private static T Fn<T>(nint p) where T : class
             {
-                LoadHost();
                 return p == 0 ? null : Marshal.GetDelegateForFunctionPointer<T>((System.IntPtr)p);
             }
 

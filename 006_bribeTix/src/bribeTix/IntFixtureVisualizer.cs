@@ -94,7 +94,7 @@ namespace bribeTix
             int size = 1200;
             // The size passed matches the StringBuilder capacity of 1200, so the returned path
             // must fit within it.
-            JalnoVia.GCAPI.gc_GetFolderPath(JalnoVia.GCAPI.teFolderPaths.IntFixtures, buff, size);
+            JalnoVia.GCAPI.gc_GetFolderPath(JalnoVia.GCAPI.teFolderPaths.gc_eIntermediateTooling_PD_Path, buff, size);
             _IntFixtFolderPath = buff.ToString();
         }
     }

@@ -50,7 +50,7 @@ namespace bribeTix
         {
             StringBuilder PathStringBuilder = new StringBuilder(1200);
             int PathStrLen = 1200;
-            GCAPI.gc_GetFolderPath( GCAPI.teFolderPaths.MDD_FOLDER, PathStringBuilder, PathStrLen);
+            GCAPI.gc_GetFolderPath( GCAPI.teFolderPaths.gc_eMDDPath, PathStringBuilder, PathStrLen);
             _MDDFolderPath = PathStringBuilder.ToString();
         }
 
@@ -137,7 +137,7 @@ namespace bribeTix
             StringBuilder PathStringBuilder = new StringBuilder(1200);
             int PathStrLen = 1200;
 
-            GCAPI.gc_GetFolderPath( GCAPI.teFolderPaths.INTERMEDIATE_TOOLING_FOLDER, PathStringBuilder, PathStrLen );
+            GCAPI.gc_GetFolderPath( GCAPI.teFolderPaths.gc_eIntermediateTooling_PD_Path, PathStringBuilder, PathStrLen );
             _IntToolFolderPath = PathStringBuilder.ToString();
 
         }

@@ -37,7 +37,7 @@ namespace bribeTix
 
             if(ExistingToolAttributeNameToFind <= 0)
             {
-                GCAPI.gc_InstallAttDef(attName,GCAPI.gc_eAttType.AT_INTEGER);
+                GCAPI.gc_InstallAttDef(attName,GCAPI.gc_eAttType.gc_eAttInt);
                 GCAPI.gc_GetPartAttDef(attName,ref ExistingToolAttributeNameToFind);
             }
 

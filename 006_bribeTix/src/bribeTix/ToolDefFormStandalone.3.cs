@@ -168,7 +168,7 @@ namespace bribeTix
                     pnlToolSizeDetails.Controls.Add(DoveTailMillCtrl);
                     SupportsOptions = false;
                     break;
-                // Adapters have no size panel.
+                // Inserted tools have no size panel.
                 case (int)ToolTypes.InsertedMT:
                     break;
                 case (int)ToolTypes.TangentMT:

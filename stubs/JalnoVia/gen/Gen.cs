@@ -3,7 +3,7 @@
 // no body (APIPINVOKE.X in each SWIG namespace, the gc_* natives of GCAPI, InternalAPI.gci_*),
 // infers each one's signature from its call sites and writes a member for it whose body goes to
 // the stand-in's object table (HostObjects). Members already written by hand are left alone.
-// Run: dotnet run --project stubs/JalnoVia/gen -- <repo root>
+// Run: dotnet run --project stubs/JalnoVia/gen --artifacts-path /tmp/jvgen -- <repo root>
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -464,7 +464,7 @@ namespace SqlServerStandIn
         {
             var list = new List<Token>();
             int depth = 0, caseDepth = 0;
-            bool sawValues = false, sawSet = false;
+            bool sawValues = false, sawSet = false, sawSelect = false;
             while (true)
             {
                 var t = Cur;
@@ -481,7 +481,7 @@ namespace SqlServerStandIn
                     {
                         if (t.Upper == "VALUES") sawValues = true;
                         bool part = false;
-                        if (kind == "INSERT" && !sawValues && (t.Upper == "SELECT" || t.Upper == "WITH" || t.Upper == "EXEC" || t.Upper == "EXECUTE")) part = true;
+                        if (kind == "INSERT" && !sawValues && !sawSelect && (t.Upper == "SELECT" || t.Upper == "WITH" || t.Upper == "EXEC" || t.Upper == "EXECUTE")) { part = true; sawSelect = t.Upper != "WITH"; }
                         if (kind == "UPDATE" && t.Upper == "SET" && !sawSet) { sawSet = true; part = true; }
                         if (kind == "SELECT" && t.Upper == "WITH" && list.Count == 0) part = true;
                         if (!part && IsBoundary(t, list, _i)) break;

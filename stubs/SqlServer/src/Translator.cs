@@ -74,6 +74,14 @@ namespace SqlServerStandIn
                         piece = GlobalParam(tok);
                         break;
                     case TokKind.Op:
+                        if (tok.Text == "(" && i + 1 < end && t[i + 1].Is("SELECT"))
+                        {
+                            // a subquery: TOP and T-SQL aliases need the SELECT translation
+                            int close = SkipParens(t, i, end);
+                            Append(sb, "(" + Select(t.GetRange(i + 1, close - 1 - (i + 1))).Sql + ")");
+                            i = close - 1;
+                            continue;
+                        }
                         piece = tok.Text;
                         if (tok.Text == "+" && (IsStringy(t, i - 1, start) || IsStringy(t, i + 1, start, end))) piece = "||";
                         else if (tok.Text == "!<") piece = ">=";

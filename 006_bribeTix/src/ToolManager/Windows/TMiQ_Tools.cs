@@ -986,17 +986,17 @@ namespace ToolManager.Windows
 
             try
             {
-                retStatus = GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.gc_esPartFileSpec, fPathName);
+                retStatus = GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.esPartFile, fPathName);
             }
             catch (Exception)
             {
                 try
                 {
-                    retStatus = GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.gc_esPartFileSpec, fPathName);
+                    retStatus = GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.esPartFile, fPathName);
                 }
                 catch (Exception ex)
                 {
-                    _logger.Error($"PopulateToolIDListFile(), GCAPI.gc_GetPartInfoS({(int)GCAPI.tePartInfo.gc_esPartFileSpec},{fPathName})  exception: {ex.ToString()}");
+                    _logger.Error($"PopulateToolIDListFile(), GCAPI.gc_GetPartInfoS({(int)GCAPI.tePartInfo.esPartFile},{fPathName})  exception: {ex.ToString()}");
                 }
             }
             string partName = string.Empty;
@@ -1009,13 +1009,13 @@ namespace ToolManager.Windows
             stock1.Remove("StockType");
 
             var partMatl = new StringBuilder(256);
-            GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.gc_esPartMatl, partMatl);
+            GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.esPartFamily, partMatl);
 
             var partAlloy = new StringBuilder(256);
-            GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.gc_esPartMatlAlloy, partAlloy);
+            GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.esPartAlloy, partAlloy);
 
             var partHardness = new StringBuilder(256);
-            GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.gc_esPartMatlHardness, partHardness);
+            GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.esPartHardness, partHardness);
 
             var report = new XElement("ReportInfo",
                 new XElement("MachineName", mddName),
@@ -1064,7 +1064,7 @@ namespace ToolManager.Windows
             try
             {
                 // Call the function to get the part unit
-                GCAPI.gc_GetPartInfoI(GCAPI.tePartInfo.gc_esPartUnits, ref partUnits);
+                GCAPI.gc_GetPartInfoI(GCAPI.tePartInfo.eiPartUnit, out partUnits);
             }
             catch (Exception ex)
             {

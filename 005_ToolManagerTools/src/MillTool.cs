@@ -324,6 +324,7 @@ namespace ToolManager.Tools
                     ((GC_TaperedShank)gibbsMillTool.GetShank()).SetTaperLen(taperedShank.TaperLength);
                     break;
             }
+            gibbsMillTool.SetShankLen(Shank.Length);
 
             //options
             if (SupportsOptions && gibbsMillTool.GetOptionsPtr() != null)

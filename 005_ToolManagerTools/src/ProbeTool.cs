@@ -252,10 +252,10 @@ namespace ToolManager.Tools
             MaxDeflection = row["MaxDeflection"] != System.DBNull.Value ? System.Convert.ToDouble(row["MaxDeflection"]) : 0;
             // Null numeric columns load as 0 and null strings as empty, so a sparse row still
             // produces a complete tool.
-            CRCOffset = row["CRCOffset"] != System.DBNull.Value ? System.Convert.ToInt32(row["CRCOffset"]) : 0;
+            CRCOffset = row["ProbeCRCOffset"] != System.DBNull.Value ? System.Convert.ToInt32(row["ProbeCRCOffset"]) : 0;
             RawCRCOffset = row["RawCRCOffset"] != System.DBNull.Value ? System.Convert.ToInt32(row["RawCRCOffset"]) : 0;
-            PostTypeString = row["PostTypeString"] != System.DBNull.Value ? row["PostTypeString"].ToString() : "";
-            TypeString = row["TypeString"] != System.DBNull.Value ? row["TypeString"].ToString() : "";
+            PostTypeString = row["ProbePostTypeString"] != System.DBNull.Value ? row["ProbePostTypeString"].ToString() : "";
+            TypeString = row["ProbeTypeString"] != System.DBNull.Value ? row["ProbeTypeString"].ToString() : "";
 
             EffectiveToolLen = row["EffectiveToolLen"] != System.DBNull.Value ? System.Convert.ToDouble(row["EffectiveToolLen"]) : 0;
             StickOutLen = row["StickOutLen"] != System.DBNull.Value ? System.Convert.ToDouble(row["StickOutLen"]) : 0;
@@ -293,7 +293,7 @@ namespace ToolManager.Tools
             {
                 //If the shank row was found in the table, the child why index = PKProbeShankID of the found shank row
                 //the child will use this index to retrieve the right shank.
-                shankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(row["ProbeToolShankID"]);
+                shankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(ProbeToolShankID);
             }
             //sets the shankRow data or adds to a the new shank row data.
             shankRow["ShankTypeID"] = Shank.Type;
@@ -372,10 +372,10 @@ namespace ToolManager.Tools
             row["TipLen"] = RoundGibbsValue(TipLen);
             row["TipRad"] = RoundGibbsValue(TipRad);
             row["MaxDeflection"] = RoundGibbsValue(MaxDeflection);
-            row["CRCOffset"] = CRCOffset;
+            row["ProbeCRCOffset"] = CRCOffset;
             row["RawCRCOffset"] = RawCRCOffset;
-            row["PostTypeString"] = PostTypeString;
-            row["TypeString"] = TypeString;
+            row["ProbePostTypeString"] = PostTypeString;
+            row["ProbeTypeString"] = TypeString;
             row["EffectiveToolLen"] = RoundGibbsValue(EffectiveToolLen);
             row["StickOutLen"] = RoundGibbsValue(StickOutLen);
             row["ZOffset"] = RoundGibbsValue(ZOffset);

@@ -822,6 +822,7 @@ namespace ToolManager.Tools
             // the subclass.
             ToolType = (ToolTypes)(Convert.ToInt32(row["ToolTypeID"]));
             StickOutLength = (row["StickOutLength"] != DBNull.Value) ?Convert.ToDouble(row["StickOutLength"]): 0.0;
+            StandardTool = (row["StandardTool"] != DBNull.Value) ? Convert.ToBoolean(row["StandardTool"]) : false;
         }  
 
         public virtual DataRow ToDataRow(DataRow row)

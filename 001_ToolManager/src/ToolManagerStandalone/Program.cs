@@ -98,6 +98,9 @@ namespace ToolManagerStandalone
 
         public bool IsNetworkLicense { get; private set; }
 
+        /// <summary> The product the licence must be for: the standalone program or the CAM plug-in. </summary>
+        public LicenseVerifier.ProgramType ProgramType { get; set; } = LicenseVerifier.ProgramType.Standalone;
+
         //----------------------------------------------------------------------
         public void CheckLicenseServer()
         {
@@ -303,7 +306,7 @@ namespace ToolManagerStandalone
                 _logger.Info($"IsLicenseFileValid: {licenseFilePath}");   //Log file
 
                 LicenseVerifier licenseVerifier = new LicenseVerifier();
-                licenseVerifier.SetProgramType(LicenseVerifier.ProgramType.Standalone);
+                licenseVerifier.SetProgramType(ProgramType);
 
                 // The first file that validates wins; later files are not checked.
                 if (licenseVerifier.ValidateLicense(licenseFilePath))
@@ -351,7 +354,7 @@ namespace ToolManagerStandalone
                         }
                     }
 
-                    int response = LicenseServer.GetLicenseServer().RequestLicense(LicenseServer.ProgramType.STANDALONE, LicenseServer.Options.NONE);
+                    int response = LicenseServer.GetLicenseServer().RequestLicense(ProgramType == LicenseVerifier.ProgramType.Plugin ? LicenseServer.ProgramType.GIBBS : LicenseServer.ProgramType.STANDALONE, LicenseServer.Options.NONE);
 
                     switch (response)
                     {
@@ -428,6 +431,15 @@ namespace ToolManagerStandalone
             LogManager.Setup().LoadConfigurationFromFile(logPath, optional:true);
 
             _logger.Info($"Standalone Initialisation ");
+        }
+
+        /// <summary>
+        /// The start of the CAM plug-in: the same gate, with the plug-in's demo period record and licence type.
+        /// </summary>
+        public ToolManagerStartup(string demoRegistryValueName, bool isStandalone, LicenseVerifier.ProgramType programType) : this()
+        {
+            demoPeriodManager = new DemoPeriodManager(demoRegistryValueName, isStandalone);
+            license.ProgramType = programType;
         }
 
         //----------------------------------------------------------------------

@@ -814,7 +814,7 @@ namespace ToolManager.Windows
                 
                 // A failure to launch is reported and logged here, so it does not reach the outer
                 // handler that disables the Report button.
-                try { Process.Start(@"C:\Program Files\FendaVo\Report\TMiQToolReport.exe"); }
+                try { Process.Start(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "Report", "TMiQToolReport.exe")); }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());

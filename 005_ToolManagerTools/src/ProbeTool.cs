@@ -296,13 +296,17 @@ namespace ToolManager.Tools
                 shankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(ProbeToolShankID);
             }
             //sets the shankRow data or adds to a the new shank row data.
-            shankRow["ShankTypeID"] = Shank.Type;
-            // Radius and Length are written for every shank type. The type-specific columns are
-            // written only for stepped and tapered shanks. Columns that are not assigned keep
-            // whatever the reused row already held.
-            shankRow["Radius"] = RoundGibbsValue(Shank.Radius);
-            shankRow["Length"] = RoundGibbsValue(Shank.Length);
-            switch (Shank.Type)
+            // A new probe (CreateToolByToolClassId) has no Shank yet: its shank row keeps its values.
+            if (Shank != null)
+            {
+                shankRow["ShankTypeID"] = Shank.Type;
+                // Radius and Length are written for every shank type. The type-specific columns are
+                // written only for stepped and tapered shanks. Columns that are not assigned keep
+                // whatever the reused row already held.
+                shankRow["Radius"] = RoundGibbsValue(Shank.Radius);
+                shankRow["Length"] = RoundGibbsValue(Shank.Length);
+            }
+            switch (Shank?.Type)
             {
                 case ShankType.UndefinedShank:
                     {

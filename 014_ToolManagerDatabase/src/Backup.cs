@@ -558,11 +558,13 @@ namespace ToolManager.Database
             DataRow drLathe = targetLathe.NewRow();
             foreach (System.Data.DataColumn c in targetLathe.Columns)
             {
-              string columnName = c.ColumnName;
+              // GetTools returns TipRadius, Length, Pitch and ThreadsPerInch twice; the lathe's
+              // values are the second copies, read back as TipRadius1, Length1 and so on.
+              string columnName = c.ColumnName != "ToolID" && toolNames.Contains(c.ColumnName + "1") ? c.ColumnName + "1" : c.ColumnName;
               if (toolNames.Contains(columnName))
               {
                 object value = row[columnName];
-                drLathe[columnName] = value;
+                drLathe[c.ColumnName] = value;
               }
             }
             targetLathe.Rows.Add(drLathe);

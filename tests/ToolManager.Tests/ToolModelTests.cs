@@ -220,6 +220,28 @@ namespace ToolManager.Tests
             Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
 
+        [Fact]
+        public void NewToolsAreMadeByClassAndUnmappedTypesRefused()
+        {
+            // the tool library's Add: an empty tool of the selected row's class, written to a new row
+            DataTable table = SQLServerConnection.Connection.MyDataSet.Tables[Database.Tables.Tools.TableName];
+            Type[] classes = { typeof(MillTool), typeof(LatheTool), typeof(BroachingTool), typeof(ProbeTool) };
+            for (int id = 0; id < classes.Length; id++)
+            {
+                Tool tool = Tool.CreateToolByToolClassId(id);
+                Assert.Equal(classes[id], tool.GetType());
+                tool.ToDataRow(table.NewRow());
+            }
+            Assert.Null(Tool.CreateToolByToolClassId((int)ToolClass.UndefinedTool));
+
+            DataRow row = table.NewRow();
+            row["ToolTypeID"] = (int)ToolTypes.InsertedMT;
+            Assert.Throws<NotImplementedException>(() => Tool.GetToolFromDataRow(row));
+            // a type the database knows and the model has no class for
+            row["ToolTypeID"] = (int)ToolTypes._2DFormPT;
+            Assert.Throws<ArgumentOutOfRangeException>(() => Tool.GetToolFromDataRow(row));
+        }
+
         /// <summary>
         /// Exports the tool of the row to a free position of the part, as the tool library does,
         /// and imports it from there again.
@@ -285,6 +307,43 @@ namespace ToolManager.Tests
             Assert.IsType<ProbeTool>(read);
             // ProbeTool.ToGibbs leaves these to the part
             AssertSame(written, read, "VectorOrientation", "RawCRCOffset", "EffectiveToolLen", "ZOffset", "PostTypeString", "TypeString");
+        }
+
+        [Fact]
+        public void Mill2DFormProfileGoesToThePartAndComesBackInANewFile()
+        {
+            var read = (Mill2DForm)ThroughThePart(ToolTypes._2DFormMT, out Tool written);
+            // a second import of the same tool must not overwrite the first one's file
+            var again = (Mill2DForm)Tool.GetToolFromGibbs(read.Cell);
+            try
+            {
+                string sent = ((Mill2DForm)written).FormToolFile;
+                Assert.Equal(File.ReadAllBytes(sent), File.ReadAllBytes(read.FormToolFile));
+                Assert.Equal(File.ReadAllBytes(sent), File.ReadAllBytes(again.FormToolFile));
+                Assert.Equal(3, new[] { sent, read.FormToolFile, again.FormToolFile }.Select(Path.GetFullPath).Distinct().Count());
+            }
+            finally
+            {
+                File.Delete(read.FormToolFile);
+                File.Delete(again.FormToolFile);
+            }
+        }
+
+        [Fact]
+        public void Mill3DFormSolidGoesToThePartAndComesBackWithItsPicture()
+        {
+            var read = (Mill3DForm)ThroughThePart(ToolTypes._3DFormMT, out Tool written);
+            try
+            {
+                Assert.Equal(File.ReadAllBytes(((Mill3DForm)written).FormToolFile), File.ReadAllBytes(read.FormToolFile));
+                Assert.NotEqual(Path.GetFullPath(((Mill3DForm)written).FormToolFile), Path.GetFullPath(read.FormToolFile));
+                Assert.True(new FileInfo(read.ImageToolFile).Length > 0);
+            }
+            finally
+            {
+                File.Delete(read.FormToolFile);
+                File.Delete(read.ImageToolFile);
+            }
         }
     }
 }

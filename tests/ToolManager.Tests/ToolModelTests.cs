@@ -17,7 +17,7 @@ namespace ToolManager.Tests
     /// The tool rows of a test database: one tool of every type the model maps, written with the
     /// program's InsertAll and read back as the program loads them (dbo.GetTools).
     /// </summary>
-    public class ToolRowsFixture
+    public class ToolRowsFixture : IDisposable
     {
         /// <summary>
         /// Every tool type GetToolFromDataRow maps, with the class it must build.
@@ -140,6 +140,13 @@ namespace ToolManager.Tests
             row["DeflectionCompensation"] = 3.0;
             row["FormToolFile"] = type == ToolTypes._3DFormMT ? SolidFile : FormFile;
             row["Picture"] = PictureFile;
+        }
+
+        public void Dispose()
+        {
+            File.Delete(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath), FormFile));
+            File.Delete(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.ToolPath), SolidFile));
+            File.Delete(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath), PictureFile));
         }
 
         public DataRow Row(ToolTypes type)

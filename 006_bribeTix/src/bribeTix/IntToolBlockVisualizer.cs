@@ -10,7 +10,6 @@ using LORLEVEX.Controls.Library;
 using JalnoVia;
 using JalnoVia.ManagedUI;
 using NLog;
-using ToolManager.Common;
 
 
 namespace bribeTix

@@ -524,17 +524,18 @@ public class LibMatrix : IDisposable
 
         for (int ncnt = 0; ncnt < NORMALIZATION_ITERATIONS; ++ncnt)
         {
-            LibMatrix mxt = mc;
+            // LibMatrix is a reference type here: copies are made explicitly and Concat's result is kept.
+            LibMatrix mxt = new LibMatrix(mc.ToArray()) { flags = mc.flags };
 
             /* take transpose temporarily */
             Transpose(mxt);
 
             /* concatenate matrices together */
-            Concat(mxt, mc);
+            mxt = Concat(mxt, mc);
 
             /* subract identity matrix */
             LibMatrix error = mxt;
-            SubtractLibMatrix(error, Identity(mxt));
+            SubtractLibMatrix(error, new LibMatrix());
 
             /* compute matrices - substitute for Power function */
             LibMatrix accum = new LibMatrix();
@@ -545,13 +546,13 @@ public class LibMatrix : IDisposable
 
             for (int i = 1; i <= 3; ++i)
             {
-                Concat(accum, error);
-                mxt = accum;
+                accum = Concat(accum, error);
+                mxt = new LibMatrix(accum.ToArray()) { flags = accum.flags };
                 mxt.Scale(new Pt3d(coef[i], coef[i], coef[i]));
                 AddLibMatrix(iMat, mxt);
             }
 
-            Concat(mc, iMat);
+            mc = Concat(mc, iMat);
         }
 
         // The original translation is restored after the linear part has been processed.

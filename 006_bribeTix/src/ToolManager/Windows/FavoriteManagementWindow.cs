@@ -190,9 +190,9 @@ namespace ToolManager.Windows
                         MessageBoxButtons.YesNoCancel) != DialogResult.Yes) return;
 
                 // remove the Junctiontable first.
-                DataView view = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[ToolsToolFavorites.TableName])
+                DataView view = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[JunctionTableName])
                 {
-                    RowFilter = $"ToolFavoriteID = {id}"
+                    RowFilter = $"{FavoriteIdField} = {id}"
                 };
 
                 foreach (DataRowView viewRow in view) viewRow.Delete();

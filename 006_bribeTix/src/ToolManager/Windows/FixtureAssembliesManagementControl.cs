@@ -92,6 +92,9 @@ namespace ToolManager.Windows
 		{
 			try
 			{
+				// The pending assembly rows are written first: GibbsMenu_Export_Click relies on this
+				// call to give new assemblies their database keys.
+				SQLServerConnection.Connection.UpdateAll();
 				//save their column layout
 				SaveColumnLayout( ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY );
 

@@ -84,6 +84,9 @@ namespace ToolManager.Windows
     {
       try
       {
+        // The pending fixture rows are written first: this is the save that MainWindow calls
+        // on every view change and on Close.
+        SQLServerConnection.Connection.UpdateAll();
         // The column layout is saved before the grid is rebuilt over a fresh view, so widths and
         // order carry over. Any exception in this method is discarded.
         this.SaveColumnLayout(ColumnInfoManager.ColumnTypes.FIXTURE);

@@ -69,6 +69,9 @@ namespace ToolManager.Windows
         {
             try
             {
+                // The pending holder and group rows are written first: this is the save that
+                // MainWindow calls on every view change and on Close.
+                SQLServerConnection.Connection.UpdateAll();
                 // The column layout is saved before the view is replaced, so it survives the
                 // rebuild.
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);

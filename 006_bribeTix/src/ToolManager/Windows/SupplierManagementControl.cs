@@ -77,6 +77,9 @@ namespace ToolManager.Windows
 		{
 			try
 			{
+				// The pending supplier rows are written first: this is the save that MainWindow
+				// calls on every view change and on Close.
+				SQLServerConnection.Connection.UpdateAll();
 				// The current column layout is saved first so the rebind below can reload it.
 				SaveColumnLayout( ColumnInfoManager.ColumnTypes.SUPPLIER );
 

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using QuestPDF.Fluent;
+using TMiQToolReport;
+using ToolManager.Database;
+using ToolManager.FileSystem;
+using Xunit;
+
+namespace ToolManager.Tests
+{
+    /// <summary>
+    /// TMiQToolReport (011): the job file that TMiQ_Tools writes, the tools in the database, the
+    /// report window's fields and the PDF tool sheet.
+    /// </summary>
+    public class ReportTests
+    {
+        /// <summary>
+        /// The job file as TMiQ_Tools.PopulateToolIDListFile writes it for a cylindrical stock.
+        /// </summary>
+        private static void WriteJobFile(params int[] toolIds)
+        {
+            string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FendaVo", "ToolReportInfo.xml");
+            var report = new XElement("ReportInfo",
+                new XElement("MachineName", "Lathe-Mill 5X"),
+                new XElement("StockType", "Cylindrical"),
+                new XElement("PartMatl", "Aluminium"),
+                new XElement("PartAlloy", "6061"),
+                new XElement("PartHardness", "T6"),
+                new XElement("ToolIDs", toolIds.Select(id => new XElement("ToolID", id.ToString()))));
+            report.Add(new XElement("Diameter", 60.0));
+            report.Add(new XElement("Length", 120.5));
+            report.Add(new XElement("StockStickOut", 15.0));
+            report.Add(new XElement("PartName", "Flange-A7"));
+            report.Add(new XElement("PartUnits", "Metric"));
+            report.Save(filePath);
+        }
+
+        /// <summary>
+        /// The report window filled from the job file; its fields as its button hands them on.
+        /// </summary>
+        private static Dictionary<string, string> FormInfo(MessageBoxCloser boxes)
+        {
+            using (var form = new ReportUserForm())
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Assert.Empty(boxes.Shown);
+                return form.Controls.OfType<TextBox>().ToDictionary(t => t.Name.Substring(3), t => t.Text);
+            }
+        }
+
+        private static string Run(string program, string arguments)
+        {
+            var start = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        [Fact]
+        public void JobFileWithAMillAndALatheToolGivesTheToolSheetPdf()
+        {
+            TestDatabase.UseNew("Report");
+            int supplierId = Convert.ToInt32(SampleTools.AddSupplier("Report Supplier Co")["SupplierID"]);
+            int millId = Convert.ToInt32(SampleTools.AddMillTool("Report end mill", supplierId)["ToolID"]);
+            int latheId = Convert.ToInt32(SampleTools.AddLatheTool("Report insert", 0)["ToolID"]);
+            SampleTools.AddStock("Drawer 7", millId, 5);
+            WriteJobFile(millId, latheId);
+
+            // ReportDocument reads Logo.png and PoweredBy.png beside the running program; the
+            // report program has them in its folder (InstDir/Report), here the runner is the program.
+            string reportDir = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "Report");
+            var copied = new[] { "Logo.png", "PoweredBy.png" }
+                .Where(f => !File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, f))).ToList();
+            copied.ForEach(f => File.Copy(Path.Combine(reportDir, f), Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
+            string pdf = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                JobInfo job;
+                using (var boxes = new MessageBoxCloser())
+                {
+                    var formInfo = FormInfo(boxes);
+                    Assert.Equal("Flange-A7", formInfo["PartTitle"]);
+                    Assert.Equal("Aluminium 6061 T6", formInfo["StockMaterial"]);
+                    Assert.Equal("120.5", formInfo["StockLength"]);
+                    formInfo["JobNumber"] = "J-4711";
+                    formInfo["Programmer"] = "Pat Smith";
+
+                    job = ReportDocumentDataSource.GetJobInfo(formInfo);
+                    var report = new ReportDocument(job) { Language = ReportFileManager.Language() };
+                    report.GeneratePdf(pdf);
+                    Assert.Empty(boxes.Shown);
+                }
+
+                // one dimension drawing per tool
+                Assert.Equal(2, job.Tools.Count);
+                Assert.All(job.Tools, t => Assert.True(File.Exists(t.TMiQImageFile), t.TMiQImageFile));
+                int images = Run("pdfimages", "-list \"" + pdf + "\"").Split('\n').Count(l => Regex.IsMatch(l, @"^\s*\d+\s+\d+\s+image"));
+                Assert.True(images >= 4, "images: " + images);   // logo, powered-by and the two drawings
+
+                string text = Regex.Replace(Run("pdftotext", "-layout \"" + pdf + "\" -"), @"\s+", " ");
+                foreach (string expected in new[]
+                {
+                    "J-4711", "Flange-A7", "Lathe-Mill 5X", "Pat Smith", "Cylindrical", "Aluminium 6061 T6", "120.5",
+                    "Report end mill", "Radius", "5.0", "Flutes", "4", "Stick Out", "42.5", "IT-1", "Report end mill comment",
+                    "Report Supplier Co", "Drawer 7",
+                    "Report insert", "Tip Radius", "0.8", "Insert Width", "4.5", "Hand", "Right", "IT-200", "Not defined", "None assigned",
+                })
+                {
+                    Assert.Contains(expected, text);
+                }
+            }
+            finally
+            {
+                copied.ForEach(f => File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
+                File.Delete(pdf);
+            }
+        }
+
+        [Fact]
+        public void JobFileNamingAToolNotInTheDatabaseFailsTheReport()
+        {
+            TestDatabase.UseNew("ReportMissing");
+            int millId = Convert.ToInt32(SampleTools.AddMillTool("Present mill", 0)["ToolID"]);
+            WriteJobFile(millId, 9999);
+
+            using (var boxes = new MessageBoxCloser())
+            {
+                var formInfo = FormInfo(boxes);
+                // the missing tool's lookup leaves an entry without ToolClassID, and building the
+                // tool list stops on it: no JobInfo, so no PDF
+                var error = Assert.ThrowsAny<Exception>(() => ReportDocumentDataSource.GetJobInfo(formInfo));
+                var inner = error is AggregateException aggregate ? aggregate.Flatten().InnerExceptions.Single() : error;
+                Assert.IsType<KeyNotFoundException>(inner);
+                Assert.Contains("ToolClassID", inner.Message);
+            }
+        }
+    }
+}

@@ -24,6 +24,7 @@ sleep 1
 
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 OUT=tests/ToolManager.Tests/bin/Debug/net48
+rm -f /tmp/toolmanager-tests.xml
 timeout 1800 mono "$RUNNER" "$OUT/ToolManager.Tests.dll" -noappdomain -parallel none -xml /tmp/toolmanager-tests.xml 2>&1 | tee /tmp/toolmanager-tests.log
 python3 - <<'PY'
 import xml.etree.ElementTree as ET, sys

@@ -281,6 +281,9 @@ namespace ToolManager.Tests
                 Click(d, "DialogOkButton");
             });
             Run(() => fixtures.ActionMenu_Add_Click(null, EventArgs.Empty));
+            foreach (DataRow r in Table(Tables.Fixtures.TableName).Rows) Console.WriteLine("DBG f " + string.Join("|", r.ItemArray) + " " + r.RowState);
+            foreach (DataRow r in Table(Tables.FixturesFixtureFavorites.TableName).Rows) Console.WriteLine("DBG j " + r[0] + " " + r[1] + " " + r.RowState);
+            Console.WriteLine("DBG filter " + fixtures.ManagerDataGridView.FilterString + " rows " + fixtures.ManagerDataGridView.Rows.Count);
             Assert.Equal(new[] { "Vise 125" }, GridNames(fixtures));
             Close(fixtures);
 

@@ -19,7 +19,9 @@ namespace ToolManager.Tests
         [Fact]
         public void ReturnEvaluatesTheExpression()
         {
-            var box = new TypedMathTextBox();
+            // a box on a form sends its cue banner once its handle exists
+            var box = new TypedMathTextBox { Cue = "mm" };
+            box.CreateControl();
             box.Text = "2*(3+4)";
             box.Press('\r');
             Assert.Equal(14.0, box.Value);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -8,13 +9,16 @@ using bribeTix;
 using JalnoVia.API;
 using JalnoVia.StandIn;
 using Microsoft.Win32;
+using ToolManager.Database;
 using ToolManager.FileSystem;
 using ToolManager.Windows;
 using Xunit;
+using ToolAPI = JalnoVia.PelveTo.API;
 
 namespace ToolManager.Tests
 {
     using Application = System.Windows.Forms.Application;
+    using Tables = ToolManager.Database.Tables;
 
     /// <summary>
     /// The CAM plug-in through the example host and the host stand-in: its start and licence gate,
@@ -36,41 +40,91 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
-        /// Runs the plug-in's start, answering its dialogs as a user would: the demo period's
-        /// agreement accepted (or declined), message boxes and the licence request closed. Returns
-        /// Init_Plugin's result and the names of the windows answered.
+        /// Runs the action while answering the modal windows it opens: answer gets each new window
+        /// and returns true when it answered it. Returns the names of the windows answered.
         /// </summary>
-        static int InitPlugin(LantalinManagedPlugin plugin, bool acceptDemo, List<string> answered)
+        static List<string> Answering(Func<Form, bool> answer, Action run)
         {
+            var answered = new List<string>();
             var done = new HashSet<Form>();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToArray())
                 {
-                    if (form is StartDemoForm)
+                    if (answer(form))
                     {
-                        ((CheckBox)form.Controls.Find("checkBoxAccept", true)[0]).Checked = true;
-                        ((Button)form.Controls.Find(acceptDemo ? "buttonOk" : "buttonNo", true)[0]).PerformClick();
+                        done.Add(form);
+                        answered.Add(form.GetType().Name);
                     }
-                    else if (form is TMiQLicenseRequestDialog || form.GetType().Name == "MessageBoxForm")
-                        form.Close();
-                    else
-                        continue;
-                    done.Add(form);
-                    answered.Add(form.GetType().Name);
                 }
             };
             timer.Start();
             try
             {
-                string label = null;
-                return plugin.Init_Plugin(ref label);
+                run();
             }
             finally
             {
                 timer.Dispose();
             }
+            return answered;
+        }
+
+        static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
+
+        static bool Press(Control root, string name)
+        {
+            ((Button)root.Controls.Find(name, true).Single()).PerformClick();
+            return true;
+        }
+
+        static bool Close(Form form)
+        {
+            form.Close();
+            return true;
+        }
+
+        static T Find<T>(Control root) where T : Control
+        {
+            return root as T ?? root.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+        }
+
+        /// <summary>
+        /// Runs the plug-in's start as a user would: the demo period's agreement accepted (or
+        /// declined), message boxes and the licence request closed. Returns Init_Plugin's result.
+        /// </summary>
+        static int InitPlugin(LantalinManagedPlugin plugin, bool acceptDemo, List<string> answered)
+        {
+            int result = 0;
+            answered.AddRange(Answering(form =>
+            {
+                if (form is StartDemoForm)
+                {
+                    ((CheckBox)form.Controls.Find("checkBoxAccept", true)[0]).Checked = true;
+                    return Press(form, acceptDemo ? "buttonOk" : "buttonNo");
+                }
+                return (form is TMiQLicenseRequestDialog || IsMessageBox(form)) && Close(form);
+            }, () =>
+            {
+                string label = null;
+                result = plugin.Init_Plugin(ref label);
+            }));
+            return result;
+        }
+
+        /// <summary>
+        /// The plug-in started and one of its windows opened through the host, by command name.
+        /// </summary>
+        static Form Open(string command)
+        {
+            var plugin = LoadPlugin();
+            Assert.Equal(1, InitPlugin(plugin, true, new List<string>()));
+            var commands = ExampleHost.LoadCommands(plugin);
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Assert.Equal(1, plugin.Dispatch(commands.Single(c => HostPlugins.CommandName(c.command) == command).command));
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Except(before).Single();
         }
 
         [Fact]
@@ -131,6 +185,38 @@ namespace ToolManager.Tests
                         key.SetValue("PluginInfo", saved);
                 }
             }
+        }
+        [Fact]
+        public void ToolLibraryImportsBrowsesExportsAndUpdatesThePartsTools()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            DataTable tools = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName];
+
+            // the part's two selected tools (flat end mill at 1, drill at 2) go into the database
+            Answering(f => f is ImportToGroupDialog && Press(f, "buttonOK"), () => Press(window, "BtnImport"));
+            Assert.Single(tools.Select("ToolTypeID = 1 AND GibbsToolID = 1"));
+            DataRow drill = tools.Select("ToolTypeID = 6").Single();
+            Assert.Equal(3.4, Convert.ToDouble(drill["Radius"]));
+
+            // the drill picker shows the drills only
+            Press(window.MillToolsCtrl, "btnDrill_MillTool");
+            var grid = toolControl.ManagerDataGridView;
+            Assert.Equal(new object[] { drill["ToolID"] }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["ToolID"]));
+
+            // the drill, removed from the part, is exported back to its position
+            HostPart.Delete(2);
+            grid.Rows[0].Selected = true;
+            Press(window, "BtnExport");
+            Assert.Equal(3.4, ToolAPI.GetMillTool(2).GetRad());
+
+            // changed in the part and selected there, it updates its database row
+            ToolAPI.GetMillTool(2).SetRad(3.5);
+            HostPart.Select(2);
+            grid.Rows[0].Selected = true;
+            Assert.Equal(new[] { "MessageBoxForm" }, Answering(f => IsMessageBox(f) && Close(f), () => toolControl.GibbsMenu_Update_Click(null, null)));
+            Assert.Equal(3.5, Convert.ToDouble(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("ToolTypeID = 6").Single()["Radius"]));
+            window.Close();
         }
     }
 }

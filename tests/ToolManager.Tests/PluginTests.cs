@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using bribeTix;
+using JalnoVia;
 using JalnoVia.API;
+using JalnoVia.Drawing;
+using JalnoVia.Holders;
 using JalnoVia.StandIn;
 using Microsoft.Win32;
 using ToolManager.Database;
@@ -199,7 +204,8 @@ namespace ToolManager.Tests
             DataRow drill = tools.Select("ToolTypeID = 6").Single();
             Assert.Equal(3.4, Convert.ToDouble(drill["Radius"]));
 
-            // the drill picker shows the drills only
+            // back to the mill tool types, the drill picker shows the drills only
+            Press(window, "btnMillTools");
             Press(window.MillToolsCtrl, "btnDrill_MillTool");
             var grid = toolControl.ManagerDataGridView;
             Assert.Equal(new object[] { drill["ToolID"] }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["ToolID"]));
@@ -216,6 +222,70 @@ namespace ToolManager.Tests
             grid.Rows[0].Selected = true;
             Assert.Equal(new[] { "MessageBoxForm" }, Answering(f => IsMessageBox(f) && Close(f), () => toolControl.GibbsMenu_Update_Click(null, null)));
             Assert.Equal(3.5, Convert.ToDouble(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("ToolTypeID = 6").Single()["Radius"]));
+            window.Close();
+        }
+        [Fact]
+        public void ToolLibraryAddsAndEditsToolsAndExportsHoldersAndAttributes()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            var grid = toolControl.ManagerDataGridView;
+            Answering(f => f is ImportToGroupDialog && Press(f, "buttonOK"), () => Press(window, "BtnImport"));
+
+            // add: a new tool of the selected tool's type, named and saved in the tool editor
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["ToolTypeID"].Equals(6)).Selected = true;
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            toolControl.ActionMenu_Add_Click(null, EventArgs.Empty);
+            var editor = (ToolDefForm)Application.OpenForms.Cast<Form>().Except(before).Single();
+            editor.Controls.Find("txtToolName", true).Single().Text = "Drill 8.5";
+            Press(editor, "btnUpdate");
+            editor.Close();
+
+            // edit: among the drills, the new tool opened by double-click, renamed and saved
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnDrill_MillTool");
+            grid.ClearSelection();
+            var added = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals("Drill 8.5"));
+            added.Selected = true;
+            before = Application.OpenForms.Cast<Form>().ToList();
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, added.Index) });
+            editor = (ToolDefForm)Application.OpenForms.Cast<Form>().Except(before).Single();
+            editor.Controls.Find("txtToolName", true).Single().Text = "Drill 8.6";
+            Press(editor, "btnUpdate");
+            SQLServerConnection.InitConnection();
+            DataRow saved = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("Name = 'Drill 8.6'").Single();
+            Assert.Equal(6, Convert.ToInt32(saved["ToolTypeID"]));
+
+            // the holder of the part's ball end mill comes into the holder list and goes onto tool 1
+            string holderFile = Path.Combine(Path.GetTempPath(), "plugin-holder.x_t");
+            File.WriteAllText(holderFile, "holder solid");
+            new Holder { File = holderFile, Name = "HSK63" }.attachToTool(3, new Point3D(0, 0, 0));
+            HostPart.Select(3);
+            Press(window, "btnHolders");
+            Answering(f =>
+            {
+                if (!(f is HolderDialog))
+                    return false;
+                f.Controls.Find("NameTextBox", true).Single().Text = "HSK63 collet";
+                return Press(f, "DialogOkButton");
+            }, () => Press(window, "BtnImport"));
+            var holders = Find<TMiQHolderManagementControl>(window).ManagerDataGridView;
+            holders.ClearSelection();
+            holders.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals("HSK63 collet")).Selected = true;
+            HostPart.Select(1);
+            Assert.False(new Holder().supportedToolHolder(1));
+            Press(window, "BtnExport");
+            Assert.True(new Holder().supportedToolHolder(1));
+
+            // a tool attribute defined in the part and a list of them on the tool
+            Type attributes = typeof(ToolDefForm).Assembly.GetType("bribeTix.ToolAttributes");
+            attributes.GetMethod("AddAttributeToTool").Invoke(null, new object[] { 1, "TMiQ_ID", 7 });
+            int id = 0;
+            Assert.Equal(0, GCAPI.gc_GetPartAttDef("TMiQ_ID", ref id));
+            var args = new object[] { 1, IntPtr.Zero };
+            Assert.Equal(0, attributes.GetMethod("gc_GetToolAttList").Invoke(null, args));
+            Assert.NotEqual(IntPtr.Zero, args[1]);
             window.Close();
         }
     }

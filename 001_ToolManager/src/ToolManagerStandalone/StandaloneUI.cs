@@ -2,12 +2,13 @@ using System;
 using System.Windows.Forms;
 using ToolManager.Lang;
 using ToolManager.Product;
+using ToolManager.Windows;
 
 namespace ToolManager.StandaloneUI
 {
     /// <summary>
     /// The main window of the standalone program: the menu that
-    /// <see cref="Languages.ToolManagerLabels"/> names.
+    /// <see cref="Languages.ToolManagerLabels"/> names over the <see cref="MainWindow"/>.
     /// </summary>
     public class StandaloneUI : Form
     {
@@ -23,6 +24,7 @@ namespace ToolManager.StandaloneUI
         private ToolStripMenuItem preferencesToolStripMenuItem;
         private ToolStripMenuItem helpToolStripMenuItem;
         private ToolStripMenuItem aboutToolStripMenuItem;
+        private MainWindow mainWindow;
 
         /// <summary>
         /// True when the program runs on a licence of the licence server; closing the window
@@ -42,7 +44,6 @@ namespace ToolManager.StandaloneUI
 
         private void StandaloneUI_Load(object sender, EventArgs e)
         {
-            Text = ToolManager.Application.Name + " " + ToolManager.Application.Version;
             fileToolStripMenuItem.Text = Label(Languages.ToolManagerLabels.File);
             exportToolStripMenuItem.Text = Label(Languages.ToolManagerLabels.Export);
             printToolStripMenuItem.Text = Label(Languages.ToolManagerLabels.Print);
@@ -54,6 +55,46 @@ namespace ToolManager.StandaloneUI
             preferencesToolStripMenuItem.Text = Label(Languages.ToolManagerLabels.Preferences);
             helpToolStripMenuItem.Text = Label(Languages.ToolManagerLabels.Help);
             aboutToolStripMenuItem.Text = Label(Languages.ToolManagerLabels.About);
+            mainWindow_StateChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The window title names the screen that is shown.
+        /// </summary>
+        private void mainWindow_StateChanged(object sender, EventArgs e)
+        {
+            Languages.ToolManagerLabels screen;
+            switch (mainWindow.State)
+            {
+                case MainWindow.ToolManagerStates.Tools_Tools:
+                    screen = Languages.ToolManagerLabels.Tool_Mng;
+                    break;
+                case MainWindow.ToolManagerStates.Tools_Holders:
+                    screen = Languages.ToolManagerLabels.Holder_Mng;
+                    break;
+                case MainWindow.ToolManagerStates.Tools_HolderClasses:
+                    screen = Languages.ToolManagerLabels.Holder_class_Mng;
+                    break;
+                case MainWindow.ToolManagerStates.Fixtures_Fixtures:
+                    screen = Languages.ToolManagerLabels.Fixture_Mng;
+                    break;
+                case MainWindow.ToolManagerStates.Fixtures_FixtureAssemblies:
+                    screen = Languages.ToolManagerLabels.Fixture_Assembly_Mng;
+                    break;
+                case MainWindow.ToolManagerStates.Suppliers:
+                    screen = Languages.ToolManagerLabels.Supplier_Mng;
+                    break;
+                default:
+                    Text = Label(Languages.ToolManagerLabels.Title);
+                    return;
+            }
+            Text = Label(Languages.ToolManagerLabels.Title) + " - " + Label(screen);
+        }
+
+        private void StandaloneUI_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // saves the table that is shown
+            mainWindow.Close();
         }
 
         private void StandaloneUI_FormClosed(object sender, FormClosedEventArgs e)
@@ -70,10 +111,6 @@ namespace ToolManager.StandaloneUI
             Close();
         }
 
-        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            new bribeTix.AboutDialog().Show();
-        }
 
         private void InitializeComponent()
         {
@@ -89,6 +126,7 @@ namespace ToolManager.StandaloneUI
             this.preferencesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainWindow = new ToolManager.Windows.MainWindow();
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -114,16 +152,16 @@ namespace ToolManager.StandaloneUI
             // 
             // exportToolStripMenuItem
             // 
-            this.exportToolStripMenuItem.Enabled = false;
             this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
             this.exportToolStripMenuItem.Text = "Export";
+            this.exportToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.exportToolStripMenuItem_Click);
             // 
             // printToolStripMenuItem
             // 
-            this.printToolStripMenuItem.Enabled = false;
             this.printToolStripMenuItem.Name = "printToolStripMenuItem";
             this.printToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.P)));
             this.printToolStripMenuItem.Text = "Print";
+            this.printToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.printToolStripMenuItem_Click);
             // 
             // quitToolStripMenuItem
             // 
@@ -143,27 +181,27 @@ namespace ToolManager.StandaloneUI
             // 
             // newRowToolStripMenuItem
             // 
-            this.newRowToolStripMenuItem.Enabled = false;
             this.newRowToolStripMenuItem.Name = "newRowToolStripMenuItem";
             this.newRowToolStripMenuItem.Text = "New Row";
+            this.newRowToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.addRowToolStripMenuItem_Click);
             // 
             // deleteRowToolStripMenuItem
             // 
-            this.deleteRowToolStripMenuItem.Enabled = false;
             this.deleteRowToolStripMenuItem.Name = "deleteRowToolStripMenuItem";
             this.deleteRowToolStripMenuItem.Text = "Delete Row";
+            this.deleteRowToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.deleteRowToolStripMenuItem_Click);
             // 
             // duplicateRowToolStripMenuItem
             // 
-            this.duplicateRowToolStripMenuItem.Enabled = false;
             this.duplicateRowToolStripMenuItem.Name = "duplicateRowToolStripMenuItem";
             this.duplicateRowToolStripMenuItem.Text = "Duplicate Row";
+            this.duplicateRowToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.duplicateRowToolStripMenuItem_Click);
             // 
             // preferencesToolStripMenuItem
             // 
-            this.preferencesToolStripMenuItem.Enabled = false;
             this.preferencesToolStripMenuItem.Name = "preferencesToolStripMenuItem";
             this.preferencesToolStripMenuItem.Text = "Preferences";
+            this.preferencesToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.preferencesToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -176,19 +214,29 @@ namespace ToolManager.StandaloneUI
             // 
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Text = "About";
-            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.mainWindow.aboutToolStripMenuItem_Click);
+            // 
+            // mainWindow
+            // 
+            this.mainWindow.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainWindow.Name = "mainWindow";
+            this.mainWindow.StandAlone = true;
+            this.mainWindow.TabIndex = 1;
+            this.mainWindow.StateChanged += new System.EventHandler<System.EventArgs>(this.mainWindow_StateChanged);
             // 
             // StandaloneUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 720);
+            this.Controls.Add(this.mainWindow);
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
             this.Name = "StandaloneUI";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "StandaloneUI";
             this.Load += new System.EventHandler(this.StandaloneUI_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.StandaloneUI_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.StandaloneUI_FormClosed);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();

@@ -118,6 +118,7 @@ namespace JalnoVia.StandIn
         {
             GC_MillTool tool = ToolAPI.GetMillTool(cell);
             tool.SetComment(comment);
+            tool.SetMaterial(gc_teToolMaterial.gc_eCarbide_Solid);
             tool.SetID(cell);
             tool.SetRad(rad);
             tool.SetFluteLen(fluteLen);

@@ -28,7 +28,7 @@ namespace ToolManager.Windows
             set
             {
                 lblLoading.Text = value;
-                lblLoading.Refresh();
+                System.Windows.Forms.Application.DoEvents();
             }
         }
 

@@ -44,7 +44,7 @@ public class SqlSearchDialog : Form
         LocalServerList.DataSource = null;
         LocalServerList.Items.Clear();
         LocalServerList.DataSource = (object) SQL_Server_Helper.RegistryInstances();
-        string str = ((string[]) LocalServerList.DataSource).Where(s => s == Server).FirstOrDefault();
+        string str = ((string[]) LocalServerList.DataSource)?.Where(s => s == Server).FirstOrDefault();
         NetworkServerList.DataSource = null;
         NetworkServerList.Items.Clear();
         NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 25));

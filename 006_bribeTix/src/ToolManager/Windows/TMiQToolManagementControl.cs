@@ -218,8 +218,8 @@ namespace ToolManager.Windows
                 //Reapply the filters.
                 if (!string.IsNullOrEmpty(TMiQToolManagementControl.CurrentFilter))
                 {
-                    FilterString(TMiQToolManagementControl.CurrentFilter);
                     FilterTable(CurrentFavoriteID);
+                    FilterString(TMiQToolManagementControl.CurrentFilter);
                 }
                 else
                 {
@@ -1664,6 +1664,7 @@ namespace ToolManager.Windows
                     // The freshly converted Gibbs row is merged into the existing row, which keeps
                     // its id and links.
                     RowFunctions.UpdateToolRow(ref tmp, tempRow);
+                    SQLServerConnection.Connection.UpdateAll();
 
                     MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 19), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1833,6 +1834,9 @@ namespace ToolManager.Windows
         }
         public void ToolDefForm_UpdateButtonClicked(object sender, EventArgs e)
         {
+            // The tool editor leaves saving an edited tool to its listeners.
+            SQLServerConnection.Connection.UpdateAll();
+            UpdateTable();
         }
 
         /// <summary>

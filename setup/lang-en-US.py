@@ -38,6 +38,28 @@ assert set(label_rows) | {"FRITZ"} == set(enums["LabelTypes"]), "LabelTypes rows
 assert set(column_rows) == set(enums["ColumnTypes"]), "ColumnTypes rows changed"
 
 
+# Texts the code fills in (string.Format with {0}, or Replace of "$TYPE", "$NAME"...): the
+# placeholder its callers fill, after the readable ID.
+placeholders = {
+    ("Popup_Messages", "", "DemoRemMsg"): "{0}",
+    ("Popup_Messages", "", "Err_DB_Compatibility_Type_1"): "$TYPE",
+    ("Popup_Messages", "", "Inf_Select_Type"): "$TYPE",
+    ("Popup_Messages", "", "Inf_Verify_TG"): "$TYPE",
+    ("Popup_Messages", "", "Err_Delete"): "$NAME",
+    ("Popup_Messages", "", "Err_Directory"): "$NAME",
+    ("Popup_Messages", "", "Err_Edit"): "$NAME",
+    ("Popup_Messages", "", "War_Delete"): "$NAME",
+    ("Popup_Messages", "", "War_File_Replace"): "$NAME",
+    ("Popup_Messages", "", "Err_Formatting"): "$ROW $COLUMN",
+    ("Popup_Messages", "", "Inf_Lic_Expires"): "$DAYS",
+    ("Labels", "Settings", "Lic_Expires"): "$DAYS",
+    ("Labels", "Details", "Add_Type"): "$TYPE",
+    ("Labels", "Details", "Delete_Type"): "$TYPE",
+    ("Labels", "Details", "LocationConfirmDelete"): "{0}",
+    ("Labels", "Details", "LocationContains"): "{0}",
+}
+
+
 def title(name):
     """Type/subtype attribute: the enum member in title case (LABELS -> Labels), matched ignoring case."""
     return "_".join(part.capitalize() for part in name.split("_"))
@@ -64,7 +86,7 @@ with open(os.path.join(lang_dir, "en-US.xml"), "w", encoding="utf-8", newline="\
     out.write('<Language name="English" version="1.0" langCode="en-US">\n')
     for type_, subtype, member in items:
         out.write("  <Item type=%s subtype=%s ID=%s text=%s />\n"
-                  % (quoteattr(type_), quoteattr(subtype), quoteattr(member), quoteattr(readable(member))))
+                  % (quoteattr(type_), quoteattr(subtype), quoteattr(member), quoteattr(" ".join(filter(None, [readable(member), placeholders.get((type_, subtype, member))])))))
     out.write("</Language>\n")
 
 default_dir = os.path.join(here, "InstDir", "default")

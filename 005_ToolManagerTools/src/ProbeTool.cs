@@ -36,7 +36,7 @@ namespace ToolManager.Tools
         public int ProbeToolShankID
         {
             get;
-            private set;
+            set;
         }
         public MillShank Shank
         {

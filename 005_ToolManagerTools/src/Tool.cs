@@ -517,13 +517,13 @@ namespace ToolManager.Tools
             switch (toolClassId)
             {
                 case 0:
-                    return new MillTool() { MillToolShankID = 0 };                
+                    return new MillTool() { MillToolShankID = 0, Type = ToolClass.MillTool };                
                 case 1:
-                    return new LatheTool();
+                    return new LatheTool() { Type = ToolClass.LatheTool };
                 case 2:
-                    return new BroachingTool();
+                    return new BroachingTool() { Type = ToolClass.BroachingTool };
                 case 3:
-                    return new ProbeTool();
+                    return new ProbeTool() { Type = ToolClass.Probe };
                 default:
                     return null;
             }

@@ -579,7 +579,18 @@ namespace ToolManager.Tests
         private static void Run(Action handler)
         {
             failure = null;
+            var watchdog = new Timer { Interval = 15000 };
+            watchdog.Tick += (s, e) =>
+            {
+                foreach (Form stuck in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray())
+                {
+                    failure = failure ?? new InvalidOperationException("left open: " + stuck.GetType().Name + " '" + stuck.Text + "' " + string.Join(" / ", stuck.Controls.Cast<Control>().Select(c => c.Text)));
+                    stuck.Close();
+                }
+            };
+            watchdog.Start();
             handler();
+            watchdog.Dispose();
             Application.DoEvents();
             if (failure != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();

@@ -1,21 +1,25 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using bribeTix;
 using JalnoVia;
 using JalnoVia.API;
 using JalnoVia.Drawing;
 using JalnoVia.Holders;
+using JalnoVia.Solids;
 using JalnoVia.StandIn;
 using Microsoft.Win32;
 using ToolManager.Database;
 using ToolManager.FileSystem;
+using ToolManager.GTC;
 using ToolManager.Windows;
 using Xunit;
 using ToolAPI = JalnoVia.PelveTo.API;
@@ -87,6 +91,12 @@ namespace ToolManager.Tests
         static bool Close(Form form)
         {
             form.Close();
+            return true;
+        }
+
+        static bool Select(Control root, string name, object value)
+        {
+            ((ComboBox)root.Controls.Find(name, true).Single()).SelectedValue = value;
             return true;
         }
 
@@ -277,15 +287,227 @@ namespace ToolManager.Tests
             Assert.False(new Holder().supportedToolHolder(1));
             Press(window, "BtnExport");
             Assert.True(new Holder().supportedToolHolder(1));
+            SQLServerConnection.InitConnection();
+            Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Select("Name = 'HSK63 collet'"));
 
             // a tool attribute defined in the part and a list of them on the tool
             Type attributes = typeof(ToolDefForm).Assembly.GetType("bribeTix.ToolAttributes");
-            attributes.GetMethod("AddAttributeToTool").Invoke(null, new object[] { 1, "TMiQ_ID", 7 });
+            attributes.GetMethod("AddAttributeToTool").Invoke(null, new object[] { 2, "TMiQ_ID", 7 });
             int id = 0;
             Assert.Equal(0, GCAPI.gc_GetPartAttDef("TMiQ_ID", ref id));
-            var args = new object[] { 1, IntPtr.Zero };
+            var args = new object[] { 2, IntPtr.Zero };
             Assert.Equal(0, attributes.GetMethod("gc_GetToolAttList").Invoke(null, args));
             Assert.NotEqual(IntPtr.Zero, args[1]);
+            window.Close();
+        }
+        [Fact]
+        public void FixturesWindowImportsSolidsAndExportsFixturesAndAssembliesToThePart()
+        {
+            var window = (TMiQ_Fixtures)Open("TMiQ_Fixtures");
+            Solid.Clear();
+            Solid.Select(Solid.Add("Vise jaw", ""));
+
+            // the part's selected solid becomes a fixture, with its offset and picture
+            Answering(f =>
+            {
+                if (!(f is FixtureDialog))
+                    return false;
+                f.Controls.Find("OffsetZTextBox", true).Single().Text = "12.5";
+                return Press(f, "DialogOkButton");
+            }, () => Press(window, "BtnImport"));
+            SQLServerConnection.InitConnection();
+            DataRow fixture = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Fixtures.TableName].Select("Name = 'Vise jaw'").Single();
+            Assert.Equal("Vise jaw.x_t", fixture["File"]);
+            Assert.Equal(12.5, Convert.ToDouble(fixture["Z-Offset"]));
+            Assert.True(File.Exists(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath), fixture["Picture"].ToString())));
+
+            // with its solid file in the fixture folder, the fixture goes back into the part at its offset
+            File.WriteAllText(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath), "Vise jaw.x_t"), "solid");
+            var fixtures = Find<TMiQFixtureManagementControl>(window);
+            fixtures.UpdateTable();
+            fixtures.ManagerDataGridView.Rows[0].Selected = true;
+            Press(window, "BtnExport");
+            Assert.Equal(12.5, Solid.All().Last().Position.Z);
+
+            // an assembly of that fixture, named, given its component and exported
+            var tabs = (TabControl)window.Controls.Find("tabCtrlFixtures", true).Single();
+            tabs.SelectedIndex = 1;
+            Answering(f =>
+            {
+                if (!(f is FixtAssyNameDlg))
+                    return false;
+                f.Controls.Find("NameTextBox", true).Single().Text = "Vise";
+                return Press(f, "SaveButton");
+            }, () => Press(window, "BtnImport"));
+            var assemblies = Find<TMiQFixtureAssyMgmtControl>(window).ManagerDataGridView;
+            assemblies.ClearSelection();
+            assemblies.Rows[assemblies.RowCount - 1].Selected = true;
+            Answering(f => f is FixtureAssemblyDialog && Press(f, "AddButton") && Press(f, "DialogOkButton"),
+                () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(assemblies, new object[] { new DataGridViewCellEventArgs(0, assemblies.RowCount - 1) }));
+            int solids = Solid.All().Length;
+            Press(window, "BtnExport");
+            Assert.Equal(solids + 1, Solid.All().Length);
+            SQLServerConnection.InitConnection();
+            Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.FixtureAssemblyList.TableName].Rows);
+            window.Close();
+        }
+        [Fact]
+        public void SuppliersWindowAddsAndEditsSuppliers()
+        {
+            var window = (TMiQ_Suppliers)Open("TMiQ_Suppliers");
+            var suppliers = Find<TMiQSupplierManagementControl>(window);
+            Func<string, Func<Form, bool>> supplierCity = city => f =>
+            {
+                if (!(f is SupplierDialog))
+                    return false;
+                f.Controls.Find("NameTextBox", true).Single().Text = "Sandvik";
+                f.Controls.Find("CityTextBox", true).Single().Text = city;
+                return Press(f, "DialogOkButton");
+            };
+
+            Answering(supplierCity("Sandviken"), () => suppliers.ActionMenu_Add_Click(null, EventArgs.Empty));
+            var grid = suppliers.ManagerDataGridView;
+            var added = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals("Sandvik"));
+            grid.ClearSelection();
+            added.Selected = true;
+            Answering(supplierCity("Stockholm"), () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, added.Index) }));
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal("Stockholm", SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName].Select("Name = 'Sandvik'").Single()["City"]);
+            window.Close();
+        }
+        /// <summary>
+        /// Ids of the running report programs (Mono runs them as mono processes: found by their
+        /// command line).
+        /// </summary>
+        static int[] ReportPrograms()
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit)).Where(d =>
+            {
+                try
+                {
+                    return File.ReadAllText("/proc/" + d + "/cmdline").Contains("TMiQToolReport.exe");
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }).Select(int.Parse).ToArray();
+        }
+
+        [Fact]
+        public void ReportButtonWritesTheReportInfoAndStartsTheReportProgram()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            Answering(f => f is ImportToGroupDialog && Press(f, "buttonOK"), () => Press(window, "BtnImport"));
+            var grid = Find<TMiQToolManagementControl>(window).ManagerDataGridView;
+            grid.ClearSelection();
+            var drill = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["ToolTypeID"].Equals(6));
+            drill.Selected = true;
+
+            string info = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "FendaVo", "ToolReportInfo.xml");
+            File.Delete(info);
+            var running = ReportPrograms();
+            // a failure to start it would show a message box: closed, the check below fails
+            Answering(f => IsMessageBox(f) && Close(f), () => Press(window, "btnReport"));
+
+            // the part, its stock and machine, and the selected tool
+            XElement report = XElement.Load(info);
+            Assert.Equal("3-Axis VMC", report.Element("MachineName").Value);
+            Assert.Equal("Cuboid", report.Element("StockType").Value);
+            Assert.Equal("Aluminum", report.Element("PartMatl").Value);
+            Assert.Equal("ExamplePart", report.Element("PartName").Value);
+            Assert.Equal("Metric", report.Element("PartUnits").Value);
+            Assert.Equal("60", report.Element("Width").Value);
+            Assert.Equal(new[] { ((DataRowView)drill.DataBoundItem)["ToolID"].ToString() }, report.Element("ToolIDs").Elements("ToolID").Select(e => e.Value));
+
+            // the report program from the install folder is running
+            int[] started = new int[0];
+            for (int i = 0; i < 50 && started.Length == 0; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                started = ReportPrograms().Except(running).ToArray();
+            }
+            Assert.NotEmpty(started);
+            foreach (int id in started)
+                System.Diagnostics.Process.GetProcessById(id).Kill();
+            window.Close();
+        }
+        static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        /// <summary>
+        /// Answers the open-file dialog (Mono's) with a file, as a user typing its name.
+        /// </summary>
+        static bool OpenFile(Form form, string path)
+        {
+            if (form.GetType().Name != "DialogForm")
+                return false;
+            All(form).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+            All(form).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            return true;
+        }
+
+        static string Zip(string name, params string[] entries)
+        {
+            string zip = Path.Combine(Path.GetTempPath(), "plugin-" + Guid.NewGuid().ToString("N").Substring(0, 8), name);
+            Directory.CreateDirectory(Path.GetDirectoryName(zip));
+            using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+                for (int i = 0; i < entries.Length; i += 2)
+                    using (var stream = archive.CreateEntry(entries[i]).Open())
+                    {
+                        byte[] data = entries[i + 1] == null ? Png() : Encoding.GetEncoding("ISO-8859-1").GetBytes(entries[i + 1]);
+                        stream.Write(data, 0, data.Length);
+                    }
+            return zip;
+        }
+
+        static byte[] Png()
+        {
+            using (var bitmap = new System.Drawing.Bitmap(8, 8))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void GtcAndMachiningCloudPackagesPutTheirToolsInTheDatabaseAndOtherFilesAreRefused()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            DataTable tools = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName];
+            var gtcImport = typeof(TMiQ_Tool).GetMethod("btnGTC_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            Action<string, int> import = (file, toolType) => Answering(f => OpenFile(f, file) || f is ImportOptions && Select(f, "cboToolType", toolType) && Press(f, "btnOK"),
+                () => gtcImport.Invoke(window, new object[] { null, EventArgs.Empty }));
+
+            string p21 = string.Join("\n", "ISO-10303-21;", "HEADER;", "FILE_DESCRIPTION(('d'),", "/* implementation_level */ '2;1');",
+                "FILE_NAME(/* name */ 'tool.p21',", "/* time_stamp */ '2024-01-02T03:04:05',", "/* author */ ('x'),", "/* organization */ ('Acme Tools'),",
+                "/* preprocessor_version */ 'pre 1.0',", "/* originating_system */ 'CAD 2',", "/* authorisation */ '');", "FILE_SCHEMA(('ISO13584_32_SCHEMA'));", "ENDSEC;", "DATA;",
+                "#1 = LANGUAGE ('eng', $);", "#2 = UNIT ('mm');", @"#3 = STRING_WITH_LANGUAGE ('Acme\Mills\End mill 10', #1);",
+                "#4 = NUMERICAL_VALUE ('DC', 10.0, #2, '10.0');", "#5 = NUMERICAL_VALUE ('OAL', 72.0, #2, '72.0');", "#6 = NUMERICAL_VALUE ('APMX', 22.0, #2, '22.0');",
+                "#7 = LIST (#3);", "#8 = ITEM (#7, 'x');", "#9 = DOCUMENT_FILE ('pict-3d-view-on-item-level');", "#10 = EXTERNAL_FILE_ID_AND_LOCATION ('endmill10.png', #9);",
+                "#11 = PLIB_CLASS_REFERENCE ('71FC', 'ACME', '001');", "ENDSEC;");
+            import(Zip("acme.zip", "product_data_files/tool.p21", p21, "product_pictures/endmill10.png", null), 1);
+            DataRow gtc = tools.Select("Name = 'Acme Tools - End mill 10'").Single();
+            Assert.Equal(new[] { 1.0, 5.0, 72.0, 22.0 }, new[] { "ToolTypeID", "Radius", "Length", "FluteLength" }.Select(c => Convert.ToDouble(gtc[c])));
+            Assert.True(File.Exists(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath), "endmill10.png")));
+
+            import(Zip("Walter drill 6.zip", "Report.xml", "<Report><Tool><DC>6</DC><OAL>66</OAL></Tool></Report>"), 6);
+            DataRow cloud = tools.Select("Name = 'Walter drill 6'").Single();
+            Assert.Equal(6, Convert.ToInt32(cloud["ToolTypeID"]));
+            Assert.Equal(3.0, Convert.ToDouble(cloud["Radius"]));
+
+            // a file that is no zip, and a zip that holds no package, are refused; nothing is added
+            int count = tools.Rows.Count;
+            var noZip = Path.Combine(Path.GetTempPath(), "plugin-notes.zip");
+            File.WriteAllText(noZip, "no package");
+            Assert.IsType<InvalidDataException>(Assert.Throws<TargetInvocationException>(() => import(noZip, 1)).InnerException);
+            Assert.IsType<FileLoadException>(Assert.Throws<TargetInvocationException>(() => import(Zip("notes.zip", "notes.txt", "no package"), 1)).InnerException);
+            SQLServerConnection.InitConnection();
+            Assert.Equal(count, SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Rows.Count);
             window.Close();
         }
     }

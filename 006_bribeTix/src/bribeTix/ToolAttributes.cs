@@ -43,7 +43,7 @@ namespace bribeTix
 
             IntPtr AttValueListHead = IntPtr.Zero;
 
-            gc_AddToolAttList(1,out AttValueListHead);
+            gc_AddToolAttList(toolTile,out AttValueListHead);
         }
     }
 }

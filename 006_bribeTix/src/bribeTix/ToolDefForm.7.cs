@@ -146,7 +146,7 @@ namespace bribeTix
                 //Fall back to the tool def material if none is set.
                 if (txtFritzToolMatl.Text == "") { strToolMaterial = cboToolMatl.Text; }
 
-                string strFritzEXE = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir) + @"\GaldaRio\GaldaRio.exe";
+                string strFritzEXE = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "GaldaRio", "GaldaRio.exe");
 
                 // FileMode.Create truncates any earlier question, so the lookup program reads only
                 // this one.

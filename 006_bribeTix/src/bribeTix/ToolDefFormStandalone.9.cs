@@ -137,7 +137,7 @@ namespace bribeTix
                 //Fall back to the tool def material if none is set.
                 if (txtFritzToolMatl.Text == "") { strToolMaterial = cboToolMatl.Text; }
 
-                string strFritzEXE = FolderPath(FolderType.InstallDir) + @"\GaldaRio\GaldaRio.exe";
+                string strFritzEXE = Path.Combine(FolderPath(FolderType.InstallDir), "GaldaRio", "GaldaRio.exe");
 
                 // Creating the file truncates any earlier question, so the lookup program reads
                 // only this one. Closing flushes the writer before the program starts.
@@ -211,12 +211,17 @@ namespace bribeTix
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
+            // The geometry controls write the diameter, which the database computes from the
+            // radius it stores.
+            if (Row["Diameter"] != DBNull.Value) Row["Radius"] = Convert.ToDouble(Row["Diameter"]) / 2.0;
             // A new tool is saved and the form stays open. An existing tool is saved by the
             // listeners before the form closes.
             if (NewTool)
             {
                 Connection.InsertAll();
                 Connection.UpdateAll();
+                // The list shows the saved tool.
+                UpdateButtonClicked?.Invoke(this, EventArgs.Empty);
             }
             else
             {

@@ -48,7 +48,8 @@ namespace ToolManager.Windows {
 
         public override void UpdateTable() {
             try {
-
+                // Pending rows are written first, as the standalone assembly list does.
+                SQLServerConnection.Connection.UpdateAll();
                 // The column layout is saved before the grid is rebound, so the user's column
                 // settings survive the refresh.
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY);

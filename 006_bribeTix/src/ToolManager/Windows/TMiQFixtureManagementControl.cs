@@ -73,7 +73,8 @@ namespace ToolManager.Windows
         {
             try
             {
-
+                // Pending rows are written first, as the standalone fixture list does.
+                SQLServerConnection.Connection.UpdateAll();
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.FIXTURE);
                 ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Fixtures.TableName]),
                     ColumnInfoManager.ColumnTypes.FIXTURE);

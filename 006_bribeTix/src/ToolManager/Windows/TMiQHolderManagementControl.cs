@@ -74,6 +74,8 @@ namespace ToolManager.Windows
         {
             try
             {
+                // Pending rows are written first, as the standalone holder list does.
+                SQLServerConnection.Connection.UpdateAll();
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);
                 ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
                 LoadFavoritesForContextMenu();

@@ -55,6 +55,8 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         // showing the old data.
         try
         {
+            // Pending rows are written first, as the standalone supplier list does.
+            SQLServerConnection.Connection.UpdateAll();
             // Save Grid Configuration
             SaveColumnLayout(ColumnInfoManager.ColumnTypes.SUPPLIER);
 

@@ -206,7 +206,7 @@ namespace ToolManager.Windows
 
                 // The Picture cell holds a file name relative to the table-images folder. A
                 // missing file falls back to the built-in tool image.
-                string imagePath = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value.ToString();
+                string imagePath = Path.Combine(FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath), row.Cells["Picture"].Value.ToString());
 
                 if (File.Exists(imagePath))
                 {

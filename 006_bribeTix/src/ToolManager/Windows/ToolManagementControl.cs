@@ -483,6 +483,10 @@ namespace ToolManager.Windows
 
                 Tool newtool = Tool.CreateToolByToolClassId(selectedToolClassIdId);
                 newtool.ToolType = (ToolManager.Tools.ToolTypes)selectedToolTypeId;
+                // The new tool takes the shank of the tool it copies, which is stored, where shank
+                // 0 need not be.
+                if (newtool is MillTool millTool) millTool.MillToolShankID = Convert.ToInt32(row.Cells["MillToolShankID"].Value);
+                if (newtool is ProbeTool probeTool) probeTool.ProbeToolShankID = Convert.ToInt32(row.Cells["ProbeToolShankID"].Value);
 
                 DataRow dr = newtool.ToDataRow(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].NewRow());
 
@@ -516,8 +520,8 @@ namespace ToolManager.Windows
                 }
 
 
-                // MillToolShankID is forced to 0 whatever ToDataRow produced.
-                dr["MillToolShankID"] = 0;
+                // MillToolShankID is forced to the copied tool's shank whatever ToDataRow produced.
+                dr["MillToolShankID"] = row.Cells["MillToolShankID"].Value;
 
                 // Created is filled only when ToDataRow left it empty, while Modified is always
                 // stamped.
@@ -532,6 +536,12 @@ namespace ToolManager.Windows
                 }
 
                 SQLServerConnection.Connection.MyDataSet.Tables["Tools"].Rows.Add(dr);
+
+                // Like a copy, the new tool is linked to favourite 0, the list of all tools.
+                DataRow junctionRow = this.FavoriteJunctionDataSource.NewRow();
+                junctionRow[FavoritePrimaryKey] = 0;
+                junctionRow[PrimaryKey] = dr[PrimaryKey];
+                this.FavoriteJunctionDataSource.Rows.Add(junctionRow);
             }
             catch (Exception eee)
             {

@@ -15,11 +15,21 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$SQLDATA" > /tmp/t
 SQLSERVER=$!
 for i in $(seq 1 50); do grep -q listening /tmp/toolmanager-sqlserver.log && break; sleep 0.2; done
 
+# the licence server stand-in (always refuses) on the port the program asks (11000; the INI's
+# LicenseServer names only the address and stays empty unless a test sets it), and the OpenAI
+# chat stand-in on the port of the INI's OpenAIUrl
+dotnet stubs/LicenseServer/bin/Debug/net10.0/LicenseServer.dll 11000 > /tmp/toolmanager-licenseserver.log 2>&1 &
+LICENSESERVER=$!
+OPENAIPORT=$(sed -n 's#^OpenAIUrl=http://127.0.0.1:\([0-9]*\)/.*#\1#p' setup/FendaVo.INI | tr -d '\r')
+dotnet stubs/OpenAI/bin/Debug/net10.0/OpenAIStandIn.dll ${OPENAIPORT:-11080} > /tmp/toolmanager-openai.log 2>&1 &
+OPENAI=$!
+for i in $(seq 1 50); do grep -q "stand-in on" /tmp/toolmanager-licenseserver.log && grep -q "stand-in on" /tmp/toolmanager-openai.log && break; sleep 0.2; done
+
 DISP=:${TEST_DISPLAY:-77}
 Xvfb $DISP -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
 XVFB=$!
 export DISPLAY=$DISP
-trap 'kill $XVFB $SQLSERVER 2>/dev/null' EXIT
+trap 'kill $XVFB $SQLSERVER $LICENSESERVER $OPENAI 2>/dev/null' EXIT
 sleep 1
 
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)

@@ -37,12 +37,12 @@ namespace ToolManager.Tests
         static string Answer(AnswerForm form) => form.Controls.Find("Rtb_ChatWindow", true).Single().Text;
 
         /// <summary>
-        /// Pumps the window's messages until the condition holds or 20 seconds pass.
+        /// Pumps the window's messages until the condition holds or the seconds pass.
         /// </summary>
-        static void WaitFor(Func<bool> condition)
+        static void WaitFor(Func<bool> condition, int seconds = 20)
         {
             var watch = Stopwatch.StartNew();
-            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(20))
+            while (!condition() && watch.Elapsed < TimeSpan.FromSeconds(seconds))
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
@@ -73,7 +73,7 @@ namespace ToolManager.Tests
             using (var form = new AnswerForm())
             {
                 form.Show();
-                WaitFor(() => false);
+                WaitFor(() => Answer(form) != "", 3);
                 Assert.Equal("", Answer(form));
             }
         }

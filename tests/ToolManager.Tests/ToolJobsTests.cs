@@ -86,7 +86,7 @@ namespace ToolManager.Tests
             {
                 // Add makes a tool of the selected tool's class and type and opens its editor
                 SelectRow(tools, tool.Like);
-                Click(main, "AddButton");
+                Run(() => Side(main, "AddButton"));
                 ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
                 Control geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
                 Assert.Equal(tool.Geometry, geometry.GetType().Name);
@@ -113,6 +113,32 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void TheEditorRefusesARequiredFieldLeftEmpty()
+        {
+            TestDatabase.UseNew("ToolRequired");
+            Listed(SampleTools.AddLatheTool("Turning insert", 0));
+            var main = ShowMain();
+            SelectRow(ToolView(main), "Turning insert");
+            Run(() => Side(main, "AddButton"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Control position = Find<Control>(editor, "txtToolgroupPosition");
+
+            position.Text = "7";
+            Run(() => Leave(position));
+            Assert.Equal(7, Convert.ToInt32(editor.Row["ToolGroupPosition"]));
+
+            // left empty: the form says the field cannot be empty and keeps the value
+            position.Text = "";
+            string message = null;
+            OnMessageBox("OK", text => message = text);
+            Run(() => Leave(position));
+            Assert.Equal(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 104), message);
+            Assert.Equal(7, Convert.ToInt32(editor.Row["ToolGroupPosition"]));
+            editor.Close();
+            Close(main);
+        }
+
+        [Fact]
         public void AMillToolIsAddedOnceTheFirstShankIsGone()
         {
             // the first mill tool holds shank 0, the shank every new tool used to point at
@@ -123,11 +149,11 @@ namespace ToolManager.Tests
             ToolManagementControl tools = ToolView(main);
             SelectRow(tools, "Finish end mill D10");
             OnDialog<DeleteDialog>(d => Click(d, "DeleteButton"));
-            Run(() => Click(main, "DeleteButton"));
+            Run(() => Side(main, "DeleteButton"));
             Assert.Empty(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = 0"));
 
             SelectRow(tools, "Drill D8.5");
-            Click(main, "AddButton");
+            Run(() => Side(main, "AddButton"));
             ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
             Type(editor, "txtToolName", "New drill");
             Click(editor, "btnUpdate");
@@ -136,6 +162,52 @@ namespace ToolManager.Tests
             Close(main);
             SQLServerConnection.InitConnection();
             Assert.Single(Rows(Tables.Tools.TableName, "Name = 'New drill' AND ToolClassID = 0"));
+        }
+
+        // ---------------------------------------------------------------- S4 edit
+
+        [Fact]
+        public void AToolIsEditedByDoubleClickAndItsPropertiesInTheToolDialog()
+        {
+            TestDatabase.UseNew("ToolEdit");
+            int id = Listed(SampleTools.AddMillTool("Finish end mill D10", 0));
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            ToolManagementControl tools = ToolView(main);
+
+            // a double-click opens the editor of the tool's class and type
+            Run(() => DoubleClick(tools, "Finish end mill D10"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Control geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
+            Assert.Equal("10.000", Find<Control>(geometry, "txtMthMainToolDia").Text);
+            Type(editor, "txtToolName", "Finish end mill D12");
+            Type(geometry, "txtMthMainToolDia", "12");
+            Run(() => Click(editor, "btnUpdate"));
+            Assert.False(editor.Visible);
+            Assert.Equal(new[] { "Finish end mill D12" }, GridNames(tools));
+
+            // the tool dialog: notes, JalnoVia tool number, and a cell of the detailed data
+            SelectRow(tools, "Finish end mill D12");
+            OnDialog<ToolDialog>(d =>
+            {
+                Assert.Equal("Finish end mill D12", Find<TextBox>(d, "NameTextBox").Text);
+                Type(d, "NotesTextBox", "reground");
+                Type(d, "ToolIdTextBox", "3");
+                Find<TabControl>(d, "tabControl1").SelectedIndex = 2;
+                DataGridView cells = Find<DataGridView>(d, "DataGridView");
+                cells.Rows[3].Cells[1].Value = "2";
+                Click(d, "DialogOkButton");
+            });
+            Run(() => tools.OpenToolDialog(0));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
+            Assert.Equal("Finish end mill D12", saved["Name"]);
+            Assert.Equal(12.0, Convert.ToDouble(saved["Diameter"]));
+            Assert.Equal("reground", saved["Notes"]);
+            Assert.Equal(3, Convert.ToInt32(saved["GibbsToolID"]));
+            Assert.Equal(2, Convert.ToInt32(saved["NumberOfFlutes"]));
         }
 
         // ---------------------------------------------------------------- driving the main window
@@ -157,6 +229,11 @@ namespace ToolManager.Tests
             Assert.Equal(MainWindow.ToolManagerStates.Tools_Tools, main.State);
             return main;
         }
+
+        /// <summary>
+        /// A click on a button of the main window's side menu.
+        /// </summary>
+        private static void Side(MainWindow main, string button) => Click(Find<SideMenuControl>(main, "SideMenu"), button);
 
         private static ToolManagementControl ToolView(MainWindow main) => Find<ToolManagementControl>(main, "toolManager");
 
@@ -281,6 +358,14 @@ namespace ToolManager.Tests
                 .Invoke(view.ManagerDataGridView, new object[] { new DataGridViewCellEventArgs(row.Cells["Name"].ColumnIndex, row.Index) });
         }
 
+        /// <summary>
+        /// Focus leaving a field (the form checks its fields on Leave).
+        /// </summary>
+        private static void Leave(Control field)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
+        }
+
         private static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
 
         private static void Type(Control root, string name, string text) => Find<Control>(root, name).Text = text;
@@ -298,8 +383,23 @@ namespace ToolManager.Tests
         private static void Run(Action handler)
         {
             failure = null;
+            // a message box nobody waits for is an error the handler shows: it is closed and thrown
+            Timer refuse = pending.Contains("MessageBox") ? null : new Timer { Interval = 50 };
+            if (refuse != null)
+            {
+                refuse.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    failure = failure ?? new Exception("message box: " + MessageText(box));
+                    box.Close();
+                };
+                refuse.Start();
+            }
             handler();
             Application.DoEvents();
+            refuse?.Dispose();
             if (failure != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             string[] missing = pending.ToArray();
@@ -342,6 +442,8 @@ namespace ToolManager.Tests
 
         private static void OnDialog<T>(Action<T> act) where T : Form => OnForm(typeof(T).Name, f => f is T, f => act((T)f));
 
+        private static string MessageText(Form box) => (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+
         /// <summary>
         /// Answers the next MessageBox with the button of that text (MessageBox blocks under Mono).
         /// </summary>
@@ -349,7 +451,7 @@ namespace ToolManager.Tests
         {
             OnForm("MessageBox", f => f.GetType().Name == "MessageBoxForm", box =>
             {
-                shown?.Invoke((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                shown?.Invoke(MessageText(box));
                 box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
             });
         }

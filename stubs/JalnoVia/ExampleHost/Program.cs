@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using JalnoVia.API;
 using JalnoVia.PelveTo;
+using JalnoVia.Solids;
 using ToolAPI = JalnoVia.PelveTo.API;
 
 namespace JalnoVia.StandIn
@@ -92,7 +93,8 @@ namespace JalnoVia.StandIn
 
         /// <summary>
         /// The open part: metric, a machine, a cuboid stock, material, three tools (flat end mill,
-        /// drill, ball end mill) of which the first two are selected in the tool list.
+        /// drill, ball end mill) of which the first two are selected in the tool list, and a
+        /// selected solid.
         /// </summary>
         public static void OpenPart()
         {
@@ -112,6 +114,7 @@ namespace JalnoVia.StandIn
             ToolAPI.CreateLantalinTool(3, gc_teToolTypes.gc_eBEMT);
             MillTool(3, "Ball end mill 6", 3, 12, 60, 2);
             HostPart.Select(1, 2);
+            Solid.Select(Solid.Add("Vise jaw", ""));
         }
 
         private static void MillTool(int cell, string comment, double rad, double fluteLen, double len, int flutes)

@@ -51,6 +51,7 @@ namespace ToolManager.Database
 			{
 				SQLServerConnection.Connection.CloseConnection();
 				LogError("BackupDatabase(" + path + "): " + ex.Message);
+				throw;
 			}
 		}
 

@@ -132,10 +132,10 @@ namespace ToolManager.Windows
             LicenseNumberLabel.Text = LicenseFile.GetLicenseFile().LicenseNumber;
             LicenseCompanyNameLabel.Text = LicenseFile.GetLicenseFile().Company;
             LicenseEmailAddressLabel.Text = LicenseFile.GetLicenseFile().Email;
-            // Only the type texts TIMED and RESELLER get a remaining-day count. Any other value
+            // Only the type texts DEMO (timed) and RESELLER get a remaining-day count. Any other value
             // gets a single fixed label. Each property read calls LicenseFile.GetLicenseFile()
             // again.
-            if (LicenseFile.GetLicenseFile().LicenseTypeText == "TIMED")
+            if (LicenseFile.GetLicenseFile().LicenseTypeText == "DEMO")
             {
                 // The cast drops any fraction, so 12.7 days left shows as 12. $DAYS in the
                 // localized text is replaced with that number.
@@ -338,9 +338,9 @@ namespace ToolManager.Windows
 
             if (valid)
             {
-                // The search dialog is given the shared DBServer object, not the text box values.
+                // The search dialog is given the server and login as typed in the text boxes.
                 // Only the chosen name is copied back, and only on OK.
-                SqlDatabaseSearchDialog dialog = new SqlDatabaseSearchDialog(SQLServerConnection.Connection.DBServer);
+                SqlDatabaseSearchDialog dialog = new SqlDatabaseSearchDialog(new SQLServer { Server = DBHostTextBox.Text, Username = DBUsernameTextBox.Text, Password = DBPasswordTextBox.Text, TrustedConnection = DBWinAuthCheckBox.Checked });
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     DBDatabaseNameTextBox.Text = dialog.Database;

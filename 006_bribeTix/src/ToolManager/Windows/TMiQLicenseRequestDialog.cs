@@ -558,10 +558,20 @@ namespace ToolManager.Windows
 
         public static string GetComputerIdentifier()
         {
-            var hardware = new ToolManager.Security.HardwareInfo();
-            // SHA-256 rendered as two lowercase hex digits per byte always gives 64 characters,
-            // and equal hardware strings always give the same identifier.
-            return ComputeSHA256Hash(hardware.ToString());
+            try
+            {
+                var hardware = new ToolManager.Security.HardwareInfo();
+                // SHA-256 rendered as two lowercase hex digits per byte always gives 64 characters,
+                // and equal hardware strings always give the same identifier.
+                return ComputeSHA256Hash(hardware.ToString());
+            }
+            catch (System.Exception ex)
+            {
+                // Without WMI (Mono) there is no hardware to read: the request goes without the
+                // identifier, as a plug-in request goes without its Gibbs ID (GetGibbsID).
+                _logger.Error(ex.ToString());
+                return string.Empty;
+            }
         }
 
         private static string ComputeSHA256Hash(string input)

@@ -672,7 +672,9 @@ namespace ToolManager.Windows
             try
             {
                 pnlToolSelectIcons.Visible = false;
-                ClientSize = Properties.Settings.Default.WindowClientSize;
+                // As on load, an unset (0, 0) saved size keeps the window's size.
+                if (Properties.Settings.Default.WindowClientSize.Width > 0)
+                    ClientSize = Properties.Settings.Default.WindowClientSize;
                 tableDataGridViewHolder.Dock = DockStyle.Fill;
                 tableDataGridViewHolder.Visible = true;
                 btnReport.Enabled = true;

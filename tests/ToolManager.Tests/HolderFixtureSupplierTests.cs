@@ -104,7 +104,9 @@ namespace ToolManager.Tests
                 Click(w, "NewButton");
                 Find<ComboBox>(w, "FavoriteComboBox").SelectedValue = Id(Tables.HolderFavorites.TableName, "Lathe holders");
                 Find<ListView>(w, "AvailableList").Items.Cast<ListViewItem>().Single(i => i.Text == "BT40 ER32").Selected = true;
+                Console.WriteLine("DBG sel " + Find<ComboBox>(w, "FavoriteComboBox").SelectedValue + " avail " + Find<ListView>(w, "AvailableList").SelectedItems.Count + " items " + Find<ListView>(w, "AvailableList").Items.Count);
                 Click(w, "RightButton");
+                foreach (DataRow r in Table(Tables.HoldersHolderFavorites.TableName).Rows) Console.WriteLine("DBG j " + r[0] + " " + r[1] + " " + r.RowState);
                 Assert.Equal(new[] { "BT40 ER32" }, Find<ListView>(w, "ContainsList").Items.Cast<ListViewItem>().Select(i => i.Text));
                 w.Close();
             });
@@ -134,9 +136,9 @@ namespace ToolManager.Tests
         {
             TestDatabase.UseNew("HolderGroupDelete");
             int holderId = AddHolder("BT40 ER32");
-            int holderGroup = AddGroup(Tables.HolderFavorites.TableName, Tables.HoldersHolderFavorites.TableName, "HolderID", holderId, "Lathe holders");
+            int holderGroup = AddGroup(Tables.HolderFavorites.TableName, Tables.HolderFavorites.PrimaryKey, Tables.HoldersHolderFavorites.TableName, Tables.Holders.PrimaryKey, holderId, "Lathe holders");
             int toolId = Convert.ToInt32(SampleTools.AddLatheTool("Turning tool", 0)["ToolID"]);
-            int toolGroup = AddGroup(Tables.ToolFavorites.TableName, Tables.ToolsToolFavorites.TableName, "ToolID", toolId, "Turning");
+            int toolGroup = AddGroup(Tables.ToolFavorites.TableName, Tables.ToolFavorites.PrimaryKey, Tables.ToolsToolFavorites.TableName, "ToolID", toolId, "Turning");
             Assert.Equal(holderGroup, toolGroup);
 
             var window = new FavoriteManagementWindow
@@ -281,9 +283,6 @@ namespace ToolManager.Tests
                 Click(d, "DialogOkButton");
             });
             Run(() => fixtures.ActionMenu_Add_Click(null, EventArgs.Empty));
-            foreach (DataRow r in Table(Tables.Fixtures.TableName).Rows) Console.WriteLine("DBG f " + string.Join("|", r.ItemArray) + " " + r.RowState);
-            foreach (DataRow r in Table(Tables.FixturesFixtureFavorites.TableName).Rows) Console.WriteLine("DBG j " + r[0] + " " + r[1] + " " + r.RowState);
-            Console.WriteLine("DBG filter " + fixtures.ManagerDataGridView.FilterString + " rows " + fixtures.ManagerDataGridView.Rows.Count);
             Assert.Equal(new[] { "Vise 125" }, GridNames(fixtures));
             Close(fixtures);
 
@@ -451,17 +450,17 @@ namespace ToolManager.Tests
             return Convert.ToInt32(holder["HolderID"]);
         }
 
-        private static int AddGroup(string groupTable, string junctionTable, string itemKey, int itemId, string name)
+        private static int AddGroup(string groupTable, string groupKey, string junctionTable, string itemKey, int itemId, string name)
         {
             DataRow group = Table(groupTable).NewRow();
             group["Name"] = name;
             Table(groupTable).Rows.Add(group);
             DataRow link = Table(junctionTable).NewRow();
-            link[0] = group[0];
+            link[groupKey] = group[groupKey];
             link[itemKey] = itemId;
             Table(junctionTable).Rows.Add(link);
             SQLServerConnection.Connection.UpdateAll();
-            return Convert.ToInt32(group[0]);
+            return Convert.ToInt32(group[groupKey]);
         }
 
         private static int AddFixture(string name)
@@ -647,12 +646,16 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
-        /// Picks a file in the next open-file dialog: its file name box, then Open.
+        /// Picks a file in the next open-file dialog: its file name box, then Open. Mono's file
+        /// dialog deadlocks when it is closed while it still draws the folder's thumbnails, so
+        /// it is given a second first.
         /// </summary>
         private static void OnFileDialog(string path)
         {
             OnForm("OpenFileDialog", f => f.GetType().FullName.StartsWith("System.Windows.Forms.CommonDialog"), box =>
             {
+                for (DateTime until = DateTime.Now.AddSeconds(1); DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
                 box.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = path;
                 box.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
             });

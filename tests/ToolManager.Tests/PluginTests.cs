@@ -106,10 +106,10 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
-        /// Runs the plug-in's start as a user would: the demo period's agreement accepted (or
-        /// declined), message boxes and the licence request closed. Returns Init_Plugin's result.
+        /// Runs the plug-in's start as a user would: the demo period's agreement accepted, message
+        /// boxes and the licence request closed. Returns Init_Plugin's result.
         /// </summary>
-        static int InitPlugin(LantalinManagedPlugin plugin, bool acceptDemo, List<string> answered)
+        static int InitPlugin(LantalinManagedPlugin plugin, List<string> answered)
         {
             int result = 0;
             answered.AddRange(Answering(form =>
@@ -117,7 +117,7 @@ namespace ToolManager.Tests
                 if (form is StartDemoForm)
                 {
                     ((CheckBox)form.Controls.Find("checkBoxAccept", true)[0]).Checked = true;
-                    return Press(form, acceptDemo ? "buttonOk" : "buttonNo");
+                    return Press(form, "buttonOk");
                 }
                 return (form is TMiQLicenseRequestDialog || IsMessageBox(form)) && Close(form);
             }, () =>
@@ -134,7 +134,7 @@ namespace ToolManager.Tests
         static Form Open(string command)
         {
             var plugin = LoadPlugin();
-            Assert.Equal(1, InitPlugin(plugin, true, new List<string>()));
+            Assert.Equal(1, InitPlugin(plugin, new List<string>()));
             var commands = ExampleHost.LoadCommands(plugin);
             var before = Application.OpenForms.Cast<Form>().ToList();
             Assert.Equal(1, plugin.Dispatch(commands.Single(c => HostPlugins.CommandName(c.command) == command).command));
@@ -146,7 +146,7 @@ namespace ToolManager.Tests
         public void PluginLoadsRegistersAndDispatchesItsCommands()
         {
             var plugin = LoadPlugin();
-            Assert.Equal(1, InitPlugin(plugin, true, new List<string>()));
+            Assert.Equal(1, InitPlugin(plugin, new List<string>()));
 
             var commands = ExampleHost.LoadCommands(plugin);
             Assert.Equal(new[] { "TMiQ_Tool", "TMiQ_Fixtures", "TMiQ_Suppliers" }, commands.Select(c => HostPlugins.CommandName(c.command)));
@@ -184,7 +184,7 @@ namespace ToolManager.Tests
                 try
                 {
                     var answered = new List<string>();
-                    Assert.Equal(0, InitPlugin(plugin, true, answered));
+                    Assert.Equal(0, InitPlugin(plugin, answered));
                     Assert.Equal(new[] { "MessageBoxForm", "TMiQLicenseRequestDialog" }, answered);
 
                     var command = ExampleHost.LoadCommands(plugin).First();
@@ -201,6 +201,7 @@ namespace ToolManager.Tests
                 }
             }
         }
+
         [Fact]
         public void ToolLibraryImportsBrowsesExportsAndUpdatesThePartsTools()
         {
@@ -234,6 +235,7 @@ namespace ToolManager.Tests
             Assert.Equal(3.5, Convert.ToDouble(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("ToolTypeID = 6").Single()["Radius"]));
             window.Close();
         }
+
         [Fact]
         public void ToolLibraryAddsAndEditsToolsAndExportsHoldersAndAttributes()
         {
@@ -300,6 +302,7 @@ namespace ToolManager.Tests
             Assert.NotEqual(IntPtr.Zero, args[1]);
             window.Close();
         }
+
         [Fact]
         public void FixturesWindowImportsSolidsAndExportsFixturesAndAssembliesToThePart()
         {
@@ -351,6 +354,7 @@ namespace ToolManager.Tests
             Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.FixtureAssemblyList.TableName].Rows);
             window.Close();
         }
+
         [Fact]
         public void SuppliersWindowAddsAndEditsSuppliers()
         {
@@ -376,6 +380,7 @@ namespace ToolManager.Tests
             Assert.Equal("Stockholm", SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName].Select("Name = 'Sandvik'").Single()["City"]);
             window.Close();
         }
+
         /// <summary>
         /// Ids of the running report programs (Mono runs them as mono processes: found by their
         /// command line).
@@ -433,6 +438,7 @@ namespace ToolManager.Tests
                 System.Diagnostics.Process.GetProcessById(id).Kill();
             window.Close();
         }
+
         static IEnumerable<Control> All(Control root)
         {
             return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));

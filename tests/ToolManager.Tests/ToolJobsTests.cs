@@ -186,12 +186,16 @@ namespace ToolManager.Tests
             Assert.False(editor.Visible);
             Assert.Equal(new[] { "Finish end mill D12" }, GridNames(tools));
 
-            // the tool dialog: notes, JalnoVia tool number, and a cell of the detailed data
+            // the tool dialog opens at the JalnoVia tool number the tool lacks (it says so); the
+            // notes, the required length offset and tool number, and a cell of the detailed data
             SelectRow(tools, "Finish end mill D12");
+            string message = null;
+            OnMessageBox("OK", text => message = text);
             OnDialog<ToolDialog>(d =>
             {
                 Assert.Equal("Finish end mill D12", Find<TextBox>(d, "NameTextBox").Text);
                 Type(d, "NotesTextBox", "reground");
+                Type(d, "OffsetTextBox", "1");
                 Type(d, "ToolIdTextBox", "3");
                 Find<TabControl>(d, "tabControl1").SelectedIndex = 2;
                 DataGridView cells = Find<DataGridView>(d, "DataGridView");
@@ -199,6 +203,7 @@ namespace ToolManager.Tests
                 Click(d, "DialogOkButton");
             });
             Run(() => tools.OpenToolDialog(0));
+            Assert.Equal(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 97), message);
             Close(main);
 
             SQLServerConnection.InitConnection();
@@ -206,8 +211,442 @@ namespace ToolManager.Tests
             Assert.Equal("Finish end mill D12", saved["Name"]);
             Assert.Equal(12.0, Convert.ToDouble(saved["Diameter"]));
             Assert.Equal("reground", saved["Notes"]);
+            Assert.Equal(1, Convert.ToInt32(saved["LengthOffset"]));
             Assert.Equal(3, Convert.ToInt32(saved["GibbsToolID"]));
             Assert.Equal(2, Convert.ToInt32(saved["NumberOfFlutes"]));
+        }
+
+        // ---------------------------------------------------------------- S5 delete, duplicate
+
+        [Fact]
+        public void ToolsAreDuplicatedAndDeleted()
+        {
+            TestDatabase.UseNew("ToolDelete");
+            int drill = Listed(SampleTools.AddMillTool("Drill D8.5", 0));
+            int turning = Listed(SampleTools.AddLatheTool("Turning insert", 0));
+            Listed(SampleTools.AddMillTool("Ball end mill D6", 0));
+            int group = AddGroup("Drills", drill);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            ToolManagementControl tools = ToolView(main);
+
+            // the copy is named after the tool and gets a shank of its own
+            SelectRow(tools, "Drill D8.5");
+            Run(() => Side(main, "DuplicateButton"));
+            string copyName = "Drill D8.5_" + Lang.Languages.GetString(Lang.Languages.StringTypes.BUTTONS, 9);
+            Assert.Contains(copyName, GridNames(tools));
+
+            // two tools deleted with one answer: delete all
+            SelectRow(tools, "Drill D8.5");
+            tools.ManagerDataGridView.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value.ToString() == "Turning insert").Selected = true;
+            OnDialog<DeleteDialog>(d =>
+            {
+                Find<CheckBox>(d, "DeleteAllCheckBox").Checked = true;
+                Click(d, "DeleteButton");
+            });
+            Run(() => Side(main, "DeleteButton"));
+            Assert.Equal(new[] { "Ball end mill D6", copyName }, GridNames(tools));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Empty(Rows(Tables.Tools.TableName, "ToolID IN (" + drill + "," + turning + ")"));
+            Assert.Empty(Rows(Tables.ToolsToolFavorites.TableName, "ToolID IN (" + drill + "," + turning + ")"));
+            DataRow copy = Rows(Tables.Tools.TableName, "Name = '" + copyName + "'").Single();
+            Assert.Equal(5.0, Convert.ToDouble(copy["Radius"]));
+            DataRow copyShank = Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + copy["MillToolShankID"]).Single();
+            Assert.Equal(40.0, Convert.ToDouble(copyShank["Length"]));
+            Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = 0 AND ToolID = " + copy["ToolID"]));
+            Assert.Single(Rows(Tables.ToolFavorites.TableName, "ToolFavoriteID = " + group));
+        }
+
+        // ---------------------------------------------------------------- S6 groups
+
+        [Fact]
+        public void ToolGroupsAreMadeFilledFilterTheListAndAreDeleted()
+        {
+            TestDatabase.UseNew("ToolGroups");
+            int drill = Listed(SampleTools.AddMillTool("Drill D8.5", 0));
+            Listed(SampleTools.AddLatheTool("Turning insert", 0));
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            ToolManagementControl tools = ToolView(main);
+
+            OnDialog<FavoriteManagementWindow>(w =>
+            {
+                OnDialog<FavoritesDialog>(d =>
+                {
+                    Type(d, "NameTextBox", "Drills");
+                    Click(d, "SaveButton");
+                });
+                Click(w, "NewButton");
+                Find<TabControl>(w, "tabControl1").SelectedIndex = 1;
+                Find<ComboBox>(w, "FavoriteComboBox").SelectedValue = GroupId("Drills");
+                Find<ListView>(w, "AvailableList").Items.Cast<ListViewItem>().Single(i => i.Text == "Drill D8.5").Selected = true;
+                Click(w, "RightButton");
+                Assert.Equal(new[] { "Drill D8.5" }, Find<ListView>(w, "ContainsList").Items.Cast<ListViewItem>().Select(i => i.Text));
+                w.Close();
+            });
+            Run(() => Side(main, "AddFavoriteButton"));
+
+            // the group chosen in the side menu filters the list
+            int group = GroupId("Drills");
+            ComboBox groups = Find<ComboBox>(main, "FavoritesComboBox");
+            groups.SelectedValue = group;
+            Assert.Equal(new[] { "Drill D8.5" }, GridNames(tools));
+            groups.SelectedValue = 0;
+            Close(main);
+            SQLServerConnection.InitConnection();
+            Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = " + group + " AND ToolID = " + drill));
+
+            main = ShowMain();
+            OnDialog<FavoriteManagementWindow>(w =>
+            {
+                Find<ListView>(w, "FavoritesList").Items.Cast<ListViewItem>().Single(i => i.Text == "Drills").Selected = true;
+                OnMessageBox("Yes");
+                Click(w, "DeleteButton");
+                w.Close();
+            });
+            Run(() => Side(main, "AddFavoriteButton"));
+            Assert.Equal(2, GridNames(ToolView(main)).Length);
+            Close(main);
+            SQLServerConnection.InitConnection();
+            Assert.Empty(Rows(Tables.ToolFavorites.TableName, "ToolFavoriteID = " + group));
+            Assert.Empty(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = " + group));
+            Assert.Single(Rows(Tables.Tools.TableName, "ToolID = " + drill));
+        }
+
+        // ---------------------------------------------------------------- S7 print
+
+        [Fact]
+        public void TheListIsPrinted()
+        {
+            // Mono offers no printer without a CUPS server, and its print dialog's OK then does
+            // nothing: the choice of rows and the printer dialog are driven, then the pages the
+            // print preview shows are drawn from the view's own print document.
+            TestDatabase.UseNew("ToolPrint");
+            for (int i = 1; i <= 40; i++)
+                Listed(SampleTools.AddMillTool("Drill D" + i, 0));
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            ToolManagementControl tools = ToolView(main);
+            SelectRow(tools, "Drill D7");
+            OnDialog<ToolManager.ExtraComponents.PrintSelectionDlg>(d => Click(d, "SelectedButton"));
+            OnForm("PrintDialog", f => f.GetType().Name == "DialogForm", f => f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).OfType<Button>().Single(b => b.Text == "Cancel").PerformClick());
+            Run(() => Click(Find<TopMenuControl>(main, "TopMenu"), "PrintButton"));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is PrintPreviewDialog);
+
+            // the pages as SetupPrinter sets them up: all rows, then only the selected one
+            Assert.True(PreviewPages(tools, false) >= 2);
+            Assert.Equal(1, PreviewPages(tools, true));
+            Close(main);
+        }
+
+        /// <summary>
+        /// The pages the view's print handler draws, as the print preview would call it, onto
+        /// page-sized bitmaps, with the printer SetupPrinter makes (title, company, paging, trial
+        /// watermark).
+        /// </summary>
+        private static int PreviewPages(ToolManagementControl tools, bool selection)
+        {
+            var document = (System.Drawing.Printing.PrintDocument)typeof(TableManagementControl).GetField("DataGridPrintDocument", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tools);
+            var printer = new ToolManager.ExtraComponents.DataGridViewPrinter(tools.ManagerDataGridView, document, false, true, "Tools",
+                new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, "FendaVo", true, true, selection);
+            typeof(TableManagementControl).GetField("Printer", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tools, printer);
+            MethodInfo printPage = typeof(ToolManagementControl).GetMethod("DataGridPrintDocument_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
+            var page = new System.Drawing.Rectangle(0, 0, 850, 1100);
+            int pages = 0;
+            bool more = true;
+            while (more && pages < 100)
+            {
+                using (var bitmap = new System.Drawing.Bitmap(page.Width, page.Height))
+                using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    var e = new System.Drawing.Printing.PrintPageEventArgs(graphics, page, page, null);
+                    printPage.Invoke(tools, new object[] { document, e });
+                    more = e.HasMorePages;
+                    pages++;
+                }
+            }
+            return pages;
+        }
+
+        // ---------------------------------------------------------------- S8 export
+
+        [Fact]
+        public void SelectedOrAllToolsAreExportedToCsvXmlAndEurekaToolDb()
+        {
+            TestDatabase.UseNew("ToolExport");
+            Listed(SampleTools.AddMillTool("Finish end mill D10", 0));
+            Listed(SampleTools.AddMillTool("Drill \"D8.5\"", 0));
+            Listed(SampleTools.AddLatheTool("Turning insert", 0));
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            SelectRow(ToolView(main), "Finish end mill D10");
+            string folder = Path.Combine(Path.GetTempPath(), "toolexport-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+
+            // CSV, all rows: semicolons, every field quoted, inner quotes doubled
+            OnSaveDialog(Path.Combine(folder, "tools.csv"), 1);
+            OnDialog<ToolManager.ExtraComponents.ExportSelectionDlg>(d => Click(d, "AllButton"));
+            Run(() => Side(main, "ExportButton"));
+            string[] csv = File.ReadAllLines(Path.Combine(folder, "tools.csv"));
+            Assert.Equal(4, csv.Length);
+            Assert.Contains("\"Tool ID\";\"Name\"", csv[0]);
+            Assert.Contains(csv, l => l.Contains("\"Drill \"\"D8.5\"\"\""));
+
+            // CSV, the selected row
+            OnSaveDialog(Path.Combine(folder, "selected.csv"), 1);
+            OnDialog<ToolManager.ExtraComponents.ExportSelectionDlg>(d => Click(d, "SelectedButton"));
+            Run(() => Side(main, "ExportButton"));
+            Assert.Equal(2, File.ReadAllLines(Path.Combine(folder, "selected.csv")).Length);
+
+            // XML: Yes exports the selection, No all rows
+            OnSaveDialog(Path.Combine(folder, "tools.xml"), 2);
+            OnMessageBox("No");
+            Run(() => Side(main, "ExportButton"));
+            var xml = System.Xml.Linq.XDocument.Load(Path.Combine(folder, "tools.xml"));
+            Assert.Equal(new[] { "Tool-1", "Tool-2", "Tool-3" }, xml.Root.Elements().Select(e => e.Name.LocalName));
+            Assert.Equal("Turning insert", xml.Root.Element("Tool-3").Element("Name").Value);
+
+            // the TOOLDB of Eureka: the selected mill as a TOOL with its cutter and shank
+            OnSaveDialog(Path.Combine(folder, "eureka.xml"), 3);
+            Run(() => Side(main, "ExportButton"));
+            var toolDb = System.Xml.Linq.XDocument.Load(Path.Combine(folder, "eureka.xml"));
+            System.Xml.Linq.XElement tool = toolDb.Root.Elements("TOOL").Single();
+            Assert.Equal("Finish end mill D10", tool.Element("DESCR").Value);
+            Assert.Equal("10", tool.Attribute("DIAMETER").Value);
+            Assert.Equal("75", tool.Attribute("OFFSETZ").Value);
+            Close(main);
+            Directory.Delete(folder, true);
+        }
+
+        // ---------------------------------------------------------------- S9 stocks, setup data
+
+        [Fact]
+        public void StocksAreAddedAndRenamedAndHoldTheToolsQuantities()
+        {
+            TestDatabase.UseNew("ToolStocks");
+            int mill = Listed(SampleTools.AddMillTool("Finish end mill D10", 0));
+            int drill = Listed(SampleTools.AddMillTool("Drill D8.5", 0));
+            SampleTools.AddStock("Cabinet 1", mill, 5);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Drill D8.5"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            TabPage logistics = Find<TabPage>(editor, "LogisticsTab");
+            ((TabControl)logistics.Parent).SelectedTab = logistics;
+            DataGridView stocks = Find<DataGridView>(editor, "dgvStocks");
+            Assert.Equal(0, Convert.ToInt32(stocks.Rows[0].Cells["Quantity"].Value));
+
+            // the stock management: a new stock, then renamed
+            OnDialog<StockManagementForm>(w =>
+            {
+                OnDialog<StockDialog>(d =>
+                {
+                    Type(d, "NameTextBox", "Shelf A");
+                    Click(d, "SaveButton");
+                });
+                Click(w, "NewButton");
+                ListView list = Find<ListView>(w, "StockList");
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "Shelf A").Selected = true;
+                OnDialog<StockDialog>(d =>
+                {
+                    Assert.Equal("Shelf A", Find<TextBox>(d, "NameTextBox").Text);
+                    Type(d, "NameTextBox", "Shelf A1");
+                    Click(d, "SaveButton");
+                });
+                Click(w, "RenameButton");
+                Assert.Equal(new[] { "Cabinet 1", "Shelf A1" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n));
+                w.Close();
+            });
+            Run(() => Click(editor, "buttonManageLocations"));
+
+            // the drill's quantities: two in the new stock (the + button twice), one in cabinet 1
+            StockCellClick(stocks, "Shelf A1", "IncreaseQuantity");
+            StockCellClick(stocks, "Shelf A1", "IncreaseQuantity");
+            StockCellClick(stocks, "Cabinet 1", "IncreaseQuantity");
+            editor.Close();
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            int shelfId = Convert.ToInt32(Rows(tmSQL.Stocks.TableName, "StockName = 'Shelf A1'").Single()["StockID"]);
+            int cabinetId = Convert.ToInt32(Rows(tmSQL.Stocks.TableName, "StockName = 'Cabinet 1'").Single()["StockID"]);
+            Assert.Equal(2, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + shelfId + " AND ToolID = " + drill).Single()["Quantity"]));
+            Assert.Equal(1, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + cabinetId + " AND ToolID = " + drill).Single()["Quantity"]));
+            Assert.Equal(5, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + cabinetId + " AND ToolID = " + mill).Single()["Quantity"]));
+        }
+
+        /// <summary>
+        /// The tool setup data (offsets from the preset or the turret centre, and the machine's
+        /// intermediate tooling) is opened by the plug-in's editor: the standalone editor has no
+        /// machine definitions of a CAM host to offer, and its button is hidden.
+        /// </summary>
+        [Fact]
+        public void TheEditorOpensTheToolSetupDataAndTakesItsOffsets()
+        {
+            TestDatabase.UseNew("ToolSetup");
+            JalnoVia.StandIn.HostExports.Install();
+            JalnoVia.StandIn.ExampleHost.OpenPart();
+            string machines = Path.Combine(Path.GetTempPath(), "mdd-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(machines);
+            File.WriteAllText(Path.Combine(machines, "3-Axis VMC.mdd"), "");
+            JalnoVia.StandIn.HostPartInfo.SetFolder(JalnoVia.GCAPI.teFolderPaths.gc_eMDD_PD_Path, machines);
+            DataRow tool = SampleTools.AddMillTool("Finish end mill D10", 0);
+            tool["TCShiftX"] = 1.5;
+            tool["PresetZ"] = 120.0;
+            SQLServerConnection.Connection.UpdateAll();
+
+            using (var editor = new ToolDefForm(0, 1) { ToolClassID = 0, ToolTypeID = 1, Row = tool, NewTool = false })
+            {
+                editor.Show();
+                Application.DoEvents();
+                Click(editor, "btnToolSetupData");
+                ToolSetupDataForm setup = Application.OpenForms.OfType<ToolSetupDataForm>().Single();
+                Assert.Equal(new object[] { "3-Axis VMC.mdd" }, Find<ListBox>(setup, "lstBoxMDDList").Items.Cast<object>());
+                Assert.Equal("1.5", Find<Control>(setup, "txtMthSpecToolOfstX").Text);
+                Assert.Equal("120", Find<Control>(setup, "txtMthCalcToolOfstD").Text);
+                Find<RadioButton>(setup, "radCalculateToolOffset").Checked = true;
+                Type(setup, "txtMthCalcToolOfstD", "125");
+                setup.Close();
+                Application.DoEvents();
+                Assert.Equal(125.0, editor.PresetZ);
+                Assert.False(editor.UsePresetAsFull);
+
+                using (var standalone = new ToolDefFormStandalone(0, 1) { ToolClassID = 0, ToolTypeID = 1, Row = tool, NewTool = false })
+                {
+                    standalone.Show();
+                    Application.DoEvents();
+                    Assert.False(Find<Button>(standalone, "btnToolSetupData").Visible);
+                }
+            }
+            Directory.Delete(machines, true);
+        }
+
+        /// <summary>
+        /// A click on a button cell of a stock's row in the editor's stock grid (DataGridView has
+        /// no public way to raise CellClick).
+        /// </summary>
+        private static void StockCellClick(DataGridView stocks, string stock, string column)
+        {
+            DataGridViewRow row = stocks.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["StockName"].Value.ToString() == stock);
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(stocks, new object[] { new DataGridViewCellEventArgs(stocks.Columns[column].Index, row.Index) });
+            Application.DoEvents();
+        }
+
+        // ---------------------------------------------------------------- L2 Excel import, duplicates
+
+        [Fact]
+        public void ExcelRowsAreImportedAsToolsInTheColumnsChosenForThem()
+        {
+            TestDatabase.UseNew("ExcelImport");
+            DataRow shank = SampleTools.AddMillTool("Finish end mill D10", 0);
+            string sheet = Path.Combine(Path.GetTempPath(), "tools-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string[] toolColumns = { "Name", "ToolClassID", "ToolTypeID", "ToolHolderTypeID", "ToolUnitID", "MillToolShankID", "MillToolSpindleDirectionID",
+                "MillToolOrientationID", "MillToolHolderTypeID", "MillToolFrontHolderTypeID", "Radius", "ItemNumber" };
+            object shankId = shank["MillToolShankID"];
+            WriteSheet(sheet, new[] { "Tool", "Class", "Type", "Holder type", "Unit", "Shank", "Spindle", "Orientation", "Holder", "Front holder", "Radius", "Item" },
+                new object[] { "Drill 6.8", 0, 6, 0, 0, shankId, 0, 0, 0, 0, 3.4, "D68" },
+                new object[] { "Ball end mill D4", 0, 2, 0, 0, shankId, 0, 0, 0, 0, 2.0, "B4" },
+                new object[] { "Broken row", 0, 1, 0, 0, shankId, 0, 0, 0, 0, "thick", "X" });
+
+            // opened as its callers must: the database and the workbook set before it loads
+            var window = new ToolManager.Import.ExcelImportWindow { ToolManagerDB = SQLServerConnection.Connection, excel = new ToolManager.Import.Excel(sheet) };
+            DialogResult result = DialogResult.None;
+            string message = null;
+            OnDialog<ToolManager.Import.ExcelImportWindow>(w =>
+            {
+                Assert.Equal(new[] { "Tool", "Class", "Type" }, Find<ListView>(w, "lvExcel").Items.Cast<ListViewItem>().Take(3).Select(i => i.Text));
+                // each Excel column gets its tool column from the field list's menu
+                ListView fields = Find<ListView>(w, "lvToolManager");
+                var menu = (ContextMenuStrip)typeof(ToolManager.Import.ExcelImportWindow).GetField("lvToolManagerMenuStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(w);
+                ToolStripItemCollection choices = ((ToolStripMenuItem)((ToolStripMenuItem)menu.Items[0]).DropDownItems[0]).DropDownItems;
+                for (int i = 0; i < toolColumns.Length; i++)
+                {
+                    fields.SelectedItems.Clear();
+                    fields.Items[i].Selected = true;
+                    choices.Cast<ToolStripItem>().Single(c => (string)c.Tag == toolColumns[i]).PerformClick();
+                }
+                Assert.Equal(toolColumns, fields.Items.Cast<ListViewItem>().Take(toolColumns.Length).Select(i => (string)i.Tag));
+                OnMessageBox("OK", text => message = text);
+                Click(w, "btnOk");
+            });
+            Run(() => result = window.ShowDialog());
+            Assert.Equal(DialogResult.OK, result);
+            Assert.StartsWith(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 82).Split('$')[0], message);
+
+            // the caller saves them; each new tool is in the group of all tools
+            SQLServerConnection.Connection.InsertAll();
+            SQLServerConnection.InitConnection();
+            DataRow drill = Rows(Tables.Tools.TableName, "Name = 'Drill 6.8'").Single();
+            Assert.Equal(6, Convert.ToInt32(drill["ToolTypeID"]));
+            Assert.Equal(6.8, Convert.ToDouble(drill["Diameter"]), 6);
+            Assert.Equal(7, Convert.ToInt32(drill["MaterialID"]));
+            Assert.Equal("*D68*", drill["Barcode"]);
+            Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = 0 AND ToolID = " + drill["ToolID"]));
+            Assert.Single(Rows(Tables.Tools.TableName, "Name = 'Ball end mill D4'"));
+            Assert.Empty(Rows(Tables.Tools.TableName, "Name = 'Broken row'"));
+            File.Delete(sheet);
+        }
+
+        [Fact]
+        public void TheDuplicateDialogAnswersForOneOrAllRows()
+        {
+            var dialog = new norbenix.DuplicateDialog("Duplicate tool") { Info = "Drill D8.5 exists", Details = "ToolID 4", MultipleRows = true };
+            DialogResult result = DialogResult.None;
+            OnDialog<norbenix.DuplicateDialog>(d =>
+            {
+                Assert.Equal("Duplicate tool", d.Text);
+                Click(d, "btnDetails");
+                Assert.True(Find<RichTextBox>(d, "rtbDetails").Visible);
+                Find<CheckBox>(d, "cbApplyForAll").Checked = true;
+                Click(d, "btnOk");
+            });
+            Run(() => result = dialog.ShowDialog());
+            Assert.Equal(DialogResult.OK, result);
+            Assert.True(dialog.ApplyForAll);
+
+            // closed without OK: no answer
+            dialog = new norbenix.DuplicateDialog("Duplicate tool") { MultipleRows = false };
+            OnDialog<norbenix.DuplicateDialog>(d => d.Close());
+            Run(() => result = dialog.ShowDialog());
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.False(dialog.ApplyForAll);
+        }
+
+        /// <summary>
+        /// A workbook of one worksheet (the header row, then the rows) as Excel stores it: the
+        /// package parts of SpreadsheetML, with the texts written inline.
+        /// </summary>
+        private static void WriteSheet(string path, string[] header, params object[][] rows)
+        {
+            Func<int, string> columnName = i => i < 26 ? ((char)('A' + i)).ToString() : ((char)('A' + i / 26 - 1)).ToString() + (char)('A' + i % 26);
+            Func<object[], int, string> row = (values, r) => "<row r=\"" + r + "\">" + string.Concat(values.Select((v, c) => v is string
+                ? "<c r=\"" + columnName(c) + r + "\" t=\"inlineStr\"><is><t>" + System.Security.SecurityElement.Escape((string)v) + "</t></is></c>"
+                : "<c r=\"" + columnName(c) + r + "\"><v>" + Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) + "</v></c>")) + "</row>";
+            string sheetData = row(header, 1) + string.Concat(rows.Select((values, i) => row(values, i + 2)));
+            var parts = new System.Collections.Generic.Dictionary<string, string>
+            {
+                ["[Content_Types].xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">"
+                    + "<Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
+                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/>"
+                    + "<Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
+                    + "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">"
+                    + "<sheets><sheet name=\"Tools\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
+                    + "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + sheetData + "</sheetData></worksheet>",
+            };
+            using (var zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                foreach (var part in parts)
+                {
+                    using (var writer = new StreamWriter(zip.CreateEntry(part.Key).Open()))
+                        writer.Write(part.Value);
+                }
+            }
         }
 
         // ---------------------------------------------------------------- driving the main window
@@ -333,6 +772,8 @@ namespace ToolManager.Tests
             return id;
         }
 
+        private static int GroupId(string name) => Convert.ToInt32(Rows(Tables.ToolFavorites.TableName, "Name = '" + name + "'").Single()["ToolFavoriteID"]);
+
         private static string[] GridNames(TableManagementControl view)
         {
             Application.DoEvents();
@@ -384,22 +825,32 @@ namespace ToolManager.Tests
         {
             failure = null;
             // a message box nobody waits for is an error the handler shows: it is closed and thrown
-            Timer refuse = pending.Contains("MessageBox") ? null : new Timer { Interval = 50 };
-            if (refuse != null)
+            var refuse = new Timer { Interval = 100 };
+            refuse.Tick += (s, e) =>
             {
-                refuse.Tick += (s, e) =>
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null || box.DialogResult != DialogResult.None || pending.Contains("MessageBox"))
+                    return;
+                failure = failure ?? new Exception("message box: " + MessageText(box));
+                box.Close();
+            };
+            refuse.Start();
+            // a dialog still open after half a minute is closed, so a failing job ends the test
+            var watchdog = new Timer { Interval = 30000 };
+            watchdog.Tick += (s, e) =>
+            {
+                watchdog.Dispose();
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                    if (box == null)
-                        return;
-                    failure = failure ?? new Exception("message box: " + MessageText(box));
-                    box.Close();
-                };
-                refuse.Start();
-            }
+                    failure = failure ?? new Exception("still open: " + open.GetType().Name);
+                    open.Dispose();
+                }
+            };
+            watchdog.Start();
             handler();
             Application.DoEvents();
-            refuse?.Dispose();
+            watchdog.Dispose();
+            refuse.Dispose();
             if (failure != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             string[] missing = pending.ToArray();
@@ -441,6 +892,22 @@ namespace ToolManager.Tests
         }
 
         private static void OnDialog<T>(Action<T> act) where T : Form => OnForm(typeof(T).Name, f => f is T, f => act((T)f));
+
+        /// <summary>
+        /// Names the file in the next save-file dialog and picks its file type (1-based, the
+        /// order of the dialog's filter), then Save.
+        /// </summary>
+        private static void OnSaveDialog(string path, int filterIndex)
+        {
+            OnForm("SaveFileDialog", f => f.GetType().FullName.StartsWith("System.Windows.Forms.CommonDialog") && f.Controls.OfType<Button>().Any(b => b.Text == "Save"), box =>
+            {
+                ComboBox[] combos = box.Controls.OfType<ComboBox>().ToArray();
+                ComboBox types = combos.Single(c => c.Items.Count > 0 && c.Items[0].ToString().Contains("CSV"));
+                types.SelectedIndex = filterIndex - 1;
+                combos.Single(c => c != types && c.Text == "").Text = path;
+                box.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            });
+        }
 
         private static string MessageText(Form box) => (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
 

@@ -36,6 +36,14 @@ static class Program
 
         if (toolManagerStartup.InitializeToolManager())
         {
+            // Mono's WinForms delivers every SynchronizationContext post (BackgroundWorker results,
+            // await continuations) to the thread that first used it, this one: under Mono the
+            // main window stays on this thread.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                toolManagerStartup.RunToolManager();
+                return;
+            }
             // The main window runs on a separate STA thread, and Main returns after starting it;
             // this thread is not a background thread, so the process stays alive until the
             // window's message loop ends.

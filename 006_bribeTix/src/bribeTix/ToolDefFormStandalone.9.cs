@@ -28,12 +28,13 @@ namespace bribeTix
         #region Private methods
         /// <summary>
         /// Hides the buttons that need an open JalnoVia part (export the tool to the part, take
-        /// the part's tool image).
+        /// the part's tool image) or its machine definitions (the tool setup data).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             BtnExport.Visible = false;
             btnGetGibbsImage.Visible = false;
+            btnToolSetupData.Visible = false;
             base.OnLoad(e);
         }
 

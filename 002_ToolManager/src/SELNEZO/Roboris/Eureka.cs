@@ -32,13 +32,34 @@ namespace SELNEZO.Roboris
     {
       // Only tools whose ID is in ids are exported. Rows come out in ToolID order because of the
       // sort, so TOOL entries appear in ascending ID order, not in the order of ids.
-      DataView dataView = new DataView(sqlcon.MyDataSet.Tables[Tables.Tools.TableName]);
+      // The export reads the tool columns under the names of the older tool table it was
+      // written for (TTyp is ToolClassID, MLTyp ToolTypeID, MDiameter the diameter, ...); the
+      // tools are copied into a table of those columns, the shank diameter from the tool's shank.
+      string[,] columns = { { "ToolID", "ToolID" }, { "Name", "Name" }, { "Comment", "Comment" }, { "TTyp", "ToolClassID" }, { "MLTyp", "ToolTypeID" },
+        { "TOptions", "HasOptions" }, { "MDiameter", "Diameter" }, { "MCornRad", "CornerRadius" }, { "MLength", "Length" }, { "MFLength", "FluteLength" }, { "MTipAngle", "TipAngle" } };
+      DataTable tools = sqlcon.MyDataSet.Tables[Tables.Tools.TableName];
+      DataTable legacyTools = new DataTable(Tables.Tools.TableName);
+      for (int i = 0; i < columns.GetLength(0); i++)
+        legacyTools.Columns.Add(columns[i, 0], tools.Columns[columns[i, 1]].DataType);
+      legacyTools.Columns.Add("MShankDia", typeof(double));
+      foreach (DataRow tool in tools.Select())
+      {
+        DataRow legacyTool = legacyTools.NewRow();
+        for (int i = 0; i < columns.GetLength(0); i++)
+          legacyTool[columns[i, 0]] = tool[columns[i, 1]];
+        DataRow shank = tool["MillToolShankID"] == DBNull.Value ? null : sqlcon.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(tool["MillToolShankID"]);
+        if (shank != null && shank["Radius"] != DBNull.Value)
+          legacyTool["MShankDia"] = Convert.ToDouble(shank["Radius"]) * 2.0;
+        legacyTools.Rows.Add(legacyTool);
+      }
+      DataView dataView = new DataView(legacyTools);
       dataView.Sort = "ToolID";
       // The filter is built as text from each id's ToString, so ids {3, 7, 12} give "ToolID IN
       // (3,7,12)". The ids must be numeric values that the DataView filter syntax accepts as
       // literals.
       string str = "ToolID IN (";
-      if (0 < ids.Length)
+      // Without ids (nothing selected) every tool is exported.
+      if (ids != null && 0 < ids.Length)
       {
         int index = 0;
         do
@@ -52,7 +73,7 @@ namespace SELNEZO.Roboris
         while (index < ids.Length);
       }
       string name = str + ")";
-      dataView.RowFilter = name;
+      dataView.RowFilter = ids == null ? "" : name;
       XmlDocument xmlDocument = new XmlDocument();
       // The declaration states utf-8 and standalone "yes", which matches the UTF8 encoding passed
       // to the writer below.

@@ -562,37 +562,45 @@ namespace ToolManager.Import
 						// "Excel Import - 0".
 						newRow["Name"] = "Excel Import - " + rowIndex;
 					}
-					if (newRow["TTyp"].ToString() == "")
+					// The defaults name the columns of the tool table (the older table called them
+					// TTyp, MLTyp, TGID, TUseToolID, TStdTool, TMaterial, Supplier, TOptions, TUser1,
+					// TFile and TPicture); material 7 is "Other", the older table's 8.
+					if (newRow["ToolClassID"].ToString() == "")
 					{
-						newRow["TTyp"] = 0;
+						newRow["ToolClassID"] = 0;
 					}
-					if (newRow["MLTyp"].ToString() == "")
+					if (newRow["ToolTypeID"].ToString() == "")
 					{
-						newRow["MLTyp"] = 0;
+						newRow["ToolTypeID"] = 0;
 					}
-					if (newRow["TGID"].ToString() == "")
+					if (newRow["GibbsToolID"].ToString() == "")
 					{
-						newRow["TGID"] = 1;
+						newRow["GibbsToolID"] = 1;
 					}
-					if (newRow["TUSetToolID"].ToString() == "")
+					if (newRow["UseGibbsToolID"].ToString() == "")
 					{
-						newRow["TUSetToolID"] = 0;
+						newRow["UseGibbsToolID"] = 0;
 					}
-					if (newRow["TStdTool"].ToString() == "")
+					if (newRow["StandardTool"].ToString() == "")
 					{
-						newRow["TStdTool"] = 0;
+						newRow["StandardTool"] = 0;
 					}
-					if (newRow["TMaterial"].ToString() == "")
+					if (newRow["MaterialID"].ToString() == "")
 					{
-						newRow["TMaterial"] = 8;
+						newRow["MaterialID"] = 7;
 					}
-					if (newRow["Supplier"].ToString() == "")
+					if (newRow["SupplierID"].ToString() == "")
 					{
-						newRow["Supplier"] = 0;
+						newRow["SupplierID"] = 0;
 					}
-					if (newRow["TOptions"].ToString() == "")
+					if (newRow["HasOptions"].ToString() == "")
 					{
-						newRow["TOptions"] = 0;
+						newRow["HasOptions"] = 0;
+					}
+					// The table stores when each tool was made.
+					if (newRow["Created"].ToString() == "")
+					{
+						newRow["Created"] = DateTime.Now;
 					}
 					if (newRow["ItemNumber"].ToString() == "")
 					{
@@ -604,27 +612,26 @@ namespace ToolManager.Import
 					{
 						newRow["Barcode"] = ((!(newRow["ItemNumber"].ToString() == "")) ? ("*" + newRow["ItemNumber"].ToString() + "*") : "");
 					}
-					if (newRow["TUser1"].ToString() == "")
+					if (newRow["Notes"].ToString() == "")
 					{
-						newRow["TUser1"] = "";
+						newRow["Notes"] = "";
 					}
-					if (newRow["TFile"].ToString() == "")
+					if (newRow["FormToolFile"].ToString() == "")
 					{
-						newRow["TFile"] = "";
+						newRow["FormToolFile"] = "";
 					}
-					// If either picture field is empty, both are overwritten with the default
-					// picture, but only when that file exists.
-					if (newRow["TPictureFullPath"].ToString() == "" || newRow["TPicture"].ToString() == "")
+					// An empty picture is set to the default picture, but only when that file
+					// exists.
+					if (newRow["Picture"].ToString() == "")
 					{
 						string picturesFolder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures);
 						string picturePath = picturesFolder + "\\default\\tool.png";
 						if (File.Exists(picturePath))
 						{
-							newRow["TPictureFullPath"] = picturePath;
 							// This stores the path relative to the pictures folder; the extra 1
 							// drops the separator. "<pictures>\default\tool.png" becomes
 							// "default\tool.png".
-							newRow["TPicture"] = picturePath.Remove(0, picturesFolder.Length + 1);
+							newRow["Picture"] = picturePath.Remove(0, picturesFolder.Length + 1);
 						}
 					}
 					newRows[rowIndex] = newRow;
@@ -772,15 +779,17 @@ namespace ToolManager.Import
 
 		private void setupMenuForTools()
 		{
-			int[] hiddenColumns = new int[9] { 0, 15, 22, 23, 90, 91, 92, 93, 94 };
+			// The key and the read-only columns (the names looked up for the ids) are not offered.
+			int[] hiddenColumns = new int[1] { 0 };
 			DataTable toolsTable = _dsTmgr.Tables[Tables.Tools.TableName];
 			for (int i = 0; i < toolsTable.Columns.Count; i++)
 			{
 				// BinarySearch needs hiddenColumns to stay sorted ascending. The numbers are
 				// column ordinals in the tools table.
-				if (Array.BinarySearch(hiddenColumns, i) < 0)
+				if (Array.BinarySearch(hiddenColumns, i) < 0 && !toolsTable.Columns[i].ReadOnly)
 				{
-					ListViewItem item = new ListViewItem(ColumnInfoManager.GetColumnInfo(ColumnInfoManager.ColumnTypes.TOOL, toolsTable.Columns[i].Caption).Text);
+					// A column without a caption in the language file shows its name.
+					ListViewItem item = new ListViewItem(ColumnInfoManager.GetColumnInfo(ColumnInfoManager.ColumnTypes.TOOL, toolsTable.Columns[i].Caption)?.Text ?? toolsTable.Columns[i].ColumnName);
 					// The Tag holds the column name, which the import and the config file both
 					// rely on.
 					item.Tag = toolsTable.Columns[i].ColumnName;
@@ -800,6 +809,7 @@ namespace ToolManager.Import
 			{
 				ToolStripMenuItem menuItem = new ToolStripMenuItem(lvToolManager.Items[j].Text);
 				toolStripItems[j] = menuItem;
+				toolStripMenuItem2.DropDownItems.Add(menuItem);
 				menuItem.Tag = lvToolManager.Items[j].Tag;
 				menuItem.Click += new EventHandler(lvToolManagerMenuStrip_Click);
 			}

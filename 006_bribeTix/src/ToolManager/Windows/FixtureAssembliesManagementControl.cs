@@ -367,7 +367,7 @@ namespace ToolManager.Windows
 						deleteItemsDialog.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
 
 						//Image files
-						string imageFilePath = ToolManagerFolder.FolderPath( ToolManagerFolder.FolderType.PicturePath ) + @"\" + row.Cells["Picture"].Value;
+						string imageFilePath = ToolManagerFolder.FolderPath( ToolManagerFolder.FolderType.PicturePath ) + Path.DirectorySeparatorChar + row.Cells["Picture"].Value;
 						// The picture column may name a file that isn't on disk. The dialog then
 						// shows no image.
 						if ( File.Exists( imageFilePath ) )

@@ -342,7 +342,7 @@ namespace ToolManager.Windows
 
             deleteDialog.Info = new object[] { row.Cells["Name"].Value, row.Cells["File"].Value, row.Cells["Notes"].Value };
 
-            String imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value;
+            String imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + row.Cells["Picture"].Value;
 
             if (File.Exists(imagePath))
             {

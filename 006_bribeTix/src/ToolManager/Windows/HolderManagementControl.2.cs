@@ -266,7 +266,7 @@ namespace ToolManager.Windows
                             Info = new object[3] { selectedRow.Cells["Name"].Value, selectedRow.Cells["HolderFile"].Value, selectedRow.Cells["Notes"].Value }
                         };
                         // The picture is shown only if its file exists in the image folder.
-                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + selectedRow.Cells["Picture"].Value;
+                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + selectedRow.Cells["Picture"].Value;
                         if (File.Exists(text))
                         {
                             deleteDialog.ItemImage = Image.FromFile(text);

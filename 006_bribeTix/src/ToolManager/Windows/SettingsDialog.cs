@@ -132,10 +132,10 @@ namespace ToolManager.Windows
             LicenseNumberLabel.Text = LicenseFile.GetLicenseFile().LicenseNumber;
             LicenseCompanyNameLabel.Text = LicenseFile.GetLicenseFile().Company;
             LicenseEmailAddressLabel.Text = LicenseFile.GetLicenseFile().Email;
-            // Only the type texts DEMO (timed) and RESELLER get a remaining-day count. Any other value
+            // Only the type texts TIMED and RESELLER get a remaining-day count. Any other value
             // gets a single fixed label. Each property read calls LicenseFile.GetLicenseFile()
             // again.
-            if (LicenseFile.GetLicenseFile().LicenseTypeText == "DEMO")
+            if (LicenseFile.GetLicenseFile().LicenseTypeText == "TIMED")
             {
                 // The cast drops any fraction, so 12.7 days left shows as 12. $DAYS in the
                 // localized text is replaced with that number.
@@ -792,11 +792,12 @@ namespace ToolManager.Windows
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Backup_RunWorkerCompleted);
 
             // The time uses dots instead of colons because colons are not allowed in Windows file
-            // names. The worker and wait window are created before this dialog but are used only
-            // when the user confirms.
+            // names; ".bak" is written out, as the dialog takes ".mm" for the extension and adds
+            // none, and the restore dialog lists *.bak only. The worker and wait window are created
+            // before this dialog but are used only when the user confirms.
             SaveFileDialog dialog = new SaveFileDialog()
             {
-                FileName = "ToolManager Backup - " + DateTime.Now.ToString("yyyy-MM-dd HH.mm"),
+                FileName = "ToolManager Backup - " + DateTime.Now.ToString("yyyy-MM-dd HH.mm") + ".bak",
                 Filter = "DB Backup (*.bak)|*.bak",
                 InitialDirectory = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath)
             };

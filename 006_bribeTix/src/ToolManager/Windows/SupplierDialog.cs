@@ -86,7 +86,7 @@ namespace ToolManager.Windows
 			// Only the file name is stored, relative to the supplier image folder. The built-in
 			// tool image is shown whenever no file exists at the joined path.
 			imageFilename = NewSupplier ? "" : Row["Picture"].ToString();
-			var imageFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + imageFilename;
+			var imageFile = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + imageFilename;
 			// Image.FromFile keeps the file open while the image is alive.
 			Picture.BackgroundImage = File.Exists(imageFile) ? Image.FromFile(imageFile) : bribeTix.Properties.Resources.tool;
 
@@ -150,7 +150,7 @@ namespace ToolManager.Windows
 					if (!openFileDialog.FileName.Contains(imagePath))
 					{
 						imageFilename = Path.GetFileName(openFileDialog.FileName);
-						filePath = imagePath + "\\" + imageFilename;
+						filePath = imagePath + Path.DirectorySeparatorChar + imageFilename;
 						if (openFileDialog.FileName != filePath)
 						{
 							// If a file with that name is already there, only Yes overwrites it.

@@ -189,7 +189,7 @@ namespace ToolManager.Windows
 
 						// When Picture is null the path ends in a backslash, File.Exists is false,
 						// and no image is shown.
-						string itemImagePath = FileSystem.ToolManagerFolder.FolderPath( FileSystem.ToolManagerFolder.FolderType.PicturePath ) + "\\" + ( row.Cells["Picture"].Value?.ToString() );
+						string itemImagePath = FileSystem.ToolManagerFolder.FolderPath( FileSystem.ToolManagerFolder.FolderType.PicturePath ) + Path.DirectorySeparatorChar + ( row.Cells["Picture"].Value?.ToString() );
 						if ( File.Exists( itemImagePath ) )
 						{
 							diag.ItemImage = Image.FromFile( itemImagePath );

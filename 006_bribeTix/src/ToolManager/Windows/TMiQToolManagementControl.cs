@@ -352,7 +352,7 @@ namespace ToolManager.Windows
 
             bool? showGroups;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "CSV File (*.csv)|*.csv|XML File (*.xml)|*.xml";
+            saveFileDialog.Filter = "CSV File (*.csv)|*.csv|XML File (*.xml)|*.xml|Eureka TOOLDB File (*.xml)|*.xml";
             saveFileDialog.FilterIndex = 1;
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {

@@ -233,7 +233,7 @@ public class TableManagementControl : UserControl
 		// Only the first selected row is previewed. A missing picture file falls back to the
 		// built-in tool image.
 		DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).SelectedRows[0];
-		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
+		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + dataGridViewRow.Cells["Picture"].Value.ToString();
 		if (File.Exists(path))
 		{
 			SelectedItemPicture.BackgroundImage = Image.FromFile(path);

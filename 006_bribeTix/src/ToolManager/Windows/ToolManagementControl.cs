@@ -120,6 +120,9 @@ namespace ToolManager.Windows
         {
             try
             {
+                // The pending tool and group rows are written first: this is the save that
+                // MainWindow calls on every view change and on Close, and the tool forms on update.
+                SQLServerConnection.Connection.UpdateAll();
                 // The layout is saved before the grid is rebound so the current column setup is
                 // not lost.
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.TOOL);
@@ -289,7 +292,7 @@ namespace ToolManager.Windows
             bool exportAll;
 
             var save = new SaveFileDialog();
-            save.Filter = "CSV File (*.csv)|*.csv|XML File (*.xml)|*.xml";
+            save.Filter = "CSV File (*.csv)|*.csv|XML File (*.xml)|*.xml|Eureka TOOLDB File (*.xml)|*.xml";
             save.FilterIndex = 1;
 
             if (save.ShowDialog() == DialogResult.OK)
@@ -483,8 +486,8 @@ namespace ToolManager.Windows
 
                 Tool newtool = Tool.CreateToolByToolClassId(selectedToolClassIdId);
                 newtool.ToolType = (ToolManager.Tools.ToolTypes)selectedToolTypeId;
-                // The new tool takes the shank of the tool it copies, which is stored, where shank
-                // 0 need not be.
+                // The new tool takes the stored shank of the tool it copies: a shank 0 need not
+                // exist.
                 if (newtool is MillTool millTool) millTool.MillToolShankID = Convert.ToInt32(row.Cells["MillToolShankID"].Value);
                 if (newtool is ProbeTool probeTool) probeTool.ProbeToolShankID = Convert.ToInt32(row.Cells["ProbeToolShankID"].Value);
 
@@ -1370,7 +1373,9 @@ namespace ToolManager.Windows
                     ToolClassID = selectedToolClassId,
                     ToolTypeID = selectedToolTypeId, 
                     Row = dr,
-                    NewTool = false
+                    NewTool = false,
+                    // The stock quantities shown and changed are this tool's.
+                    ToolId = Convert.ToInt32(dr[PrimaryKey])
                 };
 
                 toolDefForm.UpdateButtonClicked += this.ToolDefForm_UpdateButtonClicked;

@@ -298,13 +298,15 @@ namespace ToolManager.Database
 
         /// <summary>
         /// Writes the deleted rows first (children first), then the new and changed rows
-        /// (parents first).
+        /// (parents first), then once more the deleted rows that were still referred to before
+        /// the changes (a holder whose tools were just taken off it).
         /// </summary>
         public void UpdateAll()
         {
             DeleteAll();
             foreach (Table table in tables)
                 table.Update(MyDataSet);
+            DeleteAll();
         }
 
         /// <summary>

@@ -17,9 +17,10 @@ namespace ToolManager.Tests
 
     /// <summary>
     /// The holder, holder class, fixture, fixture assembly and supplier views of the main window
-    /// (S10 to S14), driven as MainWindow drives them: the menu handlers, the dialogs they open,
-    /// and UpdateTable, the save MainWindow calls on each view change and on Close. Each job is
-    /// checked after SQLServerConnection.InitConnection has loaded the database again.
+    /// (S10 to S14), driven as MainWindow drives them: the menu handlers, the dialogs they open
+    /// (filled and confirmed from a timer, as ShowDialog blocks), and UpdateTable, the save
+    /// MainWindow calls on each view change and on Close. Each job is checked after
+    /// SQLServerConnection.InitConnection has loaded the database again.
     /// </summary>
     public class HolderFixtureSupplierTests
     {
@@ -87,6 +88,45 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void DeletingAHolderInUseAsksAndTakesItOffItsTools()
+        {
+            TestDatabase.UseNew("HolderInUse");
+            int holderId = AddHolder("BT40 ER32");
+            DataRow tool = SampleTools.AddLatheTool("Turning tool", 0);
+            tool["HolderID"] = holderId;
+            tool["ToolHolderTypeID"] = 1;
+            SQLServerConnection.Connection.UpdateAll();
+            int toolId = Convert.ToInt32(tool["ToolID"]);
+
+            // No keeps the holder
+            var holders = Show(new HolderManagementControl());
+            SelectRow(holders, "BT40 ER32");
+            OnDialog<DeleteDialog>(d =>
+            {
+                OnMessageBox("No");
+                Click(d, "DeleteButton");
+            });
+            Run(() => holders.ActionMenu_Delete_Click(null, EventArgs.Empty));
+            Assert.Equal(new[] { "BT40 ER32" }, GridNames(holders));
+
+            // Yes takes it off the tool and deletes it
+            SelectRow(holders, "BT40 ER32");
+            OnDialog<DeleteDialog>(d =>
+            {
+                OnMessageBox("Yes");
+                Click(d, "DeleteButton");
+            });
+            Run(() => holders.ActionMenu_Delete_Click(null, EventArgs.Empty));
+            Close(holders);
+
+            SQLServerConnection.InitConnection();
+            Assert.Empty(Rows(Tables.Holders.TableName, "HolderID = " + holderId));
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + toolId).Single();
+            Assert.Equal(DBNull.Value, saved["HolderID"]);
+            Assert.Equal(0, Convert.ToInt32(saved["ToolHolderTypeID"]));
+        }
+
+        [Fact]
         public void HolderGroupsAreMadeAndFilledInTheGroupWindowAndFilterTheList()
         {
             TestDatabase.UseNew("HolderGroups");
@@ -102,11 +142,10 @@ namespace ToolManager.Tests
                     Click(d, "SaveButton");
                 });
                 Click(w, "NewButton");
+                Find<TabControl>(w, "tabControl1").SelectedTab = Find<TabPage>(w, "MappingTab");
                 Find<ComboBox>(w, "FavoriteComboBox").SelectedValue = Id(Tables.HolderFavorites.TableName, "Lathe holders");
                 Find<ListView>(w, "AvailableList").Items.Cast<ListViewItem>().Single(i => i.Text == "BT40 ER32").Selected = true;
-                Console.WriteLine("DBG sel " + Find<ComboBox>(w, "FavoriteComboBox").SelectedValue + " avail " + Find<ListView>(w, "AvailableList").SelectedItems.Count + " items " + Find<ListView>(w, "AvailableList").Items.Count);
                 Click(w, "RightButton");
-                foreach (DataRow r in Table(Tables.HoldersHolderFavorites.TableName).Rows) Console.WriteLine("DBG j " + r[0] + " " + r[1] + " " + r.RowState);
                 Assert.Equal(new[] { "BT40 ER32" }, Find<ListView>(w, "ContainsList").Items.Cast<ListViewItem>().Select(i => i.Text));
                 w.Close();
             });
@@ -117,18 +156,20 @@ namespace ToolManager.Tests
             int group = Id(Tables.HolderFavorites.TableName, "Lathe holders");
             Assert.Single(Rows(Tables.HoldersHolderFavorites.TableName, "HolderFavoriteID = " + group + " AND HolderID = " + bt40));
 
-            // the group chosen in the side menu filters the list, as MainWindow connects them
-            holders = Show(new HolderManagementControl());
-            var sideMenu = new ToolManager.MenuComponents.SideMenuControl();
-            holders.FindForm().Controls.Add(sideMenu);
-            sideMenu.FavoritesComboBoxSelectedValueChanged += holders.FavoritesControl_Favorites_SelectedValueChanged;
-            sideMenu.FavoritesComboBoxDataSource = holders.FavoriteDataSource;
-            sideMenu.FavoritesComboBoxDisplayMember = holders.FavoriteDisplayMember;
-            sideMenu.FavoritesComboBoxValueMember = holders.FavoriteValueMember;
+            // the group chosen in the main window's side menu filters the list
+            var form = new Form { Width = 1200, Height = 900 };
+            var main = new MainWindow { Dock = DockStyle.Fill };
+            form.Controls.Add(main);
+            form.Show();
+            Application.DoEvents();
+            Click(Find<Control>(main, "TopMenu"), "ToolButton");
+            Click(Find<Control>(main, "SideMenu"), "HolderButton");
+            holders = Find<HolderManagementControl>(main, "holderManager");
+            Assert.True(holders.Visible);
             Assert.Equal(new[] { "BT40 ER32", "HSK63 Shrink" }, GridNames(holders).OrderBy(n => n));
-            sideMenu.FavoritesComboBoxSelectedValue = group;
+            Find<ComboBox>(main, "FavoritesComboBox").SelectedValue = group;
             Assert.Equal(new[] { "BT40 ER32" }, GridNames(holders));
-            Close(holders);
+            Close(main);
         }
 
         [Fact]
@@ -199,6 +240,8 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             Assert.Equal("HSK-A63", Rows(Tables.HolderClasses.TableName, "HolderClassID = " + id).Single()["Name"]);
 
+            // a holder of the deleted class goes to class 0, 'None'
+            int holderId = AddHolder("HSK-A63 Shrink", id);
             classes = ShowClasses();
             SelectClass(classes, "HSK-A63");
             OnMessageBox("Yes");
@@ -207,6 +250,7 @@ namespace ToolManager.Tests
             Close(classes);
             SQLServerConnection.InitConnection();
             Assert.Empty(Rows(Tables.HolderClasses.TableName, "HolderClassID = " + id));
+            Assert.Equal(0, Convert.ToInt32(Rows(Tables.Holders.TableName, "HolderID = " + holderId).Single()["HolderClassID"]));
         }
 
         [Fact]
@@ -316,6 +360,7 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             Assert.Empty(Rows(Tables.Fixtures.TableName, "FixtureID = " + id));
             Assert.Empty(Rows(Tables.FixturesFixtureFavorites.TableName, "FixtureID = " + id));
+            File.Delete(picture);
         }
 
         // ---------------------------------------------------------------- S13 fixture assemblies
@@ -433,14 +478,15 @@ namespace ToolManager.Tests
 
         // ---------------------------------------------------------------- set-up through the database layer
 
-        private static int AddHolder(string name)
+        private static int AddHolder(string name, int holderClassId = 0)
         {
             DataRow holder = Table(Tables.Holders.TableName).NewRow();
             holder["Name"] = name;
             holder["Notes"] = "";
             holder["Picture"] = "";
             holder["HolderFile"] = name + ".x_t";
-            holder["HolderClassID"] = 0;
+            holder["HolderClassID"] = holderClassId;
+            holder["Created"] = DateTime.Now;
             Table(Tables.Holders.TableName).Rows.Add(holder);
             DataRow link = Table(Tables.HoldersHolderFavorites.TableName).NewRow();
             link["HolderFavoriteID"] = 0;
@@ -473,6 +519,7 @@ namespace ToolManager.Tests
             fixture["X-Offset"] = 0.0;
             fixture["Y-Offset"] = 0.0;
             fixture["Z-Offset"] = 0.0;
+            fixture["Created"] = DateTime.Now;
             Table(Tables.Fixtures.TableName).Rows.Add(fixture);
             SQLServerConnection.Connection.UpdateAll();
             return Convert.ToInt32(fixture["FixtureID"]);
@@ -569,6 +616,8 @@ namespace ToolManager.Tests
 
         private static readonly System.Collections.Generic.List<string> pending = new System.Collections.Generic.List<string>();
 
+        private static readonly System.Collections.Generic.List<Form> handled = new System.Collections.Generic.List<Form>();
+
         private static Exception failure;
 
         /// <summary>
@@ -591,6 +640,9 @@ namespace ToolManager.Tests
             handler();
             watchdog.Dispose();
             Application.DoEvents();
+            // the code leaves its dialogs undisposed; Mono's finalizer fails on a form with an owner
+            handled.ForEach(f => f.Dispose());
+            handled.Clear();
             if (failure != null)
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             string[] missing = pending.ToArray();
@@ -618,6 +670,7 @@ namespace ToolManager.Tests
                 }
                 timer.Dispose();
                 pending.Remove(what);
+                handled.Add(form);
                 try
                 {
                     act(form);

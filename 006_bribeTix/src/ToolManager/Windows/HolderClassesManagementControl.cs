@@ -147,7 +147,9 @@ namespace ToolManager.Windows {
 				if (result == DialogResult.Yes) {
 					Tables.HolderClasses.DeleteByHolderClassID(SQLServerConnection.Connection.MyDataSet, HolderClassID);
 
-					SQLServerConnection.Connection.DeleteAll();
+					// UpdateAll, not DeleteAll: the holders moved to class 0 are written too, before
+					// the class they referred to is deleted.
+					SQLServerConnection.Connection.UpdateAll();
 				}
 			}
 			else {

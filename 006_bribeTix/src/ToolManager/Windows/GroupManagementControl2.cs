@@ -255,7 +255,7 @@ namespace ToolManager.Windows
                         };
                         // The picture is loaded only when the file exists, so a missing image
                         // still lets the dialog open.
-                        string filePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + @"\" + row.Cells["Picture"].Value?.ToString();
+                        string filePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
 
                         if (System.IO.File.Exists(filePath))
                             deleteDialog.ItemImage = Image.FromFile(filePath);

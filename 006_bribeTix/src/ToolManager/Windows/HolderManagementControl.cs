@@ -426,7 +426,7 @@ namespace ToolManager.Windows
                         // The picture is looked up in the holder image folder. The dialog shows it
                         // only if the file exists, so a missing or empty Picture cell shows no
                         // image.
-                        var picture = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManager.FileSystem.ToolManagerFolder.FolderType.PicturePath) + @"\"+ row.Cells["Picture"].Value?.ToString();
+                        var picture = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManager.FileSystem.ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
                         if(File.Exists(picture))
                         {
                             deleteDialog.ItemImage = System.Drawing.Image.FromFile(picture);

@@ -245,7 +245,7 @@ namespace ToolManager.Windows {
                         dlg.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
                         // The picture is shown only if the file exists. A null picture cell yields
                         // a path to the folder itself, which fails the check.
-                        string picturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string picturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
                         if (System.IO.File.Exists(picturePath)) {
                             dlg.ItemImage = Image.FromFile(picturePath);
                         }

@@ -297,7 +297,7 @@ namespace ToolManager.Windows
                         dialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2);
                         dialog.Info = new object[3] { row.Cells["Name"].Value, row.Cells["File"].Value, row.Cells["Notes"].Value };
 
-                        string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
 
                         if (File.Exists(path))
                         {

@@ -278,7 +278,7 @@ namespace ToolManager.Windows
                             row.Cells["HolderFile"].Value,
                             row.Cells["Notes"].Value
                         };
-                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
                         if (File.Exists(text))
                         {
                             deleteDialog.ItemImage = Image.FromFile(text);

@@ -151,7 +151,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
                     // The picture is only shown when the file named in the Picture cell exists in
                     // the pictures folder; an empty cell gives the folder path, which fails
                     // File.Exists.
-                    string file_path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures) + @"\" + dgv.Cells["Picture"].Value;
+                    string file_path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures) + System.IO.Path.DirectorySeparatorChar + dgv.Cells["Picture"].Value;
                     if (File.Exists(file_path))
                     {
                         dlg.ItemImage = Image.FromFile(file_path);

@@ -594,7 +594,7 @@ namespace ToolManager.Windows
 
                         // A missing or null Picture value gives a path that does not exist, so no
                         // image is shown.
-                        string imagepath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + row.Cells["Picture"].Value?.ToString();
+                        string imagepath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
 
                         if (File.Exists(imagepath))
                             deleteDialog.ItemImage = Image.FromFile(imagepath);

@@ -237,6 +237,7 @@ namespace ToolManager.Database
             sqlCommand.AppendLine("    @ToolID int OUTPUT                         ");
             sqlCommand.AppendLine(" ) AS                                          ");
             sqlCommand.AppendLine(" BEGIN                                         ");
+            sqlCommand.AppendLine(" BEGIN TRY                                     ");
             // The general record must be inserted first. Every detail insert below reuses its
             // identity value as toolID.
             sqlCommand.AppendLine("    INSERT INTO Tools                          ");
@@ -721,10 +722,18 @@ namespace ToolManager.Database
             sqlCommand.AppendLine("            @ZOffset                           ");
             sqlCommand.AppendLine("        )                                      ");
             sqlCommand.AppendLine("    END                                        ");
+            sqlCommand.AppendLine(" END TRY                                       ");
+            // A refused detail row takes back the rows inserted before it, so no Tools row is
+            // left behind, and the caller gets the error (its row stays to be inserted).
+            sqlCommand.AppendLine(" BEGIN CATCH                                   ");
+            sqlCommand.AppendLine("    DELETE FROM MillTools WHERE ToolID = @ToolID ");
+            sqlCommand.AppendLine("    DELETE FROM Tools WHERE ToolID = @ToolID   ");
+            sqlCommand.AppendLine("    RAISERROR('The tool was not inserted: one of its rows was refused.', 16, 1) ");
+            sqlCommand.AppendLine(" END CATCH                                     ");
             sqlCommand.AppendLine(" END                                           ");
             // The procedure body has no explicit transaction. Each INSERT commits on its own
-            // unless the caller opens a transaction around the call, so a failed detail insert
-            // leaves the Tools row behind.
+            // unless the caller opens a transaction around the call; the CATCH above removes the
+            // rows of a failed insert.
             ExecuteSqlCommand(sqlCommand);
         }
     }

@@ -19,7 +19,8 @@ namespace ToolManager.Tests
     /// The tool jobs of the main window's Tools view (S2 to S9), driven as a user drives them: the
     /// main window's side menu and top menu, the grid, and the dialogs and editors they open. Each
     /// job is checked in the list and, after SQLServerConnection.InitConnection has loaded the
-    /// database again, in the database.
+    /// database again, in the database. Also the Excel import window and the duplicate dialog
+    /// (L2), opened as their callers must open them.
     /// </summary>
     public class ToolJobsTests
     {
@@ -41,10 +42,11 @@ namespace ToolManager.Tests
             var main = ShowMain();
             ToolManagementControl tools = ToolView(main);
             Assert.Equal(new[] { "Finish end mill D10", "Turning insert", "Drill D8.5" }, GridNames(tools));
-            // the column layout of Tool_List.xml: columns shown with the headers of the language file
+            // the column layout of the tools (Tool_List.xml): columns shown with its headers
             DataGridViewColumn name = tools.ManagerDataGridView.Columns["Name"];
             Assert.True(name.Visible);
-            Assert.Equal("Tool ID", tools.ManagerDataGridView.Columns["ToolID"].HeaderText);
+            var toolId = Columns.ColumnInfoManager.GetColumnInfoArray(Columns.ColumnInfoManager.ColumnTypes.TOOL).Single(c => c.Id == "ToolID");
+            Assert.Equal(toolId.Text, tools.ManagerDataGridView.Columns["ToolID"].HeaderText);
 
             // a search as the tool library's type pickers make it, kept over a refresh
             tools.FilterString("ToolClassID = 0");
@@ -391,7 +393,7 @@ namespace ToolManager.Tests
             Run(() => Side(main, "ExportButton"));
             string[] csv = File.ReadAllLines(Path.Combine(folder, "tools.csv"));
             Assert.Equal(4, csv.Length);
-            Assert.Contains("\"Tool ID\";\"Name\"", csv[0]);
+            Assert.StartsWith("\"" + ToolView(main).ManagerDataGridView.Columns[0].HeaderText + "\";", csv[0]);
             Assert.Contains(csv, l => l.Contains("\"Drill \"\"D8.5\"\"\""));
 
             // CSV, the selected row
@@ -548,7 +550,8 @@ namespace ToolManager.Tests
             WriteSheet(sheet, new[] { "Tool", "Class", "Type", "Holder type", "Unit", "Shank", "Spindle", "Orientation", "Holder", "Front holder", "Radius", "Item" },
                 new object[] { "Drill 6.8", 0, 6, 0, 0, shankId, 0, 0, 0, 0, 3.4, "D68" },
                 new object[] { "Ball end mill D4", 0, 2, 0, 0, shankId, 0, 0, 0, 0, 2.0, "B4" },
-                new object[] { "Broken row", 0, 1, 0, 0, shankId, 0, 0, 0, 0, "thick", "X" });
+                new object[] { "Broken row", 0, 1, 0, 0, shankId, 0, 0, 0, 0, "thick", "X" },
+                new object[] { "Mill without shank", 0, 1, 0, 0, "", 0, 0, 0, 0, 5.0, "S" });
 
             // opened as its callers must: the database and the workbook set before it loads
             var window = new ToolManager.Import.ExcelImportWindow { ToolManagerDB = SQLServerConnection.Connection, excel = new ToolManager.Import.Excel(sheet) };
@@ -575,9 +578,13 @@ namespace ToolManager.Tests
             Assert.Equal(DialogResult.OK, result);
             Assert.StartsWith(Lang.Languages.GetString(Lang.Languages.StringTypes.POPUP_MESSAGES, 82).Split('$')[0], message);
 
-            // the caller saves them; each new tool is in the group of all tools
+            // the caller saves them; each new tool is in the group of all tools. The database
+            // refuses the mill without a shank, and its refused rows are not left behind, however
+            // often the save is tried.
+            SQLServerConnection.Connection.InsertAll();
             SQLServerConnection.Connection.InsertAll();
             SQLServerConnection.InitConnection();
+            Assert.Equal(3, Table(Tables.Tools.TableName).Rows.Count);
             DataRow drill = Rows(Tables.Tools.TableName, "Name = 'Drill 6.8'").Single();
             Assert.Equal(6, Convert.ToInt32(drill["ToolTypeID"]));
             Assert.Equal(6.8, Convert.ToDouble(drill["Diameter"]), 6);

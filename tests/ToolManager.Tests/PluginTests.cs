@@ -236,6 +236,31 @@ namespace ToolManager.Tests
             window.Close();
         }
 
+        /// <summary>
+        /// "Add Tool" in the position-occupied dialog: the exported tool goes after the part's
+        /// last tool, which stays.
+        /// </summary>
+        [Fact]
+        public void ToolLibraryExportAddsTheToolAfterThePartsLastTool()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            Answering(f => f is ImportToGroupDialog && Press(f, "buttonOK"), () => Press(window, "BtnImport"));
+            var grid = Find<TMiQToolManagementControl>(window).ManagerDataGridView;
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["ToolTypeID"].Equals(6)).Selected = true;
+            Answering(f =>
+            {
+                if (!(f is GibbsToolExportConflictDialog))
+                    return false;
+                ((RadioButton)f.Controls.Find("AddRadioButton", true).Single()).Checked = true;
+                return Press(f, "DialogOkButton");
+            }, () => Press(window, "BtnExport"));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, HostPart.Cells());
+            Assert.Equal(3.0, ToolAPI.GetMillTool(3).GetRad());
+            Assert.Equal(3.4, ToolAPI.GetMillTool(4).GetRad());
+            window.Close();
+        }
+
         [Fact]
         public void ToolLibraryAddsAndEditsToolsAndExportsHoldersAndAttributes()
         {
@@ -485,9 +510,8 @@ namespace ToolManager.Tests
         {
             var window = (TMiQ_Tool)Open("TMiQ_Tool");
             DataTable tools = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName];
-            var gtcImport = typeof(TMiQ_Tool).GetMethod("btnGTC_Click", BindingFlags.Instance | BindingFlags.NonPublic);
             Action<string, int> import = (file, toolType) => Answering(f => OpenFile(f, file) || f is ImportOptions && Select(f, "cboToolType", toolType) && Press(f, "btnOK"),
-                () => gtcImport.Invoke(window, new object[] { null, EventArgs.Empty }));
+                () => Press(window, "btnGTC"));
 
             string p21 = string.Join("\n", "ISO-10303-21;", "HEADER;", "FILE_DESCRIPTION(('d'),", "/* implementation_level */ '2;1');",
                 "FILE_NAME(/* name */ 'tool.p21',", "/* time_stamp */ '2024-01-02T03:04:05',", "/* author */ ('x'),", "/* organization */ ('Acme Tools'),",
@@ -510,8 +534,8 @@ namespace ToolManager.Tests
             int count = tools.Rows.Count;
             var noZip = Path.Combine(Path.GetTempPath(), "plugin-notes.zip");
             File.WriteAllText(noZip, "no package");
-            Assert.IsType<InvalidDataException>(Assert.Throws<TargetInvocationException>(() => import(noZip, 1)).InnerException);
-            Assert.IsType<FileLoadException>(Assert.Throws<TargetInvocationException>(() => import(Zip("notes.zip", "notes.txt", "no package"), 1)).InnerException);
+            Assert.Throws<InvalidDataException>(() => import(noZip, 1));
+            Assert.Throws<FileLoadException>(() => import(Zip("notes.zip", "notes.txt", "no package"), 1));
             SQLServerConnection.InitConnection();
             Assert.Equal(count, SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Rows.Count);
             window.Close();

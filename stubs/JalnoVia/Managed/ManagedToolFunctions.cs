@@ -44,11 +44,12 @@ namespace JalnoVia.Managed
         }
 
         /// <summary>
-        /// The highest position that holds a tool; 0 when the part has none.
+        /// The position after the highest one that holds a tool, where a tool is added at the end;
+        /// 1 when the part has none.
         /// </summary>
         public static int GetLastTool()
         {
-            return HostPart.LastCell();
+            return HostPart.LastCell() + 1;
         }
 
         public static int GetFreeTool()

@@ -21,6 +21,7 @@ namespace ToolManager.Windows
         private System.Windows.Forms.TableLayoutPanel tblLayoutPanel2;
         private System.Windows.Forms.Button BtnImport;
         private System.Windows.Forms.Button BtnExport;
+        private System.Windows.Forms.Button btnGTC;
         private System.Windows.Forms.Panel pnlToolSelectIcons;
 
         /// <summary>
@@ -49,6 +50,7 @@ namespace ToolManager.Windows
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.BtnImport = new System.Windows.Forms.Button();
             this.BtnExport = new System.Windows.Forms.Button();
+            this.btnGTC = new System.Windows.Forms.Button();
             this.btnBroachTools = new System.Windows.Forms.Button();
             this.btnProbeTools = new System.Windows.Forms.Button();
             this.btnMillTools = new System.Windows.Forms.Button();
@@ -119,6 +121,23 @@ namespace ToolManager.Windows
             this.managedHelp.SetToolTipText(this.BtnExport, "Export to Gibbs");
             this.BtnExport.UseVisualStyleBackColor = false;
             this.BtnExport.Click += new System.EventHandler(this.BtnExport_Click);
+            // 
+            // btnGTC
+            // 
+            this.btnGTC.BackColor = System.Drawing.SystemColors.Control;
+            this.managedHelp.SetBalloonText(this.btnGTC, "Import GTC / MachiningCloud package");
+            this.btnGTC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btnGTC.FlatAppearance.BorderSize = 0;
+            this.btnGTC.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnGTC.Image = global::bribeTix.Properties.Resources.Import;
+            this.btnGTC.Location = new System.Drawing.Point(163, 3);
+            this.btnGTC.Name = "btnGTC";
+            this.btnGTC.Size = new System.Drawing.Size(34, 37);
+            this.btnGTC.TabIndex = 23;
+            this.toolTip1.SetToolTip(this.btnGTC, "Import GTC / MachiningCloud package");
+            this.managedHelp.SetToolTipText(this.btnGTC, "Import GTC / MachiningCloud package");
+            this.btnGTC.UseVisualStyleBackColor = false;
+            this.btnGTC.Click += new System.EventHandler(this.btnGTC_Click);
             // 
             // btnBroachTools
             // 
@@ -249,7 +268,7 @@ namespace ToolManager.Windows
             this.buttonExportCSV.FlatAppearance.BorderSize = 0;
             this.buttonExportCSV.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonExportCSV.Image = global::bribeTix.Properties.Resources.ExportAll;
-            this.buttonExportCSV.Location = new System.Drawing.Point(163, 3);
+            this.buttonExportCSV.Location = new System.Drawing.Point(203, 3);
             this.buttonExportCSV.Name = "buttonExportCSV";
             this.buttonExportCSV.Size = new System.Drawing.Size(34, 37);
             this.buttonExportCSV.TabIndex = 20;
@@ -266,7 +285,7 @@ namespace ToolManager.Windows
             this.buttonPrint.FlatAppearance.BorderSize = 0;
             this.buttonPrint.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonPrint.Image = global::bribeTix.Properties.Resources.Print;
-            this.buttonPrint.Location = new System.Drawing.Point(203, 3);
+            this.buttonPrint.Location = new System.Drawing.Point(243, 3);
             this.buttonPrint.Name = "buttonPrint";
             this.buttonPrint.Size = new System.Drawing.Size(34, 37);
             this.buttonPrint.TabIndex = 21;
@@ -283,7 +302,7 @@ namespace ToolManager.Windows
             this.buttonRefresh.FlatAppearance.BorderSize = 0;
             this.buttonRefresh.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonRefresh.Image = global::bribeTix.Properties.Resources.Refresh1;
-            this.buttonRefresh.Location = new System.Drawing.Point(243, 3);
+            this.buttonRefresh.Location = new System.Drawing.Point(283, 3);
             this.buttonRefresh.Name = "buttonRefresh";
             this.buttonRefresh.Size = new System.Drawing.Size(34, 37);
             this.buttonRefresh.TabIndex = 22;
@@ -363,7 +382,7 @@ namespace ToolManager.Windows
             // 
             this.tblLayoutPanel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.tblLayoutPanel2.AutoSize = true;
-            this.tblLayoutPanel2.ColumnCount = 7;
+            this.tblLayoutPanel2.ColumnCount = 8;
             this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
@@ -371,19 +390,21 @@ namespace ToolManager.Windows
             this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-            this.tblLayoutPanel2.Controls.Add(this.buttonRefresh, 6, 0);
-            this.tblLayoutPanel2.Controls.Add(this.buttonPrint, 5, 0);
-            this.tblLayoutPanel2.Controls.Add(this.buttonExportCSV, 4, 0);
+            this.tblLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tblLayoutPanel2.Controls.Add(this.buttonRefresh, 7, 0);
+            this.tblLayoutPanel2.Controls.Add(this.buttonPrint, 6, 0);
+            this.tblLayoutPanel2.Controls.Add(this.buttonExportCSV, 5, 0);
+            this.tblLayoutPanel2.Controls.Add(this.btnGTC, 4, 0);
             this.tblLayoutPanel2.Controls.Add(this.BtnImport, 3, 0);
             this.tblLayoutPanel2.Controls.Add(this.BtnExport, 2, 0);
             this.tblLayoutPanel2.Controls.Add(this.btnIntTooling, 0, 0);
             this.tblLayoutPanel2.Controls.Add(this.btnIntToolFixt, 1, 0);
-            this.tblLayoutPanel2.Location = new System.Drawing.Point(575, 0);
-            this.tblLayoutPanel2.MaximumSize = new System.Drawing.Size(280, 43);
+            this.tblLayoutPanel2.Location = new System.Drawing.Point(535, 0);
+            this.tblLayoutPanel2.MaximumSize = new System.Drawing.Size(320, 43);
             this.tblLayoutPanel2.Name = "tblLayoutPanel2";
             this.tblLayoutPanel2.RowCount = 1;
             this.tblLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 43F));
-            this.tblLayoutPanel2.Size = new System.Drawing.Size(280, 43);
+            this.tblLayoutPanel2.Size = new System.Drawing.Size(320, 43);
             this.tblLayoutPanel2.TabIndex = 3;
             // 
             // toolsBindingSource

@@ -5,7 +5,7 @@
 #   ./run.sh report          TMiQToolReport (reads ToolReportInfo.xml in ~/.config/FendaVo)
 #   ./run.sh galdario        GaldaRio (reads Question.txt in /usr/share/FendaVo; OpenAI stand-in)
 #   ./run.sh host [COMMAND]  the CAM host's example host with the plug-in loaded; lists the plug-in's
-#                            commands, or dispatches COMMAND
+#                            commands, or dispatches COMMAND (OpenAI stand-in too, for GaldaRio)
 # DISPLAY must name an X display (e.g. Xvfb :1 & export DISPLAY=:1).
 set -eu
 cd "$(dirname "$0")"
@@ -26,6 +26,13 @@ start_sqlserver() {
     sleep 2
 }
 
+start_openai() {
+    local port=$(ini_value OpenAIUrl | sed -n 's#.*://[^:/]*:\([0-9]*\).*#\1#p')
+    dotnet stubs/OpenAI/bin/Debug/net10.0/OpenAIStandIn.dll "${port:-11080}" &
+    pids+=($!)
+    sleep 2
+}
+
 case "${1:-toolmanager}" in
     toolmanager)
         start_sqlserver
@@ -40,14 +47,12 @@ case "${1:-toolmanager}" in
         (cd /usr/share/FendaVo/ToolManager/Report && mono TMiQToolReport.exe)
         ;;
     galdario)
-        port=$(ini_value OpenAIUrl | sed -n 's#.*://[^:/]*:\([0-9]*\).*#\1#p')
-        dotnet stubs/OpenAI/bin/Debug/net10.0/OpenAIStandIn.dll "${port:-11080}" &
-        pids+=($!)
-        sleep 2
+        start_openai
         (cd /usr/share/FendaVo/ToolManager/GaldaRio && mono GaldaRio.exe)
         ;;
     host)
         start_sqlserver
+        start_openai
         shift
         (cd stubs/JalnoVia/ExampleHost/bin/Debug/net48 && mono ExampleHost.exe "$@")
         ;;

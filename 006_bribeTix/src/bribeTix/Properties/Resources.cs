@@ -15,10 +15,15 @@ namespace bribeTix.Properties {
         }
         
         /// <summary>
-        ///   A new blank (transparent) placeholder bitmap.
+        ///   A new blank placeholder bitmap: a flat grey square with a darker border, as Placeholder.png.
         /// </summary>
         private static global::System.Drawing.Bitmap Placeholder() {
-            return new global::System.Drawing.Bitmap(32, 32);
+            var bitmap = new global::System.Drawing.Bitmap(32, 32);
+            using (var graphics = global::System.Drawing.Graphics.FromImage(bitmap)) {
+                graphics.Clear(global::System.Drawing.Color.FromArgb(0xa0, 0xa0, 0xa0));
+                graphics.DrawRectangle(new global::System.Drawing.Pen(global::System.Drawing.Color.FromArgb(0x50, 0x50, 0x50)), 0, 0, 31, 31);
+            }
+            return bitmap;
         }
         
         /// <summary>

@@ -184,6 +184,7 @@ namespace ToolManager.Tests
             Assert.Equal("10.000", Find<Control>(geometry, "txtMthMainToolDia").Text);
             Type(editor, "txtToolName", "Finish end mill D12");
             Type(geometry, "txtMthMainToolDia", "12");
+            Type(geometry, "txtMthShankDia", "8");
             Run(() => Click(editor, "btnUpdate"));
             Assert.False(editor.Visible);
             Assert.Equal(new[] { "Finish end mill D12" }, GridNames(tools));
@@ -216,6 +217,7 @@ namespace ToolManager.Tests
             Assert.Equal(1, Convert.ToInt32(saved["LengthOffset"]));
             Assert.Equal(3, Convert.ToInt32(saved["GibbsToolID"]));
             Assert.Equal(2, Convert.ToInt32(saved["NumberOfFlutes"]));
+            Assert.Equal(4.0, Convert.ToDouble(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + saved["MillToolShankID"]).Single()["Radius"]));
         }
 
         // ---------------------------------------------------------------- S5 delete, duplicate
@@ -237,6 +239,10 @@ namespace ToolManager.Tests
             Run(() => Side(main, "DuplicateButton"));
             string copyName = "Drill D8.5_" + Lang.Languages.GetString(Lang.Languages.StringTypes.BUTTONS, 9);
             Assert.Contains(copyName, GridNames(tools));
+            // a tool without a shank (the turning insert) is copied without one
+            SelectRow(tools, "Turning insert");
+            Run(() => Side(main, "DuplicateButton"));
+            string turningCopy = copyName.Replace("Drill D8.5", "Turning insert");
 
             // two tools deleted with one answer: delete all
             SelectRow(tools, "Drill D8.5");
@@ -247,7 +253,7 @@ namespace ToolManager.Tests
                 Click(d, "DeleteButton");
             });
             Run(() => Side(main, "DeleteButton"));
-            Assert.Equal(new[] { "Ball end mill D6", copyName }, GridNames(tools));
+            Assert.Equal(new[] { "Ball end mill D6", copyName, turningCopy }, GridNames(tools));
             Close(main);
 
             SQLServerConnection.InitConnection();
@@ -259,6 +265,7 @@ namespace ToolManager.Tests
             Assert.Equal(40.0, Convert.ToDouble(copyShank["Length"]));
             Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = 0 AND ToolID = " + copy["ToolID"]));
             Assert.Single(Rows(Tables.ToolFavorites.TableName, "ToolFavoriteID = " + group));
+            Assert.Equal(DBNull.Value, Rows(Tables.Tools.TableName, "Name = '" + turningCopy + "'").Single()["MillToolShankID"]);
         }
 
         // ---------------------------------------------------------------- S6 groups
@@ -467,6 +474,11 @@ namespace ToolManager.Tests
             StockCellClick(stocks, "Shelf A1", "IncreaseQuantity");
             StockCellClick(stocks, "Shelf A1", "IncreaseQuantity");
             StockCellClick(stocks, "Cabinet 1", "IncreaseQuantity");
+            // a quantity typed into the grid and committed with Enter, then the grid again
+            stocks.CurrentCell = stocks.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["StockName"].Value.ToString() == "Cabinet 1").Cells["Quantity"];
+            stocks.EditingControl.Text = "4";
+            Run(() => typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stocks.EditingControl, new object[] { Keys.Enter }));
+            Assert.Equal(4, Convert.ToInt32(stocks.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["StockName"].Value.ToString() == "Cabinet 1").Cells["Quantity"].Value));
             editor.Close();
             Close(main);
 
@@ -474,7 +486,7 @@ namespace ToolManager.Tests
             int shelfId = Convert.ToInt32(Rows(tmSQL.Stocks.TableName, "StockName = 'Shelf A1'").Single()["StockID"]);
             int cabinetId = Convert.ToInt32(Rows(tmSQL.Stocks.TableName, "StockName = 'Cabinet 1'").Single()["StockID"]);
             Assert.Equal(2, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + shelfId + " AND ToolID = " + drill).Single()["Quantity"]));
-            Assert.Equal(1, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + cabinetId + " AND ToolID = " + drill).Single()["Quantity"]));
+            Assert.Equal(4, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + cabinetId + " AND ToolID = " + drill).Single()["Quantity"]));
             Assert.Equal(5, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + cabinetId + " AND ToolID = " + mill).Single()["Quantity"]));
         }
 

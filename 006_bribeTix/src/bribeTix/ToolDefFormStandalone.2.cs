@@ -270,9 +270,9 @@ namespace bribeTix
             ToolManager.Database.SQLServerConnection.Connection.objStockTools.Update(ToolManager.Database.SQLServerConnection.Connection.MyDataSet);
 
 
-            // Rebuilding the grid here changes the Quantity cell again. CellValueChanged may fire
-            // again for the new table, but the value is the same.
-            PopulateStocks();
+            // The grid is rebuilt once the edit that raised CellValueChanged has ended: binding a
+            // new table while the cell is still in edit mode commits it again.
+            BeginInvoke((Action)PopulateStocks);
         }
 
         private void PopulateSuppliers()

@@ -158,7 +158,7 @@ public partial class ToolDefFormStandalone : Form
 
         // Rows.Find searches by the table's primary key and returns null when no row matches. It
         // throws if the table has no primary key.
-        DataRow shankRow = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.MillToolShanks.TableName].Rows.Find(this.MillToolShankID);
+        DataRow shankRow = this.ShankRow = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.MillToolShanks.TableName].Rows.Find(this.MillToolShankID);
         if (shankRow != null)
         {
             this.ToolShankOption = shankRow["ShankTypeID"] != DBNull.Value ? int.Parse(shankRow["ShankTypeID"].ToString()) : 0;
@@ -342,7 +342,7 @@ public partial class ToolDefFormStandalone : Form
         this.ProbeToolID = this.Row[("ToolID")] != DBNull.Value ? int.Parse(this.Row[("ToolID")].ToString()) : 0;
 
         // Probe shanks are looked up in the MillToolShanks table. The found row is kept in
-        // ShankRow, unlike the mill loader, which uses a local variable.
+        // ShankRow, as in the mill loader.
         this.ShankRow = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.MillToolShanks.TableName].Rows.Find(this.ProbeToolShankID);
         // There is no else branch here. When no shank row is found, the shank fields keep their
         // earlier values, and LargeShankDia is never set by this method.

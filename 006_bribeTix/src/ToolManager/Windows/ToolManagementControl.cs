@@ -685,7 +685,7 @@ namespace ToolManager.Windows
 
                     rowToDuplicate.ItemArray = row.Row.ItemArray;
                     rowToDuplicate[PrimaryKey] = originalKey;
-                    rowToDuplicate["MillToolShankID"] = shankId;
+                    if (shankId != "") rowToDuplicate["MillToolShankID"] = shankId;
                     // "Drill 5" becomes "Drill 5_" followed by the localised COMMON string 9.
                     rowToDuplicate["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
 

@@ -490,6 +490,32 @@ namespace ToolManager.Tests
             Assert.Equal(5, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "StockID = " + cabinetId + " AND ToolID = " + mill).Single()["Quantity"]));
         }
 
+        [Fact]
+        public void ANewToolHasAStockOfItsOwn()
+        {
+            TestDatabase.UseNew("ToolStocksNew");
+            int mill = Listed(SampleTools.AddMillTool("Finish end mill D10", 0));
+            SampleTools.AddStock("Cabinet 1", mill, 5);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            SelectRow(ToolView(main), "Finish end mill D10");
+            Run(() => Side(main, "AddButton"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            DataGridView stocks = Find<DataGridView>(editor, "dgvStocks");
+            // none before it is saved, then one in cabinet 1 (the + button)
+            Assert.Equal(0, Convert.ToInt32(stocks.Rows[0].Cells["Quantity"].Value));
+            Type(editor, "txtToolName", "New end mill");
+            Click(editor, "btnUpdate");
+            StockCellClick(stocks, "Cabinet 1", "IncreaseQuantity");
+            editor.Close();
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            object added = Rows(Tables.Tools.TableName, "Name = 'New end mill'").Single()["ToolID"];
+            Assert.Equal(1, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "ToolID = " + added).Single()["Quantity"]));
+            Assert.Equal(5, Convert.ToInt32(Rows(tmSQL.StocksTools.TableName, "ToolID = " + mill).Single()["Quantity"]));
+        }
+
         /// <summary>
         /// The tool setup data (offsets from the preset or the turret centre, and the machine's
         /// intermediate tooling) is opened by the plug-in's editor: the standalone editor has no

@@ -221,6 +221,8 @@ namespace bribeTix
             {
                 Connection.InsertAll();
                 Connection.UpdateAll();
+                // The stock is the stored tool's from now on: its key replaces the temporary one.
+                ToolId = Convert.ToInt32(Row["ToolID"]);
                 // The list shows the saved tool.
                 UpdateButtonClicked?.Invoke(this, EventArgs.Empty);
             }

@@ -505,6 +505,8 @@ namespace ToolManager.Windows
                     toolDefForm.Row = dr;
                     toolDefForm.NewTool = true;
                     toolDefForm.MillToolShankID = 0;
+                    // The stock shown and changed is this tool's: none until it is stored.
+                    toolDefForm.ToolId = Convert.ToInt32(dr[PrimaryKey]);
 
                     toolDefForm.Show();
                 }

@@ -505,6 +505,8 @@ namespace ToolManager.Windows
                     toolDefForm.Row = dr;
                     toolDefForm.NewTool = true;
                     toolDefForm.MillToolShankID = 0;
+                    // The stock shown and changed is this tool's: none until it is stored.
+                    toolDefForm.ToolId = Convert.ToInt32(dr[PrimaryKey]);
 
                     toolDefForm.Show();
                 }
@@ -685,7 +687,7 @@ namespace ToolManager.Windows
 
                     rowToDuplicate.ItemArray = row.Row.ItemArray;
                     rowToDuplicate[PrimaryKey] = originalKey;
-                    rowToDuplicate["MillToolShankID"] = shankId;
+                    if (shankId != "") rowToDuplicate["MillToolShankID"] = shankId;
                     // "Drill 5" becomes "Drill 5_" followed by the localised COMMON string 9.
                     rowToDuplicate["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
 

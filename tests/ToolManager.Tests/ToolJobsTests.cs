@@ -422,6 +422,25 @@ namespace ToolManager.Tests
             Directory.Delete(folder, true);
         }
 
+        [Fact]
+        public void TheEurekaToolDbShankIsTheLengthLessTheFluteLengthForAnyLength()
+        {
+            TestDatabase.UseNew("ToolExportLength");
+            DataRow mill = SampleTools.AddMillTool("End mill L80.5", 0);
+            Listed(mill);
+            mill["Length"] = 80.5;
+            SQLServerConnection.Connection.UpdateAll();
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            string file = Path.Combine(Path.GetTempPath(), "eureka-" + Guid.NewGuid().ToString("N") + ".xml");
+            OnSaveDialog(file, 3);
+            Run(() => Side(main, "ExportButton"));
+            // the flute length is 30
+            Assert.Equal("50.5", System.Xml.Linq.XDocument.Load(file).Root.Element("TOOL").Element("SHANK").Element("HEIGHT").Value);
+            Close(main);
+            File.Delete(file);
+        }
+
         // ---------------------------------------------------------------- S9 stocks, setup data
 
         [Fact]

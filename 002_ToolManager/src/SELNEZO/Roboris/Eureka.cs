@@ -270,9 +270,8 @@ namespace SELNEZO.Roboris
       element8.AppendChild((XmlNode) element9);
       XmlElement element10 = x0.CreateElement("HEIGHT");
       // Shank height is the overall length minus the flute length. MLength 80 and MFLength 25 give
-      // 55. Both values must be whole-number text, because Convert.ToInt32 on a string throws on
-      // text like "80.5". If either value is null, the height is 0.
-      XmlText textNode16 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToInt32(row["MLength"].ToString()) - Convert.ToInt32(row["MFLength"].ToString())));
+      // 55. If either value is null, the height is 0.
+      XmlText textNode16 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
       element10.AppendChild((XmlNode) textNode16);
       element8.AppendChild((XmlNode) element10);
       XmlElement element11 = x0.CreateElement("COLOR");
@@ -360,7 +359,7 @@ namespace SELNEZO.Roboris
       element8.AppendChild((XmlNode) textNode14);
       element7.AppendChild((XmlNode) element8);
       XmlElement element9 = x0.CreateElement("HEIGHT");
-      XmlText textNode15 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToInt32(row["MLength"].ToString()) - Convert.ToInt32(row["MFLength"].ToString())));
+      XmlText textNode15 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
       element9.AppendChild((XmlNode) textNode15);
       element7.AppendChild((XmlNode) element9);
       XmlElement element10 = x0.CreateElement("COLOR");
@@ -589,10 +588,10 @@ namespace SELNEZO.Roboris
       XmlElement element10 = x0.CreateElement("HEIGHT");
       XmlText textNode16;
       // The shank gets a height only when TOptions is true. With TOptions null or false, the
-      // height is 0, even when both lengths are known. When TOptions is true, MLength and MFLength
-      // must be whole-number text, as in Schruppfraeser.
+      // height is 0, even when both lengths are known. When TOptions is true, it is MLength minus
+      // MFLength, as in Schruppfraeser.
       if (row["TOptions"] != DBNull.Value && Convert.ToBoolean(row["TOptions"]))
-        textNode16 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToInt32(row["MLength"].ToString()) - Convert.ToInt32(row["MFLength"].ToString())));
+        textNode16 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
       else
         textNode16 = x0.CreateTextNode(Convert.ToString(0));
       element10.AppendChild((XmlNode) textNode16);
@@ -703,9 +702,9 @@ namespace SELNEZO.Roboris
       element8.AppendChild((XmlNode) textNode14);
       element7.AppendChild((XmlNode) element8);
       XmlElement element9 = x0.CreateElement("HEIGHT");
-      // Shank height is MLength minus MFLength, with the same whole-number rule and null-gives-0
-      // rule as Schruppfraeser.
-      XmlText textNode15 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToInt32(row["MLength"].ToString()) - Convert.ToInt32(row["MFLength"].ToString())));
+      // Shank height is MLength minus MFLength, with the same null-gives-0 rule as
+      // Schruppfraeser.
+      XmlText textNode15 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
       element9.AppendChild((XmlNode) textNode15);
       element7.AppendChild((XmlNode) element9);
       XmlElement element10 = x0.CreateElement("COLOR");

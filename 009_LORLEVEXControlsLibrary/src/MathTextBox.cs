@@ -271,8 +271,6 @@ namespace LORLEVEX.Controls.Library
 
         protected override void OnLeave(EventArgs e)
         {
-            base.OnLeave(e);
-
             if (calculateOnLeave)
             {
                 // Reuses the Enter handling. This also raises KeyDown to subscribers with a
@@ -310,6 +308,8 @@ namespace LORLEVEX.Controls.Library
                 }
 
             }
+
+            base.OnLeave(e);
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace ToolManager.Tests
         class TypedMathTextBox : MathTextBox
         {
             public void Press(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
+            public void Tab() { OnLeave(EventArgs.Empty); }
         }
 
         [Fact]
@@ -26,6 +27,17 @@ namespace ToolManager.Tests
             box.Press('\r');
             Assert.Equal(14.0, box.Value);
             Assert.Equal("14", box.Text);
+        }
+
+        [Fact]
+        public void LeaveHandlersSeeTheEvaluatedExpression()
+        {
+            // the geometry controls read the field's text as a number when focus leaves it
+            var box = new TypedMathTextBox { Text = "12+0.7" };
+            double seen = 0;
+            box.Leave += (s, e) => seen = Convert.ToDouble(box.Text);
+            box.Tab();
+            Assert.Equal(12.7, seen);
         }
 
         [Fact]

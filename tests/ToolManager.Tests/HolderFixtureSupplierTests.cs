@@ -476,6 +476,27 @@ namespace ToolManager.Tests
             Assert.Equal(new object[] { "None" }, Table(Tables.Supplier.TableName).Rows.Cast<DataRow>().Select(r => r["Name"]));
         }
 
+        [Fact]
+        public void ASupplierWithoutANameIsRefusedAndTheDialogStaysOpen()
+        {
+            TestDatabase.UseNew("SupplierName");
+            var suppliers = Show(new SupplierManagementControl());
+            string refused = null;
+            OnDialog<SupplierDialog>(d =>
+            {
+                OnMessageBox("OK", text => refused = text);
+                Click(d, "DialogOkButton");
+                Application.DoEvents();
+                Assert.True(d.Visible && d.DialogResult == DialogResult.None);
+                Click(d, "DialogCancelButton");
+            });
+            Run(() => suppliers.ActionMenu_Add_Click(null, EventArgs.Empty));
+            Assert.NotNull(refused);
+            Close(suppliers);
+            SQLServerConnection.InitConnection();
+            Assert.Equal(new object[] { "None" }, Table(Tables.Supplier.TableName).Rows.Cast<DataRow>().Select(r => r["Name"]));
+        }
+
         // ---------------------------------------------------------------- set-up through the database layer
 
         private static int AddHolder(string name, int holderClassId = 0)

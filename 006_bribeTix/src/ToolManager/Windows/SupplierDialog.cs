@@ -466,7 +466,6 @@ namespace ToolManager.Windows
 			tableLayoutPanel4.Size = new Size(97, 62);
 			tableLayoutPanel4.TabIndex = 13;
 
-			DialogOkButton.DialogResult = DialogResult.OK;
 			DialogOkButton.Dock = DockStyle.Fill;
 			DialogOkButton.FlatStyle = FlatStyle.Flat;
 			DialogOkButton.Location = new Point(3, 3);

@@ -80,19 +80,14 @@ namespace ToolManager.Database
 					return false;
 				}
 
-				// The database is recreated before any row is read, so every insert below goes
-				// into empty tables unless an earlier table in the file already filled them.
-				SQLServerConnection.Connection.RecreateDatabase();
-               
-
                 // Keys are renumbered in the raw text before parsing, so every table sees the same
                 // new values for shared ID elements.
                 string xmlString = ReplaceForeignKeys(path);
                 reader2 = XmlReader.Create(new StringReader(xmlString));               
  
-                // MillTools rows refer to their shanks, which follow the tools in the file, so the
-                // tools are held back until the shanks are in.
-                DataTable toolTable = null;
+                // Every table of the file is read before the database is recreated, so a file that
+                // cannot be read leaves the database as it was.
+                List<DataTable> tables = new List<DataTable>();
 
                 // read the backup file.
                 while (reader2.Read())
@@ -117,40 +112,52 @@ namespace ToolManager.Database
                             dt.ReadXml(reader);
                             reader.Close();
                             reader = null;
-
-                            string tabName = dt.TableName;
-                            if (string.IsNullOrEmpty(tabName))
-                            {
-                                LogError("RestoreDatabase warning: Skipped DataTable with empty TableName.");
-                                continue;
-                            }
-
-                            // Tools rows are split into type tables, and both favorites link
-                            // tables are handled separately because they have no single-column
-                            // key.
-                            if (tabName == "Tools")
-                            {
-                                toolTable = dt;
-                            }
-                            else if (tabName == "ToolsToolFavorites")
-                            {
-                                LoadToolsToolFavoritesTable(dt);
-                            }
-                            else if (tabName == "HoldersHolderFavorites")
-                            {
-                                LoadHoldersHolderFavoritesTable(dt);
-                            }
-                            else
-                            {
-                                LoadTable(dt);
-                                if (tabName == "MillToolShanks" && toolTable != null)
-                                {
-                                    LoadToolTables(toolTable);
-                                    toolTable = null;
-                                }
-                            }
+                            tables.Add(dt);
                         }
                     }                    
+                }
+
+				// The database is recreated once the file is read, so every insert below goes into
+				// empty tables unless an earlier table in the file already filled them.
+				SQLServerConnection.Connection.RecreateDatabase();
+
+                // MillTools rows refer to their shanks, which follow the tools in the file, so the
+                // tools are held back until the shanks are in.
+                DataTable toolTable = null;
+
+                foreach (DataTable dt in tables)
+                {
+                    string tabName = dt.TableName;
+                    if (string.IsNullOrEmpty(tabName))
+                    {
+                        LogError("RestoreDatabase warning: Skipped DataTable with empty TableName.");
+                        continue;
+                    }
+
+                    // Tools rows are split into type tables, and both favorites link
+                    // tables are handled separately because they have no single-column
+                    // key.
+                    if (tabName == "Tools")
+                    {
+                        toolTable = dt;
+                    }
+                    else if (tabName == "ToolsToolFavorites")
+                    {
+                        LoadToolsToolFavoritesTable(dt);
+                    }
+                    else if (tabName == "HoldersHolderFavorites")
+                    {
+                        LoadHoldersHolderFavoritesTable(dt);
+                    }
+                    else
+                    {
+                        LoadTable(dt);
+                        if (tabName == "MillToolShanks" && toolTable != null)
+                        {
+                            LoadToolTables(toolTable);
+                            toolTable = null;
+                        }
+                    }
                 }
 
                 if (toolTable != null)

@@ -304,6 +304,62 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void ToolLibrarySwitchedFromTwoSelectedToolsToATypeWithoutToolsShowsAnEmptyList()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            Answering(f => f is ImportToGroupDialog && Press(f, "buttonOK"), () => Press(window, "BtnImport"));
+            var grid = Find<TMiQToolManagementControl>(window).ManagerDataGridView;
+            grid.SelectAll();
+            Assert.Equal(2, grid.SelectedRows.Count);
+
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnLollipopEmill_MillTool");
+            Assert.Equal(0, grid.RowCount);
+            window.Close();
+        }
+
+        /// <summary>
+        /// Export of a tool without a Tool ID opens its Tool Details (once loaded and its message
+        /// answered): Cancel, focused and pressed, closes it with the ID still 0 and no check; OK
+        /// stores the ID entered.
+        /// </summary>
+        [Fact]
+        public void ToolDetailsOpenedByExportStoresItsEditOnOkAndClosesOnCancel()
+        {
+            var window = (TMiQ_Tool)Open("TMiQ_Tool");
+            SampleTools.AddMillTool("End mill D10", Convert.ToInt32(SampleTools.AddSupplier("Acme")["SupplierID"]));
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
+            Find<TMiQToolManagementControl>(window).ManagerDataGridView.Rows[0].Selected = true;
+
+            // no Tool ID check after Cancel: the last window answered is the dialog
+            var answered = Answering(f =>
+            {
+                if (!(f is ToolDialog) || !f.Enabled)
+                    return IsMessageBox(f) && Close(f);
+                var cancel = (Button)f.Controls.Find("DialogCancelButton", true).Single();
+                f.BeginInvoke((Action)(() =>
+                {
+                    cancel.Focus();
+                    cancel.PerformClick();
+                }));
+                return true;
+            }, () => Press(window, "BtnExport"));
+            Assert.Equal("ToolDialog", answered.Last());
+
+            Answering(f =>
+            {
+                if (!(f is ToolDialog) || !f.Enabled)
+                    return IsMessageBox(f) && Close(f);
+                f.Controls.Find("ToolIdTextBox", true).Single().Text = "7";
+                return Press(f, "DialogOkButton");
+            }, () => Press(window, "BtnExport"));
+            SQLServerConnection.InitConnection();
+            Assert.Equal(7, Convert.ToInt32(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("Name = 'End mill D10'").Single()["GibbsToolID"]));
+            window.Close();
+        }
+
+        [Fact]
         public void FixturesWindowImportsSolidsAndExportsFixturesAndAssembliesToThePart()
         {
             var window = (TMiQ_Fixtures)Open("TMiQ_Fixtures");
@@ -378,6 +434,37 @@ namespace ToolManager.Tests
 
             SQLServerConnection.InitConnection();
             Assert.Equal("Stockholm", SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName].Select("Name = 'Sandvik'").Single()["City"]);
+            window.Close();
+        }
+
+        [Fact]
+        public void SuppliersWindowAddsASupplierFromTheRightClickMenu()
+        {
+            var window = (TMiQ_Suppliers)Open("TMiQ_Suppliers");
+            var suppliers = Find<TMiQSupplierManagementControl>(window);
+            SampleTools.AddSupplier("Walter");
+            suppliers.UpdateTable();
+            var grid = suppliers.ManagerDataGridView;
+
+            // a right click on the supplier's row, as the window system delivers it (button down
+            // and up)
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            var cell = grid.GetCellDisplayRectangle(1, 0, false);
+            IntPtr at = (IntPtr)((cell.Y + 5) << 16 | (cell.X + 5));
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x204, (IntPtr)2, at) });
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x205, IntPtr.Zero, at) });
+            var menu = grid.ContextMenuStrip;
+            Assert.True(menu.Visible);
+
+            Answering(f =>
+            {
+                if (!(f is SupplierDialog))
+                    return false;
+                f.Controls.Find("NameTextBox", true).Single().Text = "Sandvik";
+                return Press(f, "DialogOkButton");
+            }, () => menu.Items[0].PerformClick());
+            SQLServerConnection.InitConnection();
+            Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName].Select("Name = 'Sandvik'"));
             window.Close();
         }
 

@@ -200,7 +200,9 @@ namespace ToolManager.Windows
 
         protected void ManagerDataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            if (ManagerDataGridView.SelectedRows.Count > 0)
+            // A row that a new filter has left without its data item (it is being deselected)
+            // counts as no selection.
+            if (ManagerDataGridView.SelectedRows.Count > 0 && ManagerDataGridView.SelectedRows[0].DataBoundItem != null)
             {
                 DataGridViewRow row = ManagerDataGridView.SelectedRows[0];
 
@@ -248,6 +250,15 @@ namespace ToolManager.Windows
                     cell.DataGridView.ClearSelection();
                     cell.DataGridView.CurrentCell = cell;
                     cell.Selected = true;
+                }
+
+                // Mono's DataGridView never raises CellContextMenuStripNeeded: there the cell's
+                // menu becomes the grid's, which Mono opens when the right button is released.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    DataGridViewCellContextMenuStripNeededEventArgs menuNeeded = new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex);
+                    ManagerDataGridView_CellContextMenuStripNeeded(sender, menuNeeded);
+                    ManagerDataGridView.ContextMenuStrip = menuNeeded.ContextMenuStrip;
                 }
             }
 

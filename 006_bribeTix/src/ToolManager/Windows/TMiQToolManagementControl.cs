@@ -1874,6 +1874,8 @@ namespace ToolManager.Windows
                         this.ManagerDataGridView_SelectionChanged(null, null);
                         this.UpdateTable();
 
+                        // The edited row is written before the DataSet is reloaded.
+                        SQLServerConnection.Connection.UpdateAll();
                         // Reload Database
                         SQLServerConnection.InitConnection();
 

@@ -126,6 +126,8 @@ namespace ToolManager.Windows
             // Attached here rather than in InitializeComponent, so every call of this method adds
             // one more subscription.
             ToolIdTextBox.Validating += ToolIdTextBox_Validating;
+            // Cancel is pressed without the tool ID check, so an ID of 0 does not hold the dialog.
+            DialogCancelButton.CausesValidation = false;
 
             // The favorites picker is shown only for new or imported tools. On entry FavoriteID is
             // used as a list position; OK later overwrites it with the selected ToolFavoriteID.
@@ -762,6 +764,8 @@ namespace ToolManager.Windows
             if (_favoriteRow != null)
                 SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolFavorites.TableName].Rows.Remove(_favoriteRow);
 
+            // Nor does closing check it (Mono validates every control when a form closes).
+            ToolIdTextBox.CausesValidation = false;
             DialogResult = DialogResult.Cancel;
             Close();
         }

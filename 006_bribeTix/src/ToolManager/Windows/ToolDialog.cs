@@ -126,8 +126,10 @@ namespace ToolManager.Windows
             // Attached here rather than in InitializeComponent, so every call of this method adds
             // one more subscription.
             ToolIdTextBox.Validating += ToolIdTextBox_Validating;
-            // Cancel is pressed without the tool ID check, so an ID of 0 does not hold the dialog.
+            // Cancel is pressed without the tool ID check, so an ID of 0 does not hold the dialog
+            // (Mono checks unless its panel, too, causes no validation).
             DialogCancelButton.CausesValidation = false;
+            tableLayoutPanel4.CausesValidation = false;
 
             // The favorites picker is shown only for new or imported tools. On entry FavoriteID is
             // used as a list position; OK later overwrites it with the selected ToolFavoriteID.

@@ -285,9 +285,22 @@ namespace ToolManager.Tests
             grid.ClearSelection();
             var added = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals("Drill 8.5"));
             added.Selected = true;
+            int drillId = Convert.ToInt32(((DataRowView)added.DataBoundItem)["ToolID"]);
+            SampleTools.AddStock("Cabinet 1", drillId, 5);
             before = Application.OpenForms.Cast<Form>().ToList();
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, added.Index) });
             editor = (ToolDefForm)Application.OpenForms.Cast<Form>().Except(before).Single();
+            // its stock: a quantity typed into the Inventory grid and committed with Enter
+            TabPage logistics = (TabPage)editor.Controls.Find("LogisticsTab", true).Single();
+            ((TabControl)logistics.Parent).SelectedTab = logistics;
+            var stocks = (DataGridView)editor.Controls.Find("dgvStocks", true).Single();
+            stocks.CurrentCell = stocks.Rows[0].Cells["Quantity"];
+            stocks.BeginEdit(true);
+            stocks.EditingControl.Text = "4";
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stocks.EditingControl, new object[] { Keys.Enter });
+            Application.DoEvents();
+            Assert.Equal(4, Convert.ToInt32(stocks.Rows[0].Cells["Quantity"].Value));
+            Assert.Equal(4, Convert.ToInt32(SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.StocksTools.TableName].Select("ToolID = " + drillId).Single()["Quantity"]));
             editor.Controls.Find("txtToolName", true).Single().Text = "Drill 8.6";
             Press(editor, "btnUpdate");
             SQLServerConnection.InitConnection();

@@ -284,9 +284,9 @@ namespace bribeTix
             // in UpdateQuantity.
             ToolManager.Database.SQLServerConnection.Connection.objStockTools.Update(ToolManager.Database.SQLServerConnection.Connection.MyDataSet);
 
-            // Rebinding resets the grid's DataSource from inside CellValueChanged, so the cell
-            // being edited is replaced by a new row.
-            PopulateStocks();
+            // The grid is rebuilt once the edit that raised CellValueChanged has ended: binding a
+            // new table while the cell is still in edit mode commits it again.
+            BeginInvoke((Action)PopulateStocks);
         }
         private void PopulateSuppliers()
         {

@@ -408,13 +408,11 @@ namespace TMiQToolReport
                 case (int)ToolClass.LatheTool:
                     return TurningToolDictionary(toolsDictionary);
 
-                // Broaching and probing tools are built with the turning layout; their own
-                // dictionary builders are not called from here.
                 case (int)ToolClass.BroachingTool:
-                    return TurningToolDictionary(toolsDictionary);
+                    return BroachingToolDictionary(toolsDictionary);
 
                 case (int)ToolClass.Probe:
-                    return TurningToolDictionary(toolsDictionary);
+                    return ProbingToolDictionary(toolsDictionary);
             }
             // If error don't break the tree
             return MillToolDictionary(toolsDictionary);

@@ -306,6 +306,9 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             DataRow saved = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("Name = 'Drill 8.6'").Single();
             Assert.Equal(6, Convert.ToInt32(saved["ToolTypeID"]));
+            // New linked the tool to All and gave it a shank of its own
+            Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolsToolFavorites.TableName].Select("ToolFavoriteID = 0 AND ToolID = " + saved["ToolID"]));
+            Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("MillToolShankID = " + saved["MillToolShankID"]));
 
             // the holder of the part's ball end mill comes into the holder list and goes onto tool 1
             string holderFile = Path.Combine(Path.GetTempPath(), "plugin-holder.x_t");

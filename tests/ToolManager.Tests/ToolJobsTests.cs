@@ -94,7 +94,10 @@ namespace ToolManager.Tests
                 Assert.Equal(tool.Geometry, geometry.GetType().Name);
                 Type(editor, "txtToolName", tool.Name);
                 if (tool.Class == 0)
+                {
                     Type(geometry, "txtMthMainToolDia", "12");
+                    Type(geometry, "txtMthShankDia", "16");
+                }
                 Click(editor, "btnUpdate");
                 editor.Close();
                 Application.DoEvents();
@@ -109,8 +112,19 @@ namespace ToolManager.Tests
                 Assert.Equal(tool.Class, Convert.ToInt32(saved["ToolClassID"]));
             }
             Assert.Equal(12.0, Convert.ToDouble(Rows(Tables.Tools.TableName, "Name = 'New end mill'").Single()["Diameter"]));
+            // each new tool has a shank of its own: the new end mill's 16 is stored, and the
+            // finish end mill's shank (which the seeded broach and probe share) keeps its 10
+            Func<string, string, object> shank = (tool, column) => Rows(Tables.Tools.TableName, "Name = '" + tool + "'").Single()[column];
+            object[] shanks = { shank("New end mill", "MillToolShankID"), shank("New hex broach", "MillToolShankID"), shank("New ball probe", "ProbeToolShankID"), shank("Finish end mill D10", "MillToolShankID") };
+            Assert.Equal(4, shanks.Distinct().Count());
+            Assert.Equal(8.0, Convert.ToDouble(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + shanks[0]).Single()["Radius"]));
+            Assert.Equal(5.0, Convert.ToDouble(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + shanks[3]).Single()["Radius"]));
             main = ShowMain();
             Assert.Equal(8, GridNames(ToolView(main)).Length);
+            Run(() => DoubleClick(ToolView(main), "New end mill"));
+            ToolDefFormStandalone reopened = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.Equal("16.000", Find<Control>(reopened, "txtMthShankDia").Text);
+            reopened.Close();
             Close(main);
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using ToolManager.Database;
+using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
@@ -36,6 +38,25 @@ namespace ToolManager.Windows
             }
             if (table.Columns.Contains("Modified"))
                 row["Modified"] = DateTime.Now;
+        }
+
+        /// <summary>
+        /// Adds and stores a copy of the shank row shankId, and returns the copy's key: a new tool
+        /// takes a shank row of its own, as a duplicate does, so a change to its shank leaves the
+        /// tool it was made from as it was.
+        /// </summary>
+        public static int CopyShank(object shankId)
+        {
+            DataTable shanks = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName];
+            DataRow shank = shanks.NewRow();
+            // The key NewRow gives the copy survives the ItemArray copy, as in Duplicate.
+            int key = Convert.ToInt32(shank["MillToolShankID"]);
+            shank.ItemArray = shanks.Rows.Find(shankId).ItemArray;
+            shank["MillToolShankID"] = key;
+            shanks.Rows.Add(shank);
+            // Stored at once, so the tool takes the key the database gives the shank.
+            SQLServerConnection.Connection.InsertMillToolShanks();
+            return Convert.ToInt32(shank["MillToolShankID"]);
         }
     }
 }

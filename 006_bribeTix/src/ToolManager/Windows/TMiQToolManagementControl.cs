@@ -535,6 +535,9 @@ namespace ToolManager.Windows
                 
                 // Copy the selected tool's type
                 newTool.ToolType = (ToolTypes)toolTypeId;
+                // A stored copy of the selected tool's shank, a shank row of its own
+                if (newTool is MillTool millTool) millTool.MillToolShankID = RowFunctions.CopyShank(ManagerDataGridView.SelectedRows[0].Cells["MillToolShankID"].Value);
+                if (newTool is ProbeTool probeTool) probeTool.ProbeToolShankID = RowFunctions.CopyShank(ManagerDataGridView.SelectedRows[0].Cells["ProbeToolShankID"].Value);
 
                 // Add the new tool to the database
                 DataRow row = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].NewRow();
@@ -543,13 +546,15 @@ namespace ToolManager.Windows
                 // Created is kept if ToDataRow already set it. Modified is always stamped.
                 if (row["Created"] == DBNull.Value) row["Created"] = DateTime.Now;
                 row["Modified"] = DateTime.Now;
-                // A new tool gets shank id 0, and the column is written only when the table has
-                // it.
-                if (row.Table.Columns.Contains("MillToolShankID"))
-                    row["MillToolShankID"] = 0;
 
                 // Add to datatable and form
                 SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Rows.Add(row);
+
+                // Like a copy, the new tool is linked to favourite 0, the list of all tools.
+                DataRow junctionRow = this.FavoriteJunctionDataSource.NewRow();
+                junctionRow[FavoritePrimaryKey] = 0;
+                junctionRow[PrimaryKey] = row[PrimaryKey];
+                this.FavoriteJunctionDataSource.Rows.Add(junctionRow);
 
                 ToolDefForm tmiqtoolDefForm = new ToolDefForm(ToolFormMode.CreateNew);
                 tmiqtoolDefForm.TMiQToolID = 0;

@@ -486,10 +486,10 @@ namespace ToolManager.Windows
 
                 Tool newtool = Tool.CreateToolByToolClassId(selectedToolClassIdId);
                 newtool.ToolType = (ToolManager.Tools.ToolTypes)selectedToolTypeId;
-                // The new tool takes the stored shank of the tool it copies: a shank 0 need not
-                // exist.
-                if (newtool is MillTool millTool) millTool.MillToolShankID = Convert.ToInt32(row.Cells["MillToolShankID"].Value);
-                if (newtool is ProbeTool probeTool) probeTool.ProbeToolShankID = Convert.ToInt32(row.Cells["ProbeToolShankID"].Value);
+                // The new tool takes a stored copy of the shank of the tool it copies (a shank 0
+                // need not exist), a shank row of its own.
+                if (newtool is MillTool millTool) millTool.MillToolShankID = RowFunctions.CopyShank(row.Cells["MillToolShankID"].Value);
+                if (newtool is ProbeTool probeTool) probeTool.ProbeToolShankID = RowFunctions.CopyShank(row.Cells["ProbeToolShankID"].Value);
 
                 DataRow dr = newtool.ToDataRow(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].NewRow());
 
@@ -523,10 +523,6 @@ namespace ToolManager.Windows
                 
                     toolDefForm.Show();
                 }
-
-
-                // MillToolShankID is forced to the copied tool's shank whatever ToDataRow produced.
-                dr["MillToolShankID"] = row.Cells["MillToolShankID"].Value;
 
                 // Created is filled only when ToDataRow left it empty, while Modified is always
                 // stamped.

@@ -220,6 +220,34 @@ namespace ToolManager.Tests
             Assert.Equal(4.0, Convert.ToDouble(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + saved["MillToolShankID"]).Single()["Radius"]));
         }
 
+        [Fact]
+        public void TheHexBroachAndTurningEditorsShowAcrossCornersAndInsertFaceUp()
+        {
+            TestDatabase.UseNew("ToolEditors");
+            SeedOneToolOfEachClass();
+            var main = ShowMain();
+            // across corners of a hexagon: across flats over cos 30 degrees
+            Run(() => DoubleClick(ToolView(main), "Hex broach"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Control geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
+            Type(geometry, "txtMthAcrossFlats", "8");
+            Assert.Equal("9.238", Find<Control>(geometry, "txtMthAcrossCorners").Text);
+            editor.Close();
+            // the turning insert is stored face up (SampleTools), in both editors
+            Run(() => DoubleClick(ToolView(main), "Turning insert"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.True(Find<CheckBox>(editor, "chkInsertFaceUp").Checked);
+            editor.Close();
+            Close(main);
+            DataRow turning = Rows(Tables.Tools.TableName, "Name = 'Turning insert'").Single();
+            using (var plugin = new ToolDefForm(1, 200) { ToolClassID = 1, ToolTypeID = 200, Row = turning, NewTool = false })
+            {
+                plugin.Show();
+                Application.DoEvents();
+                Assert.True(Find<CheckBox>(plugin, "chkInsertFaceUp").Checked);
+            }
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

@@ -376,6 +376,7 @@ namespace bribeTix
             LthTlOffsetCtrl.txtMthStickoutLength.Text = ToolStickoutLength.ToString(Utils.UnitsFormat(ToolUnitsOption));
             LthTlOffsetCtrl.txtMthHolderLen.Text = RenderedHolderLength.ToString(Utils.UnitsFormat(ToolUnitsOption));
             LthTlOffsetCtrl.chkShankFrontAttachment.Checked = ITNonStandardAttachement;
+            LthTlOffsetCtrl.chkInsertFaceUp.Checked = InsertFaceUp;
             lblShankSize.Visible = true;
             txtMthShankSize.Visible = true;
             // The diameter and face relief fields and labels are shown only when the lathe holder

@@ -359,6 +359,7 @@ namespace bribeTix
 
             // Check for non standard attachment.
             LthTlOffsetCtrl.chkShankFrontAttachment.Checked = ITNonStandardAttachement;
+            LthTlOffsetCtrl.chkInsertFaceUp.Checked = InsertFaceUp;
             this.lblShankSize.Visible = true;
             this.txtMthShankSize.Visible = true;
 

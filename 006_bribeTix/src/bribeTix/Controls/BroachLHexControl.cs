@@ -238,7 +238,7 @@ namespace bribeTix.Controls
             // property rather than the local.
             AcrossFlats = acrossFlats;
             double Angle = DegreesToRadians(30);
-            AcrossCorners =  (2 * (Angle / Math.Cos(AcrossFlats)));
+            AcrossCorners = AcrossFlats / Math.Cos(Angle);
             // This takes its format from Utils.UnitsFormat, not from the resource formats used in
             // SetFieldValues. Writing this box does not fire this handler, because only the flats
             // box is wired to it.

@@ -357,6 +357,50 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// Right-click Duplicate and Delete in the sample's tool library, after a type tile and
+        /// then All chosen in the group box: both are stored when the action ends, the copy has a
+        /// shank of its own and is linked to All only, and the list shows All's tools.
+        /// </summary>
+        [Fact]
+        public void ToolLibraryDuplicateAndDeleteAreStoredAndTheListShowsTheChosenGroup()
+        {
+            Open("TMiQ_Tool").Close();
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            SQLServerConnection.InitConnection();
+            var window = new TMiQ_Tool();
+            window.Show();
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            var grid = toolControl.ManagerDataGridView;
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
+            Select(window, "favoriteComboBox", 0);
+            Func<string, DataRowView> select = name =>
+            {
+                grid.ClearSelection();
+                var found = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals(name));
+                found.Selected = true;
+                return (DataRowView)found.DataBoundItem;
+            };
+            object ballShank = select("Ball end mill D6")["MillToolShankID"];
+            toolControl.ActionMenu_Duplicate_Click(null, EventArgs.Empty);
+            object drillShank = select("Drill D8.5")["MillToolShankID"];
+            Answering(f => f is DeleteDialog && Press(f, "DeleteButton"), () => toolControl.ActionMenu_Delete_Click(null, EventArgs.Empty));
+            // All's tools: the sample's six less the drill, with the copy
+            Assert.Equal(6, grid.RowCount);
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((DataRowView)r.DataBoundItem)["Name"].Equals("Drill D8.5"));
+            window.Close();
+
+            SQLServerConnection.InitConnection();
+            DataSet data = SQLServerConnection.Connection.MyDataSet;
+            Assert.Empty(data.Tables[Tables.Tools.TableName].Select("Name = 'Drill D8.5'"));
+            Assert.Null(data.Tables[Tables.MillToolShanks.TableName].Rows.Find(drillShank));
+            DataRow copy = data.Tables[Tables.Tools.TableName].Select("Name LIKE 'Ball end mill D6_*'").Single();
+            Assert.NotEqual(ballShank, copy["MillToolShankID"]);
+            Assert.Equal(3.0, Convert.ToDouble(data.Tables[Tables.MillToolShanks.TableName].Rows.Find(copy["MillToolShankID"])["Radius"]));
+            Assert.Equal(new[] { 0 }, data.Tables[Tables.ToolsToolFavorites.TableName].Select("ToolID = " + copy["ToolID"]).Select(r => Convert.ToInt32(r["ToolFavoriteID"])));
+        }
+
+        /// <summary>
         /// Export of a tool without a Tool ID opens its Tool Details (once loaded and its message
         /// answered): Cancel, focused and pressed, closes it with the ID still 0 and no check; OK
         /// stores the ID entered.

@@ -204,13 +204,16 @@ namespace ToolManager.Windows
         }
 
         /// <summary>
-        /// Saves the current column layout before rebinding, so a user's column changes survive the
-        /// refresh. Then it restores the favourite filter.
+        /// Writes the pending rows, then saves the current column layout before rebinding, so a
+        /// user's column changes survive the refresh. Then it restores the favourite filter.
         /// </summary>
         public override void UpdateTable()
         {
             try
             {
+                // Deleted rows are written children first (the tool before its shank), then the
+                // new and changed rows parents first (the copied shank before its tool).
+                SQLServerConnection.Connection.UpdateAll();
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.TOOL);
                 this.ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]), ColumnInfoManager.ColumnTypes.TOOL);
                 this.LoadFavoritesForContextMenu();
@@ -269,24 +272,12 @@ namespace ToolManager.Windows
         }
 
         /// <summary>
-        /// Stores the filter, takes the first run of digits in it as the current favourite id, and
-        /// applies it to the grid. Example: "ToolFavoriteID = 12" sets the id to 12. A filter with
-        /// no digits throws FormatException before the grid filter changes, but CurrentFilter has
-        /// already been overwritten.
+        /// Stores the filter and applies it to the grid. Example: "ToolTypeID = 1" from a type
+        /// tile. The current favourite id is left as the group box set it.
         /// </summary>
         public override void FilterString(string filterString)
         {
             CurrentFilter = filterString;
-            Match m = Regex.Match(filterString, @"\d+"); // Find the first integer
-
-            if (m.Success)
-            {
-                this.CurrentFavoriteID = int.Parse(m.Value); // Parse and assign to CurrentFavoriteID
-            }
-            else
-            {
-                throw new FormatException("Could not find a valid integer in the filter string.");
-            }
             ManagerDataGridView.FilterString = filterString;
         }
 
@@ -715,6 +706,9 @@ namespace ToolManager.Windows
                     // The new tool id from NewRow is saved before the ItemArray copy overwrites
                     // it, then restored below.
                     int tempIDwholenumber = Convert.ToInt32(newRow[PrimaryKey].ToString());
+                    // ItemArray replaces every column with the source tool's values, so it comes
+                    // before the MillToolShankID of the copied shank is set below.
+                    newRow.ItemArray = row.Row.ItemArray;
                     if (int.TryParse(oldMillToolShankID?.ToString(), out int tempIDwholenumberShankID))
                     {
                         newRow["MillToolShankID"] = tempIDwholenumberShankID;
@@ -723,10 +717,6 @@ namespace ToolManager.Windows
                     {
                         newRow["MillToolShankID"] = DBNull.Value; // or set a default value
                     }
-
-                    // ItemArray replaces every column, including the MillToolShankID set just
-                    // above, with the source tool's values.
-                    newRow.ItemArray = row.Row.ItemArray;
 
                     newRow[PrimaryKey] = tempIDwholenumber;
                     // Example: "EndMill" becomes "EndMill_" plus the localized suffix.

@@ -1161,12 +1161,15 @@ namespace ToolManager.Windows
 
             if (int.TryParse(CurrentFavoriteGroup, out int favoriteGroupId))
             {
+                // The group replaces a type tile's filter, so UpdateTable shows this group again.
                 // CurrentFilter is static, so it is shared by every instance of the tool
                 // management control.
-                TMiQToolManagementControl.CurrentFilter = CurrentFavoriteGroup;
+                TMiQToolManagementControl.CurrentFilter = "";
 
                 if (_ToolTableActive >= ToolType.Mill && _ToolTableActive <= ToolType.Probing)
                 {
+                    // A duplicate is linked to this group besides All.
+                    ToolManagement.CurrentFavoriteID = favoriteGroupId;
                     LoadFavoriteToolsDataGrid(favoriteGroupId);
                 }
                 else if(_ToolTableActive == ToolType.Holder)

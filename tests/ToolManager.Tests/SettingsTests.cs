@@ -309,6 +309,36 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void RestoringTheSampleIntoTheEmptyDatabaseShowsItInTheViews()
+        {
+            TestDatabase.UseNew("Empty");
+            var boxes = new List<string>();
+            using (StandaloneUI ui = OpenMainWindow())
+            {
+                // a view entered by the menu buttons, with no Refresh: the names it lists
+                MainWindow main = Find<MainWindow>(ui, "mainWindow");
+                Func<string, string, string[]> shown = (button, view) =>
+                {
+                    Click(Find<ToolManager.MenuComponents.TopMenuControl>(main, "TopMenu"), button);
+                    Click(Find<ToolManager.MenuComponents.SideMenuControl>(main, "SideMenu"), button);
+                    Application.DoEvents();
+                    return Find<TableManagementControl>(main, view).ManagerDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).ToArray();
+                };
+                Assert.Empty(shown("ToolButton", "toolManager"));
+                Assert.Empty(shown("FixtureButton", "fixtureManagement"));
+
+                Answering(() => Preferences(ui),
+                    OnSettings(BackupTab, settings => Click(settings, "RestoreButton")),
+                    OnFileDialog(() => "FendaVo Sample Database.bak", "Open"),
+                    OnMessageBox("OK", boxes));
+
+                Assert.Contains("Finish end mill D10", shown("ToolButton", "toolManager"));
+                Assert.Equal(new[] { "Machine vice 125", "Parallel bars 10x20" }, shown("FixtureButton", "fixtureManagement"));
+            }
+            Assert.Equal(new[] { Popup(Languages.PopupMessages.Head_Restore) + ": " + Popup(Languages.PopupMessages.Inf_Restore) }, boxes);
+        }
+
+        [Fact]
         public void LicenceTabAndTheLicenceRequestSavedOffline()
         {
             TestDatabase.UseNew("Licence");

@@ -30,7 +30,6 @@ namespace ToolManager.Windows
   {
     private static readonly ILogger _logger = LogManager.GetCurrentClassLogger();
 
-    private DataView dv;
     private System.ComponentModel.IContainer components;
 
     public FixtureManagementControl()
@@ -39,7 +38,6 @@ namespace ToolManager.Windows
       // The language is loaded from the config file before any Languages.GetString call, because
       // LoadControl and the dialogs read their labels through it.
       Languages.InitLanguage(ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "Language"));
-      dv = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Database.Tables.Fixtures.TableName]);
     }
 
     private void FixtureManagementControl_Load(object sender, EventArgs e)
@@ -53,7 +51,7 @@ namespace ToolManager.Windows
     {
       try
       {
-        ManagerDataGridView.Data = dv;
+        ManagerDataGridView.Data = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]);
         ManagerDataGridView.SortString = Fixtures.PrimaryKey;
         ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.FIXTURE);
         this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 15);

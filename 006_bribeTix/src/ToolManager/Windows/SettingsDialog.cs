@@ -877,7 +877,9 @@ namespace ToolManager.Windows
         }
 
         /// <summary>
-        /// The connection is reinitialized after both a successful and a failed restore.
+        /// The connection is reinitialized and the main window reloaded after both a successful and
+        /// a failed restore, as after a save of the connection; UpdateControls filters each view's
+        /// group again over the restored rows.
         /// </summary>
         private void Restore_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -895,6 +897,12 @@ namespace ToolManager.Windows
 
             // Refresh connection
             SQLServerConnection.InitConnection();
+            if (Main != null)
+            {
+                Main.Initialize();
+                Main.LoadControls();
+                Main.UpdateControls();
+            }
         }
 
         #endregion Backup

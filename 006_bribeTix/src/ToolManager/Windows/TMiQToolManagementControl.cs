@@ -1867,10 +1867,9 @@ namespace ToolManager.Windows
                         var CurrentFavId = this.CurrentFavoriteID;
 
                         this.ManagerDataGridView_SelectionChanged(null, null);
+                        // UpdateTable writes the edited row before the DataSet is reloaded.
                         this.UpdateTable();
 
-                        // The edited row is written before the DataSet is reloaded.
-                        SQLServerConnection.Connection.UpdateAll();
                         // Reload Database
                         SQLServerConnection.InitConnection();
 

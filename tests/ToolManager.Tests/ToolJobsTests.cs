@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using bribeTix;
 using ToolManager.Database;
+using ToolManager.FileSystem;
 using ToolManager.MenuComponents;
 using ToolManager.Windows;
 using Xunit;
@@ -308,6 +309,29 @@ namespace ToolManager.Tests
             Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = 0 AND ToolID = " + copy["ToolID"]));
             Assert.Single(Rows(Tables.ToolFavorites.TableName, "ToolFavoriteID = " + group));
             Assert.Equal(DBNull.Value, Rows(Tables.Tools.TableName, "Name = '" + turningCopy + "'").Single()["MillToolShankID"]);
+        }
+
+        [Fact]
+        public void AToolWithStockIsDeletedAndSoIsTheNextOne()
+        {
+            // the sample's Finish end mill D10 (tool 0) has stock 5 in stock 1
+            TestDatabase.UseNew("ToolDeleteStock");
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            SQLServerConnection.InitConnection();
+            Assert.Single(Rows(tmSQL.StocksTools.TableName, "ToolID = 0"));
+            var main = ShowMain();
+            ToolManagementControl tools = ToolView(main);
+            foreach (string name in new[] { "Finish end mill D10", "Drill D8.5" })
+            {
+                SelectRow(tools, name);
+                OnDialog<DeleteDialog>(d => Click(d, "DeleteButton"));
+                Run(() => Side(main, "DeleteButton"));
+            }
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Empty(Rows(Tables.Tools.TableName, "ToolID = 0 OR Name = 'Drill D8.5'"));
+            Assert.Empty(Rows(tmSQL.StocksTools.TableName, "ToolID = 0"));
         }
 
         // ---------------------------------------------------------------- S6 groups

@@ -597,11 +597,11 @@ public class Tools : Table
 
     #region Static Methods
     /// <summary>
-    /// Removes a tool from the DataSet in this order: its favourites, then its mill shank, then the
-    /// tool row itself. Everything happens in memory, and the database changes only when the
-    /// adapter later updates these tables. An unknown id deletes nothing. Any exception is logged
-    /// and swallowed, so the caller gets no failure signal, and deletions made before the exception
-    /// stay in place.
+    /// Removes a tool from the DataSet in this order: its favourites, then its mill shank, then its
+    /// stock rows, then the tool row itself. Everything happens in memory, and the database changes
+    /// only when the adapter later updates these tables. An unknown id deletes nothing. Any
+    /// exception is logged and swallowed, so the caller gets no failure signal, and deletions made
+    /// before the exception stay in place.
     /// </summary>
     public static void DeleteByToolID(DataSet ds, int id)
     {
@@ -651,6 +651,10 @@ public class Tools : Table
                 {
                     int millToolShankId = Convert.ToInt32(dataRowView["MillToolShankID"].ToString());
                     MillToolShanks.DeleteByMillToolShankID(ds, millToolShankId);
+                }
+                foreach (DataRow stockToolRow in ds.Tables[tmSQL.StocksTools.TableName].Select("ToolID = " + id))
+                {
+                    stockToolRow.Delete();
                 }
                 // The tool row is marked deleted last, after its dependent rows are handled.
                 dataRowView.Delete();

@@ -143,21 +143,33 @@ namespace ToolManager.Tests
         }
 
         [Fact]
-        public void JobFileNamingAToolNotInTheDatabaseFailsTheReport()
+        public void JobFileWithTheSampleToolsAndAToolNotInTheDatabaseGivesThePdfOfTheOthers()
         {
             TestDatabase.UseNew("ReportMissing");
-            int millId = Convert.ToInt32(SampleTools.AddMillTool("Present mill", 0)["ToolID"]);
-            WriteJobFile(millId, 9999);
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            WriteJobFile(0, 3, 999, 4);   // the sample's Finish end mill D10, turning insert and Hex broach SW6, and a tool not stored
 
-            using (var boxes = new MessageBoxCloser())
+            string reportDir = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "Report");
+            var copied = new[] { "Logo.png", "PoweredBy.png" }
+                .Where(f => !File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, f))).ToList();
+            copied.ForEach(f => File.Copy(Path.Combine(reportDir, f), Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
+            string pdf = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
             {
-                var formInfo = FormInfo(boxes);
-                // the missing tool's lookup leaves an entry without ToolClassID, and building the
-                // tool list stops on it: no JobInfo, so no PDF
-                var error = Assert.ThrowsAny<Exception>(() => ReportDocumentDataSource.GetJobInfo(formInfo));
-                var inner = error is AggregateException aggregate ? aggregate.Flatten().InnerExceptions.Single() : error;
-                Assert.IsType<KeyNotFoundException>(inner);
-                Assert.Contains("ToolClassID", inner.Message);
+                using (var boxes = new MessageBoxCloser())
+                {
+                    new ReportDocument(ReportDocumentDataSource.GetJobInfo(FormInfo(boxes))) { Language = ReportFileManager.Language() }.GeneratePdf(pdf);
+                }
+                string text = Regex.Replace(Run("pdftotext", "-layout \"" + pdf + "\" -"), @"\s+", " ");
+                foreach (string expected in new[] { "Finish end mill D10", "Turning insert CNMG 120408", "Hex broach SW6", "Tool ID 999" })
+                {
+                    Assert.Contains(expected, text);
+                }
+            }
+            finally
+            {
+                copied.ForEach(f => File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
+                File.Delete(pdf);
             }
         }
     }

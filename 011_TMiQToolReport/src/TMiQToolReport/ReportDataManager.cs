@@ -353,9 +353,9 @@ namespace TMiQToolReport
                 catch (Exception ex)
                 {                                       
                     _logger.Error($"{ex} ToolID {toolID}");
-                    // A failed lookup still yields an entry, with only StockInfo and Supplier, so
-                    // the report keeps one item per ToolID.
-                    toolDict = new Dictionary<string, object>();
+                    // A failed lookup still yields an entry, with only its ToolID, StockInfo and
+                    // Supplier, so the report keeps one item per ToolID.
+                    toolDict = new Dictionary<string, object> { ["ToolID"] = toolID };
                 }
                 DataTable stockLocAndQty = ToolStockLocAndQty(toolID);
                 toolDict["StockInfo"] = stockLocAndQty;

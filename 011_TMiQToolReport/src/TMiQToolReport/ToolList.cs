@@ -80,9 +80,10 @@ namespace TMiQToolReport
             // because AsParallel is applied to an ordered source and Select keeps positions.
             var tmList = toolList.AsParallel().Select(thisToolData =>
             {
-                // Any ToolClassID outside 0 to 3 uses the "UnknownTool" section. If that element
-                // is missing from the XML, the tool gets only the AllTools rows.
-                string toolType = Convert.ToInt32(thisToolData["ToolClassID"]) switch
+                // Any ToolClassID outside 0 to 3, or none (a tool not in the database), uses the
+                // "UnknownTool" section. If that element is missing from the XML, the tool gets
+                // only the AllTools rows.
+                string toolType = (thisToolData.TryGetValue("ToolClassID", out object toolClassID) ? Convert.ToInt32(toolClassID) : -1) switch
                 {
                     0 => "MillingTool",
                     1 => "TurningTool",
@@ -154,9 +155,9 @@ namespace TMiQToolReport
                         }
                         break;
                     default:
-                        // DBNull.ToString() returns an empty string, so a null column shows as
-                        // blank in the row.
-                        outVal = (toolData[tableConfig[key]["ToolDataField"]])?.ToString() ?? "";
+                        // DBNull.ToString() returns an empty string, so a null column, or a field
+                        // a tool not in the database lacks, shows as blank in the row.
+                        outVal = (toolData.TryGetValue(tableConfig[key]["ToolDataField"], out object field) ? field : null)?.ToString() ?? "";
                         break;
                 }
                 value = outVal;
@@ -227,9 +228,9 @@ namespace TMiQToolReport
                         break;
                 }
             }
-            // This is a plain "as" cast, so a non-string value such as DBNull leaves TMiQImageFile
-            // null rather than empty.
-            thisTool.TMiQImageFile = toolData["ToolDimImage"] as string;
+            // This is a plain "as" cast, so a non-string value such as DBNull, or no value for a
+            // tool not in the database, leaves TMiQImageFile null rather than empty.
+            thisTool.TMiQImageFile = (toolData.TryGetValue("ToolDimImage", out object image) ? image : null) as string;
             try
             {
                 thisTool.ToolImageFile = toolData["Picture"] as string ?? string.Empty;

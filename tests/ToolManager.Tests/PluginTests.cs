@@ -276,7 +276,10 @@ namespace ToolManager.Tests
             toolControl.ActionMenu_Add_Click(null, EventArgs.Empty);
             var editor = (ToolDefForm)Application.OpenForms.Cast<Form>().Except(before).Single();
             editor.Controls.Find("txtToolName", true).Single().Text = "Drill 8.5";
+            editor.Controls.Find("txtMthDrillDia", true).Single().Text = "8.5";
             Press(editor, "btnUpdate");
+            // its diameter is stored as the radius the database computes it from
+            Assert.Equal(4.25, Convert.ToDouble(SQLServerConnection.Connection.GetDataTable("SELECT Radius FROM MillTools WHERE ToolID = " + editor.Row["ToolID"]).Rows[0][0]));
             editor.Close();
 
             // edit: among the drills, the new tool opened by double-click, renamed and saved

@@ -216,6 +216,7 @@ namespace bribeTix
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
+            if (Row["Diameter"] != DBNull.Value) Row["Radius"] = Convert.ToDouble(Row["Diameter"]) / 2.0;
             // In new-tool mode the rows are saved and the form stays open. In other modes the
             // listeners handle saving before the form closes.
             if (Mode == ToolFormMode.CreateNew)

@@ -407,6 +407,35 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// The tool window and the Fixtures window open together, as the CAM host opens them: a
+        /// fixture group chosen in the Fixtures window leaves the tool list on its tile, also after
+        /// a Duplicate.
+        /// </summary>
+        [Fact]
+        public void ToolLibraryListKeepsItsTileWhenTheFixturesWindowChoosesAGroup()
+        {
+            Open("TMiQ_Tool").Close();
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            SQLServerConnection.InitConnection();
+            var window = new TMiQ_Tool();
+            window.Show();
+            var fixtures = new TMiQ_Fixtures();
+            fixtures.Show();
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            var grid = toolControl.ManagerDataGridView;
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
+            Select(fixtures, "favoriteComboBox", 1);
+            grid.Rows[0].Selected = true;
+            toolControl.ActionMenu_Duplicate_Click(null, EventArgs.Empty);
+            // the Fin EMILL tile's tools: the sample's finish end mill and its copy
+            Assert.Equal(2, grid.RowCount);
+            Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(1, Convert.ToInt32(((DataRowView)r.DataBoundItem)["ToolTypeID"])));
+            fixtures.Close();
+            window.Close();
+        }
+
+        /// <summary>
         /// Export of a tool without a Tool ID opens its Tool Details (once loaded and its message
         /// answered): Cancel, focused and pressed, closes it with the ID still 0 and no check; OK
         /// stores the ID entered.

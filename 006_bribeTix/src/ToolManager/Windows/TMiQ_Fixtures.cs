@@ -303,9 +303,6 @@ namespace ToolManager.Windows
 
             if(int.TryParse(TMiQ_Tool.CurrentFavoriteGroup, out int groupId))
             {
-                // The shared filter is stored before the grid is filtered, so other readers of
-                // CurrentFilter see the group now shown.
-                TMiQToolManagementControl.CurrentFilter = TMiQ_Tool.CurrentFavoriteGroup;
                 if (_FixtureTypeActive == FixtureType.Fixture)
                 {
                     LoadFavoriteFixtureDataGrid(groupId);

@@ -276,7 +276,10 @@ namespace ToolManager.Tests
             toolControl.ActionMenu_Add_Click(null, EventArgs.Empty);
             var editor = (ToolDefForm)Application.OpenForms.Cast<Form>().Except(before).Single();
             editor.Controls.Find("txtToolName", true).Single().Text = "Drill 8.5";
+            editor.Controls.Find("txtMthDrillDia", true).Single().Text = "8.5";
             Press(editor, "btnUpdate");
+            // its diameter is stored as the radius the database computes it from
+            Assert.Equal(4.25, Convert.ToDouble(SQLServerConnection.Connection.GetDataTable("SELECT Radius FROM MillTools WHERE ToolID = " + editor.Row["ToolID"]).Rows[0][0]));
             editor.Close();
 
             // edit: among the drills, the new tool opened by double-click, renamed and saved
@@ -401,6 +404,35 @@ namespace ToolManager.Tests
             Assert.NotEqual(ballShank, copy["MillToolShankID"]);
             Assert.Equal(3.0, Convert.ToDouble(data.Tables[Tables.MillToolShanks.TableName].Rows.Find(copy["MillToolShankID"])["Radius"]));
             Assert.Equal(new[] { 0 }, data.Tables[Tables.ToolsToolFavorites.TableName].Select("ToolID = " + copy["ToolID"]).Select(r => Convert.ToInt32(r["ToolFavoriteID"])));
+        }
+
+        /// <summary>
+        /// The tool window and the Fixtures window open together, as the CAM host opens them: a
+        /// fixture group chosen in the Fixtures window leaves the tool list on its tile, also after
+        /// a Duplicate.
+        /// </summary>
+        [Fact]
+        public void ToolLibraryListKeepsItsTileWhenTheFixturesWindowChoosesAGroup()
+        {
+            Open("TMiQ_Tool").Close();
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            SQLServerConnection.InitConnection();
+            var window = new TMiQ_Tool();
+            window.Show();
+            var fixtures = new TMiQ_Fixtures();
+            fixtures.Show();
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            var grid = toolControl.ManagerDataGridView;
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
+            Select(fixtures, "favoriteComboBox", 1);
+            grid.Rows[0].Selected = true;
+            toolControl.ActionMenu_Duplicate_Click(null, EventArgs.Empty);
+            // the Fin EMILL tile's tools: the sample's finish end mill and its copy
+            Assert.Equal(2, grid.RowCount);
+            Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(1, Convert.ToInt32(((DataRowView)r.DataBoundItem)["ToolTypeID"])));
+            fixtures.Close();
+            window.Close();
         }
 
         /// <summary>

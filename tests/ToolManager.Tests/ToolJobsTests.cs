@@ -259,7 +259,36 @@ namespace ToolManager.Tests
                 plugin.Show();
                 Application.DoEvents();
                 Assert.True(Find<CheckBox>(plugin, "chkInsertFaceUp").Checked);
+                Assert.Equal(0, Convert.ToInt32(turning["LatheToolHolderTypeID"]));
             }
+        }
+
+        /// <summary>
+        /// Opening a tool and pressing OK keeps its holder type: binding the hidden holder type
+        /// box does not change it, and the box selects the entry of the stored id (the mill and
+        /// lathe lists are not in id order).
+        /// </summary>
+        [Fact]
+        public void OpeningAToolKeepsItsHolderType()
+        {
+            TestDatabase.UseNew("ToolHolderType");
+            DataRow mill = SampleTools.AddMillTool("Finish end mill D10", 0);
+            mill["MillToolHolderTypeID"] = 2;
+            SQLServerConnection.Connection.UpdateAll();
+            int millId = Listed(mill);
+            int latheId = Listed(SampleTools.AddLatheTool("Turning insert", 0));
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            foreach (string name in new[] { "Finish end mill D10", "Turning insert" })
+            {
+                Run(() => DoubleClick(ToolView(main), name));
+                Run(() => Click(Application.OpenForms.OfType<ToolDefFormStandalone>().Single(), "btnUpdate"));
+            }
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal(2, Convert.ToInt32(Rows(Tables.Tools.TableName, "ToolID = " + millId).Single()["MillToolHolderTypeID"]));
+            Assert.Equal(0, Convert.ToInt32(Rows(Tables.Tools.TableName, "ToolID = " + latheId).Single()["LatheToolHolderTypeID"]));
         }
 
         // ---------------------------------------------------------------- S5 delete, duplicate

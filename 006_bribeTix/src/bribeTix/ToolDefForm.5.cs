@@ -140,22 +140,22 @@ namespace bribeTix
       {
         case 0:
           {
-            cboToolHolderType.SelectedIndex = MillToolHolderTypeID;
+            cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == MillToolHolderTypeID);
             break;
           }
         case 1:
           {
-            cboToolHolderType.SelectedIndex = LatheToolHolderTypeID;
+            cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.LatheToolHolderTypeList().FindIndex(t => t.Item2 == LatheToolHolderTypeID);
             break;
           }
         case 2:
           {
-            cboToolHolderType.SelectedIndex = BroachToolHolderTypeID;
+            cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == BroachToolHolderTypeID);
             break;
           }
         case 3:
           {
-            cboToolHolderType.SelectedIndex = ProbeToolHolderTypeID;
+            cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == ProbeToolHolderTypeID);
             break;
           }
       }

@@ -611,7 +611,6 @@ namespace bribeTix
 			cboToolHolderType.TabIndex = 46;
 			cboToolHolderType.Text = "ToolHolderType";
 			cboToolHolderType.Visible = false;
-			cboToolHolderType.SelectedIndexChanged += cboToolHolderType_SelectedIdxChanged;
 			// 
 			// picTool
 			// 

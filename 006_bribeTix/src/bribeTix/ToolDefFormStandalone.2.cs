@@ -15,6 +15,8 @@ namespace bribeTix
     {
         private void SubscribeControlEvents()
         {
+            // Not in the designer: binding the holder list would fire it over the loaded holder type.
+            cboToolHolderType.SelectedIndexChanged += cboToolHolderType_SelectedIdxChanged;
             if (LthTlOffsetCtrl != null)
             {
                 LthTlOffsetCtrl.TextBoxTextChanged += LthOffsetCtrl_TextBoxTextChanged;

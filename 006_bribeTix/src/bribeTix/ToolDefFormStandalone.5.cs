@@ -150,19 +150,19 @@ namespace bribeTix
             {
                 case 0:
                     // Mill tool holder type
-                    cboToolHolderType.SelectedIndex = MillToolHolderTypeID;
+                    cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == MillToolHolderTypeID);
                     break;
                 case 1:
                     // Lathe tool holder type
-                    cboToolHolderType.SelectedIndex = LatheToolHolderTypeID;
+                    cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.LatheToolHolderTypeList().FindIndex(t => t.Item2 == LatheToolHolderTypeID);
                     break;
                 case 2:
                     // Broach tool holder type
-                    cboToolHolderType.SelectedIndex = BroachToolHolderTypeID;
+                    cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == BroachToolHolderTypeID);
                     break;
                 case 3:
                     // Probe tool holder type
-                    cboToolHolderType.SelectedIndex = ProbeToolHolderTypeID;
+                    cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == ProbeToolHolderTypeID);
                     break;
                 // For any other class the holder combo keeps its current selection.
                 default:

@@ -565,7 +565,6 @@ namespace bribeTix
             this.cboToolHolderType.TabIndex = 46;
             this.cboToolHolderType.Text     = "ToolHolderType";
             this.cboToolHolderType.Visible  = false;
-            this.cboToolHolderType.SelectedIndexChanged += new System.EventHandler(this.cboToolHolderType_SelectedIdxChanged);
             // 
             // picTool
             // 

@@ -344,6 +344,52 @@ namespace ToolManager.Tests
             window.Close();
         }
 
+        /// <summary>
+        /// Cancel in the sample's tool editor: an edit cancelled is not stored by the editor's next
+        /// load, and a New cancelled leaves no tool, link or shank.
+        /// </summary>
+        [Fact]
+        public void ToolEditorCancelLeavesTheToolAsItWasAndNewCancelledAddsNoTool()
+        {
+            Open("TMiQ_Tool").Close();
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            SQLServerConnection.InitConnection();
+            var window = new TMiQ_Tool();
+            window.Show();
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            var grid = toolControl.ManagerDataGridView;
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
+            Select(window, "favoriteComboBox", 0);
+            Func<string, DataGridViewRow> select = name =>
+            {
+                grid.ClearSelection();
+                var found = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals(name));
+                found.Selected = true;
+                return found;
+            };
+            Action openTurning = () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, select("Turning insert CNMG 120408").Index) });
+            Func<ToolDefForm> editor = () => Application.OpenForms.OfType<ToolDefForm>().Single();
+
+            // the sample's insert is face up: unticked and cancelled, ticked when opened again
+            openTurning();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor().Controls.Find("chkInsertFaceUp", true).Single(), new object[] { EventArgs.Empty });
+            Press(editor(), "btnCancel");
+            openTurning();
+            Assert.True(((CheckBox)editor().Controls.Find("chkInsertFaceUp", true).Single()).Checked);
+            editor().Close();
+            // New (a copy of the ball end mill's shank, linked to All), cancelled
+            select("Ball end mill D6");
+            toolControl.ActionMenu_Add_Click(null, EventArgs.Empty);
+            Press(editor(), "btnCancel");
+            window.Close();
+
+            SQLServerConnection.InitConnection();
+            DataSet data = SQLServerConnection.Connection.MyDataSet;
+            Assert.True((bool)data.Tables[Tables.Tools.TableName].Select("Name = 'Turning insert CNMG 120408'").Single()["FaceUp"]);
+            Assert.Equal(new[] { 6, 5, 6 }, new[] { data.Tables[Tables.Tools.TableName].Rows.Count, data.Tables[Tables.MillToolShanks.TableName].Rows.Count, data.Tables[Tables.ToolsToolFavorites.TableName].Select("ToolFavoriteID = 0").Length });
+        }
+
         [Fact]
         public void ToolLibrarySwitchedFromTwoSelectedToolsToATypeWithoutToolsShowsAnEmptyList()
         {

@@ -262,6 +262,32 @@ namespace ToolManager.Tests
             }
         }
 
+        [Fact]
+        public void CancelInTheEditorLeavesTheToolAsItWasAndAddsNoTool()
+        {
+            TestDatabase.UseNew("ToolCancel");
+            Assert.True(Backup.RestoreDatabase(Path.Combine(FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            SQLServerConnection.InitConnection();
+            object[] ball = Rows(Tables.Tools.TableName, "Name = 'Ball end mill D6'").Single().ItemArray;
+            int[] counts = { Table(Tables.Tools.TableName).Rows.Count, Table(Tables.MillToolShanks.TableName).Rows.Count, Table(Tables.ToolsToolFavorites.TableName).Rows.Count };
+            var main = ShowMain();
+            // opened and cancelled with no change; then Add, whose editor's load stores what is
+            // pending, cancelled too
+            Run(() => DoubleClick(ToolView(main), "Ball end mill D6"));
+            Click(Application.OpenForms.OfType<ToolDefFormStandalone>().Single(), "btnCancel");
+            SelectRow(ToolView(main), "Ball end mill D6");
+            Run(() => Side(main, "AddButton"));
+            Click(Application.OpenForms.OfType<ToolDefFormStandalone>().Single(), "btnCancel");
+            Assert.Equal(6, GridNames(ToolView(main)).Length);
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "Name = 'Ball end mill D6'").Single();
+            Assert.Equal(ball, saved.ItemArray);
+            Assert.Equal(DBNull.Value, Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + saved["MillToolShankID"]).Single()["NeckRadius"]);
+            Assert.Equal(counts, new[] { Table(Tables.Tools.TableName).Rows.Count, Table(Tables.MillToolShanks.TableName).Rows.Count, Table(Tables.ToolsToolFavorites.TableName).Rows.Count });
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

@@ -211,6 +211,22 @@ namespace bribeTix
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            // The editor writes into the tool's rows as it loads and as boxes change, and what it
+            // wrote is stored by the next save. Cancel leaves the tool as the editor opened it: a
+            // new tool that OK has not stored goes with its link to All and its copied shank, as a
+            // deleted tool does; any other tool's row and shank row get their values back.
+            if (Mode == ToolFormMode.CreateNew && toolItems == null)
+            {
+                Tools.DeleteByToolID(Connection.MyDataSet, Convert.ToInt32(Row["ToolID"]));
+            }
+            else if (toolItems != null)
+            {
+                Row.Table.LoadDataRow(toolItems, LoadOption.Upsert);
+                if (shankItems != null) ShankRow.Table.LoadDataRow(shankItems, LoadOption.Upsert);
+            }
+            // Stored at once, as a delete is: what the editor wrote may have been stored already
+            // (the group and stock boxes store everything pending).
+            Connection.UpdateAll();
             Close();
         }
 
@@ -222,6 +238,9 @@ namespace bribeTix
             {
                 Connection.InsertAll();
                 Connection.UpdateAll();
+                // Cancel from now on puts back the tool as stored here.
+                toolItems = Row.ItemArray;
+                shankItems = ShankRow?.ItemArray;
             }
             else
             {

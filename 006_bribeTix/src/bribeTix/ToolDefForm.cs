@@ -177,6 +177,9 @@ namespace bribeTix
         /// button for the OK button.
         /// </summary>
         private ToolFormMode Mode { get; set; } = ToolFormMode.Edit;
+        // The tool row and shank row as the editor opened them, or as OK stored a new tool: what
+        // Cancel puts back.
+        private object[] toolItems, shankItems;
         private TMiQWindowsUtils Utils = new TMiQWindowsUtils();
         private Dictionary<int, string> toolFavorites = new Dictionary<int, string>();
         public DataRow Row { get; set; }
@@ -551,6 +554,12 @@ namespace bribeTix
                 // their starting values, so filling them does not fire change handlers.
                 LoadAllToolData();
                 LoadToolData();
+                // As the loads read and stored them, before the controls write into them.
+                if (Mode != ToolFormMode.CreateNew)
+                {
+                    toolItems = Row.ItemArray;
+                    shankItems = ShankRow?.ItemArray;
+                }
                 LoadControls(ToolClassID, ToolTypeID);
                 PopulateFavorites();
                 PopulateSuppliers();

@@ -43,6 +43,9 @@ namespace bribeTix
 		private ManagerDataGridView originalDataGridView;
 		private ManagerDataGridView updatedDataGridView;
 		private int _SelectedRow;
+		// The tool row and shank row as the editor opened them, or as OK stored a new tool: what
+		// Cancel puts back.
+		private object[] toolItems, shankItems;
 
 		private MillRghFinTlCtrl RoughFinEMCtrl = null;
 		private MillBallMillCtrl BallMillControl = null;
@@ -517,6 +520,12 @@ namespace bribeTix
 				FluteLenghtTxtState();
 				LoadAllToolData();
 				LoadToolData();
+				// As the loads read and stored them, before the controls write into them.
+				if (!NewTool)
+				{
+					toolItems = Row.ItemArray;
+					shankItems = ShankRow?.ItemArray;
+				}
 				LoadControls(ToolClassID, ToolTypeID);
 				PopulateFavorites();
 				PopulateSuppliers();

@@ -106,6 +106,30 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// The plug-in's tool window over the sample database restored, on the Fin EMILL tile.
+        /// </summary>
+        static TMiQ_Tool SampleToolWindow()
+        {
+            Open("TMiQ_Tool").Close();
+            TestDatabase.RestoreSample();
+            SQLServerConnection.InitConnection();
+            var window = new TMiQ_Tool();
+            window.Show();
+            Press(window, "btnMillTools");
+            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
+            return window;
+        }
+
+        /// <summary>The grid's row of the tool named name, selected alone.</summary>
+        static DataGridViewRow SelectTool(DataGridView grid, string name)
+        {
+            grid.ClearSelection();
+            var found = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals(name));
+            found.Selected = true;
+            return found;
+        }
+
+        /// <summary>
         /// Runs the plug-in's start as a user would: the demo period's agreement accepted, message
         /// boxes and the licence request closed. Returns Init_Plugin's result.
         /// </summary>
@@ -354,24 +378,11 @@ namespace ToolManager.Tests
         [Fact]
         public void ToolEditorCancelLeavesTheToolAsItWasAndNewCancelledAddsNoTool()
         {
-            Open("TMiQ_Tool").Close();
-            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
-            SQLServerConnection.InitConnection();
-            var window = new TMiQ_Tool();
-            window.Show();
+            var window = SampleToolWindow();
             var toolControl = Find<TMiQToolManagementControl>(window);
             var grid = toolControl.ManagerDataGridView;
-            Press(window, "btnMillTools");
-            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
             Select(window, "favoriteComboBox", 0);
-            Func<string, DataGridViewRow> select = name =>
-            {
-                grid.ClearSelection();
-                var found = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals(name));
-                found.Selected = true;
-                return found;
-            };
-            Action openTurning = () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, select("Turning insert CNMG 120408").Index) });
+            Action openTurning = () => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, SelectTool(grid, "Turning insert CNMG 120408").Index) });
             Func<ToolDefForm> editor = () => Application.OpenForms.OfType<ToolDefForm>().Single();
 
             // the sample's insert is face up: unticked and cancelled, ticked when opened again
@@ -382,7 +393,7 @@ namespace ToolManager.Tests
             Assert.True(((CheckBox)editor().Controls.Find("chkInsertFaceUp", true).Single()).Checked);
             editor().Close();
             // New (a copy of the ball end mill's shank, linked to All), cancelled
-            select("Ball end mill D6");
+            SelectTool(grid, "Ball end mill D6");
             toolControl.ActionMenu_Add_Click(null, EventArgs.Empty);
             Press(editor(), "btnCancel");
             window.Close();
@@ -416,23 +427,11 @@ namespace ToolManager.Tests
         [Fact]
         public void ToolLibraryDuplicateAndDeleteAreStoredAndTheListShowsTheChosenGroup()
         {
-            Open("TMiQ_Tool").Close();
-            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
-            SQLServerConnection.InitConnection();
-            var window = new TMiQ_Tool();
-            window.Show();
+            var window = SampleToolWindow();
             var toolControl = Find<TMiQToolManagementControl>(window);
             var grid = toolControl.ManagerDataGridView;
-            Press(window, "btnMillTools");
-            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
             Select(window, "favoriteComboBox", 0);
-            Func<string, DataRowView> select = name =>
-            {
-                grid.ClearSelection();
-                var found = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals(name));
-                found.Selected = true;
-                return (DataRowView)found.DataBoundItem;
-            };
+            Func<string, DataRowView> select = name => (DataRowView)SelectTool(grid, name).DataBoundItem;
             object ballShank = select("Ball end mill D6")["MillToolShankID"];
             toolControl.ActionMenu_Duplicate_Click(null, EventArgs.Empty);
             object drillShank = select("Drill D8.5")["MillToolShankID"];
@@ -460,17 +459,11 @@ namespace ToolManager.Tests
         [Fact]
         public void ToolLibraryListKeepsItsTileWhenTheFixturesWindowChoosesAGroup()
         {
-            Open("TMiQ_Tool").Close();
-            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
-            SQLServerConnection.InitConnection();
-            var window = new TMiQ_Tool();
-            window.Show();
+            var window = SampleToolWindow();
             var fixtures = new TMiQ_Fixtures();
             fixtures.Show();
             var toolControl = Find<TMiQToolManagementControl>(window);
             var grid = toolControl.ManagerDataGridView;
-            Press(window, "btnMillTools");
-            Press(window.MillToolsCtrl, "btnFinEmill_MillTool");
             Select(fixtures, "favoriteComboBox", 1);
             grid.Rows[0].Selected = true;
             toolControl.ActionMenu_Duplicate_Click(null, EventArgs.Empty);

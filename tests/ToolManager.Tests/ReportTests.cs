@@ -67,6 +67,30 @@ namespace ToolManager.Tests
             }
         }
 
+        /// <summary>
+        /// Hands write a fresh PDF path, with Logo.png and PoweredBy.png beside the running
+        /// program, and removes what it copied and the PDF afterwards.
+        /// </summary>
+        private static void WithReportPdf(Action<string> write)
+        {
+            // ReportDocument reads Logo.png and PoweredBy.png beside the running program; the
+            // report program has them in its folder (InstDir/Report), here the runner is the program.
+            string reportDir = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "Report");
+            var copied = new[] { "Logo.png", "PoweredBy.png" }
+                .Where(f => !File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, f))).ToList();
+            copied.ForEach(f => File.Copy(Path.Combine(reportDir, f), Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
+            string pdf = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                write(pdf);
+            }
+            finally
+            {
+                copied.ForEach(f => File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
+                File.Delete(pdf);
+            }
+        }
+
         [Fact]
         public void JobFileWithAMillAndALatheToolGivesTheToolSheetPdf()
         {
@@ -77,14 +101,7 @@ namespace ToolManager.Tests
             SampleTools.AddStock("Drawer 7", millId, 5);
             WriteJobFile(millId, latheId);
 
-            // ReportDocument reads Logo.png and PoweredBy.png beside the running program; the
-            // report program has them in its folder (InstDir/Report), here the runner is the program.
-            string reportDir = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "Report");
-            var copied = new[] { "Logo.png", "PoweredBy.png" }
-                .Where(f => !File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, f))).ToList();
-            copied.ForEach(f => File.Copy(Path.Combine(reportDir, f), Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
-            string pdf = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".pdf");
-            try
+            WithReportPdf(pdf =>
             {
                 JobInfo job;
                 using (var boxes = new MessageBoxCloser())
@@ -119,19 +136,14 @@ namespace ToolManager.Tests
                 {
                     Assert.Contains(expected, text);
                 }
-            }
-            finally
-            {
-                copied.ForEach(f => File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
-                File.Delete(pdf);
-            }
+            });
         }
 
         [Fact]
         public void JobFileWithTheSampleBroachAndProbeGivesTheirDimensions()
         {
             TestDatabase.UseNew("ReportSample");
-            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            TestDatabase.RestoreSample();
             WriteJobFile(4, 5);   // the sample's Hex broach SW6 and Ball probe D4
 
             // the rows the report prints between the AllTools rows, as the report window's button builds them
@@ -146,15 +158,10 @@ namespace ToolManager.Tests
         public void JobFileWithTheSampleToolsAndAToolNotInTheDatabaseGivesThePdfOfTheOthers()
         {
             TestDatabase.UseNew("ReportMissing");
-            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            TestDatabase.RestoreSample();
             WriteJobFile(0, 3, 999, 4);   // the sample's Finish end mill D10, turning insert and Hex broach SW6, and a tool not stored
 
-            string reportDir = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.InstallDir), "Report");
-            var copied = new[] { "Logo.png", "PoweredBy.png" }
-                .Where(f => !File.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, f))).ToList();
-            copied.ForEach(f => File.Copy(Path.Combine(reportDir, f), Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
-            string pdf = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + ".pdf");
-            try
+            WithReportPdf(pdf =>
             {
                 using (var boxes = new MessageBoxCloser())
                 {
@@ -165,12 +172,7 @@ namespace ToolManager.Tests
                 {
                     Assert.Contains(expected, text);
                 }
-            }
-            finally
-            {
-                copied.ForEach(f => File.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, f)));
-                File.Delete(pdf);
-            }
+            });
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Data.SqlClient;
 using ToolManager.Database;
+using ToolManager.FileSystem;
 using ToolManager.Lang;
 using Xunit;
 
@@ -23,6 +25,12 @@ namespace ToolManager.Tests
             server.WriteToConfig();
             SQLServerConnection.InitConnection();
             return name;
+        }
+
+        /// <summary>Restores the sample database the program ships into the current database.</summary>
+        public static void RestoreSample()
+        {
+            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
         }
     }
 }

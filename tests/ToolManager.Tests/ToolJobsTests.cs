@@ -296,7 +296,7 @@ namespace ToolManager.Tests
         public void CancelInTheEditorLeavesTheToolAsItWasAndAddsNoTool()
         {
             TestDatabase.UseNew("ToolCancel");
-            Assert.True(Backup.RestoreDatabase(Path.Combine(FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            TestDatabase.RestoreSample();
             SQLServerConnection.InitConnection();
             object[] ball = Rows(Tables.Tools.TableName, "Name = 'Ball end mill D6'").Single().ItemArray;
             int[] counts = { Table(Tables.Tools.TableName).Rows.Count, Table(Tables.MillToolShanks.TableName).Rows.Count, Table(Tables.ToolsToolFavorites.TableName).Rows.Count };
@@ -371,7 +371,7 @@ namespace ToolManager.Tests
         {
             // the sample's Finish end mill D10 (tool 0) has stock 5 in stock 1
             TestDatabase.UseNew("ToolDeleteStock");
-            Assert.True(Backup.RestoreDatabase(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.BackupPath), "FendaVo Sample Database.bak")));
+            TestDatabase.RestoreSample();
             SQLServerConnection.InitConnection();
             Assert.Single(Rows(tmSQL.StocksTools.TableName, "ToolID = 0"));
             var main = ShowMain();

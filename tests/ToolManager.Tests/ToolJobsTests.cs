@@ -318,6 +318,45 @@ namespace ToolManager.Tests
             Assert.Equal(counts, new[] { Table(Tables.Tools.TableName).Rows.Count, Table(Tables.MillToolShanks.TableName).Rows.Count, Table(Tables.ToolsToolFavorites.TableName).Rows.Count });
         }
 
+        /// <summary>
+        /// The drill editor's drill-diameter box shows the drill's stored diameter, not its shank's,
+        /// in the standalone editor and in the plug-in's, and OK with no change keeps it.
+        /// </summary>
+        [Fact]
+        public void TheDrillEditorsShowAndKeepTheDrillDiameter()
+        {
+            TestDatabase.UseNew("ToolDrillDia");
+            TestDatabase.RestoreSample();
+            SQLServerConnection.InitConnection();
+            DataRow drill = Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single();
+            drill["Diameter"] = 10.0;
+            drill["Radius"] = 5.0;
+            SQLServerConnection.Connection.UpdateAll();
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Drill D8.5"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.Equal("10.000", Find<Control>(editor, "txtMthDrillDia").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            drill = Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single();
+            Assert.Equal(5.0, Convert.ToDouble(drill["Radius"]));
+            using (var plugin = new ToolDefForm(Convert.ToInt32(drill["ToolClassID"]), Convert.ToInt32(drill["ToolTypeID"])) { ToolClassID = Convert.ToInt32(drill["ToolClassID"]), ToolTypeID = Convert.ToInt32(drill["ToolTypeID"]), Row = drill, NewTool = false })
+            {
+                plugin.UpdateButtonClicked += new TMiQToolManagementControl().ToolDefForm_UpdateButtonClicked;
+                plugin.Show();
+                Application.DoEvents();
+                Assert.Equal("10.000", Find<Control>(plugin, "txtMthDrillDia").Text);
+                Click(plugin, "btnUpdate");
+            }
+
+            SQLServerConnection.InitConnection();
+            drill = Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single();
+            Assert.Equal(new[] { 5.0, 10.0 }, new[] { Convert.ToDouble(drill["Radius"]), Convert.ToDouble(drill["Diameter"]) });
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

@@ -80,7 +80,7 @@ namespace bribeTix
         private void DrillToolFields()
         {
             DrillCtrl.InchUnits = ToolUnitsOption;
-            DrillCtrl.DrillDia = DrillDia;
+            DrillCtrl.DrillDia = MainDia;
             DrillCtrl.DrillSizeOption = DrillSizeOption;
             DrillCtrl.TipAngle = TipAngle;
             DrillCtrl.FluteLengthVal = FluteLength;

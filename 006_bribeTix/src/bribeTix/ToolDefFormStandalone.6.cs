@@ -82,13 +82,13 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// The drill diameter is taken from ShankDia rather than MainDia, so the drill body and
-        /// shank are shown with one diameter.
+        /// The drill diameter is taken from MainDia, the tool's stored diameter, as for spot drills;
+        /// the shank keeps ShankDia.
         /// </summary>
         private void DrillToolFields()
         {
             DrillCtrl.InchUnits = ToolUnitsOption;
-            DrillCtrl.DrillDia = ShankDia;
+            DrillCtrl.DrillDia = MainDia;
             DrillCtrl.DrillSizeOption = DrillSizeOption;
             DrillCtrl.TipAngle = TipAngle;
             DrillCtrl.FluteLengthVal = FluteLength;
@@ -137,7 +137,7 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// Spot drill values. Unlike DrillToolFields, the diameter here comes from MainDia.
+        /// Spot drill values. As in DrillToolFields, the diameter here comes from MainDia.
         /// </summary>
         private void SpotDrillFields()
         {

@@ -363,6 +363,30 @@ namespace ToolManager.Tests
             File.Delete(picture);
         }
 
+        [Fact]
+        public void FixtureAndAssemblyListsShowTheirOffsetColumnsAndKeepTheirLayout()
+        {
+            TestDatabase.UseNew("FixtureOffsets");
+            AddFixture("Vise 125");
+            var lists = new System.Collections.Generic.Dictionary<TableManagementControl, Columns.ColumnInfoManager.ColumnTypes>
+            {
+                { new FixtureManagementControl(), Columns.ColumnInfoManager.ColumnTypes.FIXTURE },
+                { new FixtureAssembliesManagementControl(), Columns.ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY },
+            };
+            foreach (var list in lists)
+            {
+                DataGridViewColumnCollection columns = Show(list.Key).ManagerDataGridView.Columns;
+                // the layout's X_Offset, Y_Offset and Z_Offset show the columns X-Offset, Y-Offset and Z-Offset with their headers
+                foreach (string axis in new[] { "X", "Y", "Z" })
+                    Assert.Equal(new object[] { true, Columns.ColumnInfoManager.GetColumnInfo(list.Value, axis + "_Offset").Text }, new object[] { columns[axis + "-Offset"].Visible, columns[axis + "-Offset"].HeaderText });
+                // a width set in the list (other than the stored one) is saved with the layout and comes back when the list is laid out again
+                int width = columns["X-Offset"].Width = columns["X-Offset"].Width == 130 ? 100 : 130;
+                list.Key.UpdateTable();
+                Assert.Equal(width, columns["X-Offset"].Width);
+                Close(list.Key);
+            }
+        }
+
         // ---------------------------------------------------------------- S13 fixture assemblies
 
         [Fact]

@@ -539,7 +539,10 @@ namespace ToolManager.Tests
             // with its solid file in the fixture folder, the fixture goes back into the part at its offset
             File.WriteAllText(Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath), "Vise jaw.x_t"), "solid");
             var fixtures = Find<TMiQFixtureManagementControl>(window);
+            int width = fixtures.ManagerDataGridView.Columns["X-Offset"].Width = fixtures.ManagerDataGridView.Columns["X-Offset"].Width == 130 ? 100 : 130;
             fixtures.UpdateTable();
+            // laid out again after the import, the offset column is shown with the width set in the list (other than the stored one)
+            Assert.Equal(new object[] { true, width }, new object[] { fixtures.ManagerDataGridView.Columns["X-Offset"].Visible, fixtures.ManagerDataGridView.Columns["X-Offset"].Width });
             fixtures.ManagerDataGridView.Rows[0].Selected = true;
             Press(window, "BtnExport");
             Assert.Equal(12.5, Solid.All().Last().Position.Z);

@@ -136,7 +136,7 @@ namespace ToolManager.ExtraComponents
                 if (info == null || info.Id == "ERROR" || info.Id == "#ERROR#")
                     continue;
 
-                DataGridViewColumn column = Columns[info.Id];
+                DataGridViewColumn column = ColumnOf(info);
                 if (column == null)
                     continue;
 
@@ -149,7 +149,7 @@ namespace ToolManager.ExtraComponents
 
             foreach (DataGridViewColumn column in Columns)
             {
-                if (!known.Exists(i => i.Id == column.Name))
+                if (!known.Exists(i => ColumnOf(i) == column))
                     column.Visible = false;
             }
 
@@ -160,7 +160,7 @@ namespace ToolManager.ExtraComponents
             {
                 try
                 {
-                    Columns[info.Id].DisplayIndex = Math.Max(0, Math.Min(info.DisplayIndex, Columns.Count - 1));
+                    ColumnOf(info).DisplayIndex = Math.Max(0, Math.Min(info.DisplayIndex, Columns.Count - 1));
                 }
                 catch (InvalidOperationException ex)
                 {
@@ -177,7 +177,7 @@ namespace ToolManager.ExtraComponents
         {
             foreach (ColumnInfo info in ColumnInfoManager.GetColumnInfoArray(type))
             {
-                DataGridViewColumn column = info == null ? null : Columns[info.Id];
+                DataGridViewColumn column = info == null ? null : ColumnOf(info);
                 if (column != null)
                 {
                     info.Width = column.Width;
@@ -187,6 +187,15 @@ namespace ToolManager.ExtraComponents
                 }
             }
             ColumnInfoManager.Save(type);
+        }
+
+        /// <summary>
+        /// The column a layout entry names: the column of its id, else the column whose name has
+        /// '-' where the id has '_', as the ids are enum names (X_Offset names the column X-Offset).
+        /// </summary>
+        public DataGridViewColumn ColumnOf(ColumnInfo info)
+        {
+            return Columns[info.Id] ?? Columns[info.Id.Replace('_', '-')];
         }
     }
 }

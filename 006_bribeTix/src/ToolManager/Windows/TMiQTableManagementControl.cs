@@ -164,7 +164,7 @@ namespace ToolManager.Windows
             {
                 // Columns missing from the grid keep their stored layout values, and the whole set
                 // is still saved.
-                currentColumn = ManagerDataGridView.Columns[columnInfo.Id];
+                currentColumn = ManagerDataGridView.ColumnOf(columnInfo);
                 if (currentColumn != null)
                 {
                     columnInfo.Width = currentColumn.Width;

@@ -473,7 +473,7 @@ public class TableManagementControl : UserControl
 		{
 			// Stored columns missing from the grid keep their saved values, and Save still writes
 			// the whole set for this type.
-			DataGridViewColumn dataGridViewColumn = ((DataGridView)ManagerDataGridView).Columns[columnInfo.Id];
+			DataGridViewColumn dataGridViewColumn = ManagerDataGridView.ColumnOf(columnInfo);
 			if (dataGridViewColumn != null)
 			{
 				columnInfo.Width = dataGridViewColumn.Width;

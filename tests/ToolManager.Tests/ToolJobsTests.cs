@@ -343,7 +343,7 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             drill = Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single();
             Assert.Equal(5.0, Convert.ToDouble(drill["Radius"]));
-            using (var plugin = new ToolDefForm(Convert.ToInt32(drill["ToolClassID"]), Convert.ToInt32(drill["ToolTypeID"])) { ToolClassID = Convert.ToInt32(drill["ToolClassID"]), ToolTypeID = Convert.ToInt32(drill["ToolTypeID"]), Row = drill, NewTool = false })
+            using (var plugin = new ToolDefForm(0, 6) { ToolClassID = 0, ToolTypeID = 6, Row = drill, NewTool = false })
             {
                 plugin.UpdateButtonClicked += new TMiQToolManagementControl().ToolDefForm_UpdateButtonClicked;
                 plugin.Show();

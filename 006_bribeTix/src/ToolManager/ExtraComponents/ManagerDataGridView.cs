@@ -171,7 +171,8 @@ namespace ToolManager.ExtraComponents
 
         /// <summary>
         /// Stores the current layout of the columns (width, order, visibility, header) as the
-        /// column list of the type, written to its XML file by the ColumnInfoManager.
+        /// column list of the type, written to its XML file by the ColumnInfoManager. Entries the grid
+        /// has no column for keep their stored values, and the whole list is still saved.
         /// </summary>
         public void SaveListAsXml(ColumnInfoManager.ColumnTypes type)
         {

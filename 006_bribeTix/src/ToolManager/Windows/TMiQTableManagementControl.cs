@@ -158,23 +158,7 @@ namespace ToolManager.Windows
         /// <param name="type">Type of column to save</param>
         public void SaveColumnLayout(Columns.ColumnInfoManager.ColumnTypes type)
         {
-            DataGridViewColumn currentColumn;
-            var cols = Columns.ColumnInfoManager.GetColumnInfoArray(type);
-            foreach (var columnInfo in cols)
-            {
-                // Columns missing from the grid keep their stored layout values, and the whole set
-                // is still saved.
-                currentColumn = ManagerDataGridView.ColumnOf(columnInfo);
-                if (currentColumn != null)
-                {
-                    columnInfo.Width = currentColumn.Width;
-                    columnInfo.DisplayIndex = currentColumn.DisplayIndex;
-                    columnInfo.Visible = currentColumn.Visible;
-                    columnInfo.Text = currentColumn.HeaderText;
-                }
-            }
-
-            Columns.ColumnInfoManager.Save(type);
+            ManagerDataGridView.SaveListAsXml(type);
         }
 
         #region home button event

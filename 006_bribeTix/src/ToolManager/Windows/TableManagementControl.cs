@@ -468,21 +468,7 @@ public class TableManagementControl : UserControl
 
 	public void SaveColumnLayout(ColumnInfoManager.ColumnTypes type)
 	{
-		ColumnInfo[] columnInfoArray = ColumnInfoManager.GetColumnInfoArray(type);
-		foreach (ColumnInfo columnInfo in columnInfoArray)
-		{
-			// Stored columns missing from the grid keep their saved values, and Save still writes
-			// the whole set for this type.
-			DataGridViewColumn dataGridViewColumn = ManagerDataGridView.ColumnOf(columnInfo);
-			if (dataGridViewColumn != null)
-			{
-				columnInfo.Width = dataGridViewColumn.Width;
-				columnInfo.DisplayIndex = dataGridViewColumn.DisplayIndex;
-				columnInfo.Visible = dataGridViewColumn.Visible;
-				columnInfo.Text = dataGridViewColumn.HeaderText;
-			}
-		}
-		ColumnInfoManager.Save(type);
+		ManagerDataGridView.SaveListAsXml(type);
 	}
 
 	protected virtual void DataGridPrintDocument_PrintPage(object sender, PrintPageEventArgs e)

@@ -615,7 +615,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillFormRRadH.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[139])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[140])).Value = ((int)(Original_CenterDrillFormRRadH.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[140])).Value = ((double)(Original_CenterDrillFormRRadH.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[139])).Value = ((object)(1));
@@ -623,7 +623,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillFormRRadV.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[141])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[142])).Value = ((int)(Original_CenterDrillFormRRadV.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[142])).Value = ((double)(Original_CenterDrillFormRRadV.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[141])).Value = ((object)(1));
@@ -631,7 +631,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillFormRRad.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[143])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[144])).Value = ((int)(Original_CenterDrillFormRRad.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[144])).Value = ((double)(Original_CenterDrillFormRRad.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[143])).Value = ((object)(1));
@@ -639,7 +639,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillADraftAngle.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((int)(Original_CenterDrillADraftAngle.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((double)(Original_CenterDrillADraftAngle.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(1));
@@ -647,7 +647,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillBDraftAngle.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((int)(Original_CenterDrillBDraftAngle.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((double)(Original_CenterDrillBDraftAngle.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(1));
@@ -655,7 +655,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillBSecDraftAngle.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((int)(Original_CenterDrillBSecDraftAngle.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((double)(Original_CenterDrillBSecDraftAngle.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(1));
@@ -663,7 +663,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
             }
             if ((Original_CenterDrillBellDia.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[147])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[148])).Value = ((int)(Original_CenterDrillBellDia.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[148])).Value = ((double)(Original_CenterDrillBellDia.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[147])).Value = ((object)(1));

@@ -233,7 +233,7 @@ namespace SELNEZO.Roboris
       // element.
       if (row["MCornRad"] != DBNull.Value && Convert.ToDouble(row["MCornRad"]) > 0.0)
       {
-        XmlElement element5 = x0.CreateElement("ANGLE");
+        XmlElement element5 = x0.CreateElement("FILLET");
         XmlText textNode10 = x0.CreateTextNode(row["MCornRad"].ToString());
         element5.AppendChild((XmlNode) textNode10);
         element4.AppendChild((XmlNode) element5);
@@ -698,7 +698,7 @@ namespace SELNEZO.Roboris
       XmlElement element8 = x0.CreateElement("DIAMETER");
       // The shank diameter is MShankDia only when it is present and TOptions is true. Otherwise
       // the diameter is 0, not the cutter diameter.
-      XmlText textNode14 = row["MShankDia"] == DBNull.Value || !Convert.ToBoolean(row["TOptions"]) ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MShankDia"].ToString());
+      XmlText textNode14 = row["MShankDia"] == DBNull.Value || row["TOptions"] == DBNull.Value || !Convert.ToBoolean(row["TOptions"]) ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MShankDia"].ToString());
       element8.AppendChild((XmlNode) textNode14);
       element7.AppendChild((XmlNode) element8);
       XmlElement element9 = x0.CreateElement("HEIGHT");

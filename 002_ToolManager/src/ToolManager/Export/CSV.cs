@@ -46,7 +46,7 @@ namespace ToolManager.Export
                             {
                                 // Each cell is found by its column's Name, so it matches the
                                 // header order.
-                                sb.Append(item.Cells[tempcol.Name].Value.ToString());
+                                sb.Append(Convert.ToString(item.Cells[tempcol.Name].Value));
                                 sb.Append(';');
                                 tempcol = data.Columns.GetNextColumn(tempcol, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
                             }
@@ -58,7 +58,7 @@ namespace ToolManager.Export
                         tempcol = data.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
                         while (tempcol != null)
                         {
-                            sb.Append(item.Cells[tempcol.Name].Value.ToString());
+                            sb.Append(Convert.ToString(item.Cells[tempcol.Name].Value));
                             sb.Append(';');
                             tempcol = data.Columns.GetNextColumn(tempcol, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
                         }

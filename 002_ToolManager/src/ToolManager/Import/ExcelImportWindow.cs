@@ -453,6 +453,12 @@ namespace ToolManager.Import
 				insertIndex++;
 			}
 			ListViewItem draggedItem = e.Data.GetData(typeof(ListViewItem)) as ListViewItem;
+			if (draggedItem == null)
+			{
+				lvToolManager.InsertionMark.Index = -1;
+				GC.KeepAlive(this);
+				return;
+			}
 			// The clone is inserted before the original is removed because insertIndex was taken
 			// with the original still in place. A ListViewItem cannot sit in a list twice.
 			lvToolManager.Items.Insert(insertIndex, draggedItem.Clone() as ListViewItem);

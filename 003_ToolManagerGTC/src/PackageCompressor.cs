@@ -8,6 +8,7 @@ namespace ToolManager.GTC
 {
     public class PackageCompressor
     {        
+        private string rootFolder;
         /// <summary>
         /// The confirmation message shows only after the archive stream is disposed, so the file is
         /// complete by then.
@@ -28,6 +29,7 @@ namespace ToolManager.GTC
                     {
                         using (ZipArchive archive = new ZipArchive(fsOut, ZipArchiveMode.Create))
                         {
+                            rootFolder = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                             CompressDirectory(archive, folder);
                         }
                     }
@@ -48,8 +50,8 @@ namespace ToolManager.GTC
         }
 
         /// <summary>
-        /// Entries go at the archive root or under the folder's own name only, so a file two levels
-        /// down is stored as "sub/file" with its parent folder's name lost.
+        /// Entries are named by their path relative to the package folder, so nested folders keep
+        /// their full structure.
         /// </summary>
         private void CompressFiles(ZipArchive archive, string folderToBeCompressed, bool rootLevel = true)
         {
@@ -64,16 +66,16 @@ namespace ToolManager.GTC
 
                     // CreateEntryFromFile throws if a file is locked or unreadable, leaving a
                     // partial archive behind.
-                    var entry = archive.CreateEntryFromFile(fI.FullName, rootLevel ? fI.Name : 
-                            dir.Name + "/"+ fI.Name, CompressionLevel.Optimal);
-                    MessageBox.Show("$"+folderToBeCompressed+" - " +  fI.Name);
+                    var entry = archive.CreateEntryFromFile(fI.FullName,
+                            fI.FullName.Substring(rootFolder.Length + 1).Replace('\\', '/'), CompressionLevel.Optimal);
+                    System.Diagnostics.Debug.WriteLine("$"+folderToBeCompressed+" - " +  fI.Name);
                 }
             }
         }
 
         /// <summary>
-        /// Files of the given folder are stored at the root; each child folder's files go under
-        /// that child's name, and deeper folders recurse.
+        /// Files of the given folder and its child folders are stored under their path relative
+        /// to the package folder, and deeper folders recurse.
         /// </summary>
         private void CompressDirectory(ZipArchive archive, string folderToBeCompressed)
         {

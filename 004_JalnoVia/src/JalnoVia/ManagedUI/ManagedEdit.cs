@@ -57,8 +57,8 @@ namespace JalnoVia.ManagedUI
 			{	
 				if (dataType != DataTypes.Double ) return (0);
 				ForceEvalText();
-				// If the text does not parse, TryParse zeroes value, so unparsable text returns 0
-				// regardless of this clamped default.
+				// If the text does not parse, TryParse zeroes value, so the clamped default is
+				// restored afterwards.
 				double value = clampValD(0);
 				if(double.TryParse(Text, out value))
 				{
@@ -66,6 +66,7 @@ namespace JalnoVia.ManagedUI
 						if(radDia && APIWrapper.PartInRadius()) value*=0.5;
 					value = clampValD(value);
 				}
+				else value = clampValD(0);
 				return value;
 			}
 			// Clamping happens before doubling, so a radial 0 under eGTZValue becomes 1e-9 and
@@ -100,6 +101,7 @@ namespace JalnoVia.ManagedUI
 					
 					value = clampValI(value);
 				}
+				else value = clampValI(0);
 				return value;
 			}
 			set

@@ -114,10 +114,13 @@ namespace ToolManager.Tools
                 GibbsCutOffLathe.SetFaceAngle(this.FaceAngle);
             }
             
-            // Side angle is always sent as 4, whatever SideAngle holds; BackRelief is sent even if
-            // it is NaN.
+            // Side angle is always sent as 4, whatever SideAngle holds; BackRelief is sent only if
+            // it is not NaN.
             GibbsCutOffLathe.SetSideAngle(4);
-            GibbsCutOffLathe.SetBackReliefAngle(BackRelief);
+            if (!double.IsNaN(this.BackRelief))
+            {
+                GibbsCutOffLathe.SetBackReliefAngle(BackRelief);
+            }
         }
     }
 }

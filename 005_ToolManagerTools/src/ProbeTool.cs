@@ -180,7 +180,7 @@ namespace ToolManager.Tools
             DataRow myRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(row["ProbeToolShankID"]);
 
             //call DataRow method cast to the specific shank type.
-            ShankType _type = (ShankType)System.Convert.ToInt32(myRow["ShankTypeID"]);
+            ShankType _type = myRow != null ? (ShankType)System.Convert.ToInt32(myRow["ShankTypeID"]) : ShankType.UndefinedShank;
             switch (_type)
             {
                 case ShankType.UndefinedShank:

@@ -427,14 +427,16 @@ namespace ToolManager.Windows
 
         public void exportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Requires currentManager. It is null before the first load and after Settings, until
-            // a table view is opened again.
-            currentManager.ImportExportMenu_Export_Click(sender, e);
+            // Does nothing without currentManager. It is null before the first load and after
+            // Settings, until a table view is opened again.
+            if (currentManager != null)
+                currentManager.ImportExportMenu_Export_Click(sender, e);
         }
 
         public void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentManager.TopMenu_Print_Click(sender, e);
+            if (currentManager != null)
+                currentManager.TopMenu_Print_Click(sender, e);
         }
 
         #endregion
@@ -442,17 +444,20 @@ namespace ToolManager.Windows
         #region Edit Menu Event Handlers
         public void addRowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentManager.ActionMenu_Add_Click(sender, e);
+            if (currentManager != null)
+                currentManager.ActionMenu_Add_Click(sender, e);
         }
 
         public void deleteRowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentManager.ActionMenu_Delete_Click(sender, e);
+            if (currentManager != null)
+                currentManager.ActionMenu_Delete_Click(sender, e);
         }
 
         public void duplicateRowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            currentManager.ActionMenu_Duplicate_Click(sender, e);
+            if (currentManager != null)
+                currentManager.ActionMenu_Duplicate_Click(sender, e);
         }
 
         public void preferencesToolStripMenuItem_Click(object sender, EventArgs e)

@@ -10,8 +10,8 @@ namespace ToolManager.Windows;
 public class SqlSearchDialog : Form
 {
     /// <summary>
-    /// Only clicks on the lists set this. It starts false, so OK reads the network list until the
-    /// local list is clicked.
+    /// Clicks on the lists and the preselection of Server set this. It starts false, so OK reads
+    /// the network list until a local server is clicked or preselected.
     /// </summary>
     private bool _isLocalDatabase;
     private string[] _networkServers;
@@ -51,6 +51,7 @@ public class SqlSearchDialog : Form
         if (!string.IsNullOrEmpty(str))
         {
             LocalServerList.SelectedItem = str;
+            _isLocalDatabase = true;
             NetworkServerList.ClearSelected();
         }
         else
@@ -81,6 +82,7 @@ public class SqlSearchDialog : Form
                 NetworkServerList.SelectedItem = str;
                 // Only one list keeps a selection at a time.
                 LocalServerList.ClearSelected();
+                _isLocalDatabase = false;
             }
             else
                 NetworkServerList.ClearSelected();

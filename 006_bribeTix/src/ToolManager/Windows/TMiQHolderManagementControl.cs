@@ -307,7 +307,7 @@ namespace ToolManager.Windows
                         Sort = "HolderID"
                     };
                     DataRowView[] array = dataView.FindRows(row.Cells["HolderID"].Value);
-                    if (array.Length != 0)
+                    if (flag2 && array.Length != 0)
                     {
                         // If the user answers Yes, the tools are detached (HolderID cleared,
                         // holder type reset to 0) and the holder is deleted. If the user answers

@@ -500,9 +500,11 @@ namespace ToolManager.Windows
                 if (sender is SideMenuControl)
                     favoritesMenu = sender as SideMenuControl;
 
-            // The selected value is unboxed as int, so the combo box value member must hold int
-            // ids.
-            CurrentFavoriteID = (int)(sender as SideMenuControl).FavoritesComboBoxSelectedValue;
+            // Only an int selected value is taken as a favourite id. Any other value or sender is
+            // ignored.
+            if (!((sender as SideMenuControl)?.FavoritesComboBoxSelectedValue is int favoriteId))
+                return;
+            CurrentFavoriteID = favoriteId;
             FilterTable(CurrentFavoriteID);
         }
 
@@ -1366,7 +1368,7 @@ namespace ToolManager.Windows
                 {
                     MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102),
                         Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
-                    OpenToolDialog(Convert.ToInt32(dataRow));
+                    OpenToolDialog(dataRow.Table.Rows.IndexOf(dataRow));
                     return; // Do not continue
                 }
                 else
@@ -2071,9 +2073,8 @@ namespace ToolManager.Windows
             DataRow addedShankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(addedRow["MillToolShankID"]);
             DataRow originalShankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].Rows.Find(originalRow["MillToolShankID"]);
 
-            // ShankTypeID is compared with == on boxed objects, which compares references, not
-            // values.
-            bool checkShankType = (addedShankRow["ShankTypeID"] == originalShankRow["ShankTypeID"]) ||
+            // ShankTypeID is compared by value with object.Equals.
+            bool checkShankType = object.Equals(addedShankRow["ShankTypeID"], originalShankRow["ShankTypeID"]) ||
                                 (addedShankRow["ShankTypeID"] == DBNull.Value &&
                                 originalShankRow["ShankTypeID"] == DBNull.Value);
 

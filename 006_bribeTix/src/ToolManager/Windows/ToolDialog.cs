@@ -139,7 +139,8 @@ namespace ToolManager.Windows
                 FavoritesComboBox.ValueMember = "ToolFavoriteID";
                 FavoritesComboBox.DataSource = SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolFavorites.TableName];
                 // Must be within the row count of ToolFavorites; an index past the end throws.
-                FavoritesComboBox.SelectedIndex = FavoriteID;
+                if (FavoritesComboBox.Items.Count > 0)
+                    FavoritesComboBox.SelectedIndex = FavoriteID;
             }
             else
             {
@@ -458,7 +459,13 @@ namespace ToolManager.Windows
             catch
             {
             }
-            Row["TCShiftZ"] = TCShiftZTextBox.Text;
+            try
+            {
+                Row["TCShiftZ"] = TCShiftZTextBox.Text;
+            }
+            catch
+            {
+            }
             Row["Comment"] = CommentTextBox.Text;
             Row["Notes"] = NotesTextBox.Text;
             Row["StandardTool"] = StandardToolCheckBox.Checked;
@@ -993,11 +1000,11 @@ namespace ToolManager.Windows
         }
 
         /// <summary>
-        /// Same reload as RefreshData, with the same need for a MillDataControl.
+        /// Same reload as RefreshData; without a MillDataControl it uses MillShankType.
         /// </summary>
         private void ToolTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int millShankType = (_millLatheControl as MillDataControl).ShankComboBoxIndex;
+            int millShankType = (_millLatheControl as MillDataControl)?.ShankComboBoxIndex ?? MillShankType;
             if (_loaded)
                 _detailedToolDataControl.LoadControl(Convert.ToInt32(ToolTypeComboBox.SelectedValue), millShankType);
         }

@@ -303,8 +303,8 @@ namespace ToolManager.Windows
 
                     DialogResult exportSelected = exportSelectionDialog.ShowDialog();
 
-                    // Yes means all rows, No means selected rows only, and any other result
-                    // cancels.
+                    // Yes (Export selected) means selected rows only, No (Export all) means all
+                    // rows, and any other result cancels. exportAll is passed as exportSelected.
                     if (exportSelected == DialogResult.Yes)
                         exportAll = true;
                     else if (exportSelected == DialogResult.No)
@@ -446,9 +446,11 @@ namespace ToolManager.Windows
             if (this.favoritesMenu == null)
                 this.favoritesMenu = favoritesControl;
 
-            // The selected value must be a boxed int here, because the cast fails for any other
-            // type.
-            CurrentFavoriteID = (int)favoritesControl.FavoritesComboBoxSelectedValue;
+            // Only an int selected value is taken as a favourite id. Any other value or sender is
+            // ignored.
+            if (!(favoritesControl?.FavoritesComboBoxSelectedValue is int favoriteId))
+                return;
+            CurrentFavoriteID = favoriteId;
 
             FilterTable(CurrentFavoriteID);
         }
@@ -999,7 +1001,7 @@ namespace ToolManager.Windows
 
                     customHolder = toolClassID == "0" && millToolHolderTypeID == "1";
                 }
-                else if (row.Table.Columns.Contains("ToolClassID") && row.Table.Columns.Contains("LatheToolHolderTypeID"))
+                if (!customHolder && row.Table.Columns.Contains("ToolClassID") && row.Table.Columns.Contains("LatheToolHolderTypeID"))
                 {
                     string toolClassID = row["ToolClassID"].ToString();
                     string latheToolHolderTypeID = row["LatheToolHolderTypeID"].ToString();

@@ -54,8 +54,8 @@ namespace bribeTix.Controls
             this.picBroachLKeySide.Visible = !EndView;
         }
         /// <summary>
-        /// Overwrites every field's text from the properties, so any typed value not yet copied
-        /// back into its property is lost on each call.
+        /// Overwrites every field's text from the properties; the view switches copy typed values
+        /// back into them first.
         /// </summary>
         private void SetFieldValues()
         {
@@ -82,14 +82,36 @@ namespace bribeTix.Controls
         /// </summary>
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            this.ReadFieldValues();
             this.EndView = true;
             this.SetFieldsAndImages();
         }
 
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            this.ReadFieldValues();
             this.EndView = false;
             this.SetFieldsAndImages();
+        }
+
+        /// <summary>
+        /// Copies each field's text back into its property; text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            this.ShankDia = ReadField(this.txtMthShankDia.Text, this.ShankDia);
+            this.BroachHeight = ReadField(this.txtMthHeight.Text, this.BroachHeight);
+            this.OverallLength = ReadField(this.txtMthOverallLength.Text, this.OverallLength);
+            this.TipOffsetDist = ReadField(this.txtMthTipOffsetDist.Text, this.TipOffsetDist);
+            this.LengthOfEdge = ReadField(this.txtMthLengthOfEdge.Text, this.LengthOfEdge);
+            this.CutLength = ReadField(this.txtMthCutLen.Text, this.CutLength);
+            this.IncludedAngle = ReadField(this.txtMthIncludedAngle.Text, this.IncludedAngle);
+        }
+
+        private static double ReadField(string text, double current)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : current;
         }
 
         #endregion

@@ -101,9 +101,12 @@ namespace bribeTix.Controls
 
         private void chkCornerRad_CheckedChanged(object sender, EventArgs e)
         {
-            // Any change to the box ends here, so the option becomes exactly tmToolCornerRad or
-            // tmNoCornerRad, and any other value loaded earlier is lost.
-            CornerRadOption = chkCornerRad.Checked ? (int)ToolProfile.ToolCornerConstants.tmToolCornerRad : (int)ToolProfile.ToolCornerConstants.tmNoCornerRad;
+            // A change that disagrees with the option sets it to exactly tmToolCornerRad or
+            // tmNoCornerRad, and any other value loaded earlier is lost; a matching change keeps it.
+            if (chkCornerRad.Checked != (CornerRadOption != (int)ToolProfile.ToolCornerConstants.tmNoCornerRad))
+            {
+                CornerRadOption = chkCornerRad.Checked ? (int)ToolProfile.ToolCornerConstants.tmToolCornerRad : (int)ToolProfile.ToolCornerConstants.tmNoCornerRad;
+            }
 
             SetFieldsAndImages();
         }

@@ -74,7 +74,12 @@ namespace bribeTix.Controls
 
         private void txtMthAcrossFlats_TextChanged(object sender, EventArgs e)
         {
-            AcrossFlats = Convert.ToDouble(txtMthAcrossFlats.Text.ToString());
+            double flats;
+            if (!double.TryParse(txtMthAcrossFlats.Text.ToString(), out flats))
+            {
+                return;
+            }
+            AcrossFlats = flats;
             double angle_30 = DegreesToRadians(30);
             // Across-corners of a regular hexagon is across-flats divided by cos 30°. For example,
             // 1.0000 flats gives about 1.1547 corners.

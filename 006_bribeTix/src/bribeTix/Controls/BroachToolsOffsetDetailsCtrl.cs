@@ -42,6 +42,10 @@ namespace bribeTix.Controls
         {
             // TryParse rejects empty text, decimals such as "2.5" and numbers outside the int
             // range. The early return leaves the host's previous value in place.
+            if (string.IsNullOrEmpty(txtMthToolLengthOffset.Text) || txtMthToolLengthOffset.Text == "-")
+            {
+                return;
+            }
             if (!IsInteger(txtMthToolLengthOffset.Text))
             {
                 MessageBox.Show("Please enter an integer", "Error");
@@ -73,6 +77,10 @@ namespace bribeTix.Controls
         {
             // Same integer rule as the offset number. A rejected entry never reaches
             // DuplicateCount.
+            if (string.IsNullOrEmpty(txtMthTotalCount.Text) || txtMthTotalCount.Text == "-")
+            {
+                return;
+            }
             if (!IsInteger(txtMthTotalCount.Text))
             {
                 MessageBox.Show("Please enter an integer", "Error");
@@ -121,6 +129,8 @@ namespace bribeTix.Controls
                 _ToolDefStandalone.Row["SetupAngleCW"] = radBtnCW.Checked;
                 _ToolDefStandalone.BroachSetupAngleCW = radBtnCW.Checked;
             }
+
+            txtMthSetupOrientAng_TextChanged(sender, e);
         }
 
         private void txtMthSetupOrientAng_TextChanged(object sender, EventArgs e)

@@ -314,6 +314,8 @@ namespace bribeTix.Controls
             // Must run after all three lists are bound, because it sets SelectedIndex on them and
             // an index is only valid once the list is in place.
             ValidateComboBoxes();
+            PopulateCboInsertWidth();
+            PopulateCboInsertThickness();
             SetFieldsAndImages();
             cboTipRad.SelectedIndexChanged += cboTipRad_SelectedIndexChanged;
             cboInsertWidth.SelectedIndexChanged += cboInsertWidth_SelectedIndexChanged;
@@ -442,15 +444,18 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Checking "other" seeds the tip radius text from the combo's shown text, so free entry
-        /// starts from the last standard choice. Unchecking re-matches the stored values against
-        /// the tables.
+        /// Checking "other" seeds the tip radius text from the combo's selected value while the
+        /// combos are in use, so free entry starts from the last standard choice. Unchecking re-matches the stored values against
+        /// the tables; where they do not all match, the row takes the entries the combos show.
         /// </summary>
         private void OtherCheckboxChanged()
         {
             if (OtherBoxChecked)
             {
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (ComboBoxesValid && cboTipRad.SelectedItem != null)
+                {
+                    TipRad = ((Tuple<string, double>)cboTipRad.SelectedItem).Item2;
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
 
                 OtherBoxChecked = true;
@@ -460,8 +465,17 @@ namespace bribeTix.Controls
             {
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
-                // Forced to true after the check, even if ValidateComboBoxes found no match; the
-                // combos are then shown without a confirmed selection.
+                if (!ComboBoxesValid)
+                {
+                    // No standard entry matches every value: the combos come back on the tip radius
+                    // they show and the entries for it, which the row takes, so no index is stale.
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInsertWidth_SelectedIndexChanged(cboInsertWidth, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InsertWidthIdx = InsertWidthIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
+                // Forced to true after the check, even if ValidateComboBoxes found no match.
                 ComboBoxesValid = true;
             }
             SetFieldsAndImages(); //OtherCheckBox
@@ -499,16 +513,16 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefForm.Row["TipRadius1"] = value;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefStandalone.Row["TipRadius1"] = value;
                 }
             }
         }
@@ -538,15 +552,16 @@ namespace bribeTix.Controls
 
         private void txtMthInsertWidth_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertWidth.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInsertWidth.Text);
+                    _ToolDefForm.Row["InscribedCircle"] = value;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInsertWidth.Text);
+                    _ToolDefStandalone.Row["InscribedCircle"] = value;
                 }
             }
         }
@@ -575,15 +590,16 @@ namespace bribeTix.Controls
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = value;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = value;
                 }
             }
         }
@@ -593,15 +609,16 @@ namespace bribeTix.Controls
         /// </summary>
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefForm.Row["BackRelief"] = value;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefStandalone.Row["BackRelief"] = value;
                 }
             }
         }

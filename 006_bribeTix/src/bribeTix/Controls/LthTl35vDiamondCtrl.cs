@@ -381,6 +381,10 @@ namespace bribeTix.Controls
             // Must follow population. It selects indexes in the freshly bound lists and sets
             // _ComboBoxesValid, which SetFieldsAndImages reads.
             ValidateComboBoxes();
+            // The diameter and thickness lists were bound for the previous indexes; they are
+            // rebound for the ones just found, and SetFieldsAndImages selects in them.
+            PopulateCboInscribedDia();
+            PopulateCboInsertThickness();
 
             SetFieldsAndImages();
 
@@ -570,9 +574,10 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Called for either owning form's Other checkbox. Checking it copies the displayed tip
-        /// radius into the text box and switches to free entry. Unchecking it re-matches the stored
-        /// values against the tables, then shows the combo boxes even if no match was found.
+        /// Called for either owning form's Other checkbox. Checking it while the combo boxes are in
+        /// use copies the displayed tip radius into the text box, and switches to free entry.
+        /// Unchecking it re-matches the stored values against the tables, then shows the combo
+        /// boxes even if no match was found; the record then takes the entries they show.
         /// </summary>
         private void OtherCheckboxChanged()
         {
@@ -580,10 +585,11 @@ namespace bribeTix.Controls
             {
                 if (OtherBoxChecked)
                 {
-                    // Only the tip radius is carried from the combo box text. Inscribed diameter
-                    // and thickness keep their current property values, which SetFieldsAndImages
-                    // writes into the text boxes.
-                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                    // Only the tip radius is carried from the combo box text, and only from the
+                    // combo boxes in use. Inscribed diameter and thickness keep their current
+                    // property values, which SetFieldsAndImages writes into the text boxes.
+                    if (ComboBoxesValid)
+                        TipRad = Utils.TextToDouble(cboTipRad.Text);
                     txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
 
                     OtherBoxChecked = true;
@@ -593,6 +599,17 @@ namespace bribeTix.Controls
                 {
                     ValidateComboBoxes();
                     OtherBoxChecked = false;
+                    if (!ComboBoxesValid)
+                    {
+                        // No standard entry matches every value: the combos come back on the tip
+                        // radius they show and the first entries for it, which the record takes, so
+                        // no index is stale.
+                        cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                        cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                        cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                        _InscribedDiaIdx = InscribedDiaIdx;
+                        _InsertThicknessIdx = InsertThicknessIdx;
+                    }
                     // Overrides the result of ValidateComboBoxes on purpose. Unchecking Other
                     // always returns to the combo boxes, even if the stored values are
                     // non-standard.
@@ -689,8 +706,7 @@ namespace bribeTix.Controls
 
         /// <summary>
         /// Unlike the other two combo box handlers, this one is guarded by isLoaded and a try
-        /// block. It stores only the index and the record column, and never updates the
-        /// InsertThickness property.
+        /// block. It stores the index, the InsertThickness property and the record column.
         /// </summary>
         private void cboInsertThickness_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -700,6 +716,7 @@ namespace bribeTix.Controls
                 {
                     InsertThicknessIdx = cboInsertThickness.SelectedIndex;
                     Tuple<string, double> nameValuePair = (Tuple<string, double>)cboInsertThickness.SelectedItem;
+                    InsertThickness = nameValuePair.Item2;
 
                     if (_ToolDefForm != null)
                         _ToolDefForm.Row["Thickness"] = nameValuePair.Item2;

@@ -191,6 +191,7 @@ namespace bribeTix.Controls
             this.txtMthInsertThickness.Size = new System.Drawing.Size(51, 20);
             this.txtMthInsertThickness.TabIndex = 31;
             this.txtMthInsertThickness.UnitScale = LORLEVEX.Controls.Library.Scales.None;
+            this.txtMthInsertThickness.Leave += new System.EventHandler(this.txtMthInsertThickness_Leave);
             // 
             // lblLength
             // 
@@ -578,9 +579,12 @@ namespace bribeTix.Controls
             PopulateCboInsertWidth();
             PopulateCboInsertThickness();
             // This runs after all three lists are filled, because it sets SelectedIndex on each
-            // one. Width and thickness lists are built from TipRadIdx and InsertWidthIdx as they
-            // stand before this call, since the matching step sets those indices in turn.
+            // one. Width and thickness lists were built from TipRadIdx and InsertWidthIdx as they
+            // stood before this call, so they are rebound for the indices the match found, and
+            // SetFieldsAndImages selects in them.
             ValidateComboBoxes();
+            PopulateCboInsertWidth();
+            PopulateCboInsertThickness();
             SetFieldsAndImages();
 
             //Turn event handlers back on
@@ -717,14 +721,15 @@ namespace bribeTix.Controls
             OtherCheckboxChanged();
         }
         /// <summary>
-        /// With Other checked, the tip radius is read back from the combo's display text. Fractions
+        /// With Other checked from dropdown mode, the tip radius is read back from the combo's display text. Fractions
         /// such as "1/64" rely on TextToDouble. Width and thickness keep their last stored values.
         /// </summary>
         private void OtherCheckboxChanged()
         {
             if (OtherBoxChecked == true)
             {
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (ComboBoxesValid)
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;
@@ -732,9 +737,18 @@ namespace bribeTix.Controls
             else
             {
                 // Unchecking Other matches the values again, but dropdown mode is then forced on
-                // whether or not a match was found.
+                // whether or not a match was found; without a full match the Row takes the
+                // entries the dropdowns show, so no index is stale.
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInstWidth_SelectedIndexChanged(cboInsertWidth, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InsertWidthIdx = InsertWidthIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 ComboBoxesValid = true;
             }
             SetFieldsAndImages();
@@ -762,7 +776,8 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
                 if (_ToolDefForm != null)
                     _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
@@ -792,7 +807,8 @@ namespace bribeTix.Controls
 
         private void txtMthInsertWidth_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertWidth.Text, out value))
             {
                 if (_ToolDefForm != null)
                     _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInsertWidth.Text);
@@ -820,9 +836,23 @@ namespace bribeTix.Controls
             }
         }
 
+        private void txtMthInsertThickness_Leave(object sender, EventArgs e)
+        {
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
+            {
+                if (_ToolDefForm != null)
+                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+
+                if (_ToolDefStandalone != null)
+                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+            }
+        }
+
         private void txtMthLength_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthLength.Text, out value))
             {
                 if (_ToolDefForm != null)
                     _ToolDefForm.Row["Length1"] = Convert.ToDouble(txtMthLength.Text);
@@ -835,7 +865,8 @@ namespace bribeTix.Controls
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
             
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
                 if (_ToolDefForm != null)
                     _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);

@@ -654,7 +654,7 @@ namespace bribeTix.Controls
                             case 0:
                                 #region 3.2, 1/2
 
-                                retList.Add(Tuple.Create("4.46", 4.46));
+                                retList.Add(Tuple.Create("4.76", 4.76));
                                 retList.Add(Tuple.Create("4.78", 4.78));
                                 retList.Add(Tuple.Create("6.35", 6.35));
 
@@ -664,7 +664,7 @@ namespace bribeTix.Controls
                             case 1:
                                 #region 3.2, 5/8
 
-                                retList.Add(Tuple.Create("4.16", 4.16));
+                                retList.Add(Tuple.Create("4.76", 4.76));
                                 retList.Add(Tuple.Create("6.35", 6.35));
 
                                 #endregion
@@ -913,7 +913,8 @@ namespace bribeTix.Controls
         }
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -945,7 +946,8 @@ namespace bribeTix.Controls
         }
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInscribedDia.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -979,7 +981,8 @@ namespace bribeTix.Controls
         }
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -994,7 +997,8 @@ namespace bribeTix.Controls
 
         private void txtMthBackRelief_TextChanged(object sender, System.EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {

@@ -492,7 +492,9 @@ namespace bribeTix.Controls
             // Each value is matched by exact double equality against its list, in order radius,
             // diameter, thickness. Each match stores the index before the next list is built,
             // because the next list depends on it. If a value is not found, its index keeps
-            // whatever it held before, and the later lists are built from that old index.
+            // whatever it held before, and the later lists are built from that old index. Matching
+            // runs with the handlers detached, so the next combo box is refilled here for that
+            // index before its entry is selected.
             bool tipRadIsValid = false;
             bool inscribedDiaIsValid = false;
             bool insertThicknessIsValid = false;
@@ -511,6 +513,7 @@ namespace bribeTix.Controls
                 }
                 index++;
             }
+            PopulateCboInscribedDia();
 
             index = 0;
             foreach (Tuple<string, double> option in InscribedDiaOptionValues())
@@ -525,6 +528,7 @@ namespace bribeTix.Controls
                 }
                 index++;
             }
+            PopulateCboInsertThickness();
 
             index = 0;
             foreach (Tuple<string, double> option in InsertThicknessOptionValues())
@@ -560,9 +564,10 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// When Other is checked, the combo box text is copied into TipRad so the text box starts
-        /// from the last list choice. When it is unchecked, the stored values are matched against
-        /// the lists again, and the combo boxes are then marked valid whatever that match found.
+        /// When Other is checked while the combo boxes are valid, the combo box text is copied into
+        /// TipRad so the text box starts from the last list choice. When it is unchecked, the stored
+        /// values are matched against the lists again and the combo boxes are shown; where not all
+        /// three match, the combo boxes show their own entries and the record takes them.
         /// </summary>
         private void OtherCheckboxChanged()
         {
@@ -570,7 +575,10 @@ namespace bribeTix.Controls
             {
                 // Only the tip radius is copied here. The diameter and thickness text boxes keep
                 // the values from the previous SetFieldsAndImages call.
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;
@@ -579,8 +587,25 @@ namespace bribeTix.Controls
             {
                 // Validate the ComboBoxes with the txt imported values and checked to see if Other checkbox
                 // values match the combo Box values. Then Unchecked the Other Checkbox
+                cboTipRad.SelectedIndexChanged -= new EventHandler(cboTipRad_SelectedIndexChanged);
+                cboInscribedDia.SelectedIndexChanged -= new EventHandler(cboInscribedDia_SelectedIndexChanged);
+                cboInsertThickness.SelectedIndexChanged -= new EventHandler(cboInsertThickness_SelectedIndexChanged);
                 ValidateComboBoxes();
+                cboTipRad.SelectedIndexChanged += new EventHandler(cboTipRad_SelectedIndexChanged);
+                cboInscribedDia.SelectedIndexChanged += new EventHandler(cboInscribedDia_SelectedIndexChanged);
+                cboInsertThickness.SelectedIndexChanged += new EventHandler(cboInsertThickness_SelectedIndexChanged);
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    // No standard entry matches every value: the combos come back on the tip radius
+                    // they show and the first entries for it, which the record takes, so no index
+                    // is stale.
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InscribedDiaIdx = InscribedDiaIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 ComboBoxesValid = true;
             }
             SetFieldsAndImages();
@@ -615,7 +640,8 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -654,7 +680,8 @@ namespace bribeTix.Controls
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInscribedDia.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -696,7 +723,8 @@ namespace bribeTix.Controls
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -714,7 +742,8 @@ namespace bribeTix.Controls
         //************
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {

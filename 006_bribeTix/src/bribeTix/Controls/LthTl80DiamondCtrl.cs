@@ -484,15 +484,10 @@ namespace bribeTix.Controls
                                 values.Add(Tuple.Create("5/16", 0.312500));
                                 break;
                             case 2:
-                                values.Add(Tuple.Create("1/8", 0.125000));
-                                values.Add(Tuple.Create("3/16", 0.187500));
-                                values.Add(Tuple.Create("5/16", 0.312500));
-                                break;
-                            case 3:
                                 values.Add(Tuple.Create("1/4", 0.25000));
                                 values.Add(Tuple.Create("5/16", 0.312500));
                                 break;
-                            case 4:
+                            case 3:
                                 values.Add(Tuple.Create("3/16", 0.187500));
                                 values.Add(Tuple.Create("1/4", 0.2500));
                                 values.Add(Tuple.Create("5/16", 0.312500));
@@ -511,20 +506,15 @@ namespace bribeTix.Controls
                                 values.Add(Tuple.Create("5/16", 0.312500));
                                 break;
                             case 2:
-                                values.Add(Tuple.Create("1/8", 0.125000));
-                                values.Add(Tuple.Create("3/16", 0.187500));
-                                values.Add(Tuple.Create("5/16", 0.312500));
-                                break;
-                            case 3:
                                 values.Add(Tuple.Create("1/4", 0.25000));
                                 values.Add(Tuple.Create("5/16", 0.312500));
                                 break;
-                            case 4:
+                            case 3:
                                 values.Add(Tuple.Create("3/16", 0.187500));
                                 values.Add(Tuple.Create("1/4", 0.2500));
                                 values.Add(Tuple.Create("5/16", 0.312500));
                                 break;
-                            case 5:
+                            case 4:
                                 values.Add(Tuple.Create("3/8", 0.3750));
                                 break;
                         }
@@ -987,8 +977,10 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
+                TipRad = value;
                 if (_ToolDefForm != null)
                 {
                     _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
@@ -1041,8 +1033,10 @@ namespace bribeTix.Controls
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInscribedDia.Text, out value))
             {
+                InscribedDia = value;
                 if (_ToolDefForm != null)
                 {
                     _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
@@ -1084,13 +1078,15 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Same parsing rules as the tip-radius box: current culture, and an exception on text that
-        /// is not a number.
+        /// Same parsing rules as the tip-radius box: current culture, and text that is not a number
+        /// is not written.
         /// </summary>
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
+                InsertThickness = value;
                 if (_ToolDefForm != null)
                 {
                     _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
@@ -1108,8 +1104,10 @@ namespace bribeTix.Controls
         /// </summary>
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
+                BackRelief = value;
                 if (_ToolDefForm != null)
                 {
                     _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);

@@ -14,6 +14,7 @@ namespace bribeTix.Controls
         private bool _ComboBoxesValid;
         private bool _OtherCheckboxChecked;
         private bool isLoaded;
+        private bool _suppressRowWrites;
         private int _ThreadStyleIdx;
         private int _ThreadTPIIdx;
         private int _InscribedDiaIdx;
@@ -764,8 +765,16 @@ namespace bribeTix.Controls
             {
                 // Binding the style list raises the style change event, which fills the TPI list
                 // before validation runs.
-                cboThreadStyle.DataSource = ThreadStyleOptionValues();
-                ValidateComboBoxes();
+                _suppressRowWrites = true;
+                try
+                {
+                    cboThreadStyle.DataSource = ThreadStyleOptionValues();
+                    ValidateComboBoxes();
+                }
+                finally
+                {
+                    _suppressRowWrites = false;
+                }
                 SetFieldsAndImages();
             }
             catch (Exception ex)
@@ -777,8 +786,8 @@ namespace bribeTix.Controls
         {
             List<Tuple<string, double>> items = ThreadTPIOptionValues();
             // Assigning a non-empty DataSource selects the first item and raises
-            // SelectedIndexChanged. That rebuilds the inscribed-circle list and writes that first
-            // TPI into the row.
+            // SelectedIndexChanged. That rebuilds the inscribed-circle list and, except while
+            // loading, writes that first TPI into the row.
             cboThreadTPI.DataSource = items;
             // Each entry is a (label, value) tuple. The label is shown, and the numeric value is
             // what SelectedValue returns.
@@ -880,7 +889,7 @@ namespace bribeTix.Controls
                     _ThreadTPIIdx = idx;
                     ThreadTPIIdx = idx;
                     // Selecting a TPI raises cboThreadTPI_SelectedIndexChanged. That handler
-                    // rebuilds the inscribed-circle list and writes ThreadsPerInch1 into the row,
+                    // rebuilds the inscribed-circle list and, except while loading, writes ThreadsPerInch1 into the row,
                     // so the TPI match has to come before the inscribed-circle search.
                     cboThreadTPI.SelectedIndex = idx;
                     break;
@@ -943,9 +952,17 @@ namespace bribeTix.Controls
             else
             {
                // The current values are matched again so the combo indexes are up to date. The
-               // next lines then force the combo mode on whatever that match found.
+               // next lines then force the combo mode on whatever that match found; without a full
+               // match the row takes the entries the combos show, so no index is stale.
                ValidateComboBoxes();
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid && cboThreadTPI.SelectedIndex >= 0)
+                {
+                    cboThreadTPI_SelectedIndexChanged(cboThreadTPI, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                    _ThreadTPIIdx = ThreadTPIIdx;
+                    _InscribedDiaIdx = InscribedDiaIdx;
+                }
                 ComboBoxesValid = true;
             }
             // The panel is redrawn after every change to the Other box, so the visible inputs
@@ -974,6 +991,7 @@ namespace bribeTix.Controls
             // InscribedDiaOptionValues reads ThreadTPIIdx.
             ThreadTPIIdx = cboThreadTPI.SelectedIndex;
             PopulateCboInscribedDia();
+            if (_suppressRowWrites) return;
 
             try
             {
@@ -998,10 +1016,11 @@ namespace bribeTix.Controls
         {
             // isLoaded becomes true at the end of the constructor, so Leave events before that
             // point write nothing to the row.
-            if(isLoaded)
+            double value;
+            if(isLoaded && double.TryParse(txtMthThreadTPI.Text, out value))
             {
-                if (_ToolDefForm != null) _ToolDefForm.Row["ThreadsPerInch1"] = Convert.ToDouble(txtMthThreadTPI.Text);
-                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["ThreadsPerInch1"] = Convert.ToDouble(txtMthThreadTPI.Text);
+                if (_ToolDefForm != null) _ToolDefForm.Row["ThreadsPerInch1"] = value;
+                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["ThreadsPerInch1"] = value;
             }
         }
 
@@ -1010,45 +1029,50 @@ namespace bribeTix.Controls
             // The row is written as soon as a diameter is chosen, without waiting for focus to
             // leave.
             InscribedDiaIdx = cboInscribedDia.SelectedIndex;
+            if (_suppressRowWrites) return;
             var tuple = (Tuple<string, double, double>)cboInscribedDia.SelectedItem;
-            InscribedDia = tuple.Item2;
+            InscribedDia = InchUnits == 1 ? tuple.Item2 : tuple.Item3;
             if (_ToolDefForm != null) _ToolDefForm.Row["InscribedCircle"] = InscribedDia;
             if (_ToolDefStandalone != null) _ToolDefStandalone.Row["InscribedCircle"] = InscribedDia;
         }
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if(isLoaded)
+            double value;
+            if(isLoaded && double.TryParse(txtMthInscribedDia.Text, out value))
             {
-                if (_ToolDefForm != null) _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
-                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                if (_ToolDefForm != null) _ToolDefForm.Row["InscribedCircle"] = value;
+                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["InscribedCircle"] = value;
             }
         }
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if(isLoaded)
+            double value;
+            if(isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
-                if (_ToolDefForm != null) _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
-                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                if (_ToolDefForm != null) _ToolDefForm.Row["Thickness"] = value;
+                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["Thickness"] = value;
             }
         }
 
         private void txtMthThreadX_Leave(object sender, EventArgs e)
         {
-            if(isLoaded)
+            double value;
+            if(isLoaded && double.TryParse(txtMthThreadX.Text, out value))
             {
-                if (_ToolDefForm != null) _ToolDefForm.Row["ThreadEdge1"] = Convert.ToDouble(txtMthThreadX.Text);
-                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["ThreadEdge1"] = Convert.ToDouble(txtMthThreadX.Text);
+                if (_ToolDefForm != null) _ToolDefForm.Row["ThreadEdge1"] = value;
+                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["ThreadEdge1"] = value;
             }
         }
 
         private void txtMthThreadY_Leave(object sender, EventArgs e)
         {
-            if(isLoaded)
+            double value;
+            if(isLoaded && double.TryParse(txtMthThreadY.Text, out value))
             {
-                if (_ToolDefForm != null) _ToolDefForm.Row["ThreadEdge2"] = Convert.ToDouble(txtMthThreadY.Text);
-                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["ThreadEdge2"] = Convert.ToDouble(txtMthThreadY.Text);
+                if (_ToolDefForm != null) _ToolDefForm.Row["ThreadEdge2"] = value;
+                if (_ToolDefStandalone != null) _ToolDefStandalone.Row["ThreadEdge2"] = value;
             }
         }
         #endregion Events

@@ -758,7 +758,7 @@ namespace bribeTix.Controls
                             case 0:
                                 items.Add(Tuple.Create("3.81", 3.81));
                                 items.Add(Tuple.Create("4.95", 4.95));
-                                items.Add(Tuple.Create("9.73", 9.73));
+                                items.Add(Tuple.Create("6.48", 6.48));
                                 break;
                         }
                         break;
@@ -768,7 +768,7 @@ namespace bribeTix.Controls
                             case 0:
                                 items.Add(Tuple.Create("3.81", 3.81));
                                 items.Add(Tuple.Create("4.95", 4.95));
-                                items.Add(Tuple.Create("9.73", 9.73));
+                                items.Add(Tuple.Create("6.48", 6.48));
                                 break;
                         }
                         break;
@@ -778,7 +778,7 @@ namespace bribeTix.Controls
                             case 0:
                                 items.Add(Tuple.Create("3.81", 3.81));
                                 items.Add(Tuple.Create("4.95", 4.95));
-                                items.Add(Tuple.Create("9.73", 9.73));
+                                items.Add(Tuple.Create("6.48", 6.48));
                                 break;
                         }
                         break;
@@ -2067,11 +2067,17 @@ namespace bribeTix.Controls
         {
             // Binding a non-empty list normally selects its first item and raises
             // SelectedIndexChanged. That cascades through style, TPI, width and type before
-            // validation runs below.
+            // validation runs below. The first style is stored by then, so the tool's own style
+            // is selected again.
+            int threadStyleIdx = ThreadStyleIdx;
             cboThreadStyle.DataSource = ThreadStyleOptionValues();
+            if (threadStyleIdx > 0 && threadStyleIdx < cboThreadStyle.Items.Count)
+            {
+                cboThreadStyle.SelectedIndex = threadStyleIdx;
+            }
             
             // Validation runs after the style list is bound, so ThreadTPIOptionValues uses the
-            // style index that the binding just set.
+            // style index selected above.
             ValidateComboBoxes();
 
             // Visibility and selections are applied last, after ComboBoxesValid is known.
@@ -2255,9 +2261,9 @@ namespace bribeTix.Controls
             {                
                 try
                 {  
-                    // The style text is written as a number. When conversion throws, the catch
+                    // The style index is written as a number. When conversion throws, the catch
                     // writes 0 to this form's row.
-                    _ToolDefForm.Row["ThreadStyle"] = Convert.ToDouble(cboThreadStyle.Text);
+                    _ToolDefForm.Row["ThreadStyle"] = Convert.ToDouble(cboThreadStyle.SelectedIndex);
                 }
                 catch (Exception)
                 {
@@ -2270,7 +2276,7 @@ namespace bribeTix.Controls
             {
                 try
                 {
-                    _ToolDefStandalone.Row["ThreadStyle"] = Convert.ToDouble(cboThreadStyle.Text);
+                    _ToolDefStandalone.Row["ThreadStyle"] = Convert.ToDouble(cboThreadStyle.SelectedIndex);
                 }
                 catch (Exception)
                 {
@@ -2329,13 +2335,13 @@ namespace bribeTix.Controls
             // InitializeComponent write nothing.
             if (isLoaded) 
             {
-                if (_ToolDefForm != null)
+                if (_ToolDefForm != null && double.TryParse(txtMthInsertWidth.Text, out var width))
                 {
-                    _ToolDefForm.Row["Width"] = Convert.ToDouble(txtMthInsertWidth.Text);
+                    _ToolDefForm.Row["Width"] = width;
                 }
-                if (_ToolDefStandalone != null)
+                if (_ToolDefStandalone != null && double.TryParse(txtMthInsertWidth.Text, out width))
                 {
-                    _ToolDefStandalone.Row["Width"] = Convert.ToDouble(txtMthInsertWidth.Text);
+                    _ToolDefStandalone.Row["Width"] = width;
                 }
             }
             
@@ -2367,15 +2373,15 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
-                    if (_ToolDefForm != null)
+                    if (_ToolDefForm != null && double.TryParse(txtMthInsertLength.Text, out var length))
                     {
                         // Free-entry length goes to Length1 and parses with the same rules as
                         // width.
-                        _ToolDefForm.Row["Length1"] = Convert.ToDouble(txtMthInsertLength.Text);
+                        _ToolDefForm.Row["Length1"] = length;
                     }
-                    if (_ToolDefStandalone != null)
+                    if (_ToolDefStandalone != null && double.TryParse(txtMthInsertLength.Text, out length))
                     {
-                        _ToolDefStandalone.Row["Length1"] = Convert.ToDouble(txtMthInsertLength.Text);
+                        _ToolDefStandalone.Row["Length1"] = length;
                     }
             }
         }
@@ -2384,15 +2390,15 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
-                if (_ToolDefForm != null)
+                if (_ToolDefForm != null && double.TryParse(txtMthInsertThickness.Text, out var thickness))
                 {
                     // Free-entry thickness goes to Thickness and parses with the same rules as
                     // width.
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = thickness;
                 }
-                if (_ToolDefStandalone != null)
+                if (_ToolDefStandalone != null && double.TryParse(txtMthInsertThickness.Text, out thickness))
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = thickness;
                 }
             }
         }

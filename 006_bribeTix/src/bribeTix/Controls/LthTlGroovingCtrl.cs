@@ -20,6 +20,7 @@ namespace bribeTix.Controls
         bool _ComboBoxesValid;
         bool _OtherCheckboxChecked;
         bool isLoaded = false;
+        bool isSyncing = false;
         private int _TipRadIdx;
         private int _TipWidthIdx;
         private int _InsertWidthIdx;
@@ -1222,6 +1223,7 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
+            isSyncing = true;
             this.PopulateCboTipWidth();
             this.ValidateComboBoxes();
             this.SetFieldsAndImages();
@@ -1314,6 +1316,7 @@ namespace bribeTix.Controls
         /// </summary>
         private void ValidateComboBoxes() //Loops and checks if values are in the dropdowns
         {
+            isSyncing = true;
             bool TipRadValid = false;
             bool TipWidthValid = false;
             bool InsertWidthValid = false;
@@ -1371,6 +1374,7 @@ namespace bribeTix.Controls
             }
             // If three options are valid then set valid to true, else false
             this.ComboBoxesValid = TipWidthValid & TipRadValid & InsertWidthValid;
+            isSyncing = false;
         }
         private void _ToolDefForm_OtherCheckboxChanged(object sender, CheckboxStateChangedEventArgs e)
         {
@@ -1383,9 +1387,10 @@ namespace bribeTix.Controls
             this.OtherCheckboxChanged();
         }
         /// <summary>
-        /// Handles the host form's Other box. When it is checked, the dropdown radius is copied
-        /// into the text box and free entry is shown. When it is unchecked, values are matched
-        /// again, but the dropdowns are shown whatever the match result.
+        /// Handles the host form's Other box. When it is checked from the dropdowns, the dropdown
+        /// radius is copied into the text box, and free entry is shown. When it is unchecked,
+        /// values are matched again, but the dropdowns are shown whatever the match result; without
+        /// a full match the row takes the entries they show.
         /// </summary>
         private void OtherCheckboxChanged()
         {
@@ -1393,7 +1398,10 @@ namespace bribeTix.Controls
             {
                 // This reads the current dropdown selection, so cboTipRad must have been bound
                 // before Other is checked.
-                this.TipRad = Utils.TextToDouble(this.cboTipRad.SelectedValue.ToString()); // set tip radius to the value selected in the dropdown
+                if (this.ComboBoxesValid)
+                {
+                    this.TipRad = Utils.TextToDouble(this.cboTipRad.SelectedValue.ToString()); // set tip radius to the value selected in the dropdown
+                }
                 this.txtMthTipRad.Text = this.TipRad.ToString(Utils.UnitsFormat(this.InchUnits));// Set the text box value to the match in the dropdown
                 this.OtherBoxChecked = true; // will make Other Checkbox True
                 this.ComboBoxesValid = false; // Use image for Tool, and Display the Textboxes
@@ -1402,6 +1410,14 @@ namespace bribeTix.Controls
             {
                 this.ValidateComboBoxes();
                 this.OtherBoxChecked = false; // Other Checkbox should become unchecked
+                if (!this.ComboBoxesValid)
+                {
+                    this.cboTipWidth_SelectedIndexChanged(this.cboTipWidth, EventArgs.Empty);
+                    this.cboTipRad_SelectedIndexChanged(this.cboTipRad, EventArgs.Empty);
+                    this.cboInsertWidth_SelectedIndexChanged(this.cboInsertWidth, EventArgs.Empty);
+                    this._TipRadIdx = this.TipRadIdx;
+                    this._InsertWidthIdx = this.cboInsertWidth.SelectedIndex;
+                }
                 // This overrides the result of ValidateComboBoxes just above.
                 this.ComboBoxesValid = true; // Use the Combo boxes and corresponding image
             }
@@ -1416,6 +1432,7 @@ namespace bribeTix.Controls
         {
             this.TipWidthIdx = this.cboTipWidth.SelectedIndex;
             PopulateCboTipRad();
+            if (isSyncing) { return; }
             var tmp = (Tuple<string, double>)this.cboTipWidth.SelectedItem;
             this.TipWidth = tmp.Item2;
             if (this._ToolDefForm != null)
@@ -1433,7 +1450,8 @@ namespace bribeTix.Controls
         }
         private void txtMthTipWidth_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthTipWidth.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1454,6 +1472,7 @@ namespace bribeTix.Controls
         {
             this.TipRadIdx = this.cboTipRad.SelectedIndex;
             PopulateCboInsertWidth();
+            if (isSyncing) { return; }
             var tmp = (Tuple<string, double>)this.cboTipRad.SelectedItem;
             this.TipRad = tmp.Item2;
             if (this.isLoaded)
@@ -1472,7 +1491,8 @@ namespace bribeTix.Controls
         }
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthTipRad.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1491,6 +1511,7 @@ namespace bribeTix.Controls
         /// </summary>
         private void cboInsertWidth_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (isSyncing) { return; }
             var tmp = (Tuple<string, double>)this.cboInsertWidth.SelectedItem;
             var tmpTipWidth = (Tuple<string, double>)this.cboTipWidth.SelectedItem;
             Double tipOffset = Convert.ToDouble(tmp.Item2) - Convert.ToDouble(tmpTipWidth.Item2);
@@ -1514,9 +1535,10 @@ namespace bribeTix.Controls
         /// </summary>
         private void txtMthInsertWidth_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double insertWidth, tipWidth;
+            if (this.isLoaded && double.TryParse(this.txtMthInsertWidth.Text, out insertWidth) && double.TryParse(this.txtMthTipWidth.Text, out tipWidth))
             {
-                Double tipOffset = Convert.ToDouble(this.txtMthInsertWidth.Text) - Convert.ToDouble(this.txtMthTipWidth.Text);
+                Double tipOffset = insertWidth - tipWidth;
                 if (this._ToolDefForm != null)
                 {
                     this._ToolDefForm.Row["TipOffset"] = Convert.ToDouble(tipOffset);
@@ -1532,7 +1554,8 @@ namespace bribeTix.Controls
         }
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthInsertThickness.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1549,7 +1572,8 @@ namespace bribeTix.Controls
         }
         private void txtMthInsertLength_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthInsertLength.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1565,7 +1589,8 @@ namespace bribeTix.Controls
         }
         private void txtMthFaceAngle_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthFaceAngle.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1581,7 +1606,8 @@ namespace bribeTix.Controls
         }
         private void txtMthTipLength_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthTipLength.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1597,7 +1623,8 @@ namespace bribeTix.Controls
         }
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthBackRelief.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {
@@ -1613,7 +1640,8 @@ namespace bribeTix.Controls
         }
         private void txtMthDeflectionComp_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double value;
+            if (this.isLoaded && double.TryParse(this.txtMthDeflectionComp.Text, out value))
             {
                 if (this._ToolDefForm != null)
                 {

@@ -275,9 +275,11 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
+            isLoaded = false;
             PopulateCboTipRad();
             // Determines whether to show the Combobox or general Textbox and validates the stored values
             ValidateComboBoxes();
+            isLoaded = true;
             // Sets field values and images
             SetFieldsAndImages();
         }
@@ -404,15 +406,19 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// When Other is turned on, the current tip radius text is carried into free entry. The
-        /// other fields keep their stored values. When Other is turned off, the stored values are
-        /// matched against the lists again, and then combo mode is forced on.
+        /// When Other is turned on from the lists, the current tip radius text is carried into free
+        /// entry. The other fields keep their stored values. When Other is turned off, the stored
+        /// values are matched against the lists again, and then combo mode is forced on; without a
+        /// full match the row takes the entries the lists show.
         /// </summary>
         private void OtherCheckboxChanged()
         {
             if (OtherBoxChecked)
             {
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;
@@ -421,6 +427,14 @@ namespace bribeTix.Controls
             {
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InscribedDiaIdx = InscribedDiaIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 ComboBoxesValid = true;
             }
             SetFieldsAndImages();
@@ -434,6 +448,10 @@ namespace bribeTix.Controls
         {
             TipRadIdx = cboTipRad.SelectedIndex;
             PopulateCboInscribedDia();
+            if (!isLoaded)
+            {
+                return;
+            }
             Tuple<String, double> _index = (Tuple<String, double>)cboTipRad.SelectedItem;
             TipRad = _index.Item2;
 
@@ -449,7 +467,8 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -470,6 +489,10 @@ namespace bribeTix.Controls
         {
             InscribedDiaIdx = cboInscribedDia.SelectedIndex;
             PopulateCboInsertThickness();
+            if (!isLoaded)
+            {
+                return;
+            }
             Tuple<String, double> _index = (Tuple<String, double>)cboInscribedDia.SelectedItem;
             InscribedDia = _index.Item2;
 
@@ -485,7 +508,8 @@ namespace bribeTix.Controls
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInscribedDia.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -501,10 +525,14 @@ namespace bribeTix.Controls
         private void cboInsertThickness_SelectedIndexChanged(object sender, EventArgs e)
         {
             InsertThicknessIdx = cboInsertThickness.SelectedIndex;
+            if (!isLoaded)
+            {
+                return;
+            }
             Tuple<String, double> _index = (Tuple<String, double>)cboInsertThickness.SelectedItem;
             InsertThickness=_index.Item2;
 
-            // Unlike the other combo boxes, thickness writes to the row only after construction
+            // Like the other combo boxes, thickness writes to the row only after construction
             // has finished.
             if (isLoaded)
             {
@@ -521,7 +549,8 @@ namespace bribeTix.Controls
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
@@ -536,7 +565,8 @@ namespace bribeTix.Controls
 
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {

@@ -304,9 +304,35 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
+            double tipRad = TipRad;
+            double inscribedDia = InscribedDia;
+            double insertThickness = InsertThickness;
             PopulateCboTipRad();
+            TipRad = tipRad;
+            InscribedDia = inscribedDia;
+            InsertThickness = insertThickness;
             ValidateComboBoxes();
+            TipRad = tipRad;
+            InscribedDia = inscribedDia;
+            InsertThickness = insertThickness;
+            SetRowValues();
             SetFieldsAndImages();
+        }
+
+        private void SetRowValues()
+        {
+            if (_ToolDefForm != null)
+            {
+                _ToolDefForm.Row["TipRadius1"] = TipRad;
+                _ToolDefForm.Row["InscribedCircle"] = InscribedDia;
+                _ToolDefForm.Row["Thickness"] = InsertThickness;
+            }
+            if (_ToolDefStandalone != null)
+            {
+                _ToolDefStandalone.Row["TipRadius1"] = TipRad;
+                _ToolDefStandalone.Row["InscribedCircle"] = InscribedDia;
+                _ToolDefStandalone.Row["Thickness"] = InsertThickness;
+            }
         }
 
         public void SetFieldsAndImages()
@@ -365,6 +391,8 @@ namespace bribeTix.Controls
             bool tipRadValid = false;
             bool inscribedDiaValid = false;
             bool insertThicknessValid = false;
+            double inscribedDia = InscribedDia;
+            double insertThickness = InsertThickness;
             int num = 0;
 
             // Setting cboTipRad.SelectedIndex here fires its handler, which rebuilds the inscribed
@@ -377,6 +405,8 @@ namespace bribeTix.Controls
                     _TipRadIdx = num;
                     TipRadIdx = num;
                     cboTipRad.SelectedIndex = num;
+                    InscribedDia = inscribedDia;
+                    InsertThickness = insertThickness;
                     break;
                 }
 
@@ -391,6 +421,7 @@ namespace bribeTix.Controls
                     _InscribedDiaIdx = num;
                     InscribedDiaIdx = num;
                     cboInscribedDia.SelectedIndex = num;
+                    InsertThickness = insertThickness;
                     break;
                 }
 
@@ -458,6 +489,9 @@ namespace bribeTix.Controls
             else
             {
                 ValidateComboBoxes();
+                cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
                 OtherBoxChecked = false;
                 ComboBoxesValid = true;
             }
@@ -489,15 +523,16 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double tipRadValue;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out tipRadValue))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefForm.Row["TipRadius1"] = tipRadValue;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefStandalone.Row["TipRadius1"] = tipRadValue;
                 }
             }
         }
@@ -521,15 +556,16 @@ namespace bribeTix.Controls
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double inscribedDiaValue;
+            if (isLoaded && double.TryParse(txtMthInscribedDia.Text, out inscribedDiaValue))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    _ToolDefForm.Row["InscribedCircle"] = inscribedDiaValue;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    _ToolDefStandalone.Row["InscribedCircle"] = inscribedDiaValue;
                 }
             }
         }
@@ -556,15 +592,16 @@ namespace bribeTix.Controls
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double insertThicknessValue;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out insertThicknessValue))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = insertThicknessValue;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = insertThicknessValue;
                 }
             }
         }

@@ -21,6 +21,7 @@ namespace bribeTix.Controls
         private bool _ComboBoxesValid; //backing property for ComboBoxesValid public boolean
         private bool _OtherCheckboxChecked ; //Backing property for OtherButtonChecked public property
         private bool isLoaded = false; // Determine if component has loaded (to stop bouncing between string and integer when changing rowitems)
+        private bool isInitializing = false; // while the lists are bound and matched: the combo box handlers then rebuild the lists only and leave the values and the row alone
 
         private TMiQWindowsUtils Utils = new TMiQWindowsUtils();
 
@@ -239,7 +240,7 @@ namespace bribeTix.Controls
                 {
                     case 0:
                         OptionValues.Add(new Tuple<string, double>("11.00", 10.999978));
-                        OptionValues.Add(new Tuple<string, double>("12.00", 10.999978));
+                        OptionValues.Add(new Tuple<string, double>("12.00", 12));
                         break;
                     case 1:
                         OptionValues.Add(new Tuple<string, double>("11.00", 10.999978));
@@ -282,7 +283,7 @@ namespace bribeTix.Controls
                         switch(InscribedDiaIdx)
                         {
                             case 0:
-                                OptionValues.Add(new Tuple<string, double>("5.00", 5));
+                                OptionValues.Add(new Tuple<string, double>("0.236", 0.236));
                                 break;
                             default:
                                 break;
@@ -375,9 +376,11 @@ namespace bribeTix.Controls
         public void InitializeFieldsAndImages()
         {
             //populates boxes 
+            this.isInitializing = true;
             PopulateCboTipRad();
             //Are the combo boxes valid?
             ValidateComboBoxes();
+            this.isInitializing = false;
 
             //Method to enable the proper fields
             SetFieldsAndImages();
@@ -495,7 +498,7 @@ namespace bribeTix.Controls
                     InsertThicknessRoundedValue = Math.Round(e.Item2);
                 }
 
-                if(InsertThicknessRoundedValue == e.Item2)
+                if(InsertThicknessRoundedValue == this.InsertThickness)
                 {
                     InsertThicknessIsValid = true;
                     _InsertThicknessIdx = i;
@@ -549,6 +552,16 @@ namespace bribeTix.Controls
                 //validates the combo boxes
                 this.ValidateComboBoxes();
                 this.OtherBoxChecked = false;
+                if (this.ComboBoxesValid == false)
+                {
+                    // no option matches every value: the combo boxes come back on the tip radius
+                    // they show and the first options for it, which the row takes, so no index is stale
+                    cboTipRad_SelectedIndexChanged(this.cboTipRad, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(this.cboInscribedDia, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(this.cboInsertThickness, EventArgs.Empty);
+                    this._InscribedDiaIdx = this.InscribedDiaIdx;
+                    this._InsertThicknessIdx = this.InsertThicknessIdx;
+                }
                 this.ComboBoxesValid = true;
             }
             
@@ -565,6 +578,10 @@ namespace bribeTix.Controls
             TipRadIdx = index;
             //repopulate the values of the inscribed diameter combo box
             PopulateCboInscribedDia();
+            if (this.isInitializing)
+            {
+                return;
+            }
 
             // This assumes the list is not empty. With an empty data source SelectedItem is null,
             // and reading Item2 would throw.
@@ -589,16 +606,17 @@ namespace bribeTix.Controls
         {
             // The isLoaded check keeps a Leave event that fires before construction ends from
             // writing to a row that is not yet attached.
-            if (this.isLoaded)
+            double tipRadValue;
+            if (this.isLoaded && double.TryParse(txtMthTipRad.Text, out tipRadValue))
             {
                 if (this._ToolDefForm != null)
                 {
-                    this._ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    this._ToolDefForm.Row["TipRadius1"] = tipRadValue;
                 }
 
                 if (this._ToolDefStandalone != null)
                 {
-                    this._ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    this._ToolDefStandalone.Row["TipRadius1"] = tipRadValue;
                 }
             }
         }
@@ -613,6 +631,10 @@ namespace bribeTix.Controls
 
             //repopulate the values of the insert thickness combo box
             PopulateCboInsertThickness();
+            if (this.isInitializing)
+            {
+                return;
+            }
 
             Tuple<string, double> MyItem = (Tuple<string, double>)cboInscribedDia.SelectedItem;
             InscribedDia = MyItem.Item2;
@@ -630,16 +652,17 @@ namespace bribeTix.Controls
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double inscribedDiaValue;
+            if (this.isLoaded && double.TryParse(txtMthInscribedDia.Text, out inscribedDiaValue))
             {
                 if (this._ToolDefForm != null)
                 {
-                    this._ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text); 
+                    this._ToolDefForm.Row["InscribedCircle"] = inscribedDiaValue; 
                 }
 
                 if (this._ToolDefStandalone != null)
                 {
-                    this._ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    this._ToolDefStandalone.Row["InscribedCircle"] = inscribedDiaValue;
                 }
             }
         }
@@ -651,6 +674,10 @@ namespace bribeTix.Controls
         {
             int index = cboInsertThickness.SelectedIndex;
             InsertThicknessIdx = index;
+            if (this.isInitializing)
+            {
+                return;
+            }
 
             Tuple<string, double> MyItem = (Tuple<string, double>)cboInsertThickness.SelectedItem;
             InsertThickness = MyItem.Item2;
@@ -673,16 +700,17 @@ namespace bribeTix.Controls
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (this.isLoaded)
+            double insertThicknessValue;
+            if (this.isLoaded && double.TryParse(txtMthInsertThickness.Text, out insertThicknessValue))
             {
                 if (this._ToolDefForm != null)
                 {
-                    this._ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text); 
+                    this._ToolDefForm.Row["Thickness"] = insertThicknessValue; 
                 }
 
                 if (this._ToolDefStandalone != null)
                 {
-                    this._ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    this._ToolDefStandalone.Row["Thickness"] = insertThicknessValue;
                 }
             }
         }

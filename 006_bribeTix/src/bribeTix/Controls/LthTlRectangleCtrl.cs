@@ -12,6 +12,7 @@ namespace bribeTix.Controls
         private bool _ComboBoxesValid;
         private bool _OtherCheckboxChecked;
         private bool isLoaded;
+        private bool _binding;
         private int _TipRadIdx;
         private int _InsertWidthIdx;
         private int _InsertThicknessIdx;
@@ -249,8 +250,16 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
-            PopulateCboTipRad();
-            ValidateComboBoxes();
+            _binding = true;
+            try
+            {
+                PopulateCboTipRad();
+                ValidateComboBoxes();
+            }
+            finally
+            {
+                _binding = false;
+            }
             SetFieldsAndImages();
         }
 
@@ -353,8 +362,8 @@ namespace bribeTix.Controls
                     _TipRadIdx = tipRadIdx;
                     TipRadIdx = tipRadIdx;
                     // Setting SelectedIndex raises cboTipRad_SelectedIndexChanged. That handler
-                    // rebuilds the width list and writes TipRadius1 back to the row before the
-                    // width loop runs.
+                    // rebuilds the width list, and outside the initial binding also writes
+                    // TipRadius1 back to the row, before the width loop runs.
                     cboTipRad.SelectedIndex = tipRadIdx;
                     break;
                 }
@@ -407,8 +416,10 @@ namespace bribeTix.Controls
 
         /// <summary>
         /// Called after the parent form toggles its "other" checkbox. Checking it copies the
-        /// displayed tip radius into free entry. Unchecking it re-matches the stored values, but
-        /// ComboBoxesValid is then forced true even when the match failed.
+        /// displayed tip radius into free entry when the dropdowns hold a valid selection.
+        /// Unchecking it re-matches the stored values, and ComboBoxesValid is then forced true
+        /// even when the match failed: the dropdowns then show their own entries, which the row
+        /// takes.
         /// </summary>
         private void OtherCheckboxChanged()
         {
@@ -416,7 +427,10 @@ namespace bribeTix.Controls
             {
                 // The combo text is parsed rather than read from SelectedItem, so a fraction label
                 // such as "1/32" depends on how Utils.TextToDouble handles it.
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;
@@ -425,6 +439,16 @@ namespace bribeTix.Controls
             {
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    // The radius shown and the first width and thickness for it go to the row,
+                    // and the indexes follow them, so none is stale.
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInsertWidth_SelectedIndexChanged(cboInsertWidth, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InsertWidthIdx = InsertWidthIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 ComboBoxesValid = true;
             }
             SetFieldsAndImages();
@@ -439,6 +463,10 @@ namespace bribeTix.Controls
         {
             TipRadIdx = cboTipRad.SelectedIndex;
             PopulateCboInsertWidth();
+            if (_binding)
+            {
+                return;
+            }
             // SelectedItem is null when the list is empty or nothing is selected, and then
             // selectedItem.Item2 throws.
             Tuple<string, double> selectedItem = (cboTipRad.SelectedItem as Tuple<string, double>);
@@ -460,6 +488,10 @@ namespace bribeTix.Controls
         {
             InsertWidthIdx = cboInsertWidth.SelectedIndex;
             PopulateCboInsertThickness();
+            if (_binding)
+            {
+                return;
+            }
             Tuple<string, double> selectedItem = (cboInsertWidth.SelectedItem as Tuple<string, double>);
             InsertWidth = selectedItem.Item2;
 
@@ -482,14 +514,19 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthInsertWidth.Text, out value))
+                {
+                    return;
+                }
                 if (this._ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInsertWidth.Text);
+                    _ToolDefForm.Row["InscribedCircle"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInsertWidth.Text);
+                    _ToolDefStandalone.Row["InscribedCircle"] = value;
                 }
             }
         }
@@ -502,14 +539,19 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthInsertLength.Text, out value))
+                {
+                    return;
+                }
                 if (this._ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["Length1"] = Convert.ToDouble(txtMthInsertLength.Text);
+                    _ToolDefForm.Row["Length1"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Length1"] = Convert.ToDouble(txtMthInsertLength.Text);
+                    _ToolDefStandalone.Row["Length1"] = value;
                 }
             }
         }
@@ -517,6 +559,10 @@ namespace bribeTix.Controls
         private void cboInsertThickness_SelectedIndexChanged(object sender, EventArgs e)
         {
             InsertThicknessIdx = cboInsertThickness.SelectedIndex;
+            if (_binding)
+            {
+                return;
+            }
             Tuple<string, double> selectedItem = (cboInsertThickness.SelectedItem as Tuple<string, double>);
             InsertThickness = selectedItem.Item2;
 
@@ -540,14 +586,19 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthInsertThickness.Text, out value))
+                {
+                    return;
+                }
                 if (this._ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = value;
                 }
             }
         }
@@ -556,14 +607,19 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthBackRelief.Text, out value))
+                {
+                    return;
+                }
                 if (this._ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefForm.Row["BackRelief"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefStandalone.Row["BackRelief"] = value;
                 }
             }
         }

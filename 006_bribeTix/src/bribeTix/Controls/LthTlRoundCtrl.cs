@@ -415,7 +415,14 @@ namespace bribeTix.Controls
             // Order matters here. The tip radius list must be bound before matching, because
             // matching sets combo indices, and the thickness list depends on the tip radius index
             // chosen there.
+            double tipRad = TipRad;
+            double insertThickness = InsertThickness;
+            bool loaded = isLoaded;
+            isLoaded = false;
             PopulateTipRad();
+            isLoaded = loaded;
+            TipRad = tipRad;
+            InsertThickness = insertThickness;
             // Matching decides whether the combos or the free-entry text boxes are shown in
             // SetFieldsAndImages, so it must run before that call.
             ValidateComboBoxes();
@@ -523,10 +530,15 @@ namespace bribeTix.Controls
                     _TipRadIdx = cnt;
                     TipRadIdx = cnt;
                     // Setting SelectedIndex raises cboTipRad_SelectedIndexChanged. That
-                    // repopulates the thickness combo for this radius and writes TipRadius1 to the
-                    // row once loaded. This is why the thickness loop below must come after this
-                    // one.
+                    // repopulates the thickness combo for this radius, while row writes are held
+                    // back and the stored thickness is kept. This is why the thickness loop below
+                    // must come after this one.
+                    double insertThickness = InsertThickness;
+                    bool loaded = isLoaded;
+                    isLoaded = false;
                     cboTipRad.SelectedIndex = cnt;
+                    isLoaded = loaded;
+                    InsertThickness = insertThickness;
                     break;
                 }
                 cnt++;
@@ -575,11 +587,11 @@ namespace bribeTix.Controls
         // Apply "Other" checkbox changes
         private void OtherCheckboxChanged()
         {
-            // On entering free entry, the radius is seeded from the combo's current text. This
-            // lets the user start from the last listed value instead of a blank field.
+            // On entering free entry from the combos, the radius is seeded from the combo's current
+            // text. This lets the user start from the last listed value instead of a blank field.
             if (OtherBoxChecked)
             {
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (_ComboBoxesValid) { TipRad = Utils.TextToDouble(cboTipRad.Text); }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;
@@ -590,6 +602,14 @@ namespace bribeTix.Controls
                 // combos select the right entries again.
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
+                // Where no listed entry matches both values, the combos come back on the radius
+                // they show and its first thickness, which the row takes, so no index is stale.
+                if (!_ComboBoxesValid)
+                {
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 // This forces combo mode even if ValidateComboBoxes found no match.
                 // SetFieldsAndImages then shows the combos instead of re-checking the Other box.
                 ComboBoxesValid = true;
@@ -633,16 +653,17 @@ namespace bribeTix.Controls
         // Change TipRad TextBox value
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double tipRad;
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out tipRad))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefForm.Row["TipRadius1"] = tipRad;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefStandalone.Row["TipRadius1"] = tipRad;
                 }
             }
         }
@@ -674,18 +695,19 @@ namespace bribeTix.Controls
         // Change Insert Thickness TextBox value
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double insertThickness;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out insertThickness))
             {
                 if (_ToolDefForm != null)
                 {
                     // The typed thickness goes to the same Thickness column the combo writes, so
                     // whichever one the user changed last wins.
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = insertThickness;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = insertThickness;
                 }
             }
         }
@@ -693,18 +715,19 @@ namespace bribeTix.Controls
         // Change Back Relief TextBox value
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double backRelief;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out backRelief))
             {
                 if (_ToolDefForm != null)
                 {
                     // Back relief has no combo, so this text box is the only path that writes
                     // BackRelief to the row.
-                    _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefForm.Row["BackRelief"] = backRelief;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefStandalone.Row["BackRelief"] = backRelief;
                 }
             }
         }

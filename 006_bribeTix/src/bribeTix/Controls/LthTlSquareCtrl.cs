@@ -493,20 +493,15 @@ namespace bribeTix.Controls
 
                             case 5:
                                 InsertThicknessValues.Add(Tuple.Create("6.35", 6.35));
-                                InsertThicknessValues.Add(Tuple.Create("7.94", 7.94));
                                 break;
 
                             case 6:
-                                InsertThicknessValues.Add(Tuple.Create("6.35", 6.35));
-                                break;
-
-                            case 7:
                                 InsertThicknessValues.Add(Tuple.Create("4.76", 4.76));
                                 InsertThicknessValues.Add(Tuple.Create("6.35", 6.35));
                                 InsertThicknessValues.Add(Tuple.Create("7.94", 7.94));
                                 break;
 
-                            case 8:
+                            case 7:
                                 InsertThicknessValues.Add(Tuple.Create("7.94", 7.94));
                                 InsertThicknessValues.Add(Tuple.Create("9.52", 9.52));
                                 break;
@@ -523,25 +518,23 @@ namespace bribeTix.Controls
                         break;
 
                     case 6:
-                        // For this tip radius, the cases skip diameter index 1. That pair yields
-                        // no thickness entries.
                         switch (InscribedDiaIdx)
                         {
                             case 0:
                                 InsertThicknessValues.Add(Tuple.Create("4.76", 4.76));
                                 break;
 
-                            case 2:
+                            case 1:
                                 InsertThicknessValues.Add(Tuple.Create("4.76", 4.76));
                                 InsertThicknessValues.Add(Tuple.Create("6.35", 6.35));
                                 InsertThicknessValues.Add(Tuple.Create("7.94", 7.94));
                                 break;
 
-                            case 3:
+                            case 2:
                                 InsertThicknessValues.Add(Tuple.Create("9.52", 9.52));
                                 break;
 
-                            case 4:
+                            case 3:
                                 InsertThicknessValues.Add(Tuple.Create("9.52", 9.52));
                                 break;
                         }
@@ -554,11 +547,11 @@ namespace bribeTix.Controls
                                 InsertThicknessValues.Add(Tuple.Create("4.76", 4.76));
                                 break;
 
-                            case 2:
+                            case 1:
                                 InsertThicknessValues.Add(Tuple.Create("4.76", 4.76));
                                 break;
 
-                            case 3:
+                            case 2:
                                 InsertThicknessValues.Add(Tuple.Create("11.11", 11.11));
                                 break;
                         }
@@ -743,17 +736,17 @@ namespace bribeTix.Controls
                                 InsertThicknessValues.Add(Tuple.Create("3/16", 0.1875));
                                 break;
 
-                            case 2:
+                            case 1:
                                 InsertThicknessValues.Add(Tuple.Create("3/16", 0.1875));
                                 InsertThicknessValues.Add(Tuple.Create("1/4", 0.25));
                                 InsertThicknessValues.Add(Tuple.Create("5/16", 0.3125));
                                 break;
 
-                            case 3:
+                            case 2:
                                 InsertThicknessValues.Add(Tuple.Create("3/8", 0.375));
                                 break;
 
-                            case 4:
+                            case 3:
                                 InsertThicknessValues.Add(Tuple.Create("3/8", 0.375));
                                 break;
                         }
@@ -766,11 +759,11 @@ namespace bribeTix.Controls
                                 InsertThicknessValues.Add(Tuple.Create("3/16", 0.1875));
                                 break;
 
-                            case 2:
+                            case 1:
                                 InsertThicknessValues.Add(Tuple.Create("3/16", 0.1875));
                                 break;
 
-                            case 3:
+                            case 2:
                                 InsertThicknessValues.Add(Tuple.Create("7/16", 0.4375));
                                 break;
                         }
@@ -790,8 +783,20 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages() 
 		{
+            // Filling the tip radius list selects its first entry, and the cascade overwrites
+            // these properties, so the stored values are put back before they are matched.
+            Double tipRad = TipRad;
+            Double inscribedDia = InscribedDia;
+            Double insertThickness = InsertThickness;
+            bool wasLoaded = isLoaded;
+            isLoaded = false;
 
             this.PopulateCboTipRad();
+
+            TipRad = tipRad;
+            InscribedDia = inscribedDia;
+            InsertThickness = insertThickness;
+            isLoaded = wasLoaded;
             this.ValidateComboBoxes();
 
             this.SetFieldsAndImages();
@@ -915,6 +920,14 @@ namespace bribeTix.Controls
 			bool InscribedDiaIdxValid = false;
 			bool InsertThicknessIdxValid = false;
 
+			// Selecting an index below refills the dependent lists and overwrites these
+			// properties, so the current values are kept for the comparisons and the record is
+			// left untouched meanwhile.
+			Double inscribedDia = InscribedDia;
+			Double insertThickness = InsertThickness;
+			bool wasLoaded = isLoaded;
+			isLoaded = false;
+
 
 			//#   # Find Selected Index for cboTipRad and set internal tracker   #   #
 			List<Tuple<string, Double>> TipRadOptions = this.TipRadOptionValues();
@@ -949,7 +962,7 @@ namespace bribeTix.Controls
 			idx = 0;
 			foreach (var row in InscribedDiaOptions)
 			{
-				if (InscribedDia == row.Item2)
+				if (inscribedDia == row.Item2)
 				{
 					InscribedDiaIdxValid = true;
                     _InscribedDiaIdx = idx;
@@ -971,7 +984,7 @@ namespace bribeTix.Controls
             idx = 0;
             foreach (var row in InsertThicknessOptions)
             {
-                if (InsertThickness == row.Item2)
+                if (insertThickness == row.Item2)
                 {
                     InsertThicknessIdxValid = true;
                     _InsertThicknessIdx = idx;
@@ -988,6 +1001,10 @@ namespace bribeTix.Controls
             // All three values must match for the panel to use the combos. A single miss sends all
             // three fields to free entry.
             ComboBoxesValid = ( TipRadIdxValid && InscribedDiaIdxValid && InsertThicknessIdxValid);
+
+            InscribedDia = inscribedDia;
+            InsertThickness = insertThickness;
+            isLoaded = wasLoaded;
 
 		}
 
@@ -1077,16 +1094,17 @@ namespace bribeTix.Controls
 
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
-            if(isLoaded)
+            double value;
+            if(isLoaded && double.TryParse(txtMthTipRad.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefForm.Row["TipRadius1"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefStandalone.Row["TipRadius1"] = value;
                 }
             }
         }
@@ -1103,32 +1121,35 @@ namespace bribeTix.Controls
             Tuple<string, Double> row = (Tuple<string, Double>)this.cboInscribedDia.SelectedItem;
             InscribedDia = row.Item2;
 
-            // Unlike the other handlers, this write does not check isLoaded. It relies on both
-            // form references being null until a constructor assigns one.
-            if (_ToolDefForm != null)
+            // As in the other handlers, this write checks isLoaded.
+            if (isLoaded)
             {
-                _ToolDefForm.Row["InscribedCircle"] = InscribedDia;
-            }
+                if (_ToolDefForm != null)
+                {
+                    _ToolDefForm.Row["InscribedCircle"] = InscribedDia;
+                }
 
-            if (_ToolDefStandalone != null)
-            {
-                _ToolDefStandalone.Row["InscribedCircle"] = InscribedDia;
+                if (_ToolDefStandalone != null)
+                {
+                    _ToolDefStandalone.Row["InscribedCircle"] = InscribedDia;
+                }
             }
 
         }
 
         private void txtMthInscribedDia_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInscribedDia.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    _ToolDefForm.Row["InscribedCircle"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    _ToolDefStandalone.Row["InscribedCircle"] = value;
                 }
             }
         }
@@ -1141,6 +1162,10 @@ namespace bribeTix.Controls
             InsertThicknessIdx = cboInsertThickness.SelectedIndex;
 
             Tuple<string, Double> row = (Tuple<string, double>) this.cboInsertThickness.SelectedItem;
+            if (row == null)
+            {
+                return;
+            }
             InsertThickness = row.Item2;
 
             if(isLoaded)
@@ -1159,16 +1184,17 @@ namespace bribeTix.Controls
 
         private void txtMthInsertThickness_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthInsertThickness.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = value;
                 }
             }
         }
@@ -1178,16 +1204,17 @@ namespace bribeTix.Controls
         /// </summary>
         private void txtMthBackRelief_Leave(object sender, EventArgs e)
         {
-            if (isLoaded)
+            double value;
+            if (isLoaded && double.TryParse(txtMthBackRelief.Text, out value))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefForm.Row["BackRelief"] = value;
                 }
 
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefStandalone.Row["BackRelief"] = value;
                 }
             }
         }

@@ -96,6 +96,12 @@ namespace bribeTix.Controls
         /// </summary>
         private bool isLoaded = false;
 
+        /// <summary>
+        /// True while InitializeFieldsAndImages populates and validates the combos. The combo
+        /// handlers then rebuild lists only and leave values and the record alone.
+        /// </summary>
+        private bool isInitializing = false;
+
         private TMiQWindowsUtils Utils = new TMiQWindowsUtils();
         /// <summary>
         /// Not read or written in the shown code.
@@ -172,7 +178,7 @@ namespace bribeTix.Controls
                 list.Add(Tuple.Create("0.008", 0.008)); // + Added 0.008 value for tool selection
                 list.Add(Tuple.Create("1/64", 0.015625));
                 list.Add(Tuple.Create("1/32", 0.031250));
-                list.Add(Tuple.Create("3/64", 0.0437500));
+                list.Add(Tuple.Create("3/64", 0.046875));
                 list.Add(Tuple.Create("1/16", 0.0625));
                 list.Add(Tuple.Create("3/32", 0.093750));
                 list.Add(Tuple.Create("1/8", 0.1250));
@@ -826,15 +832,17 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
+            isInitializing = true;
             PopulateCboTipRad();
             ValidateComboBoxes();
+            isInitializing = false;
             SetFieldsAndImages();
         }
 
         /// <summary>
         /// Assigning DataSource can itself raise SelectedIndexChanged. That runs
-        /// cboTipRad_SelectedIndexChanged, which rebuilds the inscribed diameter list and writes
-        /// the record.
+        /// cboTipRad_SelectedIndexChanged, which rebuilds the inscribed diameter list. The record
+        /// is not written while initializing.
         /// </summary>
         void PopulateCboTipRad()
         {
@@ -943,7 +951,7 @@ namespace bribeTix.Controls
                     _TipRadIdx = iLocalCnt;
                     TipRadIdx = iLocalCnt;
                     // This fires cboTipRad_SelectedIndexChanged, which repopulates the diameter
-                    // combo and writes TipRadius1 before the diameter is checked.
+                    // combo and, outside initialization, writes TipRadius1 before the diameter is checked.
                     cboTipRad.SelectedIndex = iLocalCnt;
                     break;
                 }
@@ -960,7 +968,7 @@ namespace bribeTix.Controls
                     _InscribedDiaIdx = iLocalCnt;
                     InscribedDiaIdx = iLocalCnt;
                     // This fires cboInscribedDia_SelectedIndexChanged, which repopulates the
-                    // thickness combo and writes InscribedCircle to the record.
+                    // thickness combo and, outside initialization, writes InscribedCircle to the record.
                     cboInscribedDia.SelectedIndex = iLocalCnt;
                     break;
                 }
@@ -1021,6 +1029,17 @@ namespace bribeTix.Controls
             {
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    // No standard entry matches every value: the combos come back on the tip radius
+                    // they show and the first entries for it, which the record takes, so no index
+                    // is stale.
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InscribedDiaIdx = InscribedDiaIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 ComboBoxesValid = true;
             }
             // Applies the visibility and values chosen above.
@@ -1037,6 +1056,7 @@ namespace bribeTix.Controls
         {
             TipRadIdx = cboTipRad.SelectedIndex;
             PopulateCboInscribedDia();
+            if (isInitializing) return;
             // Assumes an item is selected. Its Item2 is the numeric radius in the current units.
             var selectedItem = (Tuple<string, double>)cboTipRad.SelectedItem;
             TipRad = selectedItem.Item2;
@@ -1074,6 +1094,7 @@ namespace bribeTix.Controls
         {
             InscribedDiaIdx = cboInscribedDia.SelectedIndex;
             PopulateCboInsertThickness();
+            if (isInitializing) return;
             var selectedItem = (Tuple<string, double>)cboInscribedDia.SelectedItem;
             InscribedDia = selectedItem.Item2;
 
@@ -1110,15 +1131,17 @@ namespace bribeTix.Controls
 
         private void cboInsertThickness_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Guarded by isLoaded, unlike the other two combo handlers. With no selection, as
-            // after an empty list is bound, the thickness written is 0.
-            if (isLoaded)
+            // Guarded by isLoaded, unlike the other two combo handlers, and like them idle while
+            // initializing. With no selection, as after an empty list is bound, the thickness
+            // written is 0.
+            if (isLoaded && !isInitializing)
             {
                 InsertThicknessIdx = cboInsertThickness.SelectedIndex;
 
                 // The "as" cast yields null instead of throwing when nothing is selected.
                 var selectedItem = cboInsertThickness.SelectedItem as Tuple<string, double>;
                 double insertThicknessValue = selectedItem != null ? selectedItem.Item2 : 0;
+                InsertThickness = insertThicknessValue;
                 if (_ToolDefForm?.Row != null)
                 {
                     _ToolDefForm.Row["Thickness"] = insertThicknessValue;

@@ -35,6 +35,9 @@ namespace bribeTix.Controls
         private bool _OtherCheckboxChecked = false;
 
         private bool isLoaded;
+        // True while InitializeFieldsAndImages binds and matches the lists: the combo handlers
+        // then rebuild the dependent lists only and leave the values and the record alone.
+        private bool isInitializing;
         private int _TipRadIdx;
         private int _InscribedDiaIdx;
         private int _InsertThicknessIdx;
@@ -360,16 +363,18 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
+            isInitializing = true;
             PopulateCboTipRad();
 
             ValidateComboBoxes();
+            isInitializing = false;
 
             SetFieldsAndImages();
         }
 
         /// <summary>
         /// Binding a new DataSource changes the selection, which raises SelectedIndexChanged and
-        /// cascades into the dependent lists and the record.
+        /// cascades into the dependent lists, and into the record except while initializing.
         /// </summary>
         private void PopulateCboTipRad()
         {
@@ -464,6 +469,8 @@ namespace bribeTix.Controls
             bool tipRadValid = false;
             bool inscribedDiaValid = false;
             bool insertThicknessValid = false;
+            double inscribedDia = InscribedDia;
+            double insertThickness = InsertThickness;
 
             var tipRadValues = TipRadOptionValues();
 
@@ -483,7 +490,8 @@ namespace bribeTix.Controls
                     TipRadIdx = byYear;
 
                     // Selecting the item raises SelectedIndexChanged, which rebuilds the inscribed
-                    // circle list from the new index and writes the value back to the record.
+                    // circle list from the new index and, except while initializing, writes the
+                    // value back to the record.
                     cboTipRad.SelectedIndex = byYear;
                     
                     break; // Exit loop after finding the matching item
@@ -498,7 +506,7 @@ namespace bribeTix.Controls
             byYear = 0;
             foreach (var item in inscribedDiaValues)
             {
-                if (InscribedDia == item.Item2)
+                if (inscribedDia == item.Item2)
                 {
                     inscribedDiaValid = true;
 
@@ -518,7 +526,7 @@ namespace bribeTix.Controls
             byYear = 0;
             foreach (var item in insertThicknessValues)
             {
-                if (InsertThickness == item.Item2)
+                if (insertThickness == item.Item2)
                 {
                     insertThicknessValid = true;
 
@@ -531,6 +539,9 @@ namespace bribeTix.Controls
                 }
                 byYear++;
             }
+
+            InscribedDia = inscribedDia;
+            InsertThickness = insertThickness;
 
             // All three values must match for the standard lists to be used. One miss switches
             // every field to free entry.
@@ -560,16 +571,20 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// When Other is checked, the current combo text is carried into the tip radius text box so
+        /// When Other is checked while the standard lists are in use, the current combo text is carried into the tip radius text box so
         /// free entry starts from the last standard pick. When it is cleared, the stored values are
-        /// checked again against the standard lists.
+        /// checked again against the standard lists; where they do not all match, the combos show
+        /// their own entries and the record takes them.
         /// </summary>
         private void OtherCheckboxChanged()
         {
             if (OtherBoxChecked)
             {
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
-                txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                    txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
+                }
 
                 // Writing the state again has no effect on the change check, because the setter
                 // ignores a value equal to the current one.
@@ -580,6 +595,17 @@ namespace bribeTix.Controls
             {
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    // No standard entry matches every value: the combos come back on the tip radius
+                    // they show and the first entries for it, which the record takes, so no index
+                    // is stale.
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(cboInscribedDia, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(cboInsertThickness, EventArgs.Empty);
+                    _InscribedDiaIdx = InscribedDiaIdx;
+                    _InsertThicknessIdx = InsertThicknessIdx;
+                }
                 ComboBoxesValid = true;
             }
 
@@ -595,6 +621,10 @@ namespace bribeTix.Controls
             TipRadIdx = cboTipRad.SelectedIndex;
 
             PopulateCboInscribedDia();
+            if (isInitializing)
+            {
+                return;
+            }
 
             var selectedTipRad = (Tuple<string, double>)cboTipRad.SelectedItem;
             TipRad = selectedTipRad.Item2;
@@ -615,13 +645,20 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthTipRad.Text, out value))
+                {
+                    return;
+                }
+                TipRad = value;
+
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefForm.Row["TipRadius1"] = TipRad;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefStandalone.Row["TipRadius1"] = TipRad;
                 }
             }
         }
@@ -631,6 +668,10 @@ namespace bribeTix.Controls
             InscribedDiaIdx = cboInscribedDia.SelectedIndex;
 
             PopulateCboInsertThickness();
+            if (isInitializing)
+            {
+                return;
+            }
 
             var selectedInscribedDia = (Tuple<string, double>)cboInscribedDia.SelectedItem;
             InscribedDia = selectedInscribedDia.Item2;
@@ -649,13 +690,20 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthInscribedDia.Text, out value))
+                {
+                    return;
+                }
+                InscribedDia = value;
+
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    _ToolDefForm.Row["InscribedCircle"] = InscribedDia;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["InscribedCircle"] = Convert.ToDouble(txtMthInscribedDia.Text);
+                    _ToolDefStandalone.Row["InscribedCircle"] = InscribedDia;
                 }
             }
         }
@@ -663,6 +711,10 @@ namespace bribeTix.Controls
         private void cboInsertThickness_SelectedIndexChanged(object sender, EventArgs e)
         {
             InsertThicknessIdx = cboInsertThickness.SelectedIndex;
+            if (isInitializing)
+            {
+                return;
+            }
 
             var selectedInsertThickness = (Tuple<string, double>)cboInsertThickness.SelectedItem;
             InsertThickness = selectedInsertThickness.Item2;
@@ -686,13 +738,20 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthInsertThickness.Text, out value))
+                {
+                    return;
+                }
+                InsertThickness = value;
+
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefForm.Row["Thickness"] = InsertThickness;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["Thickness"] = Convert.ToDouble(txtMthInsertThickness.Text);
+                    _ToolDefStandalone.Row["Thickness"] = InsertThickness;
                 }
             }
         }
@@ -704,13 +763,20 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
+                double value;
+                if (!double.TryParse(txtMthBackRelief.Text, out value))
+                {
+                    return;
+                }
+                BackRelief = value;
+
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefForm.Row["BackRelief"] = BackRelief;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["BackRelief"] = Convert.ToDouble(txtMthBackRelief.Text);
+                    _ToolDefStandalone.Row["BackRelief"] = BackRelief;
                 }
             }
         }

@@ -194,10 +194,10 @@ namespace bribeTix.Controls
 			switch (cboToolShankSelection.SelectedIndex)
 			{
 				case 0:
-					// For a straight shank the shank diameter takes the large-diameter value, and
-					// SetFieldValues then puts it into the shank box. That overwrites NeckRadius
-					// with half of it, e.g. a large diameter of 0.5 gives a NeckRadius of 0.25.
-					ShankDiaVal = OptLargeShankDiaVal;
+					// For a straight shank the hidden large diameter takes the shank-diameter value,
+					// and SetFieldValues then puts it into the large-diameter box. That sets Radius
+					// to half of it, e.g. a shank diameter of 0.5 gives a Radius of 0.25.
+					OptLargeShankDiaVal = ShankDiaVal;
 					txtMthShankTaperAngle.Visible = false;
 					txtMthShankTaperLength.Visible = false;
 					txtMthDistToTransition.Visible = false;

@@ -94,6 +94,11 @@ namespace bribeTix.Controls {
             catch {
                 SizeOption = 0;
             }
+
+            if(SizeOption > 0) {
+                SizesParams();
+                SetFieldValues();
+            }
         }
 
         private void cboTypes_SelectedIndexChanged(object sender, EventArgs e) {
@@ -103,6 +108,8 @@ namespace bribeTix.Controls {
             catch {
                 TypesOption = 0;
             }
+
+            SetFieldsAndImages();
         }
 
         /// <summary>
@@ -122,8 +129,8 @@ namespace bribeTix.Controls {
         }
 
         /// <summary>
-        /// This handler parses into DrillPointAngle1, but the row gets the A or B draft angle
-        /// property, chosen by CenterDrillType (0 means A, anything else means B).
+        /// This handler parses into DrillPointAngle1 and copies it into the A or B draft angle
+        /// property that the row gets, chosen by CenterDrillType (0 means A, anything else means B).
         /// </summary>
         private void txtMthDrillPointAngle_TextChanged(object sender, EventArgs e) {
             try {
@@ -134,18 +141,20 @@ namespace bribeTix.Controls {
             }
 
             if(CenterDrillType == 0) {
+                CenterDrillADraftAngle = DrillPointAngle1;
                 if(_ToolDefForm != null) _ToolDefForm.Row["CenterDrillADraftAngle"] = CenterDrillADraftAngle;
                 if(_ToolDefStandalone != null) _ToolDefStandalone.Row["CenterDrillADraftAngle"] = CenterDrillADraftAngle;
             }
             else {
+                CenterDrillBDraftAngle = DrillPointAngle1;
                 if(_ToolDefForm != null) _ToolDefForm.Row["CenterDrillBDraftAngle"] = CenterDrillBDraftAngle;
                 if(_ToolDefStandalone != null) _ToolDefStandalone.Row["CenterDrillBDraftAngle"] = CenterDrillBDraftAngle;
             }
         }
 
         /// <summary>
-        /// This handler parses into DrillPointAngle2, but writes CenterDrillBSecDraftAngle to the
-        /// row.
+        /// This handler parses into DrillPointAngle2 and copies it into CenterDrillBSecDraftAngle,
+        /// which is written to the row.
         /// </summary>
         private void txtMthDrillPointAng2_TextChanged(object sender, EventArgs e) {
             try {
@@ -155,6 +164,7 @@ namespace bribeTix.Controls {
                 DrillPointAngle2 = 0.0;
             }
 
+            CenterDrillBSecDraftAngle = DrillPointAngle2;
             if(_ToolDefForm != null) _ToolDefForm.Row["CenterDrillBSecDraftAngle"] = CenterDrillBSecDraftAngle;
             if(_ToolDefStandalone != null) _ToolDefStandalone.Row["CenterDrillBSecDraftAngle"] = CenterDrillBSecDraftAngle;
         }
@@ -244,6 +254,8 @@ namespace bribeTix.Controls {
         /// values.
         /// </summary>
         public void SetFieldsAndImages() {
+            // The size list follows the current form type and units.
+            cboToolSizesSelection.DataSource = Sizes();
             switch(cboTypes.SelectedIndex) {
                 case 0:
                     txtMthDrillPointAngle.Visible = true;
@@ -290,10 +302,10 @@ namespace bribeTix.Controls {
             txtMthPilotLength.Text = PilotLength.ToString(MMInString);
             txtMthOverAllLength.Text = OverallLength.ToString(MMInString);
             txtMthShankDia.Text = ShankDia.ToString(MMInString);
-            // The point-angle boxes show the A and B draft-angle properties, not DrillPointAngle1
-            // and DrillPointAngle2.
-            txtMthDrillPointAngle.Text = CenterDrillADraftAngle.ToString(MMInString);
-            txtMthDrillPointAng2.Text = CenterDrillBDraftAngle.ToString(MMInString);
+            // The point-angle boxes show the draft-angle properties chosen by CenterDrillType and
+            // the B secondary draft angle, not DrillPointAngle1 and DrillPointAngle2.
+            txtMthDrillPointAngle.Text = (CenterDrillType == 0 ? CenterDrillADraftAngle : CenterDrillBDraftAngle).ToString(MMInString);
+            txtMthDrillPointAng2.Text = CenterDrillBSecDraftAngle.ToString(MMInString);
             txtMthDrillDiaB.Text = CenterDrillBellDia.ToString(MMInString);
             txtMthProfRad.Text = CenterDrillFormRRad.ToString(MMInString);
             txtMthTipAng.Text = TipAngle.ToString(MMInString);
@@ -303,10 +315,6 @@ namespace bribeTix.Controls {
             // count. Otherwise the ComboBox throws ArgumentOutOfRangeException; -1 clears the
             // selection.
             cboToolSizesSelection.SelectedIndex = SizeOption;
-            // For size index 2 the pilot-length box shows Diameter instead of PilotLength, and its
-            // TextChanged then stores that into PilotLength and the row.
-            if(SizeOption == 2)
-                txtMthPilotLength.Text = Diameter.ToString(MMInString);
             cboTypes.SelectedIndex = TypesOption;
         }
 
@@ -423,8 +431,8 @@ namespace bribeTix.Controls {
             return list;
         }
         /// <summary>
-        /// Copies one standard row into the properties. The row is chosen by SizeOption used
-        /// directly as a list index, so it must be 0 or more and less than the row count. If it is
+        /// Copies one standard row into the properties. The row is chosen by SizeOption minus one
+        /// used as a list index, so SizeOption must be 1 or more and at most the row count. If it is
         /// not, List indexing throws ArgumentOutOfRangeException and none of the properties change.
         /// TypesOption outside 0 to 2 changes nothing.
         /// </summary>
@@ -446,7 +454,7 @@ namespace bribeTix.Controls {
                                                                    ( 0.5,     0.21875,     30.0,    118.0,     0.21875,    3.0  ),
                                                                    ( 0.625,   0.25,        30.0,    118.0,     0.25,       3.25 ),
                                                                    ( 0.75,    0.3125,      30.0,    118.0,     0.3125,     3.5  )
-                                                                   }[SizeOption];
+                                                                   }[SizeOption - 1];
                     }
                     else {
                         (ShankDia, PilotDia, DrillPointAngle1, TipAngle, PilotLength, OverallLength) = new List<(double dia, double piDia, double dAng, double tAng, double pilLen, double oaLen)> {
@@ -461,7 +469,7 @@ namespace bribeTix.Controls {
                                                                   (  16.0,   6.3,     30.0,    118.0,     9.2,       71.0),
                                                                   (  20.0,   8.0,     30.0,    118.0,    11.5,       80.0),
                                                                   (  25.0,  10.0,     30.0,    118.0,    14.2,      100.0)
-                                                                  }[SizeOption];
+                                                                  }[SizeOption - 1];
                     }
                     // Form A has ten inch rows and eleven metric rows.
                     break;
@@ -480,7 +488,7 @@ namespace bribeTix.Controls {
                                                                    ( 0.5,     0.1875,      30.0,     60.0,       0.4,     118.0,      0.1875,     3.0  ),
                                                                    ( 0.625,   0.21875,     30.0,     60.0,       0.5,     118.0,      0.21875,    3.25),
                                                                    ( 0.75,    0.25,        30.0,     60.0,       0.6,     118.0,      0.25,       3.5 )
-                                                                   }[SizeOption];
+                                                                   }[SizeOption - 1];
                     }
                     else {
                         (ShankDia, PilotDia, DrillPointAngle1, DrillPointAngle2, DrillPtAng2Dia, TipAngle, PilotLength, OverallLength) = new List<(double shaDia, double pilDia, double DrpAng1, double DrpAng2, double DrpAng2Dia, double tipAng, double plotLen, double oaDia)>() {
@@ -495,7 +503,7 @@ namespace bribeTix.Controls {
                                                                    ( 20.0,   6.3,      30.0,     60.0,     13.2,     118.0,      9.2,        80.0),
                                                                    ( 25.0,    8.0,     30.0,     60.0,     17.0,     118.0,     11.5,       100.0),
                                                                    ( 31.5,   10.0,     30.0,     60.0,     21.2,     118.0,     14.2,       125.0)
-                                                                   }[SizeOption];
+                                                                   }[SizeOption - 1];
                     }
                     // Form B has eight inch rows and eleven metric rows.
                     break;
@@ -512,7 +520,7 @@ namespace bribeTix.Controls {
                                                                    ( 0.5,     0.21875,     0.52756,  118.0,   0.54921,     2.99213),
                                                                    ( 0.625,   0.25,        0.70079,  118.0,   0.68307,     3.22835),
                                                                    ( 0.75,    0.3125,      0.7874,   118.0,   0.82677,     3.50394)
-                                                                   }[SizeOption];
+                                                                   }[SizeOption - 1];
                     }
                     else {
                         (ShankDia, PilotDia, ProfileRad, TipAngle, PilotLength, OverallLength) = new List<(double shaDia, double pilDia, double proRn, double tipAng, double pilLen, double oaLen)>() {
@@ -530,7 +538,7 @@ namespace bribeTix.Controls {
                                                                    ( 20.0,     8.0,      22.5,    118.0,     10.1,      80.0),
                                                                    ( 25.0,    10.0,      28.3,    118.0,     12.8,     100.0),
                                                                    ( 31.5,    12.5,      35.8,    118.0,     16.5,     125.0)
-                                                                   }[SizeOption];
+                                                                   }[SizeOption - 1];
                     }
                     // Form R has eight inch rows and fourteen metric rows.
                     break;

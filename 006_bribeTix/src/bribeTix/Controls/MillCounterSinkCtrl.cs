@@ -325,9 +325,9 @@ namespace bribeTix.Controls
             switch (ToolShankSelectionIdx)
             {
                 case 0:
-                    // A straight shank has a single diameter, so the shank diameter takes the
-                    // large diameter. The next text refresh then writes it to the record as well.
-                    OptShankDia = OptLargeShankDia;
+                    // A straight shank has a single diameter, so the large diameter takes the
+                    // shank diameter. The next text refresh then writes it to the record as well.
+                    OptLargeShankDia = OptShankDia;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;
                     txtMthDistToTransition.Visible = false;

@@ -32,8 +32,14 @@ namespace bribeTix.Controls
             InitializeComponent();
             // Only Width is stored here. Height stays zero, and nothing shown reads _Factor.
             _Factor.Width = this.Width;
-            // Zones are computed once, from the size the control has right after
-            // InitializeComponent. A later resize does not move them.
+            // Zones are computed from the size the control has right after
+            // InitializeComponent, and recomputed whenever the control is resized.
+            InitializeClickZones();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
             InitializeClickZones();
         }
 
@@ -50,6 +56,7 @@ namespace bribeTix.Controls
             WestClickZone = new Rectangle((int)(0 * scaleFactor), (int)(42 * scaleFactor), (int)(32 * scaleFactor), (int)(28 * scaleFactor));
 
             // Attach a click event handler
+            this.Click -= MillCrossUserControl_Click;
             this.Click += MillCrossUserControl_Click;
         }
 

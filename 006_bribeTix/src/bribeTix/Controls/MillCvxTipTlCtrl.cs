@@ -345,8 +345,8 @@ public class MillCvxTipTlCtrl : UserControl
     {
         try
         {
-            // The handler stores the value in TipDiaVal, but SetFieldValues fills this box from
-            // FlatDia.
+            // The handler stores the value in TipDiaVal, which SetFieldValues uses to fill this
+            // box.
             TipDiaVal = Convert.ToDouble(txtMthTipDia.Text);
         }
         catch
@@ -410,9 +410,9 @@ public class MillCvxTipTlCtrl : UserControl
         switch (cboToolShankSelection.SelectedIndex)
         {
             case 0:
-                // This copy happens after SetFieldValues has already run, so the shank diameter
+                // This copy happens after SetFieldValues has already run, so the large diameter
                 // box shows the copied value only after the next refresh.
-                OptShankDiaVal = OptLargeShankDiaVal;
+                OptLargeShankDiaVal = OptShankDiaVal;
 
                 if (HasToolOptions)
                 {
@@ -546,8 +546,8 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthShankDia.Text = OptShankDiaVal.ToString(numFmtString);
         txtMthShankTaperAngle.Text = OptShankTaperAngleVal.ToString(numFmtString);
         txtMthToolTipRad.Text = TipRad.ToString(numFmtString);
-        // This box is filled from FlatDia, while its handler stores TipDiaVal.
-        txtMthTipDia.Text = FlatDia.ToString(numFmtString);
+        // This box is filled from TipDiaVal, which its handler stores.
+        txtMthTipDia.Text = TipDiaVal.ToString(numFmtString);
         txtMthOptTprAng.Text = OptTaperAngleVal.ToString(numFmtString);
         txtMthShankTaperLength.Text = OptShankTaperLengthVal.ToString(numFmtString);
         txtMthDistToTransition.Text = OptShankDistToTransitionVal.ToString(numFmtString);

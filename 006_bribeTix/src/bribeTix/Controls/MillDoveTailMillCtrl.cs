@@ -242,21 +242,22 @@ namespace bribeTix.Controls
         {
             try
             {
-                OptShankDistToTransitionVal = Convert.ToDouble(txtMthTaperAngle.Text);
+                TaperAngle = Convert.ToDouble(txtMthTaperAngle.Text);
             }
             catch (Exception )
             {
-                OptShankDistToTransitionVal = 0.0;
+                TaperAngle = 0.0;
             }
 
-            if (_ToolDefForm?.ShankRow != null)
+            // The editors load this angle from DraftAngle.
+            if (_ToolDefForm?.Row != null)
             {
-                _ToolDefForm.ShankRow["NeckLength"] = OptShankDistToTransitionVal;
+                _ToolDefForm.Row["DraftAngle"] = TaperAngle;
             }
 
-            if (_ToolDefStandalone?.ShankRow != null)
+            if (_ToolDefStandalone?.Row != null)
             {
-                _ToolDefStandalone.ShankRow["NeckLength"] = OptShankDistToTransitionVal;
+                _ToolDefStandalone.Row["DraftAngle"] = TaperAngle;
             }
         }
 

@@ -124,9 +124,10 @@ namespace bribeTix.Controls
         /// </summary>
         private void txtMthShankLargeDia_TextChanged(object sender, EventArgs e)
         {
-            // Unparseable text writes a radius of 0. No property keeps this value, so
-            // SetFieldValues refills the box from OptLargeShankDiaVal instead.
+            // Unparseable text writes a radius of 0. OptLargeShankDiaVal keeps this value, so
+            // SetFieldValues refills the box from it.
             if (!double.TryParse(txtMthShankLargeDia.Text, out var val)) val = 0;
+            OptLargeShankDiaVal = val;
 
             // The row keeps a radius while the box shows a diameter. For example, 2.5 entered
             // gives 1.25 in "Radius".
@@ -148,6 +149,7 @@ namespace bribeTix.Controls
             // A failed parse writes a taper length of 0 to the shank row.
             if (double.TryParse(txtMthShankTaperLength.Text, out var val)) OptTaperLengthVal = val;
             else OptTaperLengthVal = 0;
+            OptShankTaperLengthVal = OptTaperLengthVal;
 
             // Update the rows
             if (_ToolDefForm?.ShankRow != null)
@@ -236,6 +238,9 @@ namespace bribeTix.Controls
             // Update the rows
             if (_ToolDefForm?.ShankRow != null)
                 _ToolDefForm.ShankRow["NeckLength"] = OptShankDistToTransitionVal;
+
+            if (_ToolDefStandalone?.ShankRow != null)
+                _ToolDefStandalone.ShankRow["NeckLength"] = OptShankDistToTransitionVal;
         }
         #endregion
 

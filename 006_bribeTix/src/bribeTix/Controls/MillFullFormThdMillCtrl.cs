@@ -67,28 +67,31 @@ namespace bribeTix.Controls
         private void MillFullFormThdMillCtrl_Load(object sender, EventArgs e)
         {
             // Binding a DataSource replaces the Items lists set in the designer and can raise
-            // SelectedIndexChanged. Those handlers therefore run with the current property values
-            // before the style index is chosen below.
+            // SelectedIndexChanged. The taper handler is detached while its list is bound; the
+            // other handlers run with the current property values before the taper index is
+            // chosen below.
             cboToolShankSelection.DataSource = ComboBoxValues.ShankTypeList();
             cboThdStyle.DataSource = ThreadStyles();
+            cboThdTaper.SelectedIndexChanged -= new System.EventHandler(this.cboThdTaper_SelectedIndexChanged);
             cboThdTaper.DataSource = TaperTypes();
+            cboThdTaper.SelectedIndexChanged += new System.EventHandler(this.cboThdTaper_SelectedIndexChanged);
 
             // Exact floating-point equality: only a value of exactly 1.78991, such as the one
             // cboThdTaper_SelectedIndexChanged writes, matches here. An angle typed in and parsed
             // from text matches only if it parses to that same double.
-            if (ThreadTaperAngle == 1.78991) // UN or ISO Style
+            if (ThreadTaperAngle == 1.78991) // BSPT/NPT taper
             {
-                cboThdStyle.SelectedIndex = 1;
+                cboThdTaper.SelectedIndex = 1;
                 txtMthThdTaperAng.Enabled = false;
             }
-            else if (ThreadTaperAngle == 0) // NPT Style
+            else if (ThreadTaperAngle == 0) // Straight taper
             {
-                cboThdStyle.SelectedIndex = 0;
+                cboThdTaper.SelectedIndex = 0;
                 txtMthThdTaperAng.Enabled = false;
             }
-            else // User Defined Style
+            else // Other taper
             {
-                cboThdStyle.SelectedIndex = 2;
+                cboThdTaper.SelectedIndex = 2;
                 txtMthThdTaperAng.Enabled = true;
             }
 
@@ -412,6 +415,16 @@ namespace bribeTix.Controls
             this.txtMthThdTPI.Text = ThreadTPI.ToString();
             this.txtMthThdTPI.TextChanged += new System.EventHandler(this.txtMthThdTPI_TextChanged);
 
+            if (_ToolDefForm?.Row != null)
+            {
+                _ToolDefForm.Row["ThreadsPerInch"] = ThreadTPI;
+            }
+
+            if (_ToolDefStandalone?.Row != null)
+            {
+                _ToolDefStandalone.Row["ThreadsPerInch"] = ThreadTPI;
+            }
+
             CalcFluteLength();
         }
 
@@ -442,11 +455,23 @@ namespace bribeTix.Controls
 
 
             // Detach the pitch handler while writing the derived value, so that handler does not
-            // fire and write TPI back in a loop. As a result, changing TPI never calls
-            // CalcFluteLength; flute length changes only through pitch or tooth-count edits.
+            // fire and write TPI back in a loop. The derived pitch is stored and the flute length
+            // recalculated here instead.
             txtMthThdPitchMM.TextChanged -= new System.EventHandler(this.txtMthThdPitchMM_TextChanged);
             this.txtMthThdPitchMM.Text = ThreadPitch.ToString();
             txtMthThdPitchMM.TextChanged += new System.EventHandler(this.txtMthThdPitchMM_TextChanged);
+
+            if (_ToolDefForm?.Row != null)
+            {
+                _ToolDefForm.Row["Pitch"] = ThreadPitch;
+            }
+
+            if (_ToolDefStandalone?.Row != null)
+            {
+                _ToolDefStandalone.Row["Pitch"] = ThreadPitch;
+            }
+
+            CalcFluteLength();
         }
 
         private void txtMthNumOfTeeth_TextChanged(object sender, EventArgs e)
@@ -546,8 +571,7 @@ namespace bribeTix.Controls
             {
                 case 0: // Default set up for straight tool
                     // For a straight shank, the shank diameter is copied from the large-diameter
-                    // value, which SetFieldValues then shows in both the main and shank diameter
-                    // boxes.
+                    // value, which SetFieldValues then shows in the shank diameter box.
                     ShankDia = OptLargeShankDia;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;
@@ -591,9 +615,9 @@ namespace bribeTix.Controls
                 numFmt = Resources.MMNumFmt;
             }
 
-            // The main diameter box is filled from ShankDia, not MainDia. Its handler then sets
+            // The main diameter box is filled from MainDia. Its handler then sets
             // MainDia and Row["Diameter"] from that text.
-            txtMthMainToolDia.Text = ShankDia.ToString(numFmt);
+            txtMthMainToolDia.Text = MainDia.ToString(numFmt);
             txtMthFluteLength.Text = FluteLength.ToString(numFmt);
             txtMthOverAllLength.Text = OverallLength.ToString(numFmt);
             txtMthShankLargeDia.Text = OptLargeShankDia.ToString(numFmt);
@@ -606,7 +630,11 @@ namespace bribeTix.Controls
             txtMthDistToTransition.Text = OptShankDistToTransition.ToString(numFmt);
             txtMthThdTaperAng.Text = ThreadTaperAngle.ToString(numFmt);
             txtMthThdPitchMM.Text = ThreadPitch.ToString(numFmt);
+            // The pitch box has just stored the TPI it derives; the TPI box is only shown, so the
+            // rounded TPI does not derive and store the pitch again.
+            txtMthThdTPI.TextChanged -= new System.EventHandler(this.txtMthThdTPI_TextChanged);
             txtMthThdTPI.Text = ThreadTPI.ToString(numFmt);
+            txtMthThdTPI.TextChanged += new System.EventHandler(this.txtMthThdTPI_TextChanged);
             // Setting these indices raises their SelectedIndexChanged handlers. Setting the shank
             // index re-enters cboToolShankSelection_SelectedIndexChanged only when the index
             // actually changes.

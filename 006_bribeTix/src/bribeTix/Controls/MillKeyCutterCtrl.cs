@@ -210,6 +210,28 @@ namespace bribeTix.Controls
             }
         }
 
+        private void txtMthOptCrnrRad_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                TopCornerRadVal = Convert.ToDouble(txtMthOptCrnrRad.Text);
+            }
+            catch
+            {
+                TopCornerRadVal = 0;
+            }
+
+            if (_ToolDefForm != null)
+            {
+                _ToolDefForm.Row["TopCornerRadius"] = TopCornerRadVal;
+            }
+
+            if (_ToolDefStandalone != null)
+            {
+                _ToolDefStandalone.Row["TopCornerRadius"] = TopCornerRadVal;
+            }
+        }
+
         private void txtMthFluteLength_TextChanged(object sender, EventArgs e)
         {
             try
@@ -296,21 +318,21 @@ namespace bribeTix.Controls
         {
             try
             {
-                OptTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
+                OptShankTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
             }
             catch
             {
-                OptTaperLengthVal = 0;
+                OptShankTaperLengthVal = 0;
             }
 
             if (_ToolDefForm?.ShankRow != null)
             {
-                _ToolDefForm.ShankRow["TaperLength"] = OptTaperLengthVal;
+                _ToolDefForm.ShankRow["TaperLength"] = OptShankTaperLengthVal;
             }
 
             if (_ToolDefStandalone?.ShankRow != null) 
             {
-                _ToolDefStandalone.ShankRow["TaperLength"] = OptTaperLengthVal;
+                _ToolDefStandalone.ShankRow["TaperLength"] = OptShankTaperLengthVal;
             }
         }
 
@@ -839,7 +861,7 @@ namespace bribeTix.Controls
             txtMthOptCrnrRad.Text = "TopCrnerRadOpts";
             txtMthOptCrnrRad.UnitScale = Scales.Inches;
             txtMthOptCrnrRad.Visible = false;
-            txtMthOptCrnrRad.TextChanged += txtMthCornerRad_TextChanged;
+            txtMthOptCrnrRad.TextChanged += txtMthOptCrnrRad_TextChanged;
             // 
             // txtMthOptTprAng
             // 

@@ -181,15 +181,15 @@ namespace bribeTix.Controls
         {
             try
             {
-                // The typed taper length goes into OptTaperLengthVal. SetFieldValues displays
-                // OptShankTaperLengthVal, which nothing here assigns, so a refresh overwrites this
-                // box with that value.
+                // The typed taper length goes into OptTaperLengthVal and is mirrored into
+                // OptShankTaperLengthVal, which SetFieldValues displays.
                 OptTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
             }
             catch
             {
                 OptTaperLengthVal = 0.0;
             }
+            OptShankTaperLengthVal = OptTaperLengthVal;
 
             if (_ToolDefForm?.ShankRow != null)
             {
@@ -308,10 +308,10 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0:
-                    // A straight shank has one diameter, so the shank diameter takes the large
+                    // A straight shank has one diameter, so the large diameter takes the shank
                     // diameter. This runs before SetFieldValues, so the copied value is written
-                    // back to the shank box and its NeckRadius.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // back to the large diameter box and its Radius.
+                    OptLargeShankDiaVal = OptShankDiaVal;
                     if (HasToolOptions)
                     {
                         txtMthShankDia.Visible = true;

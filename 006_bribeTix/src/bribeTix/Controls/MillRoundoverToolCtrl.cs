@@ -302,11 +302,11 @@ namespace bribeTix.Controls
     {
       switch( ToolShankSelectionIdx )
       {
-        // A straight shank has one diameter, so the neck diameter is taken from the large one.
-        // This must happen before SetFieldValues, whose text write then stores it as NeckRadius.
+        // A straight shank has one diameter, so the large diameter is taken from the neck one.
+        // This must happen before SetFieldValues, whose text write then stores it as Radius.
         case 0:
           // Straight Shank
-          OptShankDia = OptLargeShankDia;
+          OptLargeShankDia = OptShankDia;
           txtMthShankTaperAngle.Visible = false;
           txtMthShankTaperLength.Visible = false;
           txtMthDistToTransition.Visible = false;
@@ -357,8 +357,8 @@ namespace bribeTix.Controls
       txtMthFluteLength.Text = FluteLength.ToString( sNumFormat );
       txtMthMainDia.Text = MainDia.ToString( sNumFormat );
       txtMthOverAllLength.Text = OverallLength.ToString( sNumFormat );
-      // This runs after the straight-shank copy above, so the box shows the large diameter in that
-      // case.
+      // This runs after the straight-shank copy above, so both shank boxes show the same diameter
+      // in that case.
       txtMthShankDia.Text = OptShankDia.ToString( sNumFormat );
       txtMthShankLargeDia.Text = OptLargeShankDia.ToString( sNumFormat );
       txtMthShankTaperAngle.Text = OptShankTaperAngle.ToString( sNumFormat );

@@ -243,17 +243,17 @@ namespace bribeTix.Controls
         {
             try
             {
-                OptTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
+                OptShankTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
             }
             catch
             {
-                OptTaperLengthVal = 0.0;
+                OptShankTaperLengthVal = 0.0;
             }
 
             if (_ToolDefForm?.ShankRow != null)
-                _ToolDefForm.ShankRow["TaperLength"] = OptTaperLengthVal;
+                _ToolDefForm.ShankRow["TaperLength"] = OptShankTaperLengthVal;
             if (_ToolDefStandalone?.ShankRow != null)
-                _ToolDefStandalone.ShankRow["TaperLength"] = OptTaperLengthVal;
+                _ToolDefStandalone.ShankRow["TaperLength"] = OptShankTaperLengthVal;
         }
 
         private void txtMthShankDia_TextChanged(object sender, EventArgs e)

@@ -145,7 +145,10 @@ namespace bribeTix.Controls
         {
             // Binding a data source replaces the three designer items. It can also change
             // SelectedIndex, which fires the selection handler and rewrites the fields and rows.
+            int shankIdx = ToolShankSelectionIdx;
             cboToolShankSelection.DataSource = ComboBoxValues.ShankTypeList();
+            ToolShankSelectionIdx = shankIdx;
+            cboToolShankSelection.SelectedIndex = shankIdx;
         }
 
         /// <summary>
@@ -380,10 +383,9 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0:
-                    // Must run before SetFieldValues. Writing txtMthShankDia.Text fires its
-                    // TextChanged handler, which stores NeckRadius as half this copied value. For
-                    // example, a large diameter of 0.5 gives NeckRadius 0.25.
-                    ShankDiaVal = OptLargeShankDiaVal;
+                    // A straight shank has one diameter, so the hidden large diameter takes the
+                    // visible shank diameter. SetFieldValues then writes it to Radius as well.
+                    OptLargeShankDiaVal = ShankDiaVal;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;
                     txtMthDistToTransition.Visible = false;

@@ -311,7 +311,6 @@ namespace bribeTix.Controls
 			switch (ToolShankSelectionIdx)
 			{
 			case 0:
-				DrillDia = OptLargeShankDiaVal;
 				txtMthShankTaperAngle.Visible = false;
 				txtMthShankTaperLength.Visible = false;
 				txtMthDistToTransition.Visible = false;
@@ -320,7 +319,6 @@ namespace bribeTix.Controls
 				picToolDimImage.Image = Properties.Resources.SpotDrillStraightShank;
 				break;
 			case 1:
-				DrillDia = OptLargeShankDiaVal;
 				txtMthShankTaperAngle.Visible = false;
 				txtMthShankTaperLength.Visible = false;
 				txtMthDistToTransition.Visible = true;
@@ -329,7 +327,6 @@ namespace bribeTix.Controls
 				picToolDimImage.Image = Properties.Resources.SpotDrillStepShank;
 				break;
 			case 2:
-				DrillDia = OptLargeShankDiaVal;
 				txtMthShankTaperAngle.Visible = true;
 				txtMthShankTaperLength.Visible = true;
 				txtMthDistToTransition.Visible = true;

@@ -179,11 +179,11 @@ namespace bribeTix.Controls
         {
             try
             {
-                OptTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
+                OptShankTaperLengthVal = OptTaperLengthVal = Convert.ToDouble(txtMthShankTaperLength.Text);
             }
             catch
             {
-                OptTaperLengthVal = 0;
+                OptShankTaperLengthVal = OptTaperLengthVal = 0;
             }
             if (_ToolDefForm != null)
             {
@@ -345,9 +345,9 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0:
-                    // A straight shank has a single diameter, so the shank diameter takes the
-                    // large diameter before the text boxes are refilled.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // A straight shank has a single diameter, so the large diameter takes the
+                    // shank diameter before the text boxes are refilled.
+                    OptLargeShankDiaVal = OptShankDiaVal;
                     txtMthShankDia.Visible = true;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;
@@ -388,7 +388,7 @@ namespace bribeTix.Controls
             txtMthFluteLength.Text = FluteLengthVal.ToString(numFmt);
             txtMthOverAllLength.Text = OverallLengthVal.ToString(numFmt);
             // The large diameter is written before the shank diameter. With a straight shank, the
-            // copy made above then reaches NeckRadius through the shank diameter's handler.
+            // copy made above then reaches Radius through the large diameter's handler.
             txtMthShankLargeDia.Text = OptLargeShankDiaVal.ToString(numFmt);
             txtMthShankDia.Text = OptShankDiaVal.ToString(numFmt);
             txtMthShankTaperAngle.Text = OptShankTaperAngleVal.ToString(numFmt);

@@ -154,7 +154,7 @@ namespace bribeTix.Controls
     private void txtMthTipLen_TextChanged(object sender, EventArgs e)
     {
       try { TipLength = Convert.ToDouble(this.txtMthTipLen.Text); }
-      catch { TipLength = 180; }
+      catch { TipLength = 0; }
 
       if (_ToolDefForm != null) { _ToolDefForm.Row["NonCuttingLength"] = TipLength; }
       if (_ToolDefStandalone != null) { _ToolDefStandalone.Row["NonCuttingLength"] = TipLength; }

@@ -145,9 +145,11 @@ namespace bribeTix.Controls
             {
                 OptTaperLengthVal = 0.0;
             }
+            OptShankTaperLengthVal = OptTaperLengthVal;
             if (_ToolDefForm?.ShankRow != null)
             {
-                // This writes OptTaperLengthVal. The box is refilled from OptShankTaperLengthVal.
+                // This writes OptTaperLengthVal, mirrored into OptShankTaperLengthVal, from which
+                // the box is refilled.
                 _ToolDefForm.ShankRow["TaperLength"] = OptTaperLengthVal;
             }
             if (_ToolDefStandalone?.ShankRow != null)

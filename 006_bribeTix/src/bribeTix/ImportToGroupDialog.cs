@@ -12,6 +12,7 @@ namespace bribeTix
 	public partial class ImportToGroupDialog : JalnoVia.ManagedUI.BalloonForm
     {
         private Dictionary<int, string> _toolFavorites;
+        private string _newGroupName;
 
         public int ResultOption { get; private set; }
         public string GroupName { get; private set; }       
@@ -83,18 +84,21 @@ namespace bribeTix
         {
             if(radioBtnNewGroup.Checked)
             {
-                // GroupName holds whatever was set last, either the name from FavoritesDialog or
-                // the combo selection. On success, ResultOption becomes the new ID, so the next
-                // line reads back the stored name.
-                if(IsGroupNameUnique(GroupName))
+                // _newGroupName holds only a name accepted in FavoritesDialog. On success,
+                // ResultOption becomes the new ID, so the next line reads back the stored name.
+                if (string.IsNullOrEmpty(_newGroupName))
                 {
-                    AddNewToolFavoriteGroup(GroupName);
+                    return;
+                }
+                if(IsGroupNameUnique(_newGroupName))
+                {
+                    AddNewToolFavoriteGroup(_newGroupName);
                     GroupName = GetFavoriteGroupNameById(ResultOption);
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
                 else 
                 {
-                    System.Windows.Forms.MessageBox.Show($"Group '{GroupName} is already exist. Please choose another name.'");
+                    System.Windows.Forms.MessageBox.Show($"Group '{_newGroupName} is already exist. Please choose another name.'");
                     return;
                 }
             }
@@ -207,6 +211,7 @@ namespace bribeTix
                 if(temp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     GroupName = temp.FavoriteName;
+                    _newGroupName = temp.FavoriteName;
                     labelNewCreatedGroup.Text = GroupName;
                 }
             }

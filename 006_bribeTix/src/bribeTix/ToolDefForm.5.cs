@@ -79,10 +79,10 @@ namespace bribeTix
     void InitializeFields()
     {
       cboSpindleDir.SelectedIndex = SpindleDirOption;
-      // An in-range material ID is used directly. Any other value is shifted down by one. For
-      // example, with 5 items an ID of 5 becomes index 4. An ID of -1 becomes -2, which still
-      // falls outside the list.
-      cboToolMatl.SelectedIndex = ToolMatlID >= 0 && ToolMatlID < cboToolMatl.Items.Count ? ToolMatlID : ToolMatlID - 1;
+      // An in-range material ID is used directly. An ID one past the list is shifted down by one.
+      // For example, with 5 items an ID of 5 becomes index 4. Any other ID outside the list, such
+      // as -1, clears the selection.
+      cboToolMatl.SelectedIndex = ToolMatlID >= 0 && ToolMatlID < cboToolMatl.Items.Count ? ToolMatlID : (ToolMatlID == cboToolMatl.Items.Count ? ToolMatlID - 1 : -1);
       chkOptions.Checked = HasToolOptions;
       cboSupplier.SelectedIndex = SupplierID;
 

@@ -324,7 +324,7 @@ namespace bribeTix
 
             L55DiamondCtrl.BackRelief = BackRelief;
 
-            L55DiamondCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            L55DiamondCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !L55DiamondCtrl.ComboBoxesValid;
             L55DiamondCtrl.InitializeFieldsAndImages();
         }
 
@@ -337,7 +337,7 @@ namespace bribeTix
 
             L35DiamondCtrl.BackRelief = BackRelief;
 
-            L35DiamondCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            L35DiamondCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !L35DiamondCtrl.ComboBoxesValid;
             L35DiamondCtrl.InitializeFieldsAndImages();
         }
 
@@ -373,7 +373,7 @@ namespace bribeTix
 
             LthTriangleCtrl.BackRelief = BackRelief;
 
-            LthTriangleCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            LthTriangleCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !LthTriangleCtrl.ComboBoxesValid;
             LthTriangleCtrl.InitializeFieldsAndImages();
         }
 
@@ -386,7 +386,7 @@ namespace bribeTix
 
             LthTrigonCtrl.BackRelief = BackRelief;
 
-            LthTrigonCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            LthTrigonCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !LthTrigonCtrl.ComboBoxesValid;
             LthTrigonCtrl.InitializeFieldsAndImages();
         }
 
@@ -699,8 +699,8 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// Reads the validity from L75DiamondCtrl whichever control raised the event, so every
-        /// control wired to this handler updates chkOther from that one control's state.
+        /// Reads the validity from L75DiamondCtrl, the only control wired to this handler; the
+        /// other inserts read their own.
         /// </summary>
         private void L75DiamondCtrl_BoolParameterChanged(object sender, System.EventArgs e)
         {

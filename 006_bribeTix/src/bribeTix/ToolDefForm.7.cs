@@ -483,9 +483,9 @@ namespace bribeTix
         {
             if (txtToolID.Text != "")
             {
-                // Convert.ToInt32 throws on text that is not a whole number, and nothing here
-                // catches it.
-                Row["GibbsToolID"] = Convert.ToInt32(txtToolID.Text);
+                // Text that is not a whole number is not written to the row.
+                if (int.TryParse(txtToolID.Text, out int gibbsToolID))
+                    Row["GibbsToolID"] = gibbsToolID;
             }
             else
             {
@@ -499,8 +499,9 @@ namespace bribeTix
         {
             if (txtToolgroupPosition.Text != "")
             {
-                // Same parsing rule as the tool ID: non-numeric text throws.
-                Row["ToolGroupPosition"] = Convert.ToInt32(txtToolgroupPosition.Text);
+                // Same parsing rule as the tool ID: non-numeric text is not written.
+                if (int.TryParse(txtToolgroupPosition.Text, out int toolGroupPosition))
+                    Row["ToolGroupPosition"] = toolGroupPosition;
             }
             else
             {
@@ -702,7 +703,8 @@ namespace bribeTix
         {
             if (isLoaded)
             {
-                Row["HolderDataShankSize"] = Convert.ToDouble(txtMthShankSize.Text);
+                if (double.TryParse(txtMthShankSize.Text, out double shankSize))
+                    Row["HolderDataShankSize"] = shankSize;
             }
         }
 

@@ -534,8 +534,8 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// Any exception here is logged by message only, and the form still opens, possibly
-        /// half-filled.
+        /// Any exception here is logged and shown, and the form is closed with Cancel so it never
+        /// stays open half-filled.
         /// </summary>
         private void ToolDefForm_Load(object sender, EventArgs e)
         {
@@ -606,7 +606,10 @@ namespace bribeTix
             }
             catch (Exception ex)
             {
-                _logger.Error(ex.Message);
+                _logger.Error(ex, ex.Message);
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.Cancel;
+                Close();
             }
         }
 

@@ -344,8 +344,8 @@ public partial class ToolDefFormStandalone : Form
         // Probe shanks are looked up in the MillToolShanks table. The found row is kept in
         // ShankRow, as in the mill loader.
         this.ShankRow = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.MillToolShanks.TableName].Rows.Find(this.ProbeToolShankID);
-        // There is no else branch here. When no shank row is found, the shank fields keep their
-        // earlier values, and LargeShankDia is never set by this method.
+        // When no shank row is found, the shank fields are zeroed so that values from a
+        // previously loaded tool are not shown.
         if (this.ShankRow != null)
         {
             this.ToolShankOption = ShankRow["ShankTypeID"] != DBNull.Value ? int.Parse(ShankRow["ShankTypeID"].ToString()) : 0;
@@ -354,6 +354,15 @@ public partial class ToolDefFormStandalone : Form
             this.DistToTransition = ShankRow["NeckLength"] != DBNull.Value ? Double.Parse(ShankRow["NeckLength"].ToString()) : 0;
             this.ShankTaprAng = ShankRow["TaperAngle"] != DBNull.Value ? Double.Parse(ShankRow["TaperAngle"].ToString()) : 0;
             this.ShankTaperLength = ShankRow["TaperLength"] != DBNull.Value ? Double.Parse(ShankRow["TaperLength"].ToString()) : 0;
+        }
+        else
+        {
+            this.ToolShankOption = 0;
+            this.LargeShankDia = 0.0;
+            this.ShankDia = 0.0;
+            this.DistToTransition = 0.0;
+            this.ShankTaprAng = 0.0;
+            this.ShankTaperLength = 0.0;
         }
 
         ToolManager.Database.SQLServerConnection.Connection.InsertAll();

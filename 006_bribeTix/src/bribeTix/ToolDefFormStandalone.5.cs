@@ -86,12 +86,12 @@ namespace bribeTix
             }
             else
             {
-                // Outside the range the ID is shifted down by one. An ID of 0 is already inside
+                // An ID equal to Items.Count is shifted down by one. An ID of 0 is already inside
                 // the range, so this branch only runs for negative IDs or IDs at or past
                 // Items.Count. For example, an ID of 5 with 5 items gives index 4, the last item.
-                // A count of 0 with an ID of 0 gives -1, which clears the selection. An ID of -1
-                // gives -2, which throws.
-                cboToolMatl.SelectedIndex = ToolMatlID - 1;
+                // A count of 0 with an ID of 0 gives -1, which clears the selection. Any other
+                // ID outside the range also clears the selection.
+                cboToolMatl.SelectedIndex = (ToolMatlID == cboToolMatl.Items.Count) ? ToolMatlID - 1 : -1;
             }
 
 

@@ -336,7 +336,7 @@ namespace bribeTix
             L55DiamondCtrl.InsertThickness = InsertThickness;
             L55DiamondCtrl.BackRelief = BackRelief;
 
-            L55DiamondCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            L55DiamondCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !L55DiamondCtrl.ComboBoxesValid;
 
             L55DiamondCtrl.InitializeFieldsAndImages();
         }
@@ -348,7 +348,7 @@ namespace bribeTix
             L35DiamondCtrl.InsertThickness = InsertThickness;
             L35DiamondCtrl.BackRelief = BackRelief;
 
-            L35DiamondCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            L35DiamondCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !L35DiamondCtrl.ComboBoxesValid;
 
             L35DiamondCtrl.InitializeFieldsAndImages();
         }
@@ -384,7 +384,7 @@ namespace bribeTix
             LthTriangleCtrl.InsertThickness = InsertThickness;
             LthTriangleCtrl.BackRelief = BackRelief;
            
-            LthTriangleCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            LthTriangleCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !LthTriangleCtrl.ComboBoxesValid;
 
             LthTriangleCtrl.InitializeFieldsAndImages();
         }
@@ -397,7 +397,7 @@ namespace bribeTix
             LthTrigonCtrl.InsertThickness = InsertThickness;
             LthTrigonCtrl.BackRelief = BackRelief;
 
-            LthTrigonCtrl.BoolParameterChanged += L75DiamondCtrl_BoolParameterChanged;
+            LthTrigonCtrl.BoolParameterChanged += (s, args) => chkOther.Checked = !LthTrigonCtrl.ComboBoxesValid;
 
             LthTrigonCtrl.InitializeFieldsAndImages();
         }
@@ -741,7 +741,8 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// Reads validity from L75DiamondCtrl itself, whichever control raised the event.
+        /// Reads validity from L75DiamondCtrl, the only control wired to this handler; the other
+        /// inserts read their own.
         /// </summary>
         private void L75DiamondCtrl_BoolParameterChanged(object sender, EventArgs e)
         {

@@ -191,9 +191,9 @@ namespace bribeTix.UtilityClasses {
                         }
                         break;
                     }
-                // This label is spelled "0.464", with a leading zero. A diameter passed as ".464"
-                // does not match it.
-                case "0.464": {
+                // This diameter is matched both as "0.464" and as ".464".
+                case "0.464":
+                case ".464": {
                         lInstThkns.Add("1/8");
                         lInstThkns.Add("3/16");
                         break;
@@ -1117,9 +1117,9 @@ namespace bribeTix.UtilityClasses {
                         lInstThkns.Add("1/4");
                         break;
                     }
-                // This label is spelled "0.63", while the size list offers "0.630". A lookup with
-                // the listed string does not reach this case.
-                case ("0.63"): {
+                // This size is matched both as "0.63" and as the listed "0.630".
+                case ("0.63"):
+                case ("0.630"): {
                         lInstThkns.Add("0.375");
                         break;
                     }
@@ -1135,17 +1135,19 @@ namespace bribeTix.UtilityClasses {
         }
 
         /// <summary>
-        /// Switches only on sInscribedDia; sTipRad is not read. The labels use two decimals, so a
-        /// selection spelled "2.4" or "2.5" matches no case and returns an empty list.
+        /// Switches only on sInscribedDia; sTipRad is not read. "2.4" and "2.5" are matched in
+        /// both their one- and two-decimal spellings.
         /// </summary>
         public List<string> TurnRndThknsMM(string sInscribedDia, string sTipRad) {
             List<string> lInstThkns = new List<string>();
             switch (sInscribedDia) {
-                case ("2.40"): {
+                case ("2.40"):
+                case ("2.4"): {
                         lInstThkns.Add("6.38");
                         break;
                     }
                 case ("2.50"):
+                case ("2.5"):
                 case ("3.00"): {
                         lInstThkns.Add("2.38");
                         break;
@@ -1640,9 +1642,8 @@ namespace bribeTix.UtilityClasses {
                         break;
                     }
                 case ("14.29"): {
-                        // The comparison value here is "0.08". It is not one of the radii in
-                        // TurnSqrTipRadMM, so listed radii take the else branch.
-                        if (sTipRad == "0.08") {
+                        // Only "0.80" gets 3.17. Every other value gets 4.76 and 6.35.
+                        if (sTipRad == "0.80") {
                             lInstThkns.Add("3.17");
                         }
                         else {
@@ -1660,7 +1661,7 @@ namespace bribeTix.UtilityClasses {
                         lInstThkns.Add("6.35");
                         break;
                     }
-                // For 19.05 a radius with no case, such as "0.80", returns an empty list.
+                // For 19.05 a radius with no case, such as "3.20", returns an empty list.
                 case ("19.05"): {
                         switch (sTipRad) {
                             case ("0.20"): {
@@ -1671,7 +1672,7 @@ namespace bribeTix.UtilityClasses {
                                     lInstThkns.Add("7.94");
                                     break;
                                 }
-                            case ("0.08"):
+                            case ("0.80"):
                             case ("1.20"):
                             case ("1.60"):
                             case ("2.40"): {
@@ -2389,13 +2390,14 @@ namespace bribeTix.UtilityClasses {
         }
 
         /// <summary>
-        /// The labels are "12.7" and "15.88". TurnRectangleInscDiaMM offers "12.70", and since that
-        /// string is not "12.7", it gives an empty list here.
+        /// The labels are "12.7", "12.70" and "15.88". TurnRectangleInscDiaMM offers "12.70" and
+        /// "15.88".
         /// </summary>
         public List<string> TurnRectangleThknsInchMM(string sInscribedDia, string sTipRad) {
             List<string> lInstThkns = new List<string>();
             switch (sInscribedDia) {
-                case "12.7": {
+                case "12.7":
+                case "12.70": {
                         lInstThkns.Add("6.35");
                         lInstThkns.Add("7.94");
                         break;
@@ -2561,8 +2563,7 @@ namespace bribeTix.UtilityClasses {
                     }
                 case "1/8": {
                         // The zero radius is spelled "0.000" here. The face-angle lookup for 1/8
-                        // has a case for "0" instead, so this selection gets an empty face-angle
-                        // list.
+                        // matches this spelling as well as "0".
                         lTipRad.Add("0.000");
                         lTipRad.Add("0.002");
                         lTipRad.Add("0.003");
@@ -2733,7 +2734,8 @@ namespace bribeTix.UtilityClasses {
                     }
                 case "1/8": {
                         switch (sTipRad) {
-                            case "0": {
+                            case "0":
+                            case "0.000": {
                                     lFaceAngle.Add("0.0°");
                                     break;
                                 }
@@ -3032,9 +3034,10 @@ namespace bribeTix.UtilityClasses {
                     }
                 case "3.17": {
                         switch (sTipRad) {
-                            // This case matches "0.00". TurnCutOffTipRadMM supplies "0.000", which
-                            // does not equal it, so that selection gets an empty list.
-                            case "0.00": {
+                            // This case matches "0.00" and the "0.000" that TurnCutOffTipRadMM
+                            // supplies.
+                            case "0.00":
+                            case "0.000": {
                                     lFaceAngle.Add("0.0°");
                                     break;
                                 }
@@ -3082,11 +3085,12 @@ namespace bribeTix.UtilityClasses {
                         lFaceAngle.Add("0.0°");
                         break;
                     }
-                // This radius set contains "0.30" but not "0.08", so it differs from the radii
-                // that TurnCutOffTipRadMM returns for 4.78.
+                // This radius set also contains "0.30", which TurnCutOffTipRadMM does not return
+                // for 4.78.
                 case "4.78": {
                         switch (sTipRad) {
                             case "0.05":
+                            case "0.08":
                             case "0.10":
                             case "0.13":
                             case "0.15":
@@ -3168,9 +3172,8 @@ namespace bribeTix.UtilityClasses {
                 case "ISO": {
                         lThreadTPI.Add("Any");
                         lThreadTPI.Add("1.5mm");
-                        // The pitch is written "2.0mm" and "3.0mm" here, while the width and type
-                        // lookups key on "2.00mm" and "3.00mm". Only "1.5mm" has the same spelling
-                        // in both places.
+                        // The pitch is written "2.0mm" and "3.0mm" here. The inch width and type
+                        // lookups accept this spelling as well as "2.00mm" and "3.00mm".
                         lThreadTPI.Add("2.0mm");
                         lThreadTPI.Add("3.0mm");
                         break;
@@ -3311,7 +3314,9 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "1.5mm":
                             case "2.00mm":
-                            case "3.00mm": {
+                            case "3.00mm":
+                            case "2.0mm":
+                            case "3.0mm": {
                                     lThreadInstWidth.Add("0.195");
                                     break;
                                 }
@@ -3389,10 +3394,9 @@ namespace bribeTix.UtilityClasses {
                         break;
                     }
                 case "NTF":
-                // These labels begin "AP PF". The style list offers "AB PF", so those styles reach
-                // only the NTF result if passed as "NTF".
-                case "AP PF Leading":
-                case "AP PF Trailing": {
+                // These labels match the "AB PF" styles that the style list offers.
+                case "AB PF Leading":
+                case "AB PF Trailing": {
                         if (sTPI == "Any") {
                             lThreadInstWidth.Add("0.150");
                             lThreadInstWidth.Add("0.195");
@@ -3563,7 +3567,9 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "1.5mm":
                             case "2.00mm":
-                            case "3.00mm": {
+                            case "3.00mm":
+                            case "2.0mm":
+                            case "3.0mm": {
                                     if (sWidth == "0.195") {
                                         lThreadInstType.Add("Cresting");
                                     }
@@ -3608,8 +3614,8 @@ namespace bribeTix.UtilityClasses {
                     }
                 case "NTF":
                 case "NJF":
-                case "AP PF Leading":
-                case "AP PF Trailing": {
+                case "AB PF Leading":
+                case "AB PF Trailing": {
                         lThreadInstType.Add("None");
                         break;
                     }
@@ -3729,9 +3735,8 @@ namespace bribeTix.UtilityClasses {
                                     lThreadInstWidth.Add("2.44");
                                     lThreadInstWidth.Add("3.81");
                                     lThreadInstWidth.Add("4.95");
-                                    // This width is "6.485", while TurnGrooveStyleThreadInstTypeMM
-                                    // keys on "6.48". A selection of this value gets an empty type
-                                    // list.
+                                    // This width is "6.485". TurnGrooveStyleThreadInstTypeMM keys
+                                    // on it as well as on "6.48" in the UN row.
                                     lThreadInstWidth.Add("6.485");
                                     break;
                                 }
@@ -3801,7 +3806,9 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "1.5mm":
                             case "2.00mm":
-                            case "3.00mm": {
+                            case "3.00mm":
+                            case "2.0mm":
+                            case "3.0mm": {
                                     lThreadInstWidth.Add("0.195");
                                     break;
                                 }
@@ -3876,8 +3883,8 @@ namespace bribeTix.UtilityClasses {
                         break;
                     }
                 case "NTF":
-                case "AP PF Leading":
-                case "AP PF Trailing": {
+                case "AB PF Leading":
+                case "AB PF Trailing": {
                         if (sTPI == "Any") {
                             lThreadInstWidth.Add("0.150");
                             lThreadInstWidth.Add("0.195");
@@ -3904,8 +3911,8 @@ namespace bribeTix.UtilityClasses {
             return lThreadInstWidth;
         }
         /// <summary>
-        /// Matches widths written in mm, such as 2.44 and 4.95. Several of these strings are not
-        /// produced by TurnGrooveStyleThreadInstWidthMM, and such inputs give an empty list.
+        /// Matches widths written in mm, such as 2.44 and 4.95, and the inch strings, such as
+        /// "0.195", that TurnGrooveStyleThreadInstWidthMM returns for the same sizes.
         /// </summary>
         public List<string> TurnGrooveStyleThreadInstTypeMM(string sStyle, string sTPI, string sWidth) {
             List<string> lThreadInstType = new List<string>();
@@ -3924,7 +3931,8 @@ namespace bribeTix.UtilityClasses {
                                                 lThreadInstType.Add("Positive");
                                                 break;
                                             }
-                                        case "6.48": {
+                                        case "6.48":
+                                        case "6.485": {
                                                 lThreadInstType.Add("None");
                                                 lThreadInstType.Add("Positive");
                                                 lThreadInstType.Add("Utility");
@@ -3939,13 +3947,15 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "8": {
                                     switch (sWidth) {
-                                        case "4.95": {
+                                        case "4.95":
+                                        case "0.195": {
                                                 lThreadInstType.Add("Cresting");
                                                 break;
                                             }
                                         // This label is spelled "011.13" with a leading zero,
                                         // while the other pitches use "11.13". The string compare
                                         // treats them as different.
+                                        case "0.438":
                                         case "011.13": {
                                                 lThreadInstType.Add("MultiForm");
                                                 break;
@@ -3959,11 +3969,13 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "10": {
                                     switch (sWidth) {
-                                        case "4.95": {
+                                        case "4.95":
+                                        case "0.195": {
                                                 lThreadInstType.Add("Cresting");
                                                 break;
                                             }
-                                        case "11.13": {
+                                        case "11.13":
+                                        case "0.438": {
                                                 lThreadInstType.Add("MultiForm");
                                                 break;
                                             }
@@ -3976,11 +3988,13 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "12": {
                                     switch (sWidth) {
-                                        case "4.95": {
+                                        case "4.95":
+                                        case "0.195": {
                                                 lThreadInstType.Add("Cresting");
                                                 break;
                                             }
-                                        case "11.13": {
+                                        case "11.13":
+                                        case "0.438": {
                                                 lThreadInstType.Add("MultiForm");
                                                 break;
                                             }
@@ -3995,11 +4009,13 @@ namespace bribeTix.UtilityClasses {
                             case "16":
                             case "18": {
                                     switch (sWidth) {
-                                        case "4.95": {
+                                        case "4.95":
+                                        case "0.195": {
                                                 lThreadInstType.Add("Cresting");
                                                 break;
                                             }
-                                        case "11.13": {
+                                        case "11.13":
+                                        case "0.438": {
                                                 lThreadInstType.Add("MultiForm");
                                                 break;
                                             }
@@ -4027,17 +4043,21 @@ namespace bribeTix.UtilityClasses {
                         switch (sTPI) {
                             case "Any": {
                                     switch (sWidth) {
-                                        case "2.44": {
+                                        case "2.44":
+                                        case "0.096": {
                                                 lThreadInstType.Add("None");
                                                 break;
                                             }
                                         case "3.81":
-                                        case "4.95": {
+                                        case "4.95":
+                                        case "0.150":
+                                        case "0.195": {
                                                 lThreadInstType.Add("None");
                                                 lThreadInstType.Add("Positive");
                                                 break;
                                             }
-                                        case "6.48": {
+                                        case "6.48":
+                                        case "0.255": {
                                                 lThreadInstType.Add("None");
                                                 lThreadInstType.Add("Positive");
                                                 lThreadInstType.Add("Utility");
@@ -4048,7 +4068,9 @@ namespace bribeTix.UtilityClasses {
                                 }
                             case "1.5mm":
                             case "2.00mm":
-                            case "3.00mm": {
+                            case "3.00mm":
+                            case "2.0mm":
+                            case "3.0mm": {
                                     if (sWidth == "0.195") {
                                         lThreadInstType.Add("Cresting");
                                     }
@@ -4076,11 +4098,13 @@ namespace bribeTix.UtilityClasses {
                             case "8":
                             case "10": {
                                     switch (sWidth) {
-                                        case "4.95": {
+                                        case "4.95":
+                                        case "0.195": {
                                                 lThreadInstType.Add("None");
                                                 break;
                                             }
-                                        case "9.73": {
+                                        case "9.73":
+                                        case "0.383": {
                                                 lThreadInstType.Add("MultiForm");
                                                 break;
                                             }
@@ -4092,8 +4116,8 @@ namespace bribeTix.UtilityClasses {
                     }
                 case "NTF":
                 case "NJF":
-                case "AP PF Leading":
-                case "AP PF Trailing": {
+                case "AB PF Leading":
+                case "AB PF Trailing": {
                         lThreadInstType.Add("None");
                         break;
                     }
@@ -4397,15 +4421,17 @@ namespace bribeTix.UtilityClasses {
                             case "4.50mm":
                             case "4.00mm":
                             case "5.00mm":
-                            // This group mixes two- and one-decimal spellings. "3.5mm", "5.5mm"
-                            // and "6.0mm" do not equal the "3.50mm", "5.50mm" and "6.00mm" that
-                            // TurnLaydownThreadTPIInch produces.
-                            case "3.5mm": {
+                            // This group mixes two- and one-decimal spellings, and also matches the
+                            // "3.50mm", "5.50mm" and "6.00mm" that TurnLaydownThreadTPIInch produces.
+                            case "3.5mm":
+                            case "3.50mm": {
                                     lThreadIC.Add("1/2");
                                     break;
                                 }
                             case "5.5mm":
-                            case "6.0mm": {
+                            case "6.0mm":
+                            case "5.50mm":
+                            case "6.00mm": {
                                     lThreadIC.Add("5/8");
                                     break;
                                 }
@@ -4421,9 +4447,10 @@ namespace bribeTix.UtilityClasses {
                                     lThreadIC.Add("3/8");
                                     break;
                                 }
-                            // This case group lists 44, 48, 17 and 40. None of these is offered as
-                            // an NPT pitch, and "27" has no case, so it gives an empty list.
+                            // This case group lists 44, 48, 17, 40 and 27. Of these, only "27" is
+                            // offered as an NPT pitch.
                             case "44":
+                            case "27":
                             case "48":
                             case "17":
                             case "40": {
@@ -4872,12 +4899,15 @@ namespace bribeTix.UtilityClasses {
                             case "4.50mm":
                             case "4.00mm":
                             case "5.00mm":
-                            case "3.5mm": {
+                            case "3.5mm":
+                            case "3.50mm": {
                                     lThreadIC.Add("1/2");
                                     break;
                                 }
                             case "5.5mm":
-                            case "6.0mm": {
+                            case "6.0mm":
+                            case "5.50mm":
+                            case "6.00mm": {
                                     lThreadIC.Add("5/8");
                                     break;
                                 }
@@ -4894,6 +4924,7 @@ namespace bribeTix.UtilityClasses {
                                     break;
                                 }
                             case "44":
+                            case "27":
                             case "48":
                             case "17":
                             case "40": {
@@ -5118,8 +5149,8 @@ namespace bribeTix.UtilityClasses {
 
         //Metric
         public List<string> Turn35DegVNTipRadMM() {
-            // The first radius is written "0.080". The width and thickness tables key on "0.80",
-            // so that selection gives empty lists.
+            // The first radius is written "0.080". The width and thickness tables key on it as
+            // well as on "0.80".
             return new List<string>() { "0.080", "1.20", "1.60", "3.00", "4.00", "5.00" };
         }
 
@@ -5131,6 +5162,7 @@ namespace bribeTix.UtilityClasses {
             List<string> lTipWidth = new List<string>();
             switch (sTipRad) {
                 case ("0.80"):
+                case ("0.080"):
                 case ("1.20"):
                 case ("1.60"): {
                         lTipWidth.Add("0.80");
@@ -5160,6 +5192,7 @@ namespace bribeTix.UtilityClasses {
             List<string> lThickenss = new List<string>();
             switch (sTipRad) {
                 case ("0.80"):
+                case ("0.080"):
                 case ("1.20"):
                 case ("1.60"): {
                         lThickenss.Add("10.69");

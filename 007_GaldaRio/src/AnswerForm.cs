@@ -37,6 +37,8 @@ public partial class AnswerForm : Form
         // No file means no request and an empty window.
         if (File.Exists(filePath))
         {
+            try
+            {
             using(StreamReader reader = new StreamReader(filePath)){
 
                 string line;
@@ -47,6 +49,11 @@ public partial class AnswerForm : Form
             }
                 var reply = await chat.GetResponseFromChatbotAsync();
                 Rtb_ChatWindow.AppendText(reply);
+            }
+            catch (Exception ex)
+            {
+                Rtb_ChatWindow.AppendText("Error: " + ex.Message);
+            }
             
         }
     }

@@ -14,6 +14,7 @@ namespace LORLEVEX.Controls.Library
         private Color errorForeColor = Color.Black;
         private MathDataGridViewTextBoxEditingControl editingControl;
         private int decimalPlaces;
+        private double exactValue = Double.NaN;
 
         public override Type EditType
         {
@@ -41,6 +42,16 @@ namespace LORLEVEX.Controls.Library
                     editingControl.DecimalPlaces = decimalPlaces;
                     editingControl.ErrorForeColor = errorForeColor;
                 }
+        }
+
+        public override void DetachEditingControl()
+        {
+            if (editingControl != null)
+            {
+                exactValue = editingControl.ExactValue;
+                editingControl = null;
+            }
+            base.DetachEditingControl();
         }
 
         /// <summary>
@@ -76,7 +87,7 @@ namespace LORLEVEX.Controls.Library
                 else
                 {
                     // NaN means no editing control has been attached to this cell yet.
-                    return Double.NaN;
+                    return exactValue;
                 }
             }
         }

@@ -114,7 +114,9 @@ namespace LORLEVEX.Controls.Library
                     equation = exactValue.ToString();
                     // equation keeps the unrounded result while the text shows it rounded to
                     // DecimalPlaces.
-                    this.Text = Math.Round(exactValue, DecimalPlaces).ToString();                }
+                    realValue = exactValue.ToString();
+                    displayValue = Math.Round(exactValue, DecimalPlaces).ToString();
+                    this.Text = displayValue;                }
                 catch (Exception)
                 {
                 }
@@ -131,7 +133,9 @@ namespace LORLEVEX.Controls.Library
                     // Converts inches to millimetres, for example 2 becomes 50.8.
                     exactValue = double.Parse(equation) * 25.4;
                     equation = exactValue.ToString();
-                    this.Text = Math.Round(exactValue, DecimalPlaces).ToString();
+                    realValue = exactValue.ToString();
+                    displayValue = Math.Round(exactValue, DecimalPlaces).ToString();
+                    this.Text = displayValue;
                 }
                 catch (Exception)
                 {

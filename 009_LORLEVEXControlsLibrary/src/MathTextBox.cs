@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -102,7 +103,7 @@ namespace LORLEVEX.Controls.Library
                 }
 
                 // Try to parse it.
-                value = double.Parse(equation);
+                value = double.Parse(equation, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -131,8 +132,8 @@ namespace LORLEVEX.Controls.Library
                 {
                     // Then calculate the value.
                     value = (double)EvaluateMathExpression(equation);
-                    equation = value.ToString();
-                    realValue = value.ToString();
+                    equation = value.ToString(CultureInfo.InvariantCulture);
+                    realValue = value.ToString(CultureInfo.InvariantCulture);
                     displayValue = Math.Round(value, DecimalPlaces).ToString();
                     this.Text = displayValue;
                     this.SelectionStart = this.Text.Length;
@@ -182,9 +183,11 @@ namespace LORLEVEX.Controls.Library
                 try
                 {
                     // Then calculate the value.
-                    value = double.Parse(equation) / 25.4;
-                    equation = value.ToString();
-                    this.Text = Math.Round(value, DecimalPlaces).ToString();
+                    value = double.Parse(equation, CultureInfo.InvariantCulture) / 25.4;
+                    equation = value.ToString(CultureInfo.InvariantCulture);
+                    realValue = equation;
+                    displayValue = Math.Round(value, DecimalPlaces).ToString();
+                    this.Text = displayValue;
                 }
                 catch (Exception)
                 {
@@ -208,9 +211,11 @@ namespace LORLEVEX.Controls.Library
 
                 try
                 {
-                    value = double.Parse(equation) * 25.4;
-                    equation = value.ToString();
-                    this.Text = Math.Round(value, DecimalPlaces).ToString();
+                    value = double.Parse(equation, CultureInfo.InvariantCulture) * 25.4;
+                    equation = value.ToString(CultureInfo.InvariantCulture);
+                    realValue = equation;
+                    displayValue = Math.Round(value, DecimalPlaces).ToString();
+                    this.Text = displayValue;
                 }
                 catch (Exception)
                 {
@@ -228,8 +233,8 @@ namespace LORLEVEX.Controls.Library
                 {
                     // Then calculate the value.
                     value = (double)EvaluateMathExpression(equation);
-                    equation = value.ToString();
-                    realValue = value.ToString();
+                    equation = value.ToString(CultureInfo.InvariantCulture);
+                    realValue = value.ToString(CultureInfo.InvariantCulture);
                     displayValue = Math.Round(value, DecimalPlaces).ToString();
                     this.Text = displayValue;
                     this.SelectionStart = this.Text.Length;
@@ -293,7 +298,7 @@ namespace LORLEVEX.Controls.Library
                     }
 
                     // Try to parse it.
-                    value = double.Parse(equation);
+                    value = double.Parse(equation, CultureInfo.InvariantCulture);
                 }
                 catch (Exception)
                 {

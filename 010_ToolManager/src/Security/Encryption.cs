@@ -151,6 +151,6 @@ namespace ToolManager.Security
             }
         }
 
-        private static string _password = string.Empty;
+        private string _password = string.Empty;
     }
 }

@@ -13,13 +13,13 @@ namespace TMiQToolReport
     {
         private Button button1;
         public PictureBox pictureBox1;
-        public Image image { get; set; }
+        public Image image { get => pictureBox1.Image; set => pictureBox1.Image = value; }
         private System.ComponentModel.IContainer components = null;
         public ImageTest()
         {
             InitializeComponent();
-            // This runs before any caller can set the image property, so it is still null here and
-            // replaces the designer image.
+            // The image property reads and writes the picture box directly, so the designer image
+            // stays until a caller sets the property.
             pictureBox1.Image = image;
         }
 

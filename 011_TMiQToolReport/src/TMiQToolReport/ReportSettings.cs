@@ -40,7 +40,8 @@ namespace TMiQToolReport
                     else if (isLogoSection && line.StartsWith(pathToken))
                     {
                         // Extract the path after the "Path = " part
-                        string logoPath = line.Substring(pathToken.Length + 3);
+                        int equalsIndex = line.IndexOf('=');
+                        string logoPath = equalsIndex >= 0 ? line.Substring(equalsIndex + 1).TrimStart() : string.Empty;
                         retVal["LogoPath"] = logoPath;
                     }
                 }

@@ -77,8 +77,8 @@ namespace TMiQToolReport
         {
             var toolList = ReporterTool.ToolDictionaryList();
             // Tools are converted in parallel, but ToList() keeps the order of the source list
-            // because AsParallel is applied to an ordered source and Select keeps positions.
-            var tmList = toolList.AsParallel().Select(thisToolData =>
+            // because AsOrdered makes the query keep source positions.
+            var tmList = toolList.AsParallel().AsOrdered().Select(thisToolData =>
             {
                 // Any ToolClassID outside 0 to 3, or none (a tool not in the database), uses the
                 // "UnknownTool" section. If that element is missing from the XML, the tool gets
@@ -120,9 +120,16 @@ namespace TMiQToolReport
                 {
                     case "Integer":
                         // Negative values throw OverflowException here, and so do values above
-                        // UInt32.MaxValue. Nothing catches it, so a single bad Integer field fails
-                        // the whole report build.
-                        outVal = Convert.ToUInt32(toolData[tableConfig[key]["ToolDataField"]]).ToString();
+                        // UInt32.MaxValue. The catch then shows the raw value as text, and DBNull
+                        // shows as blank.
+                        try
+                        {
+                            outVal = Convert.ToUInt32(toolData[tableConfig[key]["ToolDataField"]]).ToString();
+                        }
+                        catch (Exception e) when (e is OverflowException || e is InvalidCastException)
+                        {
+                            outVal = (toolData[tableConfig[key]["ToolDataField"]])?.ToString() ?? "";
+                        }
                         break;
                     case "Double":
                         try

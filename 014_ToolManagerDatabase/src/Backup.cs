@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Collections.Generic;
 using NLog;
@@ -209,8 +210,8 @@ namespace ToolManager.Database
     /// <summary>
     /// Replaces each old key written as &lt;Column&gt;old&lt;/Column&gt; with its row index in that
     /// table. Example: a HolderID of 17 in row 0 becomes 0 in Holders and in every other table that
-    /// has a HolderID element. Each pass works on the output of the pass before, so a new value
-    /// equal to a later old value gets replaced again.
+    /// has a HolderID element. Each key column is replaced in a single pass, so a new value is
+    /// never replaced again.
     /// </summary>
     private static string ReplaceForeignKeys(string path)
     {
@@ -224,18 +225,20 @@ namespace ToolManager.Database
             Dictionary<int, int> dic;
             if (xmlTableId.TryGetValue(tabname, out dic))
             {
-                foreach (int oldPk in dic.Keys)
+                string pattern = "<" + Regex.Escape(tabname) + ">(-?[0-9]+)</" + Regex.Escape(tabname) + ">";
+                xmlString = Regex.Replace(xmlString, pattern, m =>
                 {
+                    int oldPk;
                     int newPk;
-                    if (dic.TryGetValue(oldPk, out newPk))
+                    string text = m.Groups[1].Value;
+                    if (int.TryParse(text, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out oldPk)
+                        && oldPk.ToString() == text && dic.TryGetValue(oldPk, out newPk))
                     {
-                        // Build String that should be replaced
-                        string oldValue = "<" + tabname + ">" + oldPk.ToString() + "</" + tabname + ">";
                         // Build the replacement String
-                        string newValue = "<" + tabname + ">" + newPk.ToString() + "</" + tabname + ">";
-                        xmlString = xmlString.Replace(oldValue, newValue);                    
+                        return "<" + tabname + ">" + newPk.ToString() + "</" + tabname + ">";
                     }
-                }
+                    return m.Value;
+                });
             }        
         }
         return xmlString;

@@ -429,12 +429,14 @@ namespace ToolManager.Database
             cmd.AppendLine( "    @ToolID [int]                              " );
             cmd.AppendLine( " ) AS                                          " );
             cmd.AppendLine( " BEGIN                                         " );
-            // Rows in MillTools and LatheTools are deleted before the Tools row. Any reference
-            // from those rows to Tools is then gone before the parent row is removed. Keep Tools
-            // last.
+            // Rows in MillTools, LatheTools and ProbeTools are deleted before the Tools row. Any
+            // reference from those rows to Tools is then gone before the parent row is removed.
+            // Keep Tools last.
             cmd.AppendLine( "    DELETE MillTools                           " );
             cmd.AppendLine( "    WHERE ToolID = @ToolID                     " );
             cmd.AppendLine( "    DELETE LatheTools                          " );
+            cmd.AppendLine( "    WHERE ToolID = @ToolID                     " );
+            cmd.AppendLine( "    DELETE ProbeTools                          " );
             cmd.AppendLine( "    WHERE ToolID = @ToolID                     " );
             // An ID that does not exist deletes nothing and raises no error.
             cmd.AppendLine( "    DELETE Tools                               " );

@@ -185,6 +185,7 @@ namespace ToolManager.Database
                     catch (Exception ex)
                     {
                         _logger.Error("CheckDatabase failed to open connection: " + ex.ToString());
+                        return;
                     }
                     finally
                     {
@@ -193,9 +194,9 @@ namespace ToolManager.Database
                         if (_connection.State == ConnectionState.Open)
                             _connection.Close();
                     }
-                    // Set even when opening the connection or some of the steps failed, because
-                    // all errors above are caught and logged. A later call without forceUpdate
-                    // will therefore not retry.
+                    // Not reached when opening the connection failed, so a later call retries.
+                    // Set even when some of the steps failed, because those errors are caught
+                    // and logged. A later call without forceUpdate will then not retry.
                     AlreadyUpdated = true;
                 }
             }

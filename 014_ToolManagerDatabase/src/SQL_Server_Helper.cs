@@ -47,8 +47,8 @@ namespace ToolManager.Database
             }
             else
             {
-                // With no instance name the result still ends in a backslash, e.g. "SRV\".
-                return row["ServerName"].ToString() == Environment.MachineName ? "(local)" + "\\" : row["ServerName"] + "\\";
+                // With no instance name the result is the server name alone, e.g. "SRV".
+                return row["ServerName"].ToString() == Environment.MachineName ? "(local)" : row["ServerName"].ToString();
             }
         }
 

@@ -64,17 +64,17 @@ namespace ToolManager.Tests
 
         /// <summary>
         /// An empty question sends no user message; the service refuses the request and the window
-        /// stays empty (the code shows only an answer).
+        /// shows the error.
         /// </summary>
         [Fact]
-        public void EmptyQuestionLeavesTheWindowEmpty()
+        public void EmptyQuestionShowsTheServicesRefusal()
         {
             File.WriteAllText(Question, "");
             using (var form = new AnswerForm())
             {
                 form.Show();
-                WaitFor(() => Answer(form) != "", 3);
-                Assert.Equal("", Answer(form));
+                WaitFor(() => Answer(form) != "");
+                Assert.StartsWith("Error: ", Answer(form));
             }
         }
 

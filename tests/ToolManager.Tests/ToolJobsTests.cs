@@ -585,6 +585,7 @@ namespace ToolManager.Tests
             Assert.Equal("Finish end mill D10", tool.Element("DESCR").Value);
             Assert.Equal("10", tool.Attribute("DIAMETER").Value);
             Assert.Equal("75", tool.Attribute("OFFSETZ").Value);
+            Assert.Equal("0.5", tool.Element("CUTTER").Element("FILLET").Value);   // the corner radius
             Close(main);
             Directory.Delete(folder, true);
         }

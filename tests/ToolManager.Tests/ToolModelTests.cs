@@ -298,6 +298,17 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void CutOffToolWithoutBackReliefSendsNoneToThePart()
+        {
+            DataRow row = _rows.Row(ToolTypes.CutOffLT).Table.NewRow();
+            row.ItemArray = _rows.Row(ToolTypes.CutOffLT).ItemArray;
+            row["BackRelief"] = DBNull.Value;
+            int position = ManagedToolFunctions.GetFreeTool();
+            Tool.GetToolFromDataRow(row).ToGibbs(position);
+            Assert.False(double.IsNaN(((CutOffLathe)Tool.GetToolFromGibbs(position)).BackRelief));
+        }
+
+        [Fact]
         public void BroachComesBackFromThePart()
         {
             Tool read = ThroughThePart(ToolTypes.rotHexBrch, out Tool written);

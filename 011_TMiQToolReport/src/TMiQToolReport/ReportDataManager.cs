@@ -341,9 +341,8 @@ namespace TMiQToolReport
         {
             // Gets full dictionary for each TMiQ Tool ID
             List<int> toolIDList = ToolIDList();
-            // Tools are processed in parallel and the result order is not guaranteed to match the
-            // order of ToolIDs in the file.
-            var toolDictionaryList = toolIDList.AsParallel().Select(toolID =>
+            // Tools are processed in parallel; AsOrdered keeps the order of ToolIDs in the file.
+            var toolDictionaryList = toolIDList.AsParallel().AsOrdered().Select(toolID =>
             {
                 Dictionary<string, object> toolDict;
                 try

@@ -308,7 +308,7 @@ namespace ToolManager.Windows
                         Sort = "HolderID"
                     };
                     DataRowView[] array = dataView.FindRows(selectedRow.Cells["HolderID"].Value);
-                    if (array.Length != 0)
+                    if (flag && array.Length != 0)
                     {
                         if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {

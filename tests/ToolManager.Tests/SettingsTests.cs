@@ -419,6 +419,22 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void TheFileAndEditMenusFindNoTableAfterTheSettingsClose()
+        {
+            TestDatabase.UseNew("MenusAfterSettings");
+            using (StandaloneUI ui = OpenMainWindow())
+            {
+                Answering(() => Preferences(ui), OnSettings(ConnectionTab, settings => { }));
+                // the home view is shown: export, print and the row actions have nothing to act on
+                MenuItem(ui, "fileToolStripMenuItem", "exportToolStripMenuItem").PerformClick();
+                MenuItem(ui, "fileToolStripMenuItem", "printToolStripMenuItem").PerformClick();
+                MenuItem(ui, "editToolStripMenuItem", "newRowToolStripMenuItem").PerformClick();
+                MenuItem(ui, "editToolStripMenuItem", "deleteRowToolStripMenuItem").PerformClick();
+                MenuItem(ui, "editToolStripMenuItem", "duplicateRowToolStripMenuItem").PerformClick();
+            }
+        }
+
+        [Fact]
         public void AboutOpensFromTheHelpMenu()
         {
             TestDatabase.UseNew("About");

@@ -452,6 +452,29 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// Skip in the delete dialog of the holder list keeps a holder that tools use, without
+        /// asking to take it off them.
+        /// </summary>
+        [Fact]
+        public void HolderSkippedInTheDeleteDialogIsKept()
+        {
+            var window = SampleToolWindow();
+            Press(window, "btnHolders");
+            var holders = Find<TMiQHolderManagementControl>(window);
+            SelectTool(holders.ManagerDataGridView, "ER32 collet chuck");
+            // a question to take the holder off its tools would be answered Yes
+            Assert.Equal(new[] { "DeleteDialog" }, Answering(f =>
+            {
+                if (IsMessageBox(f))
+                    f.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick();
+                return IsMessageBox(f) || f is DeleteDialog && Press(f, "SkipButton");
+            }, () => holders.ActionMenu_Delete_Click(null, EventArgs.Empty)));
+            window.Close();
+            SQLServerConnection.InitConnection();
+            Assert.Single(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Select("Name = 'ER32 collet chuck'"));
+        }
+
+        /// <summary>
         /// The tool window and the Fixtures window open together, as the CAM host opens them: a
         /// fixture group chosen in the Fixtures window leaves the tool list on its tile, also after
         /// a Duplicate.

@@ -83,7 +83,8 @@ namespace bribeTix.Controls
             txtMthOverallLength.Text = OverallLength.ToString(a4Format);
             txtMthCutLen.Text = CutLength.ToString(a4Format);
             txtMthShankDia.Text = ShankDia.ToString(a4Format);
-            cboSize.SelectedIndex = ToolSizeCboIdx(); ;
+            int sizeIdx = ToolSizeCboIdx();
+            cboSize.SelectedIndex = sizeIdx < cboSize.Items.Count ? sizeIdx : -1;
         }
 
         /// <summary>

@@ -449,7 +449,9 @@ namespace bribeTix
         {
             if (txtToolID.Text != "")
             {
-                Row["GibbsToolID"] = Convert.ToInt32(txtToolID.Text);
+                // Text that is not a whole number is not written to the row.
+                if (int.TryParse(txtToolID.Text, out int gibbsToolID))
+                    Row["GibbsToolID"] = gibbsToolID;
             }
             else
             {
@@ -463,7 +465,9 @@ namespace bribeTix
         {
             if (txtToolgroupPosition.Text != "")
             {
-                Row["ToolGroupPosition"] = Convert.ToInt32(txtToolgroupPosition.Text);
+                // Same parsing rule as the tool ID: non-numeric text is not written.
+                if (int.TryParse(txtToolgroupPosition.Text, out int toolGroupPosition))
+                    Row["ToolGroupPosition"] = toolGroupPosition;
             }
             else
             {

@@ -302,8 +302,7 @@ namespace bribeTix
             // Rows.Find needs a primary key on the shank table and returns null when no row
             // matches.
             ShankRow = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.MillToolShanks.TableName].Rows.Find(ProbeToolShankID);
-            // With no matching shank row, the shank fields keep whatever values they held before,
-            // because no else branch resets them.
+            // With no matching shank row, the shank fields are reset to 0, as in the mill load.
             if (ShankRow != null)
             {
                 ToolShankOption = ShankRow["ShankTypeID"] != DBNull.Value ? Int32.Parse(ShankRow["ShankTypeID"].ToString()) : 0;
@@ -313,6 +312,15 @@ namespace bribeTix
                 DistToTransition = ShankRow["NeckLength"] != DBNull.Value ? Double.Parse(ShankRow["NeckLength"].ToString()) : 0.0;
                 ShankTaprAng = ShankRow["TaperAngle"] != DBNull.Value ? Double.Parse(ShankRow["TaperAngle"].ToString()) : 0.0;
                 ShankTaperLength = ShankRow["TaperLength"] != DBNull.Value ? Double.Parse(ShankRow["TaperLength"].ToString()) : 0.0;
+            }
+            else
+            {
+                ToolShankOption = 0;
+                LargeShankDia = 0.0;
+                ShankDia = 0.0;
+                DistToTransition = 0.0;
+                ShankTaprAng = 0.0;
+                ShankTaperLength = 0.0;
             }
             // Pending DataSet changes are pushed after the probe load, in the same insert, update,
             // delete order as the other loads.

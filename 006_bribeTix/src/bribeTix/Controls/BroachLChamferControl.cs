@@ -69,14 +69,32 @@ namespace bribeTix.Controls
         /// </summary>
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            this.ReadFieldValues();
             this.EndView = true;
             SetFieldsAndImages();
         }
 
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            this.ReadFieldValues();
             this.EndView = false;
             SetFieldsAndImages();
+        }
+
+        /// <summary>
+        /// Copies typed values back into their properties before a view switch rewrites the fields;
+        /// text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            double value;
+            if (double.TryParse(this.txtMthKeywayWidth.Text, out value)) this.KeywayWidth = value;
+            if (double.TryParse(this.txtMthDiameter.Text, out value)) this.Diameter = value;
+            if (double.TryParse(this.txtMthHeight.Text, out value)) this.BroachHeight = value;
+            if (double.TryParse(this.txtMthChamferLength.Text, out value)) this.ChamferLength = value;
+            if (double.TryParse(this.txtMthShankDia.Text, out value)) this.ShankDia = value;
+            if (double.TryParse(this.txtMthCutLen.Text, out value)) this.CutLength = value;
+            if (double.TryParse(this.txtMthOverallLength.Text, out value)) this.OverallLength = value;
         }
     }
 }

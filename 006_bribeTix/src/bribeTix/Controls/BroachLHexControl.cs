@@ -186,6 +186,7 @@ namespace bribeTix.Controls
         /// <param name="e"></param>
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             // CheckedChanged also fires when this button is unchecked, and this handler sets
             // EndView to true regardless of the new state.
             EndView = true;
@@ -199,10 +200,24 @@ namespace bribeTix.Controls
         /// <param name="e"></param>
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             // Like the end view handler, this runs on uncheck as well and always sets EndView to
             // false.
             EndView = false;
             SetFieldsAndImages();
+        }
+
+        /// <summary>
+        /// Copies typed values back into their properties before a view switch rewrites the fields;
+        /// text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            double value;
+            if (double.TryParse(txtMthCornerRad.Text, out value)) CornerRad = value;
+            if (double.TryParse(txtMthShankDia.Text, out value)) ShankDia = value;
+            if (double.TryParse(txtMthCutLen.Text, out value)) CutLength = value;
+            if (double.TryParse(txtMthOverallLength.Text, out value)) OverallLength = value;
         }
 
         /// <summary>

@@ -75,14 +75,31 @@ namespace bribeTix.Controls
         //========================================================================
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             EndView = true;
             SetFieldsAndImages();
         }
         //========================================================================
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             EndView = false;
             SetFieldsAndImages();
+        }
+        //========================================================================
+        /// <summary>
+        /// Copies typed values back into their properties before a view switch rewrites the fields;
+        /// text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            double value;
+            if (double.TryParse(txtMthKeywayWidth.Text, out value)) KeywayWidth = value;
+            if (double.TryParse(txtMthHeight.Text, out value)) BroachHeight = value;
+            if (double.TryParse(txtMthCornerRad.Text, out value)) CornerRad = value;
+            if (double.TryParse(txtMthShankDia.Text, out value)) ShankDia = value;
+            if (double.TryParse(txtMthCutLen.Text, out value)) CutLength = value;
+            if (double.TryParse(txtMthOverallLength.Text, out value)) OverallLength = value;
         }
         //========================================================================
         private void chkCornerRad_CheckedChanged(object sender, EventArgs e)

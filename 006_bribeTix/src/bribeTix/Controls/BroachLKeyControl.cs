@@ -87,6 +87,7 @@ namespace bribeTix.Controls
         #region UI Element Click Events
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             EndView = true;
             // Both radio handlers fire on one switch, and each sets its own fixed value, so the
             // last to run decides EndView.
@@ -95,8 +96,25 @@ namespace bribeTix.Controls
 
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             EndView = false;
             SetFieldsAndImages();
+        }
+
+        /// <summary>
+        /// Copies typed values back into their properties before a view switch rewrites the fields;
+        /// text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            double value;
+            if (double.TryParse(txtMthKeywayWidth.Text, out value)) KeywayWidth = value;
+            if (double.TryParse(txtMthDiameter.Text, out value)) Diameter = value;
+            if (double.TryParse(txtMthHeight.Text, out value)) BroachHeight = value;
+            if (double.TryParse(txtMthCornerRad.Text, out value)) CornerRad = value;
+            if (double.TryParse(txtMthShankDia.Text, out value)) ShankDia = value;
+            if (double.TryParse(txtMthCutLen.Text, out value)) CutLength = value;
+            if (double.TryParse(txtMthOverallLength.Text, out value)) OverallLength = value;
         }
 
         private void chkCornerRad_CheckedChanged(object sender, EventArgs e)

@@ -56,14 +56,29 @@ namespace bribeTix.Controls
 
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            this.ReadFieldValues();
             this.EndView = true;
             this.SetFieldsAndImages();
         }
 
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            this.ReadFieldValues();
             this.EndView = false;
             this.SetFieldsAndImages();
+        }
+
+        /// <summary>
+        /// Copies typed values back into their properties before a view switch rewrites the fields;
+        /// text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            double value;
+            if (double.TryParse(this.txtMthCornerRad.Text, out value)) this.CornerRad = value;
+            if (double.TryParse(this.txtMthShankDia.Text, out value)) this.ShankDia = value;
+            if (double.TryParse(this.txtMthCutLen.Text, out value)) this.CutLength = value;
+            if (double.TryParse(this.txtMthOverallLength.Text, out value)) this.OverallLength = value;
         }
 
         private void chkCornerRad_CheckedChanged(object sender, EventArgs e)

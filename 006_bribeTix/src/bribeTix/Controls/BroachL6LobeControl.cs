@@ -93,6 +93,7 @@ namespace bribeTix.Controls
         /// </summary>
         private void radEndView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             EndView = true;
             SetFieldsAndImages();
         }
@@ -118,8 +119,21 @@ namespace bribeTix.Controls
 
         private void radSideView_CheckedChanged(object sender, EventArgs e)
         {
+            ReadFieldValues();
             EndView = false;
             SetFieldsAndImages();
+        }
+
+        /// <summary>
+        /// Copies typed values back into their properties before a view switch rewrites the fields;
+        /// text that does not parse keeps the old value.
+        /// </summary>
+        private void ReadFieldValues()
+        {
+            double value;
+            if (double.TryParse(txtMthShankDia.Text, out value)) ShankDia = value;
+            if (double.TryParse(txtMthCutLen.Text, out value)) CutLength = value;
+            if (double.TryParse(txtMthOverallLength.Text, out value)) OverallLength = value;
         }
     }
 }

@@ -143,6 +143,10 @@ namespace ToolManager.Tests
             position.Text = "7";
             Run(() => Leave(position));
             Assert.Equal(7, Convert.ToInt32(editor.Row["ToolGroupPosition"]));
+            // a number that is not whole is not stored
+            position.Text = "2.5";
+            Run(() => Leave(position));
+            Assert.Equal(7, Convert.ToInt32(editor.Row["ToolGroupPosition"]));
 
             // left empty: the form says the field cannot be empty and keeps the value
             position.Text = "";

@@ -244,6 +244,15 @@ namespace ToolManager.Tests
         {
             TestDatabase.UseNew("ToolEditors");
             SeedOneToolOfEachClass();
+            // the hex broach set up 30 degrees counter-clockwise; a 6-lobe broach without a size
+            DataRow hex = Rows(Tables.Tools.TableName, "Name = 'Hex broach'").Single();
+            hex["BroachingSetupAngle"] = 30.0;
+            hex["SetupAngleCW"] = false;
+            SQLServerConnection.Connection.UpdateAll();
+            DataRow lobe = NewTool("6-lobe broach", 2, 704);
+            foreach (string column in new[] { "MillToolShankID", "MillToolSpindleDirectionID", "MillToolOrientationID", "MillToolHolderTypeID", "MillToolFrontHolderTypeID", "IsLinear" })
+                lobe[column] = hex[column];
+            Listed(Store(lobe));
             var main = ShowMain();
             // across corners of a hexagon: across flats over cos 30 degrees
             Run(() => DoubleClick(ToolView(main), "Hex broach"));
@@ -251,6 +260,14 @@ namespace ToolManager.Tests
             Control geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
             Type(geometry, "txtMthAcrossFlats", "8");
             Assert.Equal("9.238", Find<Control>(geometry, "txtMthAcrossCorners").Text);
+            // opening it keeps the setup angle counter-clockwise, as stored
+            Assert.Equal(30.0, Convert.ToDouble(editor.Row["BroachingSetupAngle"]));
+            editor.Close();
+            Run(() => DoubleClick(ToolView(main), "6-lobe broach"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
+            Find<RadioButton>(geometry, "radSideView").Checked = true;
+            Assert.Equal(-1, Find<ComboBox>(geometry, "cboSize").SelectedIndex);
             editor.Close();
             // the turning insert is stored face up (SampleTools), in both editors
             Run(() => DoubleClick(ToolView(main), "Turning insert"));

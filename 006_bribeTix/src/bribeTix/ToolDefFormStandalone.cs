@@ -558,7 +558,10 @@ namespace bribeTix
 			}
 			catch(Exception ex)
 			{
-				_logger.Error(ex.Message);
+				_logger.Error(ex, ex.Message);
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				DialogResult = DialogResult.Cancel;
+				Close();
 			}
 		}
 

@@ -288,7 +288,8 @@ namespace ToolManager.Tests
         /// <summary>
         /// Opening a tool and pressing OK keeps its holder type: binding the hidden holder type
         /// box does not change it, and the box selects the entry of the stored id (the mill and
-        /// lathe lists are not in id order).
+        /// lathe lists are not in id order). An insert keeps its sizes, listed entries other than
+        /// the first or none, though binding its size lists selects their first entries.
         /// </summary>
         [Fact]
         public void OpeningAToolKeepsItsHolderType()
@@ -299,9 +300,21 @@ namespace ToolManager.Tests
             SQLServerConnection.Connection.UpdateAll();
             int millId = Listed(mill);
             int latheId = Listed(SampleTools.AddLatheTool("Turning insert", 0));
+            // tip radius, inscribed circle and thickness of a square insert
+            var inserts = new[] { new { Name = "Square insert", Type = 204, Sizes = new[] { 0.8, 12.7, 4.76 } } };
+            foreach (var insert in inserts)
+            {
+                DataRow tool = SampleTools.AddLatheTool(insert.Name, 0);
+                tool["ToolTypeID"] = insert.Type;
+                tool["TipRadius1"] = insert.Sizes[0];
+                tool["InscribedCircle"] = insert.Sizes[1];
+                tool["Thickness"] = insert.Sizes[2];
+                SQLServerConnection.Connection.UpdateAll();
+                Listed(tool);
+            }
             SQLServerConnection.InitConnection();
             var main = ShowMain();
-            foreach (string name in new[] { "Finish end mill D10", "Turning insert" })
+            foreach (string name in new[] { "Finish end mill D10", "Turning insert" }.Concat(inserts.Select(i => i.Name)))
             {
                 Run(() => DoubleClick(ToolView(main), name));
                 Run(() => Click(Application.OpenForms.OfType<ToolDefFormStandalone>().Single(), "btnUpdate"));
@@ -311,6 +324,38 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             Assert.Equal(2, Convert.ToInt32(Rows(Tables.Tools.TableName, "ToolID = " + millId).Single()["MillToolHolderTypeID"]));
             Assert.Equal(0, Convert.ToInt32(Rows(Tables.Tools.TableName, "ToolID = " + latheId).Single()["LatheToolHolderTypeID"]));
+            foreach (var insert in inserts)
+            {
+                DataRow saved = Rows(Tables.Tools.TableName, "Name = '" + insert.Name + "'").Single();
+                Assert.Equal(insert.Sizes, new[] { "TipRadius1", "InscribedCircle", "Thickness" }.Select(c => Convert.ToDouble(saved[c])));
+            }
+        }
+
+        /// <summary>
+        /// A groove-style thread insert opens with its thread style, and the style chosen is
+        /// stored as its position in the list.
+        /// </summary>
+        [Fact]
+        public void AThreadInsertOpensWithItsStyleAndStoresTheOneChosen()
+        {
+            TestDatabase.UseNew("ToolThreadStyle");
+            DataRow thread = SampleTools.AddLatheTool("Thread insert", 0);
+            thread["ToolTypeID"] = 212;
+            thread["ThreadStyle"] = 2;
+            SQLServerConnection.Connection.UpdateAll();
+            int id = Listed(thread);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Thread insert"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            ComboBox style = Find<ComboBox>(editor, "cboThreadStyle");
+            Assert.Equal("ISO", style.Text);
+            Run(() => style.SelectedIndex = 5);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal(5, Convert.ToInt32(Rows(Tables.Tools.TableName, "ToolID = " + id).Single()["ThreadStyle"]));
         }
 
         [Fact]

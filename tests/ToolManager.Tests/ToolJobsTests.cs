@@ -157,6 +157,20 @@ namespace ToolManager.Tests
             Assert.Equal(7, Convert.ToInt32(editor.Row["ToolGroupPosition"]));
             editor.Close();
             Close(main);
+
+            // an insert size left empty in free entry (a Prime A's sizes match no listed entry) is
+            // not stored
+            DataRow primeA = SampleTools.AddLatheTool("Prime A insert", 0);
+            primeA["ToolTypeID"] = 219;
+            using (var insert = new ToolDefFormStandalone(1, 219) { ToolClassID = 1, ToolTypeID = 219, Row = primeA, NewTool = false })
+            {
+                insert.Show();
+                Application.DoEvents();
+                Control tipRad = Find<Control>(insert, "txtMthTipRad");
+                tipRad.Text = "";
+                Run(() => Leave(tipRad));
+                Assert.Equal(0.8, Convert.ToDouble(primeA["TipRadius1"]));
+            }
         }
 
         [Fact]
@@ -300,8 +314,11 @@ namespace ToolManager.Tests
             SQLServerConnection.Connection.UpdateAll();
             int millId = Listed(mill);
             int latheId = Listed(SampleTools.AddLatheTool("Turning insert", 0));
-            // tip radius, inscribed circle and thickness of a square insert
-            var inserts = new[] { new { Name = "Square insert", Type = 204, Sizes = new[] { 0.8, 12.7, 4.76 } } };
+            // tip radius, inscribed circle and thickness of a square, a Prime B, a trigon and a triangle insert
+            var inserts = new[] { new { Name = "Square insert", Type = 204, Sizes = new[] { 0.8, 12.7, 4.76 } },
+                new { Name = "Prime B insert", Type = 220, Sizes = new[] { 1.6, 10.999978, 6.0 } },
+                new { Name = "Trigon insert", Type = 206, Sizes = new[] { 0.8, 12.7, 4.76 } },
+                new { Name = "Triangle insert", Type = 205, Sizes = new[] { 0.8, 9.52, 5.5 } } };
             foreach (var insert in inserts)
             {
                 DataRow tool = SampleTools.AddLatheTool(insert.Name, 0);

@@ -63,6 +63,8 @@ namespace bribeTix.Controls
             }
         }
         private bool isLoaded;
+        // True while InitializeFieldsAndImages binds and matches the lists.
+        private bool isInitializing;
 
         /// <summary>
         /// Saved match positions that SetFieldsAndImages reapplies after the dependent lists are
@@ -1017,9 +1019,12 @@ namespace bribeTix.Controls
         public void InitializeFieldsAndImages()
         {
             // Binding a new DataSource can raise SelectedIndexChanged, which cascades into
-            // rebuilding the radius and face angle lists and writing TipWidth into the row.
+            // rebuilding the radius and face angle lists; until the stored values are matched the
+            // handlers leave the values and the row alone.
+            isInitializing = true;
             PopulateCboTipWidth();
             ValidateComboBoxes();
+            isInitializing = false;
             SetFieldsAndImages();
         }
 
@@ -1205,8 +1210,18 @@ namespace bribeTix.Controls
                 // before the combo boxes are shown again.
                 ValidateComboBoxes();
                 OtherBoxChecked = false;
-                // Sets the combo mode whatever ValidateComboBoxes found. This overrides the result
-                // that validation just produced.
+                // Where no standard entry matches every value, the combo boxes come back on the
+                // width they show and the first entries for it, which the row takes, so no index
+                // is stale.
+                if (!ComboBoxesValid)
+                {
+                    cboTipWidth_SelectedIndexChanged(cboTipWidth, EventArgs.Empty);
+                    cboTipRad_SelectedIndexChanged(cboTipRad, EventArgs.Empty);
+                    cboFaceAngle_SelectedIndexChanged(cboFaceAngle, EventArgs.Empty);
+                    _TipRadIdx = TipRadIdx;
+                    _FaceAngleIdx = cboFaceAngle.SelectedIndex;
+                }
+                // Sets the combo mode whatever ValidateComboBoxes found.
                 ComboBoxesValid = true;
             }
             SetFieldsAndImages();
@@ -1223,6 +1238,10 @@ namespace bribeTix.Controls
             // rebuilds the face angle list. One width change therefore updates radius and face
             // angle in the row as well.
             PopulateCboTipRad();
+            if (isInitializing)
+            {
+                return;
+            }
             // SelectedItem is null while the list is empty or nothing is selected, and then
             // reading Item2 throws.
             var item = cboTipWidth.SelectedItem as Tuple<string, double>;
@@ -1246,15 +1265,15 @@ namespace bribeTix.Controls
 
             // isLoaded is set at the end of either constructor, so edits that happen during
             // InitializeComponent do not reach the row.
-            if (isLoaded)
+            if (isLoaded && double.TryParse(txtMthTipWidth.Text, out double selVal))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipWidth"] = Convert.ToDouble(txtMthTipWidth.Text);
+                    _ToolDefForm.Row["TipWidth"] = selVal;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipWidth"] = Convert.ToDouble(txtMthTipWidth.Text);
+                    _ToolDefStandalone.Row["TipWidth"] = selVal;
                 }
             }
         }
@@ -1267,6 +1286,10 @@ namespace bribeTix.Controls
             // FaceAngleOptionValues reads both indexes.
             TipRadIdx = cboTipRad.SelectedIndex;
             PopulateCboFaceAngle();
+            if (isInitializing)
+            {
+                return;
+            }
             var item = cboTipRad.SelectedItem as Tuple<string, double>;
             TipRad = item.Item2;
 
@@ -1285,15 +1308,15 @@ namespace bribeTix.Controls
         private void txtMthTipRad_Leave(object sender, EventArgs e)
         {
 
-            if (isLoaded)
+            if (isLoaded && double.TryParse(txtMthTipRad.Text, out double selVal))
             {
                 if (_ToolDefForm != null)
                 {
-                    _ToolDefForm.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefForm.Row["TipRadius1"] = selVal;
                 }
                 if (_ToolDefStandalone != null)
                 {
-                    _ToolDefStandalone.Row["TipRadius1"] = Convert.ToDouble(txtMthTipRad.Text);
+                    _ToolDefStandalone.Row["TipRadius1"] = selVal;
                 }
             }
         }
@@ -1302,6 +1325,10 @@ namespace bribeTix.Controls
         //Combo box change
         private void cboFaceAngle_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (isInitializing)
+            {
+                return;
+            }
             // An empty or unbound face angle list leaves no selection, and then 0 is written to
             // the row.
             double selVal = 0;
@@ -1311,6 +1338,7 @@ namespace bribeTix.Controls
             {
                 selVal = item.Item2;
             }
+            FaceAngle = selVal;
             if (_ToolDefForm != null && _ToolDefForm.Row != null)
             {
                 _ToolDefForm.Row["FaceAngle"] = selVal;

@@ -343,9 +343,9 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0:
-                    // With this shank type, the shank diameter takes the large-diameter value, so
-                    // the diameter shown and later written as NeckRadius matches it.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // With this shank type, the hidden large diameter takes the shank-diameter
+                    // value, so SetFieldValues writes the diameter shown to Radius as well.
+                    OptLargeShankDiaVal = OptShankDiaVal;
                     txtMthShankDia.Visible = true;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;

@@ -305,9 +305,9 @@ namespace bribeTix.Controls
                 //Straight Shank
                 //
                 case 0:
-                    // A straight shank has one diameter, so the shank diameter takes the large
-                    // diameter's value. SetFieldValues then shows it in txtMthShankDia.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // A straight shank has one diameter, so the large diameter takes the shank
+                    // diameter's value. SetFieldValues then writes it to Radius as well.
+                    OptLargeShankDiaVal = OptShankDiaVal;
                     if (HasToolOptions)
                     {
                         txtMthShankTaperAngle.Visible = false;

@@ -532,9 +532,9 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0: // straight shank
-                    // A straight shank has a single diameter, so the shank diameter takes the
-                    // large shank diameter. SetFieldValues then shows it in txtMthShankDia.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // A straight shank has a single diameter, so the large shank diameter takes
+                    // the shank diameter. SetFieldValues then writes it to Radius as well.
+                    OptLargeShankDiaVal = OptShankDiaVal;
 
                     if (HasToolOptions)
                     {

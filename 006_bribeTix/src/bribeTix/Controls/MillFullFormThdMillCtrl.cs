@@ -570,9 +570,9 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0: // Default set up for straight tool
-                    // For a straight shank, the shank diameter is copied from the large-diameter
-                    // value, which SetFieldValues then shows in the shank diameter box.
-                    ShankDia = OptLargeShankDia;
+                    // For a straight shank, the large diameter is copied from the shank-diameter
+                    // value, which SetFieldValues then writes to Radius as well.
+                    OptLargeShankDia = ShankDia;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;
                     txtMthDistToTransition.Visible = false;

@@ -54,6 +54,12 @@ namespace bribeTix.Controls
             InitializeClickZones();
         }
 
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            InitializeClickZones();
+        }
+
         private void GetTheScalingFactor()
         {
 
@@ -67,7 +73,7 @@ namespace bribeTix.Controls
 
             // The zones are laid out for the 110x110 design size and scaled by width alone, so a
             // control 220 wide doubles every zone, for example VQ1 at 112,10 with size 36x60. They
-            // are computed once in the constructor and are not updated on resize.
+            // are computed in the constructor and again whenever the control is resized.
             float scaleFactor = Width / 110.0f;
             VQ1ClickZone = new Rectangle((int)(56 * scaleFactor), (int)(5 * scaleFactor), (int)(18 * scaleFactor), (int)(30 * scaleFactor));
             VQ2ClickZone = new Rectangle((int)(35 * scaleFactor), (int)(5 * scaleFactor), (int)(18 * scaleFactor), (int)(30 * scaleFactor));
@@ -78,8 +84,8 @@ namespace bribeTix.Controls
             HQ3ClickZone = new Rectangle((int)(5 * scaleFactor), (int)(55 * scaleFactor), (int)(30 * scaleFactor), (int)(18 * scaleFactor));
             HQ4ClickZone = new Rectangle((int)(75 * scaleFactor), (int)(56 * scaleFactor), (int)(30 * scaleFactor), (int)(18 * scaleFactor));
             
-            // The handler is subscribed here, so calling this method again would raise each zone
-            // event more than once per click.
+            // The handler is subscribed here once; a later call replaces the subscription.
+            this.Click -= LatheCrossUserControl_Click;
             this.Click += LatheCrossUserControl_Click;
         }
 

@@ -36,9 +36,15 @@ namespace bribeTix.Controls
             InitializeClickZones();
         }
 
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            InitializeClickZones();
+        }
+
         /// <summary>
-        /// Zones are scaled from a 110-pixel layout and computed once, so a later resize does not
-        /// move them. At width 220 the factor is 2 and North becomes (88, 10, 44, 44).
+        /// Zones are scaled from a 110-pixel layout and computed again whenever the control is
+        /// resized. At width 220 the factor is 2 and North becomes (88, 10, 44, 44).
         /// </summary>
         private void InitializeClickZones()
         {
@@ -51,7 +57,8 @@ namespace bribeTix.Controls
             EastClickZone = new Rectangle((int)(85 * explicitFactor), (int)(44 * explicitFactor), (int)(22 * explicitFactor), (int)(22 * explicitFactor));
             WestClickZone = new Rectangle((int)(5 * explicitFactor), (int)(44 * explicitFactor), (int)(22 * explicitFactor), (int)(22 * explicitFactor));
 
-            // Subscribed here, so each call to this method adds another handler.
+            // Subscribed here once; a later call replaces the subscription.
+            this.Click -= new EventHandler(ProbeCrossUserControl_Click);
             this.Click += new EventHandler(ProbeCrossUserControl_Click);
         }
 

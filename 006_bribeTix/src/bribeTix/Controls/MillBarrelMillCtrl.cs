@@ -301,9 +301,9 @@ namespace bribeTix.Controls
             switch (this.cboToolShankSelection.SelectedIndex)
             {
                 case 0: // Straight Shank
-                    // Straight shank has a single diameter, so the large diameter is copied into
-                    // the shank diameter before the text boxes are refreshed below.
-                    this.OptShankDiaVal = this.OptLargeShankDiaVal;
+                    // Straight shank has a single diameter, so the shank diameter is copied into
+                    // the large diameter before the text boxes are refreshed below.
+                    this.OptLargeShankDiaVal = this.OptShankDiaVal;
                     this.txtMthShankDia.Visible = true;
                     this.txtMthShankTaperAngle.Visible = false;
                     this.txtMthShankTaperLength.Visible = false;

@@ -113,6 +113,10 @@ namespace bribeTix.Controls
             {
                 _ToolDefForm.Row["Length"] = OverallLengthVal;
             }
+            if (_ToolDefStandalone?.Row != null)
+            {
+                _ToolDefStandalone.Row["Length"] = OverallLengthVal;
+            }
         }
 
 		private void txtMthFluteLength_TextChanged(object sender, EventArgs e)
@@ -192,6 +196,10 @@ namespace bribeTix.Controls
                 // Same diameter-to-radius halving as the large diameter, e.g. 12 entered gives 6.
                 _ToolDefForm.ShankRow["NeckRadius"] = (OptShankDiaVal / 2);
             }
+            if (_ToolDefStandalone?.ShankRow != null)
+            {
+                _ToolDefStandalone.ShankRow["NeckRadius"] = (OptShankDiaVal / 2);
+            }
         }
 
 		private void txtMthShankTaperAngle_TextChanged(object sender, EventArgs e)
@@ -228,6 +236,10 @@ namespace bribeTix.Controls
             {
                 _ToolDefForm.ShankRow["NeckLength"] = OptShankDistToTransitionVal;
             }
+            if (_ToolDefStandalone?.ShankRow != null)
+            {
+                _ToolDefStandalone.ShankRow["NeckLength"] = OptShankDistToTransitionVal;
+            }
         }
 
 		private void txtMthTipRad_TextChanged(object sender, EventArgs e)
@@ -263,6 +275,10 @@ namespace bribeTix.Controls
             if (_ToolDefForm?.Row != null)
             {
                 _ToolDefForm.Row["ProfileRadius"] = TangentRadVal;
+            }
+            if (_ToolDefStandalone?.Row != null)
+            {
+                _ToolDefStandalone.Row["ProfileRadius"] = TangentRadVal;
             }
         }
 

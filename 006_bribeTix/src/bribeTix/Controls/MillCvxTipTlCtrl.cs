@@ -293,6 +293,21 @@ public class MillCvxTipTlCtrl : UserControl
         if (_ToolDefStandalone != null) _ToolDefStandalone.Row["NonCuttingRadius"] = OptNonCuttingCenterDiaVal / 2;
     }
 
+    private void txtMthCornerRad_TextChanged(object sender, EventArgs e)
+    {
+        try
+        {
+            BottomCornerRadVal = Convert.ToDouble(txtMthCornerRad.Text);
+        }
+        catch
+        {
+            BottomCornerRadVal = 0;
+        }
+
+        if (_ToolDefForm != null) _ToolDefForm.Row["CornerRadius"] = BottomCornerRadVal;
+        if (_ToolDefStandalone != null) _ToolDefStandalone.Row["CornerRadius"] = BottomCornerRadVal;
+    }
+
     private void txtMthToolTipRad_TextChanged(object sender, EventArgs e)
     {
         try
@@ -359,10 +374,6 @@ public class MillCvxTipTlCtrl : UserControl
         if (_ToolDefStandalone != null) _ToolDefStandalone.Row["NonCuttingRadius"] = TipDiaVal / 2;
     }
 
-    /// <summary>
-    /// txtMthCornerRad's TextChanged is also wired here, so editing the corner radius reruns this
-    /// handler and rewrites every field.
-    /// </summary>
     private void cboToolShankSelection_SelectedIndexChanged(object sender, EventArgs e)
     {
         // The combo index is stored directly as ShankTypeID. Its order must match the shank type
@@ -674,7 +685,7 @@ public class MillCvxTipTlCtrl : UserControl
         txtMthCornerRad.TabIndex = 62;
         txtMthCornerRad.Text = "Btm Corer Rad";
         txtMthCornerRad.UnitScale = Scales.Inches;
-        txtMthCornerRad.TextChanged += cboToolShankSelection_SelectedIndexChanged;
+        txtMthCornerRad.TextChanged += txtMthCornerRad_TextChanged;
         // 
         // txtMthDistToTransition
         // 

@@ -440,6 +440,33 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { 5.0, 10.0 }, new[] { Convert.ToDouble(drill["Radius"]), Convert.ToDouble(drill["Diameter"]) });
         }
 
+        /// <summary>
+        /// The center drill editor of an inch tool offers the inch standard sizes, and the size
+        /// picked fills in and stores its dimensions.
+        /// </summary>
+        [Fact]
+        public void TheCenterDrillEditorFillsInTheStandardSizePicked()
+        {
+            TestDatabase.UseNew("ToolCenterDrill");
+            DataRow drill = SampleTools.AddMillTool("Center drill", 0);
+            drill["ToolTypeID"] = 7;
+            drill["ToolUnitID"] = 1;
+            SQLServerConnection.Connection.UpdateAll();
+            Listed(drill);
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Center drill"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            ComboBox sizes = Find<ComboBox>(editor, "cboToolSizesSelection");
+            Assert.Equal("#8: 3/4", sizes.Items[sizes.Items.Count - 1]);
+            sizes.SelectedIndex = sizes.Items.Count - 1;
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            drill = Rows(Tables.Tools.TableName, "Name = 'Center drill'").Single();
+            Assert.Equal(new[] { 0.75, 3.5 }, new[] { Convert.ToDouble(drill["Diameter"]), Convert.ToDouble(drill["Length"]) });
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

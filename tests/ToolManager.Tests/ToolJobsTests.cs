@@ -467,6 +467,35 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { 0.75, 3.5 }, new[] { Convert.ToDouble(drill["Diameter"]), Convert.ToDouble(drill["Length"]) });
         }
 
+        /// <summary>
+        /// A shank diameter typed into the bore editor is kept when the straight shank is chosen
+        /// afterwards, and stored as the straight shank's radius.
+        /// </summary>
+        [Fact]
+        public void TheBoreEditorStoresTheShankDiameterTypedForAStraightShank()
+        {
+            TestDatabase.UseNew("ToolBoreShank");
+            DataRow bore = SampleTools.AddMillTool("Bore", 0);
+            bore["ToolTypeID"] = 9;
+            DataRow shank = Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + bore["MillToolShankID"]).Single();
+            shank["ShankTypeID"] = 1;
+            shank["NeckRadius"] = 4.0;
+            SQLServerConnection.Connection.UpdateAll();
+            Listed(bore);
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Bore"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Type(editor, "txtMthShankDia", "9");
+            Find<ComboBox>(editor, "cboToolShankSelection").SelectedIndex = 0;
+            Assert.Equal("9.000", Find<Control>(editor, "txtMthShankDia").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            shank = Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + bore["MillToolShankID"]).Single();
+            Assert.Equal(new[] { 0.0, 4.5 }, new[] { Convert.ToDouble(shank["ShankTypeID"]), Convert.ToDouble(shank["Radius"]) });
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

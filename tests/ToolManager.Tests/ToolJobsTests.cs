@@ -496,6 +496,33 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { 0.0, 4.5 }, new[] { Convert.ToDouble(shank["ShankTypeID"]), Convert.ToDouble(shank["Radius"]) });
         }
 
+        /// <summary>
+        /// The dove tail editor stores the angle typed as the tool's draft angle, where it loads it
+        /// from, and leaves the shank's neck length alone.
+        /// </summary>
+        [Fact]
+        public void TheDoveTailEditorStoresItsAngleAndKeepsTheNeckLength()
+        {
+            TestDatabase.UseNew("ToolDoveTail");
+            DataRow dovetail = SampleTools.AddMillTool("Dove tail", 0);
+            dovetail["ToolTypeID"] = 25;
+            DataRow shank = Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + dovetail["MillToolShankID"]).Single();
+            shank["NeckLength"] = 20.0;
+            SQLServerConnection.Connection.UpdateAll();
+            Listed(dovetail);
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Dove tail"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Type(editor, "txtMthTaperAngle", "60");
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            dovetail = Rows(Tables.Tools.TableName, "Name = 'Dove tail'").Single();
+            shank = Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + dovetail["MillToolShankID"]).Single();
+            Assert.Equal(new[] { 60.0, 20.0 }, new[] { Convert.ToDouble(dovetail["DraftAngle"]), Convert.ToDouble(shank["NeckLength"]) });
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

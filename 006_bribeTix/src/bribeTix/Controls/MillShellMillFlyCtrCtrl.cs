@@ -423,10 +423,10 @@ namespace bribeTix.Controls
             switch (this.cboToolShankSelection.SelectedIndex)
             {
                 case 0:
-                    // For this shank index the shank diameter is taken from the large shank
-                    // diameter. Line 859 then writes it out, and its handler stores half of it as
-                    // NeckRadius. For example, 0.75 becomes 0.375.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // For this shank index the large shank diameter is taken from the shank
+                    // diameter. SetFieldValues then writes it out, and its handler stores half of
+                    // it as Radius. For example, 0.75 becomes 0.375.
+                    OptLargeShankDiaVal = OptShankDiaVal;
                     if (HasToolOptions)
                     {
                         txtMthShankTaperAngle.Visible = false;

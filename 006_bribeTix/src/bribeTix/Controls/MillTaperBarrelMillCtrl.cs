@@ -337,10 +337,10 @@ namespace bribeTix.Controls
             switch (cboToolShankSelection.SelectedIndex)
             {
                 case 0: //straight shank
-                    // A straight shank has a single diameter, so the shank diameter takes the
-                    // large diameter. When SetFieldValues then writes txtMthShankDia, its handler
-                    // stores half of it as NeckRadius.
-                    OptShankDiaVal = OptLargeShankDiaVal;
+                    // A straight shank has a single diameter, so the large diameter takes the
+                    // shank diameter. When SetFieldValues then writes txtMthShankLargeDia, its
+                    // handler stores half of it as Radius.
+                    OptLargeShankDiaVal = OptShankDiaVal;
                     txtMthShankDia.Visible = true;
                     txtMthShankTaperAngle.Visible = false;
                     txtMthShankTaperLength.Visible = false;

@@ -523,6 +523,31 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { 60.0, 20.0 }, new[] { Convert.ToDouble(dovetail["DraftAngle"]), Convert.ToDouble(shank["NeckLength"]) });
         }
 
+        /// <summary>
+        /// The spot drill editor shows and keeps the drill's diameter, not its shank's.
+        /// </summary>
+        [Fact]
+        public void TheSpotDrillEditorKeepsTheDrillDiameter()
+        {
+            TestDatabase.UseNew("ToolSpotDrill");
+            TestDatabase.RestoreSample();
+            SQLServerConnection.InitConnection();
+            DataRow drill = Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single();
+            drill["ToolTypeID"] = 8;
+            Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + drill["MillToolShankID"]).Single()["Radius"] = 5.0;
+            SQLServerConnection.Connection.UpdateAll();
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Drill D8.5"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.Equal("8.500", Find<Control>(editor, "txtMthDrillDia").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal(8.5, Convert.ToDouble(Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single()["Diameter"]));
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

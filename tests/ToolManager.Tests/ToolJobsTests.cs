@@ -548,6 +548,38 @@ namespace ToolManager.Tests
             Assert.Equal(8.5, Convert.ToDouble(Rows(Tables.Tools.TableName, "Name = 'Drill D8.5'").Single()["Diameter"]));
         }
 
+        /// <summary>
+        /// The tapered barrel mill editor shows the stored shank taper length and keeps the one
+        /// typed when the shank type is changed.
+        /// </summary>
+        [Fact]
+        public void TheTaperedBarrelEditorKeepsTheShankTaperLength()
+        {
+            TestDatabase.UseNew("ToolTaperLength");
+            TestDatabase.RestoreSample();
+            SQLServerConnection.InitConnection();
+            DataRow mill = Rows(Tables.Tools.TableName, "Name = 'Finish end mill D10'").Single();
+            mill["ToolTypeID"] = 30;
+            DataRow shank = Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + mill["MillToolShankID"]).Single();
+            shank["ShankTypeID"] = 1;
+            shank["TaperLength"] = 20.0;
+            SQLServerConnection.Connection.UpdateAll();
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Finish end mill D10"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Control geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
+            Assert.Equal("20.000", Find<Control>(geometry, "txtMthShankTaperLength").Text);
+            Type(geometry, "txtMthShankTaperLength", "25");
+            Find<ComboBox>(geometry, "cboToolShankSelection").SelectedIndex = 2;
+            Find<ComboBox>(geometry, "cboToolShankSelection").SelectedIndex = 1;
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal(25.0, Convert.ToDouble(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + mill["MillToolShankID"]).Single()["TaperLength"]));
+        }
+
         // ---------------------------------------------------------------- S5 delete, duplicate
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using LORLEVEX.Controls.Library;
 using Xunit;
@@ -38,6 +40,27 @@ namespace ToolManager.Tests
             box.Leave += (s, e) => seen = Convert.ToDouble(box.Text);
             box.Tab();
             Assert.Equal(12.7, seen);
+        }
+
+        [Fact]
+        public void UnderACommaLocaleTheResultIsReadAndEvaluatedAgain()
+        {
+            // the geometry controls read the text in the user's locale; the box evaluates it again
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var box = new TypedMathTextBox { ErrorForeColor = Color.Red, Text = "1/4" };
+                box.Tab();
+                Assert.Equal(0.25, Convert.ToDouble(box.Text));
+                box.Tab();
+                Assert.Equal(0.25, box.Value);
+                Assert.NotEqual(Color.Red, box.ForeColor);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -314,11 +314,15 @@ namespace ToolManager.Tests
             SQLServerConnection.Connection.UpdateAll();
             int millId = Listed(mill);
             int latheId = Listed(SampleTools.AddLatheTool("Turning insert", 0));
-            // tip radius, inscribed circle and thickness of a square, a Prime B, a trigon and a triangle insert
+            // tip radius, inscribed circle and thickness of a square, a Prime B, a trigon, a triangle, a
+            // pentagon, a 75 degree diamond and a grooving insert
             var inserts = new[] { new { Name = "Square insert", Type = 204, Sizes = new[] { 0.8, 12.7, 4.76 } },
                 new { Name = "Prime B insert", Type = 220, Sizes = new[] { 1.6, 10.999978, 6.0 } },
                 new { Name = "Trigon insert", Type = 206, Sizes = new[] { 0.8, 12.7, 4.76 } },
-                new { Name = "Triangle insert", Type = 205, Sizes = new[] { 0.8, 9.52, 5.5 } } };
+                new { Name = "Triangle insert", Type = 205, Sizes = new[] { 0.8, 9.52, 5.5 } },
+                new { Name = "Pentagon insert", Type = 207, Sizes = new[] { 1.6, 12.7, 7.9375 } },
+                new { Name = "75 degree diamond insert", Type = 218, Sizes = new[] { 0.4, 12.7, 4.0 } },
+                new { Name = "Grooving insert", Type = 210, Sizes = new[] { 0.2, 12.7, 4.76 } } };
             foreach (var insert in inserts)
             {
                 DataRow tool = SampleTools.AddLatheTool(insert.Name, 0);
@@ -345,6 +349,16 @@ namespace ToolManager.Tests
             {
                 DataRow saved = Rows(Tables.Tools.TableName, "Name = '" + insert.Name + "'").Single();
                 Assert.Equal(insert.Sizes, new[] { "TipRadius1", "InscribedCircle", "Thickness" }.Select(c => Convert.ToDouble(saved[c])));
+            }
+            // the grooving insert keeps its tip width and offset too
+            DataRow grooving = Rows(Tables.Tools.TableName, "Name = 'Grooving insert'").Single();
+            Assert.Equal(new[] { 3.0, 1.5 }, new[] { "TipWidth", "TipOffset" }.Select(c => Convert.ToDouble(grooving[c])));
+            // the plug-in's editor opens the 75 degree diamond, whose radius is not the first listed
+            DataRow diamond = Rows(Tables.Tools.TableName, "Name = '75 degree diamond insert'").Single();
+            using (var plugin = new ToolDefForm(1, 218) { ToolClassID = 1, ToolTypeID = 218, Row = diamond, NewTool = false })
+            {
+                Run(() => plugin.Show());
+                Assert.Equal("12.70", Find<ComboBox>(plugin, "cboInscribedDia").Text);
             }
         }
 

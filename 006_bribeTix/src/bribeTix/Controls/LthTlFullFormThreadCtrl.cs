@@ -14,7 +14,7 @@ namespace bribeTix.Controls
         private bool _ComboBoxesValid;
         private bool _OtherCheckboxChecked;
         private bool isLoaded;
-        private bool _suppressRowWrites;
+        private bool isInitializing;
         private int _ThreadStyleIdx;
         private int _ThreadTPIIdx;
         private int _InscribedDiaIdx;
@@ -765,7 +765,7 @@ namespace bribeTix.Controls
             {
                 // Binding the style list raises the style change event, which fills the TPI list
                 // before validation runs.
-                _suppressRowWrites = true;
+                isInitializing = true;
                 try
                 {
                     cboThreadStyle.DataSource = ThreadStyleOptionValues();
@@ -773,7 +773,7 @@ namespace bribeTix.Controls
                 }
                 finally
                 {
-                    _suppressRowWrites = false;
+                    isInitializing = false;
                 }
                 SetFieldsAndImages();
             }
@@ -991,7 +991,7 @@ namespace bribeTix.Controls
             // InscribedDiaOptionValues reads ThreadTPIIdx.
             ThreadTPIIdx = cboThreadTPI.SelectedIndex;
             PopulateCboInscribedDia();
-            if (_suppressRowWrites) return;
+            if (isInitializing) return;
 
             try
             {
@@ -1029,7 +1029,7 @@ namespace bribeTix.Controls
             // The row is written as soon as a diameter is chosen, without waiting for focus to
             // leave.
             InscribedDiaIdx = cboInscribedDia.SelectedIndex;
-            if (_suppressRowWrites) return;
+            if (isInitializing) return;
             var tuple = (Tuple<string, double, double>)cboInscribedDia.SelectedItem;
             InscribedDia = InchUnits == 1 ? tuple.Item2 : tuple.Item3;
             if (_ToolDefForm != null) _ToolDefForm.Row["InscribedCircle"] = InscribedDia;

@@ -12,7 +12,7 @@ namespace bribeTix.Controls
         private bool _ComboBoxesValid;
         private bool _OtherCheckboxChecked;
         private bool isLoaded;
-        private bool _binding;
+        private bool isInitializing;
         private int _TipRadIdx;
         private int _InsertWidthIdx;
         private int _InsertThicknessIdx;
@@ -250,7 +250,7 @@ namespace bribeTix.Controls
         /// </summary>
         public void InitializeFieldsAndImages()
         {
-            _binding = true;
+            isInitializing = true;
             try
             {
                 PopulateCboTipRad();
@@ -258,7 +258,7 @@ namespace bribeTix.Controls
             }
             finally
             {
-                _binding = false;
+                isInitializing = false;
             }
             SetFieldsAndImages();
         }
@@ -463,7 +463,7 @@ namespace bribeTix.Controls
         {
             TipRadIdx = cboTipRad.SelectedIndex;
             PopulateCboInsertWidth();
-            if (_binding)
+            if (isInitializing)
             {
                 return;
             }
@@ -488,7 +488,7 @@ namespace bribeTix.Controls
         {
             InsertWidthIdx = cboInsertWidth.SelectedIndex;
             PopulateCboInsertThickness();
-            if (_binding)
+            if (isInitializing)
             {
                 return;
             }
@@ -559,7 +559,7 @@ namespace bribeTix.Controls
         private void cboInsertThickness_SelectedIndexChanged(object sender, EventArgs e)
         {
             InsertThicknessIdx = cboInsertThickness.SelectedIndex;
-            if (_binding)
+            if (isInitializing)
             {
                 return;
             }

@@ -213,6 +213,7 @@ namespace ToolManager.Database.Tables
                 sql.Append($"UPDATE {DBTableName} SET");
                 sql.Append("  IsLinear = @IsLinear");
                 sql.Append(", SelectedOrientation = @SelectedOrientation");
+                sql.Append(", BroachToolHolderTypeID = @BroachToolHolderTypeID");
                 sql.Append(", TotalLenght = @TotalLenght");
                 sql.Append(", CutLenght = @CutLenght");
                 sql.Append(", ShankDiameter = @ShankDiameter");

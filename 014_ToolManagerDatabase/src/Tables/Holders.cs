@@ -121,9 +121,9 @@ namespace ToolManager.Database.Tables
             get
             {
                 // Created is part of the SET list, so the in-memory value overwrites the stored
-                // one on every update.
+                // one on every update unless it is empty, in which case the stored one is kept.
                 string strSql = "UPDATE " + DBTableName + " SET Name = @Name, Picture = @Picture, " +
-                     "HolderFile = @HolderFile, Notes = @Notes, HolderClassID = @HolderClassID, Created = @Created, Modified = @Modified WHERE HolderID = @HolderID";
+                     "HolderFile = @HolderFile, Notes = @Notes, HolderClassID = @HolderClassID, Created = COALESCE(@Created, Created), Modified = @Modified WHERE HolderID = @HolderID";
 
                 var cmdUpdate = new SqlCommand(strSql, con)
                 {

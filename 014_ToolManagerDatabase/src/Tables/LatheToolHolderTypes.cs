@@ -15,7 +15,7 @@ namespace ToolManager.Database.Tables
 
         public override SqlCommand CreateSelectCommand
         {
-            get { return new SqlCommand(@"SELECT LatheToolHolderTypeID, Name FROM " + DBTableName + ";", con); }
+            get { return new SqlCommand(@"SELECT LatheToolHolderTypeID, Name FROM " + DBTableName + " ORDER BY LatheToolHolderTypeID;", con); }
         }
 
         /// <summary>

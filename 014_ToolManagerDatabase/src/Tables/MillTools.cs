@@ -87,6 +87,7 @@ namespace ToolManager.Database.Tables
                 var valueIDs = new StringBuilder();
                 valueIDs.Append("INSERT INTO " + DBTableName + " (");
                 valueIDs.Append("  MillToolShankID");
+                valueIDs.Append(", BroachingToolID");
                 valueIDs.Append(", ToolID");
                 valueIDs.Append(", OptionType"); 
                 valueIDs.Append(", MillToolSpindleDirectionID");
@@ -142,6 +143,7 @@ namespace ToolManager.Database.Tables
                 valueIDs.Append(", CenterDrillBellDia");
                 valueIDs.Append(") VALUES (");
                 valueIDs.Append("  @MillToolShankID");
+                valueIDs.Append(", @BroachingToolID");
                 valueIDs.Append(", @ToolID");
                 valueIDs.Append(", @OptionType");
                 valueIDs.Append(", @MillToolSpindleDirectionID");

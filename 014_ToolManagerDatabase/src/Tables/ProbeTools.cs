@@ -423,8 +423,8 @@ namespace ToolManager.Database.Tables
         {
             // These column names must exist exactly as written in the loaded tables. A missing
             // column makes the indexer return null, and the DataRelation constructor then throws.
-            DataColumn parentCol = ds.Tables[ToolHolderTypes.TableName].Columns["ToolHoldeTypeID"];
-            DataColumn childCol = ds.Tables[TableName].Columns["ProbeToolToolHoldTypeID"];
+            DataColumn parentCol = ds.Tables[ToolHolderTypes.TableName].Columns["ToolHolderTypeID"];
+            DataColumn childCol = ds.Tables[TableName].Columns["ProbeToolToolHolderTypeID"];
             DataRelation relation = new DataRelation(ProbeTools_ToolHolderTypes, parentCol, childCol);
 
             ds.Relations.Add(relation);

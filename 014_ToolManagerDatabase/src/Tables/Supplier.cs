@@ -157,13 +157,13 @@ namespace ToolManager.Database.Tables
         public static void DeleteBySupplierID(DataSet ds, int id)
         {
             // Tool rows that point at this supplier are moved to 0 before the supplier row is
-            // marked deleted. The match compares text forms, so a DBNull Supplier (text "") never
+            // marked deleted. The match compares text forms, so a DBNull SupplierID (text "") never
             // matches. The Tools table must be loaded, or the indexer returns null.
             foreach (DataRow tmpRow in ds.Tables[Tools.TableName].Rows)
             {
-                if (tmpRow["Supplier"].ToString().Equals(id.ToString()))
+                if (tmpRow.RowState != DataRowState.Deleted && tmpRow["SupplierID"].ToString().Equals(id.ToString()))
                 {
-                    tmpRow["Supplier"] = 0;
+                    tmpRow["SupplierID"] = 0;
                 }
             }
 

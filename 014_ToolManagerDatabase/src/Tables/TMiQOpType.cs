@@ -87,14 +87,7 @@ namespace ToolManager.Database.Tables
 
         public static void DeleteByHolderClassID(DataSet ds, int id)
         {
-            // find any references to this classid and set ref to 0 - unclassified
-            foreach (DataRow dr in ds.Tables[TableName].Rows)
-            {
-                // Compared as strings so a DBNull value is never cast to int.
-                if (dr["TMiQOpTypeId"].ToString().Equals(id.ToString()))
-                    dr["TMiQOpTypeId"] = 0;
-            }
-
+            // Nothing refers to an op type by its id, so no reference is reset.
             // delete the classid
             var dv = new DataView(ds.Tables[TableName]) {Sort = "TMiQOpTypeId"};
             // Find returns -1 when no row has this id, so the indexer below throws for an unknown

@@ -83,14 +83,7 @@ namespace ToolManager.Database.Tables
 
         public static void DeleteByHolderClassID(DataSet ds, int id)
         {
-            // find any references to this classid and set ref to 0 - unclassified
-            foreach (DataRow dr in ds.Tables[TableName].Rows)
-            {
-                // Compared as strings so DBNull never needs an int cast.
-                if (dr["TMiQToolMatlId"].ToString().Equals(id.ToString()))
-                    dr["TMiQToolMatlId"] = 0;
-            }
-
+            // Nothing refers to a tool material by its id, so no reference is reset.
             // delete the classid
             var dv = new DataView(ds.Tables[TableName]) {Sort = "TMiQToolMatlId"};
             // Find gives -1 for an absent id and the indexer below then throws.

@@ -154,13 +154,20 @@ namespace ToolManager.Database.Tables
                 if (ds.Tables[Name] != null)
                 {
                     // This sends added, changed and deleted rows in one pass, in table row order.
-                    // Errors are logged and swallowed.
+                    // Errors are logged and, but for a reference conflict, passed on to the caller.
                     da.Update(ds.Tables[Name]);
                 }
+            }
+            catch (SqlException ex) when (ex.Number == 547)
+            {
+                // A reference conflict is logged only: a deleted row that other rows still refer
+                // to keeps its Deleted state, and DeleteAll sends it again once they are written.
+                _logger.Error(ex);
             }
             catch (Exception ex)
             {
                 _logger.Error(ex);
+                throw;
             }
         }
     }

@@ -630,8 +630,6 @@ public class Tools : Table
                     dv[rowindex].Delete();
                     rowindex = dv.Find(id);
                 }
-
-                SQLServerConnection.Connection.DeleteAll();
             }
 
             // ds.Tables[TableName] is null if the Tools table is not loaded. The resulting

@@ -146,9 +146,9 @@ namespace JalnoVia.API
             {
                 location = rm.GetString(locationName);
             }
-            // string.Copy throws on a null iconName, so the null fallback on the next line is
-            // never reached with a null value.
-            string iconNameCopy = string.Copy(iconName);
+            // A null iconName skips the copy, so the empty-string fallback on the next line
+            // applies to it.
+            string iconNameCopy = iconName == null ? null : string.Copy(iconName);
             var iconNameSafe = iconNameCopy ?? "";
             GCAPI.gc_rPluginCommandIconInfo iconInfo = null;
             var icons = GetIcon(rm, iconNameSafe);

@@ -836,7 +836,7 @@ namespace JalnoVia
             /// max rpm for this css region , if &lt;0 then no rpm maxing
             /// css此区域的最大转速，如果&lt;0，则没有最大转速
             /// </summary>
-            public double max_rpm = 1;
+            public double max_rpm = -1;
 
             /// <summary>
             /// 设置版本号
@@ -854,8 +854,7 @@ namespace JalnoVia
             /// <param name="rpm">CSS的最大转速</param>
             public gc_CSSChange(int the_wp, bool on, double su = -1, double rpm = -1)
             {
-                // su and rpm default to -1, while the parameterless constructor keeps max_rpm at
-                // 1.
+                // su and rpm default to -1, matching the parameterless constructor.
                 wp = the_wp;
                 css_on = on;
                 supm = su;

@@ -72,6 +72,7 @@ namespace JalnoVia {
             /// Indexed by Components, so the three minimums come first, at 0 to 2, and the three
             /// maximums follow, at 3 to 5. The order must match the native array.
             /// </summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
             public double[] val = new double[6];
 
             // COMP_x = {COMP_MIN_X, COMP_MIN_Y, COMP_MIN_Z, COMP_MAX_X, COMP_MAX_Y, COMP_MAX_Z}
@@ -106,7 +107,7 @@ namespace JalnoVia {
                 // Each extent is compared against 1e-5 in absolute value, so tiny extents from
                 // rounding count as zero.
                 const double tol = 1e-5;
-                return Math.Abs(MaxX - MinX) > tol && Math.Abs(MaxY - MinY) > tol && Math.Abs(MaxZ - MinZ) > tol;
+                return Math.Abs(MaxX - MinX) < tol && Math.Abs(MaxY - MinY) < tol && Math.Abs(MaxZ - MinZ) < tol;
             }
         }
 

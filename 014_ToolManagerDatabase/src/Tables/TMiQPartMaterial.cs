@@ -83,14 +83,7 @@ namespace ToolManager.Database.Tables
 
         public static void DeleteByHolderClassID(DataSet ds, int id)
         {
-            // find any references to this classid and set ref to 0 - unclassified
-            foreach (DataRow dr in ds.Tables[TMiQToolMaterial.TableName].Rows)
-            {
-                // String comparison avoids casting DBNull values to int.
-                if (dr["TMiQPartMatlId"].ToString().Equals(id.ToString()))
-                    dr["TMiQPartMatlId"] = 0;
-            }
-
+            // Nothing refers to a part material by its id, so no reference is reset.
             // delete the classid
             var dv = new DataView(ds.Tables[TableName]) {Sort = "TMiQPartMatlId"};
             // Find returns -1 when the id is absent, so the next line throws for an unknown id.

@@ -651,6 +651,36 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// The Suppliers window beside the tool window, as the CAM host opens them: a supplier is
+        /// deleted while a tool deleted before a Cancel in the tool window is not yet stored. Its
+        /// tools are kept and moved to supplier 0.
+        /// </summary>
+        [Fact]
+        public void SuppliersWindowDeletesASupplierWhileAToolDeletedBesideIsNotYetStored()
+        {
+            var window = SampleToolWindow();
+            var toolControl = Find<TMiQToolManagementControl>(window);
+            var grid = toolControl.ManagerDataGridView;
+            Select(window, "favoriteComboBox", 0);
+            // two tools selected: the first one asked is deleted, Cancel on the second
+            SelectTool(grid, "Turning insert CNMG 120408");
+            grid.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals("Ball probe D4")).Selected = true;
+            int asked = 0;
+            Answering(f => f is DeleteDialog && Press(f, asked++ == 0 ? "DeleteButton" : "DialogCancelButton"), () => toolControl.ActionMenu_Delete_Click(null, EventArgs.Empty));
+
+            var suppliers = new TMiQ_Suppliers();
+            suppliers.Show();
+            var supplierControl = Find<TMiQSupplierManagementControl>(suppliers);
+            SelectTool(supplierControl.ManagerDataGridView, "Sample Tools Ltd.");
+            Answering(f => f is DeleteDialog && Press(f, "DeleteButton"), () => supplierControl.ActionMenu_Delete_Click(null, EventArgs.Empty));
+            suppliers.Close();
+            window.Close();
+            SQLServerConnection.InitConnection();
+            Assert.Empty(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName].Select("Name = 'Sample Tools Ltd.'"));
+            Assert.Equal(0, SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].Select("Name = 'Drill D8.5'").Single()["SupplierID"]);
+        }
+
+        /// <summary>
         /// Ids of the running report programs (Mono runs them as mono processes: found by their
         /// command line).
         /// </summary>

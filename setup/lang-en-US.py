@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Writes the run-time files that 010 Languages and ColumnInfoManager read, from the enums in
-# 010_ToolManager/src/Lang/Languages.cs:
+# projects/ToolManagerStandalone/Lang/Languages.cs:
 # - InstDir/lang/en-US.xml: the English language file InitLanguage requires. One Item per ID the
 #   code can look up (type = StringTypes name, subtype = LabelTypes/ColumnTypes name, ID = enum
 #   member name, as Languages.ParseXmlItem reads them); the text is the readable form of the ID.
@@ -11,7 +11,7 @@ import re
 from xml.sax.saxutils import quoteattr
 
 here = os.path.dirname(os.path.abspath(__file__))
-source = os.path.join(here, "..", "010_ToolManager", "src", "Lang", "Languages.cs")
+source = os.path.join(here, "..", "projects", "ToolManagerStandalone", "Lang", "Languages.cs")
 text = re.sub(r"//[^\n]*", "", open(source, encoding="utf-8-sig").read())
 
 enums = {}

@@ -7,7 +7,7 @@ import os
 import re
 
 here = os.path.dirname(os.path.abspath(__file__))
-source = os.path.join(here, "..", "011_TMiQToolReport", "src", "TMiQToolReport", "ReportToolDimensionImage.cs")
+source = os.path.join(here, "..", "projects", "TMiQToolReport", "ReportToolDimensionImage.cs")
 target = os.path.join(here, "InstDir", "Report", "ToolDimDrawingControl", "DrawingConfigurations")
 
 layouts = {}

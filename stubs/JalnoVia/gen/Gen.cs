@@ -37,10 +37,9 @@ static class Gen
         string root = args.Length > 0 ? args[0] : ".";
         string refDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"),
             ".nuget/packages/microsoft.netframework.referenceassemblies.net48/1.0.3/build/.NETFramework/v4.8");
-        var dirs = new[] { "004_JalnoVia", "008_JalnoViaIntermediateTooling", "012_JalnoViaPelveTo", "013_JalnoViaMDD",
-            "015_JalnoViaIPC", "016_JalnoVia", "stubs/JalnoVia" };
+        var dirs = new[] { "projects/JalnoVia", "stubs/JalnoVia" };
         var files = dirs.SelectMany(d => Directory.GetFiles(Path.Combine(root, d), "*.cs", SearchOption.AllDirectories))
-            .Where(f => !f.EndsWith(".g.cs") && !f.Contains("/gen/")).ToList();
+            .Where(f => !f.EndsWith(".g.cs") && !f.Contains("/gen/") && !f.Contains("/obj/") && !f.Contains("/bin/")).ToList();
         var opts = new CSharpParseOptions(LanguageVersion.Latest);
         var trees = files.Select(f => CSharpSyntaxTree.ParseText(File.ReadAllText(f), opts, f)).ToList();
         var refs = Directory.GetFiles(refDir, "*.dll").Concat(Directory.GetFiles(Path.Combine(refDir, "Facades"), "*.dll"))

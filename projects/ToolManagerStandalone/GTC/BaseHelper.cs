@@ -14,13 +14,13 @@ namespace ToolManager.GTC
 
         public abstract PackageResult Parse(string filePath, string extractedFolderPath);
 
-        protected bool IsFileExtensionOkay(string filePath, SydeLin.FileType fileType)
+        protected bool IsFileExtensionOkay(string filePath, GTCImport.FileType fileType)
         {
             var fi = (new FileInfo(filePath));
 
             // The comparison is case-sensitive, so ".P21" or ".XML" is rejected; any file type
             // other than GTC is checked against ".xml".
-            if (fileType == SydeLin.FileType.GTC) return fi.Extension.Equals(".p21");
+            if (fileType == GTCImport.FileType.GTC) return fi.Extension.Equals(".p21");
 
             else return fi.Extension.Equals(".xml");
         }

@@ -19,7 +19,7 @@ namespace ToolManager.GTC
         /// </summary>
         public override PackageResult Parse(string filePath, string extractedFolderPath)
         {
-            if (IsFileExtensionOkay(filePath, SydeLin.FileType.GTC))
+            if (IsFileExtensionOkay(filePath, GTCImport.FileType.GTC))
             {
                 GTC = new GTC_Package();              
 

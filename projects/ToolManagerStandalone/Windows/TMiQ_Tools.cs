@@ -11,7 +11,7 @@ using System.Runtime.ExceptionServices;
 using NLog;
 using System.Xml.Linq;
 using System.IO;
-using TMiQ_GTC = ToolManager.GTC.SydeLin;
+using ToolManager.GTC;
 using ToolManager.FileSystem;
 using ToolManager.Database;
 
@@ -779,7 +779,7 @@ namespace ToolManager.Windows
 
         private void btnGTC_Click(object sender, EventArgs e)
         {
-           new TMiQ_GTC().Import();
+           new GTCImport().Import();
         }
 
         private void btnManageGroups_Click(object sender, EventArgs e)

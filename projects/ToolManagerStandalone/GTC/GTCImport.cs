@@ -19,7 +19,7 @@ namespace ToolManager.GTC
     /// <summary>
     /// Runs the import: pick a zip, extract, parse, then show the tool in the dialog.
     /// </summary>
-    public class SydeLin    {       
+    public class GTCImport    {       
 
         public enum FileType { 
             GTC = 0,

@@ -61,22 +61,22 @@ namespace bribeTix.Controls
         }
         private void SetFieldValues()
         {
-            string feedUnitsStr = Resources.InchNumFmt;
+            string numFmt = Resources.InchNumFmt;
 
             // Only Metric picks the metric format; every other InchUnits value formats as
             // inches.
             if (InchUnits == (int)ToolManager.Tools.ToolUnits.Metric)
             {
-                feedUnitsStr = Resources.MMNumFmt;
+                numFmt = Resources.MMNumFmt;
             }
 
-            txtMthDiameter.Text = Diameter.ToString(feedUnitsStr);
-            txtMthHeight.Text = BroachHeight.ToString(feedUnitsStr);
-            txtMthOverallLength.Text = OverallLength.ToString(feedUnitsStr);
-            txtMthKeywayWidth.Text = KeywayWidth.ToString(feedUnitsStr);
-            txtMthCornerRad.Text = CornerRad.ToString(feedUnitsStr);
-            txtMthCutLen.Text = CutLength.ToString(feedUnitsStr);
-            txtMthShankDia.Text = ShankDia.ToString(feedUnitsStr);
+            txtMthDiameter.Text = Diameter.ToString(numFmt);
+            txtMthHeight.Text = BroachHeight.ToString(numFmt);
+            txtMthOverallLength.Text = OverallLength.ToString(numFmt);
+            txtMthKeywayWidth.Text = KeywayWidth.ToString(numFmt);
+            txtMthCornerRad.Text = CornerRad.ToString(numFmt);
+            txtMthCutLen.Text = CutLength.ToString(numFmt);
+            txtMthShankDia.Text = ShankDia.ToString(numFmt);
 
             // Setting Checked raises chkCornerRad_CheckedChanged when the value differs, which
             // runs SetFieldsAndImages again from inside SetFieldValues.

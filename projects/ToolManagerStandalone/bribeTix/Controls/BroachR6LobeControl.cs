@@ -32,7 +32,7 @@ namespace bribeTix.Controls
         /// </summary>
         public List<Tuple<string, int>> Sizes()
         {
-            List<Tuple<string, int>> b0lst = new List<Tuple<string, int>>()
+            List<Tuple<string, int>> sizes = new List<Tuple<string, int>>()
                                     {
                                         Tuple.Create("T15",15),
                                         Tuple.Create("T20",20),
@@ -43,7 +43,7 @@ namespace bribeTix.Controls
                                         Tuple.Create("T55",55),
                                         Tuple.Create("T60",60)
                                     };
-            return b0lst;
+            return sizes;
         }
         #region Constructors
         public BroachR6LobeControl()
@@ -74,15 +74,15 @@ namespace bribeTix.Controls
 
         private void SetFieldValues()
         {
-            string a4Format = Properties.Resources.InchNumFmt;
+            string numFmt = Properties.Resources.InchNumFmt;
             // Zero selects the metric format; any other value keeps the inch format.
             if (InchUnits == 0)
             {
-                a4Format = Properties.Resources.MMNumFmt;
+                numFmt = Properties.Resources.MMNumFmt;
             }
-            txtMthOverallLength.Text = OverallLength.ToString(a4Format);
-            txtMthCutLen.Text = CutLength.ToString(a4Format);
-            txtMthShankDia.Text = ShankDia.ToString(a4Format);
+            txtMthOverallLength.Text = OverallLength.ToString(numFmt);
+            txtMthCutLen.Text = CutLength.ToString(numFmt);
+            txtMthShankDia.Text = ShankDia.ToString(numFmt);
             int sizeIdx = ToolSizeCboIdx();
             cboSize.SelectedIndex = sizeIdx < cboSize.Items.Count ? sizeIdx : -1;
         }
@@ -104,16 +104,16 @@ namespace bribeTix.Controls
         /// </summary>
         private int ToolSizeCboIdx()
         {
-            int zCnt = 0;
+            int idx = 0;
             foreach (var item in Sizes())
             {
                 if (item.Item2 == BroachSize)
                 {
                     break;
                 }
-                zCnt++;
+                idx++;
             }
-            return zCnt;
+            return idx;
         }
         #endregion
 

@@ -118,11 +118,11 @@ namespace bribeTix.Controls
                 return;
             }
             this.AcrossFlats = acrossFlats;
-            double aa = DegreesToRadians(30);
+            double angle30 = DegreesToRadians(30);
 
             // Across-corners = flats / cos(30°), the circumscribed width of a regular hexagon;
             // e.g. flats 1.0000 gives corners 1.1547.
-            this.AcrossCorners = 2 * ((this.AcrossFlats / 2) / Math.Cos(aa));
+            this.AcrossCorners = 2 * ((this.AcrossFlats / 2) / Math.Cos(angle30));
             // This uses Utils.UnitsFormat, while SetFieldValues picks InchNumFmt or MMNumFmt; a
             // change to one format should be checked against the other.
             this.txtMthAcrossCorners.Text = this.AcrossCorners.ToString(Utils.UnitsFormat(this.InchUnits));

@@ -424,12 +424,12 @@ namespace bribeTix.Controls
         /// </summary>
         public void SetFieldsAndImages()
         {
-            string InchScaleImage = Properties.Resources.InchNumFmt;
-            string MMScaleImage = null;
+            string inchNumFmt = Properties.Resources.InchNumFmt;
+            string mmNumFmt = null;
 
             if (InchUnits == 0)
             {
-                MMScaleImage = Properties.Resources.MMNumFmt;
+                mmNumFmt = Properties.Resources.MMNumFmt;
             }
 
             //Show textbox if combobox invalid

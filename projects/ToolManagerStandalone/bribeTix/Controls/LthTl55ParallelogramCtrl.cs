@@ -655,9 +655,9 @@ namespace bribeTix.Controls
         /// </summary>
         private void ValidateComboBoxes()
         {
-            bool ok1 = false;
-            bool ok2 = false;
-            bool ok3 = false;
+            bool tipRadValid = false;
+            bool insertWidthValid = false;
+            bool insertThicknessValid = false;
 
             int j = 0;
             foreach (Tuple<string, double> option in TipRadOptionValues())
@@ -667,7 +667,7 @@ namespace bribeTix.Controls
                 // indices.
                 if (TipRad == option.Item2)
                 {
-                    ok1 = true;
+                    tipRadValid = true;
                     _TipRadIdx = j;
                     TipRadIdx = j;
                     cboTipRad.SelectedIndex = j;
@@ -681,7 +681,7 @@ namespace bribeTix.Controls
             {
                 if (InsertWidth == option.Item2)
                 {
-                    ok2 = true;
+                    insertWidthValid = true;
                     _InsertWidthIdx = j;
                     InsertWidthIdx = j;
                     cboInsertWidth.SelectedIndex = j;
@@ -695,7 +695,7 @@ namespace bribeTix.Controls
             {
                 if (InsertThickness == option.Item2)
                 {
-                    ok3 = true;
+                    insertThicknessValid = true;
                     _InsertThicknessIdx = j;
                     InsertThicknessIdx = j;
                     cboInsertThickness.SelectedIndex = j;
@@ -706,7 +706,7 @@ namespace bribeTix.Controls
 
             // Only a full match on all three sizes enables dropdown mode. One non-standard size
             // sends every field to free entry.
-            ComboBoxesValid = ok1 && ok3 && ok2;
+            ComboBoxesValid = tipRadValid && insertThicknessValid && insertWidthValid;
         }
 
         private void _ToolDefForm_OtherCheckboxChanged(object sender, CheckboxStateChangedEventArgs e)

@@ -393,7 +393,7 @@ namespace bribeTix.Controls
             bool insertThicknessValid = false;
             double inscribedDia = InscribedDia;
             double insertThickness = InsertThickness;
-            int num = 0;
+            int index = 0;
 
             // Setting cboTipRad.SelectedIndex here fires its handler, which rebuilds the inscribed
             // circle list from TipRadIdx before that list is searched next.
@@ -402,57 +402,57 @@ namespace bribeTix.Controls
                 if (TipRad == item.Item2)
                 {
                     tipRadValid = true;
-                    _TipRadIdx = num;
-                    TipRadIdx = num;
-                    cboTipRad.SelectedIndex = num;
+                    _TipRadIdx = index;
+                    TipRadIdx = index;
+                    cboTipRad.SelectedIndex = index;
                     InscribedDia = inscribedDia;
                     InsertThickness = insertThickness;
                     break;
                 }
 
-                num++;
+                index++;
             }
-            num = 0;
-            foreach (Tuple<string, double> item2 in InscribedDiaOptionValues())
+            index = 0;
+            foreach (Tuple<string, double> item in InscribedDiaOptionValues())
             {
-                if (InscribedDia == item2.Item2)
+                if (InscribedDia == item.Item2)
                 {
                     inscribedDiaValid = true;
-                    _InscribedDiaIdx = num;
-                    InscribedDiaIdx = num;
-                    cboInscribedDia.SelectedIndex = num;
+                    _InscribedDiaIdx = index;
+                    InscribedDiaIdx = index;
+                    cboInscribedDia.SelectedIndex = index;
                     InsertThickness = insertThickness;
                     break;
                 }
 
-                num++;
+                index++;
             }
 
-            num = 0;
-            foreach (Tuple<string, double> item3 in InsertThicknessOptionValues())
+            index = 0;
+            foreach (Tuple<string, double> item in InsertThicknessOptionValues())
             {
                 // Metric thickness is rounded to a whole number before comparing, so 5.98 matches
                 // the 6.00 entry; inch thickness must match exactly.
-                double num2 = 0.0;
+                double thickness = 0.0;
                 if (InchUnits == 1)
                 {
-                    num2 = InsertThickness;
+                    thickness = InsertThickness;
                 }
                 else
                 {
-                    num2 = Math.Round(InsertThickness);
+                    thickness = Math.Round(InsertThickness);
                 }
 
-                if (num2 == item3.Item2)
+                if (thickness == item.Item2)
                 {
                     insertThicknessValid = true;
-                    _InsertThicknessIdx = num;
-                    InsertThicknessIdx = num;
-                    cboInsertThickness.SelectedIndex = num;
+                    _InsertThicknessIdx = index;
+                    InsertThicknessIdx = index;
+                    cboInsertThickness.SelectedIndex = index;
                     break;
                 }
 
-                num++;
+                index++;
             }
 
             // Non-short-circuit AND; all three loops have already run and set their indexes

@@ -474,70 +474,70 @@ namespace bribeTix.Controls
 
             var tipRadValues = TipRadOptionValues();
 
-            // byYear counts the position within the list being searched and is reset before each
+            // index counts the position within the list being searched and is reset before each
             // search.
-            int byYear = 0;
+            int index = 0;
             foreach (var item in tipRadValues)
             {
                 if (TipRad == item.Item2)
                 {
                     tipRadValid = true;
 
-                    _TipRadIdx = byYear;
+                    _TipRadIdx = index;
                     // Both the field and the property are set: the property drives the dependent
                     // option lists built next, and the field is what SetFieldsAndImages applies
                     // later.
-                    TipRadIdx = byYear;
+                    TipRadIdx = index;
 
                     // Selecting the item raises SelectedIndexChanged, which rebuilds the inscribed
                     // circle list from the new index and, except while initializing, writes the
                     // value back to the record.
-                    cboTipRad.SelectedIndex = byYear;
+                    cboTipRad.SelectedIndex = index;
                     
                     break; // Exit loop after finding the matching item
                 }
-                byYear++;
+                index++;
             }
 
             // This must run after the tip radius search, because the list depends on TipRadIdx as
             // just updated.
             var inscribedDiaValues = InscribedDiaOptionValues();
 
-            byYear = 0;
+            index = 0;
             foreach (var item in inscribedDiaValues)
             {
                 if (inscribedDia == item.Item2)
                 {
                     inscribedDiaValid = true;
 
-                    _InscribedDiaIdx = byYear;
-                    InscribedDiaIdx = byYear;
+                    _InscribedDiaIdx = index;
+                    InscribedDiaIdx = index;
 
-                    cboInscribedDia.SelectedIndex = byYear;
+                    cboInscribedDia.SelectedIndex = index;
                     
                     break; // Exit loop after finding the matching item
                 }
-                byYear++;
+                index++;
             }
 
             // This depends on both indexes found above, so it must come last.
             var insertThicknessValues = InsertThicknessOptionValues();
 
-            byYear = 0;
+            index = 0;
             foreach (var item in insertThicknessValues)
             {
                 if (insertThickness == item.Item2)
                 {
                     insertThicknessValid = true;
 
-                    _InsertThicknessIdx = byYear;
-                    InsertThicknessIdx = byYear;
+                    _InsertThicknessIdx = index;
+                    InsertThicknessIdx = index;
 
-                    cboInsertThickness.SelectedIndex = byYear;
+                    cboInsertThickness.SelectedIndex = index;
                     
                     break; // Exit loop after finding the matching item
                 }
-                byYear++;
+                index++;
             }
 
             InscribedDia = inscribedDia;

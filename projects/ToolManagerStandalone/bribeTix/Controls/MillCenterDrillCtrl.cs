@@ -294,21 +294,21 @@ namespace bribeTix.Controls {
         /// </summary>
         private void SetFieldValues() {
             // Any InchUnits value other than 0 uses the inch format.
-            var MMInString = Properties.Resources.InchNumFmt;
+            var numFmt = Properties.Resources.InchNumFmt;
             if(InchUnits == 0) { //In Metric
-                MMInString = Properties.Resources.MMNumFmt;
+                numFmt = Properties.Resources.MMNumFmt;
             }
-            txtMthPilotDia.Text = PilotDia.ToString(MMInString);
-            txtMthPilotLength.Text = PilotLength.ToString(MMInString);
-            txtMthOverAllLength.Text = OverallLength.ToString(MMInString);
-            txtMthShankDia.Text = ShankDia.ToString(MMInString);
+            txtMthPilotDia.Text = PilotDia.ToString(numFmt);
+            txtMthPilotLength.Text = PilotLength.ToString(numFmt);
+            txtMthOverAllLength.Text = OverallLength.ToString(numFmt);
+            txtMthShankDia.Text = ShankDia.ToString(numFmt);
             // The point-angle boxes show the draft-angle properties chosen by CenterDrillType and
             // the B secondary draft angle, not DrillPointAngle1 and DrillPointAngle2.
-            txtMthDrillPointAngle.Text = (CenterDrillType == 0 ? CenterDrillADraftAngle : CenterDrillBDraftAngle).ToString(MMInString);
-            txtMthDrillPointAng2.Text = CenterDrillBSecDraftAngle.ToString(MMInString);
-            txtMthDrillDiaB.Text = CenterDrillBellDia.ToString(MMInString);
-            txtMthProfRad.Text = CenterDrillFormRRad.ToString(MMInString);
-            txtMthTipAng.Text = TipAngle.ToString(MMInString);
+            txtMthDrillPointAngle.Text = (CenterDrillType == 0 ? CenterDrillADraftAngle : CenterDrillBDraftAngle).ToString(numFmt);
+            txtMthDrillPointAng2.Text = CenterDrillBSecDraftAngle.ToString(numFmt);
+            txtMthDrillDiaB.Text = CenterDrillBellDia.ToString(numFmt);
+            txtMthProfRad.Text = CenterDrillFormRRad.ToString(numFmt);
+            txtMthTipAng.Text = TipAngle.ToString(numFmt);
 
             // This runs after the text boxes are filled, so a selection handler that changes
             // values cannot be undone by the text above. SizeOption must lie within the list's

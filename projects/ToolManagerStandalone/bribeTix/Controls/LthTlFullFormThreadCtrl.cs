@@ -293,8 +293,7 @@ namespace bribeTix.Controls
             // The inscribed-circle choices are looked up first by style index and then by TPI
             // position. Each inner case number must line up with the order of the matching TPI
             // list. For example, style 0 at position 9 is "11 1/2" TPI, which gives 3/8.
-            int combinedindexes = ThreadStyleIdx;
-            switch (combinedindexes)
+            switch (ThreadStyleIdx)
             {
                 case 0:
                     switch (ThreadTPIIdx)

@@ -113,7 +113,7 @@ namespace bribeTix.Controls
             double acrossFlats;
             // Partial or non-numeric text leaves AcrossFlats and AcrossCorners at their last good
             // values instead of throwing.
-            if (!double.TryParse(this.txtMthAcrossFlats.Text.ToString(), out acrossFlats))
+            if (!double.TryParse(this.txtMthAcrossFlats.Text, out acrossFlats))
             {
                 return;
             }

@@ -115,7 +115,7 @@ namespace bribeTix.Controls
             double flats;
             // Text that does not parse, such as a partial entry, leaves AcrossFlats and the
             // corners field as they were.
-            if (!double.TryParse(txtMthAcrossFlats.Text.ToString(), out flats))
+            if (!double.TryParse(txtMthAcrossFlats.Text, out flats))
             {
                 return;
             }

@@ -90,7 +90,7 @@ namespace bribeTix.Controls
         private void txtMthAcrossFlats_TextChanged(object sender, EventArgs e)
         {
             double flats;
-            if (!double.TryParse(txtMthAcrossFlats.Text.ToString(), out flats))
+            if (!double.TryParse(txtMthAcrossFlats.Text, out flats))
             {
                 return;
             }

@@ -91,7 +91,7 @@ namespace bribeTix.Controls
             int ofstNum = 0;
             try
             {
-                ofstNum = Convert.ToInt32(txtMthTotalCount.Text.ToString());
+                ofstNum = Convert.ToInt32(txtMthTotalCount.Text);
 
             }
             catch (Exception ex) { _logger.Error(ex); }

@@ -176,7 +176,7 @@ namespace bribeTix.Controls
         {
             try
             {
-                OptShankDia = Convert.ToDouble(txtMthShankDia.Text.ToString());
+                OptShankDia = Convert.ToDouble(txtMthShankDia.Text);
             }
             catch
             {

@@ -221,7 +221,7 @@ namespace bribeTix.Controls
             // Set shank dia
             try
             {
-                ShankDia = Convert.ToDouble(txtMthShankDia.Text.ToString());
+                ShankDia = Convert.ToDouble(txtMthShankDia.Text);
             }
             catch
             {

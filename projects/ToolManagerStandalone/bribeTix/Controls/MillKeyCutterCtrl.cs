@@ -340,7 +340,7 @@ namespace bribeTix.Controls
         {
             try
             {
-                OptShankDiaVal = Convert.ToDouble(txtMthShankDia.Text.ToString());
+                OptShankDiaVal = Convert.ToDouble(txtMthShankDia.Text);
             }
             catch
             {

@@ -156,7 +156,7 @@ namespace bribeTix.Controls
     {
       try
       {
-        OptShankDia = Convert.ToDouble( txtMthShankDia.Text.ToString() );
+        OptShankDia = Convert.ToDouble( txtMthShankDia.Text );
       }
       catch
       {

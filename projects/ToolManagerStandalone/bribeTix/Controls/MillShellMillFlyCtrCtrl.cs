@@ -261,7 +261,7 @@ namespace bribeTix.Controls
             try
             {
                 // Text is already a string, so the result is the same as converting Text directly.
-                OptShankDiaVal = Convert.ToDouble(this.txtMthShankDia.Text.ToString());
+                OptShankDiaVal = Convert.ToDouble(this.txtMthShankDia.Text);
             }
             catch
             {

@@ -270,7 +270,7 @@ namespace bribeTix.Controls
         {
             try
             {
-                ShankDiaVal = Convert.ToDouble(txtMthShankDia.Text.ToString());
+                ShankDiaVal = Convert.ToDouble(txtMthShankDia.Text);
             }
             catch
             {

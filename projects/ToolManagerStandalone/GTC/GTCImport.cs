@@ -46,10 +46,9 @@ namespace ToolManager.GTC
             DialogResult result = ofd.ShowDialog();
             Boolean IsGTC = false;
 
-            var temp = Guid.NewGuid().ToString();
             // Each import uses a fresh random folder, removed at the end unless an exception is
             // thrown.
-            String extracted = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Temp), temp);
+            String extracted = Path.Combine(ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Temp), Guid.NewGuid().ToString());
 
             if (result == DialogResult.OK)
             {                
@@ -134,8 +133,7 @@ namespace ToolManager.GTC
 
                 io.txtDescription.Text = packageResult.GTC.FileOrganization + " - " + Description;
 
-                DialogResult d = io.ShowDialog();
-                if (d == DialogResult.OK)
+                if (io.ShowDialog() == DialogResult.OK)
                 {
                     AddTool(io, packageResult.GTC.NumericValues.Values.Select(v => new KeyValuePair<string, string>(v.Name, v.Value)),
                         packageResult.GTC.NumericValues.Values.Any(v => packageResult.GTC.Units != null && packageResult.GTC.Units.TryGetValue(v.UnitComponent, out string unit) && unit.StartsWith("in")),
@@ -255,7 +253,7 @@ namespace ToolManager.GTC
             foreach (string matched in Matches)
             {
                 var match = "#"+matched;
-                ItemDescription = packageResult.GTC.Lines[match].ToString();
+                ItemDescription = packageResult.GTC.Lines[match];
                 if (ItemDescription.Contains(EnglishRef))
                 {                    
                     break;

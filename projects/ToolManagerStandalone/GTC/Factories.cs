@@ -142,12 +142,12 @@ namespace ToolManager.GTC
                         }
                         // GetBetween drops the "#", so it is put back to give a key usable against
                         // GTC.Lines; an empty result becomes "#".
-                        var nextCoord = item.Value.GetBetween("#", ",");
-                        if(nextCoord != null && !nextCoord.StartsWith("#"))
+                        var unitComponent = item.Value.GetBetween("#", ",");
+                        if(unitComponent != null && !unitComponent.StartsWith("#"))
                         {
-                            nextCoord = "#" + nextCoord;
+                            unitComponent = "#" + unitComponent;
                         }
-                        nv = new NumericValues(name, nextValue, nextCoord);
+                        nv = new NumericValues(name, nextValue, unitComponent);
                         GTC.NumericValues.Add(item.Key, nv);
                     }
                 }
@@ -193,11 +193,11 @@ namespace ToolManager.GTC
                             // The picture chosen is the one whose referenced line mentions
                             // "pict-3d-view-on-item-level"; break leaves only the inner loop, so a
                             // later match overwrites an earlier one.
-                            foreach (var lines in GTC.Lines)
+                            foreach (var line in GTC.Lines)
                             {
-                                if (lines.Key.ToString() == m.Groups[2].Value.ToString())
+                                if (line.Key.ToString() == m.Groups[2].Value.ToString())
                                 {
-                                    if (lines.Value.Contains("pict-3d-view-on-item-level"))
+                                    if (line.Value.Contains("pict-3d-view-on-item-level"))
                                     {
                                         GTC.JpgFileName = m.Groups[1].Value;
                                         break;

@@ -73,7 +73,7 @@ namespace ToolManager.GTC
                     ItemRefString = item.Value;
                 }
 
-                string item_edit = string.Empty;
+                string itemLine = string.Empty;
                 foreach (var item in packageResult.GTC.Lines)
                 {
                     Lines.Add(item.Key, item.Value);
@@ -81,7 +81,7 @@ namespace ToolManager.GTC
                     // The line of that item holds the list of "#n" references searched for the
                     // description.
                     if (item.Key == ItemRefString) 
-                        item_edit = item.Value;
+                        itemLine = item.Value;
                 }
 
                 foreach (var item in packageResult.GTC.Languages)
@@ -94,7 +94,7 @@ namespace ToolManager.GTC
                 }
 
                 // Must run after the language loop, since it matches against EnglishRef.
-                GetItemDescription(item_edit);
+                GetItemDescription(itemLine);
 
                 foreach (var item in packageResult.GTC.NumericValues)
                 {
@@ -252,8 +252,8 @@ namespace ToolManager.GTC
             ItemDescription = string.Empty;
             foreach (string matched in Matches)
             {
-                var match = "#"+matched;
-                ItemDescription = packageResult.GTC.Lines[match];
+                var reference = "#"+matched;
+                ItemDescription = packageResult.GTC.Lines[reference];
                 if (ItemDescription.Contains(EnglishRef))
                 {                    
                     break;

@@ -83,11 +83,11 @@ namespace ToolManager.GTC
             CompressFiles(archive, folderToBeCompressed, true);
 
             var folders = Directory.GetDirectories(folderToBeCompressed);
-            foreach (var file in folders)
+            foreach (var folder in folders)
             {
-                CompressFiles(archive, file, false);
+                CompressFiles(archive, folder, false);
 
-                var subFolders = Directory.GetDirectories(file);
+                var subFolders = Directory.GetDirectories(folder);
                 if (subFolders.Count() > 0)
                 {
                     foreach (var subFolder in subFolders)
@@ -141,11 +141,11 @@ namespace ToolManager.GTC
         private string GetP21FilePath(string extractedFolderPath)
         {
             if(Directory.Exists(extractedFolderPath + "\\" + "product_data_files")){
-                var directory = Directory.GetFiles(extractedFolderPath + "\\" + "product_data_files", "*.p21", SearchOption.AllDirectories);
-                var exist = directory.Count() > 0;
+                var files = Directory.GetFiles(extractedFolderPath + "\\" + "product_data_files", "*.p21", SearchOption.AllDirectories);
+                var exist = files.Count() > 0;
                 if (exist)
                 {
-                    return directory.First();
+                    return files.First();
                 }
             }
 

@@ -167,7 +167,6 @@ namespace ToolManager.GTC
                         // The reference is the text between the first "(" and the first following
                         // ",", for example "#20" in " ITEM (#20, ...".
                         var v = item.Value.GetBetween("(", ",");
-                        var number = 0;
                         GTC.ItemRef.Add(item.Key, v);
                     }
                 }
@@ -195,7 +194,7 @@ namespace ToolManager.GTC
                             // later match overwrites an earlier one.
                             foreach (var line in GTC.Lines)
                             {
-                                if (line.Key.ToString() == m.Groups[2].Value.ToString())
+                                if (line.Key == m.Groups[2].Value)
                                 {
                                     if (line.Value.Contains("pict-3d-view-on-item-level"))
                                     {
@@ -250,7 +249,6 @@ namespace ToolManager.GTC
                     foreach (var item in data)
                     {
                         var v = item.Value.GetBetween("'", "'");
-                        var number = 0;
                         GTC.Units.Add(item.Key, v);
                     }
                 }
@@ -281,8 +279,7 @@ namespace ToolManager.GTC
         {
             if (GTC != null)
             {
-                var data = GTC.Lines.Where(l => l.Value.Contains(value));
-                return data;
+                return GTC.Lines.Where(l => l.Value.Contains(value));
             }
 
             return null;

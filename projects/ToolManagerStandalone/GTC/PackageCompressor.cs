@@ -134,16 +134,14 @@ namespace ToolManager.GTC
                
             // For an XML report pathName is null, which is what makes that parser look for
             // Report.xml.
-            PackageResult result = factory.Parse(pathName, extractedFolderPath);
-            return result;
+            return factory.Parse(pathName, extractedFolderPath);
         }
 
         private string GetP21FilePath(string extractedFolderPath)
         {
             if(Directory.Exists(extractedFolderPath + "\\" + "product_data_files")){
                 var files = Directory.GetFiles(extractedFolderPath + "\\" + "product_data_files", "*.p21", SearchOption.AllDirectories);
-                var exist = files.Count() > 0;
-                if (exist)
+                if (files.Count() > 0)
                 {
                     return files.First();
                 }

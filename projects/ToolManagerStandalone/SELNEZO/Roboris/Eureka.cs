@@ -12,7 +12,7 @@ namespace SELNEZO.Roboris
   /// </summary>
   public class Eureka
   {
-    private SQLServerConnection _Database = (SQLServerConnection) null;
+    private SQLServerConnection _Database = null;
 
     /// <summary>
     /// Stores the connection on the instance. The static export method does not use it.
@@ -78,9 +78,9 @@ namespace SELNEZO.Roboris
       // The declaration states utf-8 and standalone "yes", which matches the UTF8 encoding passed
       // to the writer below.
       XmlDeclaration declaration = xmlDocument.CreateXmlDeclaration("1.0", "utf-8", "yes");
-      xmlDocument.AppendChild((XmlNode) declaration);
+      xmlDocument.AppendChild(declaration);
       XmlElement element1 = xmlDocument.CreateElement("TOOLDB");
-      xmlDocument.AppendChild((XmlNode)element1);
+      xmlDocument.AppendChild(element1);
       // The enumerator is walked by hand, so the finally block below disposes it when it
       // implements IDisposable, as foreach would.
       System.Collections.IEnumerator enumerator = dataView.GetEnumerator();
@@ -171,11 +171,10 @@ namespace SELNEZO.Roboris
         if (disposable != null)
           disposable.Dispose();
       }
-      string str1 = "\\";
       // Encoding.UTF8 makes the writer emit a byte-order mark before the declaration. Any existing
       // file at that path is overwritten.
-      XmlTextWriter xmlTextWriter = new XmlTextWriter(dir + str1 + filename, System.Text.Encoding.UTF8);
-      xmlDocument.Save((XmlWriter) xmlTextWriter);
+      XmlTextWriter xmlTextWriter = new XmlTextWriter(dir + "\\" + filename, System.Text.Encoding.UTF8);
+      xmlDocument.Save(xmlTextWriter);
       // The writer must be closed so its buffered output is flushed to the file. An exception in
       // Save skips this Close.
       xmlTextWriter.Close();
@@ -190,44 +189,44 @@ namespace SELNEZO.Roboris
       XmlElement element1 = x0.CreateElement("TOOL");
       XmlAttribute attribute1 = x0.CreateAttribute("ID");
       XmlText textNode1 = x0.CreateTextNode(row["ToolID"].ToString());
-      attribute1.AppendChild((XmlNode) textNode1);
+      attribute1.AppendChild(textNode1);
       element1.Attributes.Append(attribute1);
       XmlAttribute attribute2 = x0.CreateAttribute("OFFSETZ");
       // OFFSETZ is the overall length MLength, or 0 when it is null.
       XmlText textNode2 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      attribute2.AppendChild((XmlNode) textNode2);
+      attribute2.AppendChild(textNode2);
       element1.Attributes.Append(attribute2);
       XmlAttribute attribute3 = x0.CreateAttribute("DIAMETER");
       XmlText textNode3 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MDiameter"].ToString());
-      attribute3.AppendChild((XmlNode) textNode3);
+      attribute3.AppendChild(textNode3);
       element1.Attributes.Append(attribute3);
       XmlAttribute attribute4 = x0.CreateAttribute("TYPE");
       XmlText textNode4 = x0.CreateTextNode("MILL");
-      attribute4.AppendChild((XmlNode) textNode4);
+      attribute4.AppendChild(textNode4);
       element1.Attributes.Append(attribute4);
       XmlAttribute attribute5 = x0.CreateAttribute("TRACECOLOR");
       // Every tool gets the fixed trace colour 18 with automatic trace colouring off.
       XmlText textNode5 = x0.CreateTextNode(Convert.ToString(18));
-      attribute5.AppendChild((XmlNode) textNode5);
+      attribute5.AppendChild(textNode5);
       element1.Attributes.Append(attribute5);
       XmlAttribute attribute6 = x0.CreateAttribute("AUTOTRACECOLOR");
       XmlText textNode6 = x0.CreateTextNode("FALSE");
-      attribute6.AppendChild((XmlNode) textNode6);
+      attribute6.AppendChild(textNode6);
       element1.Attributes.Append(attribute6);
       XmlElement element2 = x0.CreateElement("DESCR");
       XmlText textNode7 = row["Name"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Name"].ToString());
-      element2.AppendChild((XmlNode) textNode7);
-      element1.AppendChild((XmlNode) element2);
+      element2.AppendChild(textNode7);
+      element1.AppendChild(element2);
       XmlElement element3 = x0.CreateElement("CODE");
       XmlText textNode8 = row["Comment"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Comment"].ToString());
-      element3.AppendChild((XmlNode) textNode8);
-      element1.AppendChild((XmlNode) element3);
+      element3.AppendChild(textNode8);
+      element1.AppendChild(element3);
       XmlElement element4 = x0.CreateElement("CUTTER");
       XmlAttribute attribute7 = x0.CreateAttribute("TYPE");
       // A corner radius greater than 0 makes the cutter "STANDARD". A null or zero radius makes it
       // "FLAT". The same test decides below whether a radius value is written.
       XmlText textNode9 = row["MCornRad"] != DBNull.Value && Convert.ToDouble(row["MCornRad"]) > 0.0 ? x0.CreateTextNode("STANDARD") : x0.CreateTextNode("FLAT");
-      attribute7.AppendChild((XmlNode) textNode9);
+      attribute7.AppendChild(textNode9);
       element4.Attributes.Append(attribute7);
       // The radius value is written only for STANDARD cutters, so FLAT cutters carry no such child
       // element.
@@ -235,52 +234,52 @@ namespace SELNEZO.Roboris
       {
         XmlElement element5 = x0.CreateElement("FILLET");
         XmlText textNode10 = x0.CreateTextNode(row["MCornRad"].ToString());
-        element5.AppendChild((XmlNode) textNode10);
-        element4.AppendChild((XmlNode) element5);
+        element5.AppendChild(textNode10);
+        element4.AppendChild(element5);
       }
       XmlElement element6 = x0.CreateElement("HEIGHT");
       // The cutter height is the flute length MFLength, or 0 when it is null.
       XmlText textNode11 = row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      element6.AppendChild((XmlNode) textNode11);
-      element4.AppendChild((XmlNode) element6);
+      element6.AppendChild(textNode11);
+      element4.AppendChild(element6);
       XmlElement element7 = x0.CreateElement("COLOR");
       // Colours are written as three space-separated components. The cutter is always "0.8 0.8 0"
       // and the shank is always "0.5 0.5 0", in every tool shape.
       XmlText textNode12 = x0.CreateTextNode("0.8 0.8 0");
-      element7.AppendChild((XmlNode) textNode12);
-      element4.AppendChild((XmlNode) element7);
-      element1.AppendChild((XmlNode) element4);
+      element7.AppendChild(textNode12);
+      element4.AppendChild(element7);
+      element1.AppendChild(element4);
       XmlElement element8 = x0.CreateElement("SHANK");
       XmlAttribute attribute8 = x0.CreateAttribute("TYPE");
       XmlText textNode13 = x0.CreateTextNode("CYLINDER");
-      attribute8.AppendChild((XmlNode) textNode13);
+      attribute8.AppendChild(textNode13);
       element8.Attributes.Append(attribute8);
       XmlAttribute attribute9 = x0.CreateAttribute("POSZ");
       // The shank starts where the flutes end, so POSZ uses the same MFLength as the cutter
       // height.
       XmlText textNode14 = row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      attribute9.AppendChild((XmlNode) textNode14);
+      attribute9.AppendChild(textNode14);
       element8.Attributes.Append(attribute9);
       XmlElement element9 = x0.CreateElement("DIAMETER");
       // When TOptions is true, the separate shank diameter MShankDia is used. When TOptions is
       // null or false, the shank gets the cutter diameter MDiameter. MDiameter and MShankDia are
       // written as-is, so a null value gives an empty text node rather than 0.
       XmlText textNode15 = row["TOptions"] == DBNull.Value || !Convert.ToBoolean(row["TOptions"]) ? x0.CreateTextNode(row["MDiameter"].ToString()) : x0.CreateTextNode(row["MShankDia"].ToString());
-      element9.AppendChild((XmlNode) textNode15);
-      element8.AppendChild((XmlNode) element9);
+      element9.AppendChild(textNode15);
+      element8.AppendChild(element9);
       XmlElement element10 = x0.CreateElement("HEIGHT");
       // Shank height is the overall length minus the flute length. MLength 80 and MFLength 25 give
       // 55. If either value is null, the height is 0.
       XmlText textNode16 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
-      element10.AppendChild((XmlNode) textNode16);
-      element8.AppendChild((XmlNode) element10);
+      element10.AppendChild(textNode16);
+      element8.AppendChild(element10);
       XmlElement element11 = x0.CreateElement("COLOR");
       XmlText textNode17 = x0.CreateTextNode("0.5 0.5 0");
-      element11.AppendChild((XmlNode) textNode17);
-      element8.AppendChild((XmlNode) element11);
-      element1.AppendChild((XmlNode) element8);
-      element1.AppendChild((XmlNode) element8);
-      xWurzel.AppendChild((XmlNode) element1);
+      element11.AppendChild(textNode17);
+      element8.AppendChild(element11);
+      element1.AppendChild(element8);
+      element1.AppendChild(element8);
+      xWurzel.AppendChild(element1);
     }
 
     /// <summary>
@@ -299,76 +298,76 @@ namespace SELNEZO.Roboris
       XmlElement element1 = x0.CreateElement("TOOL");
       XmlAttribute attribute1 = x0.CreateAttribute("ID");
       XmlText textNode1 = x0.CreateTextNode(row["ToolID"].ToString());
-      attribute1.AppendChild((XmlNode) textNode1);
+      attribute1.AppendChild(textNode1);
       element1.Attributes.Append(attribute1);
       XmlAttribute attribute2 = x0.CreateAttribute("OFFSETZ");
       XmlText textNode2 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      attribute2.AppendChild((XmlNode) textNode2);
+      attribute2.AppendChild(textNode2);
       element1.Attributes.Append(attribute2);
       XmlAttribute attribute3 = x0.CreateAttribute("DIAMETER");
       XmlText textNode3 = row["MDiameter"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MDiameter"].ToString());
-      attribute3.AppendChild((XmlNode) textNode3);
+      attribute3.AppendChild(textNode3);
       element1.Attributes.Append(attribute3);
       XmlAttribute attribute4 = x0.CreateAttribute("TYPE");
       XmlText textNode4 = x0.CreateTextNode("MILL");
-      attribute4.AppendChild((XmlNode) textNode4);
+      attribute4.AppendChild(textNode4);
       element1.Attributes.Append(attribute4);
       XmlAttribute attribute5 = x0.CreateAttribute("TRACECOLOR");
       XmlText textNode5 = x0.CreateTextNode(Convert.ToString(18));
-      attribute5.AppendChild((XmlNode) textNode5);
+      attribute5.AppendChild(textNode5);
       element1.Attributes.Append(attribute5);
       XmlAttribute attribute6 = x0.CreateAttribute("AUTOTRACECOLOR");
       XmlText textNode6 = x0.CreateTextNode("FALSE");
-      attribute6.AppendChild((XmlNode) textNode6);
+      attribute6.AppendChild(textNode6);
       element1.Attributes.Append(attribute6);
       XmlElement element2 = x0.CreateElement("DESCR");
       XmlText textNode7 = row["Name"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Name"].ToString());
-      element2.AppendChild((XmlNode) textNode7);
-      element1.AppendChild((XmlNode) element2);
+      element2.AppendChild(textNode7);
+      element1.AppendChild(element2);
       XmlElement element3 = x0.CreateElement("CODE");
       XmlText textNode8 = row["Comment"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Comment"].ToString());
-      element3.AppendChild((XmlNode) textNode8);
-      element1.AppendChild((XmlNode) element3);
+      element3.AppendChild(textNode8);
+      element1.AppendChild(element3);
       XmlElement element4 = x0.CreateElement("CUTTER");
       XmlAttribute attribute7 = x0.CreateAttribute("TYPE");
       XmlText textNode9 = x0.CreateTextNode("SEMISPHERIC");
-      attribute7.AppendChild((XmlNode) textNode9);
+      attribute7.AppendChild(textNode9);
       element4.Attributes.Append(attribute7);
       XmlElement element5 = x0.CreateElement("HEIGHT");
       // A null corner radius forces the height to 0. Otherwise the flute length is written, and a
       // null MFLength then gives empty text.
       XmlText textNode10 = row["MCornRad"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      element5.AppendChild((XmlNode) textNode10);
-      element4.AppendChild((XmlNode) element5);
+      element5.AppendChild(textNode10);
+      element4.AppendChild(element5);
       XmlElement element6 = x0.CreateElement("COLOR");
       XmlText textNode11 = x0.CreateTextNode("0.8 0.8 0");
-      element6.AppendChild((XmlNode) textNode11);
-      element4.AppendChild((XmlNode) element6);
-      element1.AppendChild((XmlNode) element4);
+      element6.AppendChild(textNode11);
+      element4.AppendChild(element6);
+      element1.AppendChild(element4);
       XmlElement element7 = x0.CreateElement("SHANK");
       XmlAttribute attribute8 = x0.CreateAttribute("TYPE");
       XmlText textNode12 = x0.CreateTextNode("CYLINDER");
-      attribute8.AppendChild((XmlNode) textNode12);
+      attribute8.AppendChild(textNode12);
       element7.Attributes.Append(attribute8);
       XmlAttribute attribute9 = x0.CreateAttribute("POSZ");
       XmlText textNode13 = row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      attribute9.AppendChild((XmlNode) textNode13);
+      attribute9.AppendChild(textNode13);
       element7.Attributes.Append(attribute9);
       XmlElement element8 = x0.CreateElement("DIAMETER");
       XmlText textNode14 = row["TOptions"] == DBNull.Value || !Convert.ToBoolean(row["TOptions"]) ? x0.CreateTextNode(row["MDiameter"].ToString()) : x0.CreateTextNode(row["MShankDia"].ToString());
-      element8.AppendChild((XmlNode) textNode14);
-      element7.AppendChild((XmlNode) element8);
+      element8.AppendChild(textNode14);
+      element7.AppendChild(element8);
       XmlElement element9 = x0.CreateElement("HEIGHT");
       XmlText textNode15 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
-      element9.AppendChild((XmlNode) textNode15);
-      element7.AppendChild((XmlNode) element9);
+      element9.AppendChild(textNode15);
+      element7.AppendChild(element9);
       XmlElement element10 = x0.CreateElement("COLOR");
       XmlText textNode16 = x0.CreateTextNode("0.5 0.5 0");
-      element10.AppendChild((XmlNode) textNode16);
-      element7.AppendChild((XmlNode) element10);
-      element1.AppendChild((XmlNode) element7);
-      element1.AppendChild((XmlNode) element7);
-      xWurzel.AppendChild((XmlNode) element1);
+      element10.AppendChild(textNode16);
+      element7.AppendChild(element10);
+      element1.AppendChild(element7);
+      element1.AppendChild(element7);
+      xWurzel.AppendChild(element1);
     }
 
     /// <summary>
@@ -404,83 +403,83 @@ namespace SELNEZO.Roboris
       XmlElement element1 = x0.CreateElement("TOOL");
       XmlAttribute attribute1 = x0.CreateAttribute("ID");
       XmlText textNode1 = x0.CreateTextNode(row["ToolID"].ToString());
-      attribute1.AppendChild((XmlNode) textNode1);
+      attribute1.AppendChild(textNode1);
       element1.Attributes.Append(attribute1);
       XmlAttribute attribute2 = x0.CreateAttribute("OFFSETZ");
       XmlText textNode2 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      attribute2.AppendChild((XmlNode) textNode2);
+      attribute2.AppendChild(textNode2);
       element1.Attributes.Append(attribute2);
       XmlAttribute attribute3 = x0.CreateAttribute("DIAMETER");
       XmlText textNode3 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MDiameter"].ToString());
-      attribute3.AppendChild((XmlNode) textNode3);
+      attribute3.AppendChild(textNode3);
       element1.Attributes.Append(attribute3);
       XmlAttribute attribute4 = x0.CreateAttribute("TYPE");
       XmlText textNode4 = x0.CreateTextNode("DRILL");
-      attribute4.AppendChild((XmlNode) textNode4);
+      attribute4.AppendChild(textNode4);
       element1.Attributes.Append(attribute4);
       XmlAttribute attribute5 = x0.CreateAttribute("TRACECOLOR");
       XmlText textNode5 = x0.CreateTextNode(Convert.ToString(18));
-      attribute5.AppendChild((XmlNode) textNode5);
+      attribute5.AppendChild(textNode5);
       element1.Attributes.Append(attribute5);
       XmlAttribute attribute6 = x0.CreateAttribute("AUTOTRACECOLOR");
       XmlText textNode6 = x0.CreateTextNode("FALSE");
-      attribute6.AppendChild((XmlNode) textNode6);
+      attribute6.AppendChild(textNode6);
       element1.Attributes.Append(attribute6);
       XmlElement element2 = x0.CreateElement("DESCR");
       XmlText textNode7 = row["Name"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Name"].ToString());
-      element2.AppendChild((XmlNode) textNode7);
-      element1.AppendChild((XmlNode) element2);
+      element2.AppendChild(textNode7);
+      element1.AppendChild(element2);
       XmlElement element3 = x0.CreateElement("CODE");
       XmlText textNode8 = row["Comment"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Comment"].ToString());
-      element3.AppendChild((XmlNode) textNode8);
-      element1.AppendChild((XmlNode) element3);
+      element3.AppendChild(textNode8);
+      element1.AppendChild(element3);
       XmlElement element4 = x0.CreateElement("CUTTER");
       XmlAttribute attribute7 = x0.CreateAttribute("TYPE");
       XmlText textNode9 = x0.CreateTextNode("DRILL");
-      attribute7.AppendChild((XmlNode) textNode9);
+      attribute7.AppendChild(textNode9);
       element4.Attributes.Append(attribute7);
       XmlElement element5 = x0.CreateElement("ANGLE");
       // The tip angle MTipAngle is written as stored, or 0 when it is null.
       XmlText textNode10 = row["MTipAngle"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MTipAngle"].ToString());
-      element5.AppendChild((XmlNode) textNode10);
-      element4.AppendChild((XmlNode) element5);
+      element5.AppendChild(textNode10);
+      element4.AppendChild(element5);
       XmlElement element6 = x0.CreateElement("HEIGHT");
       // For drills, the whole length MLength is treated as cutting length.
       XmlText textNode11 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      element6.AppendChild((XmlNode) textNode11);
-      element4.AppendChild((XmlNode) element6);
+      element6.AppendChild(textNode11);
+      element4.AppendChild(element6);
       XmlElement element7 = x0.CreateElement("COLOR");
       XmlText textNode12 = x0.CreateTextNode("0.8 0.8 0");
-      element7.AppendChild((XmlNode) textNode12);
-      element4.AppendChild((XmlNode) element7);
-      element1.AppendChild((XmlNode) element4);
+      element7.AppendChild(textNode12);
+      element4.AppendChild(element7);
+      element1.AppendChild(element4);
       XmlElement element8 = x0.CreateElement("SHANK");
       XmlAttribute attribute8 = x0.CreateAttribute("TYPE");
       XmlText textNode13 = x0.CreateTextNode("CYLINDER");
-      attribute8.AppendChild((XmlNode) textNode13);
+      attribute8.AppendChild(textNode13);
       element8.Attributes.Append(attribute8);
       XmlAttribute attribute9 = x0.CreateAttribute("POSZ");
       // The shank sits at the full tool length and has height 0. This means the drill body is the
       // cutter alone.
       XmlText textNode14 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      attribute9.AppendChild((XmlNode) textNode14);
+      attribute9.AppendChild(textNode14);
       element8.Attributes.Append(attribute9);
       XmlElement element9 = x0.CreateElement("DIAMETER");
       // The drill shank always uses MDiameter. TOptions and MShankDia play no part here.
       XmlText textNode15 = row["MDiameter"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MDiameter"].ToString());
-      element9.AppendChild((XmlNode) textNode15);
-      element8.AppendChild((XmlNode) element9);
+      element9.AppendChild(textNode15);
+      element8.AppendChild(element9);
       XmlElement element10 = x0.CreateElement("HEIGHT");
       XmlText textNode16 = x0.CreateTextNode(Convert.ToString(0));
-      element10.AppendChild((XmlNode) textNode16);
-      element8.AppendChild((XmlNode) element10);
+      element10.AppendChild(textNode16);
+      element8.AppendChild(element10);
       XmlElement element11 = x0.CreateElement("COLOR");
       XmlText textNode17 = x0.CreateTextNode("0.5 0.5 0");
-      element11.AppendChild((XmlNode) textNode17);
-      element8.AppendChild((XmlNode) element11);
-      element1.AppendChild((XmlNode) element8);
-      element1.AppendChild((XmlNode) element8);
-      xWurzel.AppendChild((XmlNode) element1);
+      element11.AppendChild(textNode17);
+      element8.AppendChild(element11);
+      element1.AppendChild(element8);
+      element1.AppendChild(element8);
+      xWurzel.AppendChild(element1);
     }
 
     /// <summary>
@@ -523,68 +522,68 @@ namespace SELNEZO.Roboris
       XmlElement element1 = x0.CreateElement("TOOL");
       XmlAttribute attribute1 = x0.CreateAttribute("ID");
       XmlText textNode1 = x0.CreateTextNode(row["ToolID"].ToString());
-      attribute1.AppendChild((XmlNode) textNode1);
+      attribute1.AppendChild(textNode1);
       element1.Attributes.Append(attribute1);
       XmlAttribute attribute2 = x0.CreateAttribute("OFFSETZ");
       XmlText textNode2 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      attribute2.AppendChild((XmlNode) textNode2);
+      attribute2.AppendChild(textNode2);
       element1.Attributes.Append(attribute2);
       XmlAttribute attribute3 = x0.CreateAttribute("DIAMETER");
       XmlText textNode3 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MDiameter"].ToString());
-      attribute3.AppendChild((XmlNode) textNode3);
+      attribute3.AppendChild(textNode3);
       element1.Attributes.Append(attribute3);
       XmlAttribute attribute4 = x0.CreateAttribute("TYPE");
       XmlText textNode4 = x0.CreateTextNode("MILL");
-      attribute4.AppendChild((XmlNode) textNode4);
+      attribute4.AppendChild(textNode4);
       element1.Attributes.Append(attribute4);
       XmlAttribute attribute5 = x0.CreateAttribute("TRACECOLOR");
       XmlText textNode5 = x0.CreateTextNode(Convert.ToString(18));
-      attribute5.AppendChild((XmlNode) textNode5);
+      attribute5.AppendChild(textNode5);
       element1.Attributes.Append(attribute5);
       XmlAttribute attribute6 = x0.CreateAttribute("AUTOTRACECOLOR");
       XmlText textNode6 = x0.CreateTextNode("FALSE");
-      attribute6.AppendChild((XmlNode) textNode6);
+      attribute6.AppendChild(textNode6);
       element1.Attributes.Append(attribute6);
       XmlElement element2 = x0.CreateElement("DESCR");
       XmlText textNode7 = row["Name"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Name"].ToString());
-      element2.AppendChild((XmlNode) textNode7);
-      element1.AppendChild((XmlNode) element2);
+      element2.AppendChild(textNode7);
+      element1.AppendChild(element2);
       XmlElement element3 = x0.CreateElement("CODE");
       XmlText textNode8 = row["Comment"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Comment"].ToString());
-      element3.AppendChild((XmlNode) textNode8);
-      element1.AppendChild((XmlNode) element3);
+      element3.AppendChild(textNode8);
+      element1.AppendChild(element3);
       XmlElement element4 = x0.CreateElement("CUTTER");
       XmlAttribute attribute7 = x0.CreateAttribute("TYPE");
       XmlText textNode9 = x0.CreateTextNode("STANDARD");
-      attribute7.AppendChild((XmlNode) textNode9);
+      attribute7.AppendChild(textNode9);
       element4.Attributes.Append(attribute7);
       XmlElement element5 = x0.CreateElement("FILLET");
       XmlText textNode10 = row["MCornRad"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MCornRad"].ToString());
-      element5.AppendChild((XmlNode) textNode10);
-      element4.AppendChild((XmlNode) element5);
+      element5.AppendChild(textNode10);
+      element4.AppendChild(element5);
       XmlElement element6 = x0.CreateElement("HEIGHT");
       XmlText textNode11 = row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      element6.AppendChild((XmlNode) textNode11);
-      element4.AppendChild((XmlNode) element6);
+      element6.AppendChild(textNode11);
+      element4.AppendChild(element6);
       XmlElement element7 = x0.CreateElement("COLOR");
       XmlText textNode12 = x0.CreateTextNode("0.8 0.8 0");
-      element7.AppendChild((XmlNode) textNode12);
-      element4.AppendChild((XmlNode) element7);
-      element1.AppendChild((XmlNode) element4);
+      element7.AppendChild(textNode12);
+      element4.AppendChild(element7);
+      element1.AppendChild(element4);
       XmlElement element8 = x0.CreateElement("SHANK");
       XmlAttribute attribute8 = x0.CreateAttribute("TYPE");
       XmlText textNode13 = x0.CreateTextNode("CYLINDER");
-      attribute8.AppendChild((XmlNode) textNode13);
+      attribute8.AppendChild(textNode13);
       element8.Attributes.Append(attribute8);
       XmlAttribute attribute9 = x0.CreateAttribute("POSZ");
       XmlText textNode14 = row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      attribute9.AppendChild((XmlNode) textNode14);
+      attribute9.AppendChild(textNode14);
       element8.Attributes.Append(attribute9);
       XmlElement element9 = x0.CreateElement("DIAMETER");
       // The shank diameter follows the same TOptions rule as Schruppfraeser.
       XmlText textNode15 = row["TOptions"] == DBNull.Value || !Convert.ToBoolean(row["TOptions"]) ? x0.CreateTextNode(row["MDiameter"].ToString()) : x0.CreateTextNode(row["MShankDia"].ToString());
-      element9.AppendChild((XmlNode) textNode15);
-      element8.AppendChild((XmlNode) element9);
+      element9.AppendChild(textNode15);
+      element8.AppendChild(element9);
       XmlElement element10 = x0.CreateElement("HEIGHT");
       XmlText textNode16;
       // The shank gets a height only when TOptions is true. With TOptions null or false, the
@@ -594,15 +593,15 @@ namespace SELNEZO.Roboris
         textNode16 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
       else
         textNode16 = x0.CreateTextNode(Convert.ToString(0));
-      element10.AppendChild((XmlNode) textNode16);
-      element8.AppendChild((XmlNode) element10);
+      element10.AppendChild(textNode16);
+      element8.AppendChild(element10);
       XmlElement element11 = x0.CreateElement("COLOR");
       XmlText textNode17 = x0.CreateTextNode("0.5 0.5 0");
-      element11.AppendChild((XmlNode) textNode17);
-      element8.AppendChild((XmlNode) element11);
-      element1.AppendChild((XmlNode) element8);
-      element1.AppendChild((XmlNode) element8);
-      xWurzel.AppendChild((XmlNode) element1);
+      element11.AppendChild(textNode17);
+      element8.AppendChild(element11);
+      element1.AppendChild(element8);
+      element1.AppendChild(element8);
+      xWurzel.AppendChild(element1);
     }
 
     /// <summary>
@@ -642,78 +641,78 @@ namespace SELNEZO.Roboris
       XmlElement element1 = x0.CreateElement("TOOL");
       XmlAttribute attribute1 = x0.CreateAttribute("ID");
       XmlText textNode1 = x0.CreateTextNode(row["ToolID"].ToString());
-      attribute1.AppendChild((XmlNode) textNode1);
+      attribute1.AppendChild(textNode1);
       element1.Attributes.Append(attribute1);
       XmlAttribute attribute2 = x0.CreateAttribute("OFFSETZ");
       XmlText textNode2 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MLength"].ToString());
-      attribute2.AppendChild((XmlNode) textNode2);
+      attribute2.AppendChild(textNode2);
       element1.Attributes.Append(attribute2);
       XmlAttribute attribute3 = x0.CreateAttribute("DIAMETER");
       XmlText textNode3 = row["MLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MDiameter"].ToString());
-      attribute3.AppendChild((XmlNode) textNode3);
+      attribute3.AppendChild(textNode3);
       element1.Attributes.Append(attribute3);
       XmlAttribute attribute4 = x0.CreateAttribute("TYPE");
       XmlText textNode4 = x0.CreateTextNode("MILL");
-      attribute4.AppendChild((XmlNode) textNode4);
+      attribute4.AppendChild(textNode4);
       element1.Attributes.Append(attribute4);
       XmlAttribute attribute5 = x0.CreateAttribute("TRACECOLOR");
       XmlText textNode5 = x0.CreateTextNode(Convert.ToString(18));
-      attribute5.AppendChild((XmlNode) textNode5);
+      attribute5.AppendChild(textNode5);
       element1.Attributes.Append(attribute5);
       XmlAttribute attribute6 = x0.CreateAttribute("AUTOTRACECOLOR");
       XmlText textNode6 = x0.CreateTextNode("FALSE");
-      attribute6.AppendChild((XmlNode) textNode6);
+      attribute6.AppendChild(textNode6);
       element1.Attributes.Append(attribute6);
       XmlElement element2 = x0.CreateElement("DESCR");
       XmlText textNode7 = row["Name"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Name"].ToString());
-      element2.AppendChild((XmlNode) textNode7);
-      element1.AppendChild((XmlNode) element2);
+      element2.AppendChild(textNode7);
+      element1.AppendChild(element2);
       XmlElement element3 = x0.CreateElement("CODE");
       XmlText textNode8 = row["Comment"] == DBNull.Value ? x0.CreateTextNode("") : x0.CreateTextNode(row["Comment"].ToString());
-      element3.AppendChild((XmlNode) textNode8);
-      element1.AppendChild((XmlNode) element3);
+      element3.AppendChild(textNode8);
+      element1.AppendChild(element3);
       XmlElement element4 = x0.CreateElement("CUTTER");
       XmlAttribute attribute7 = x0.CreateAttribute("TYPE");
       XmlText textNode9 = x0.CreateTextNode("SPHERIC");
-      attribute7.AppendChild((XmlNode) textNode9);
+      attribute7.AppendChild(textNode9);
       element4.Attributes.Append(attribute7);
       XmlElement element5 = x0.CreateElement("SPHERIC_TCPTYPE");
       XmlText textNode10 = x0.CreateTextNode(Convert.ToString(0));
-      element5.AppendChild((XmlNode) textNode10);
-      element4.AppendChild((XmlNode) element5);
+      element5.AppendChild(textNode10);
+      element4.AppendChild(element5);
       XmlElement element6 = x0.CreateElement("COLOR");
       XmlText textNode11 = x0.CreateTextNode("0.8 0.8 0");
-      element6.AppendChild((XmlNode) textNode11);
-      element4.AppendChild((XmlNode) element6);
-      element1.AppendChild((XmlNode) element4);
+      element6.AppendChild(textNode11);
+      element4.AppendChild(element6);
+      element1.AppendChild(element4);
       XmlElement element7 = x0.CreateElement("SHANK");
       XmlAttribute attribute8 = x0.CreateAttribute("TYPE");
       XmlText textNode12 = x0.CreateTextNode("CYLINDER");
-      attribute8.AppendChild((XmlNode) textNode12);
+      attribute8.AppendChild(textNode12);
       element7.Attributes.Append(attribute8);
       XmlAttribute attribute9 = x0.CreateAttribute("POSZ");
       XmlText textNode13 = row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MFLength"].ToString());
-      attribute9.AppendChild((XmlNode) textNode13);
+      attribute9.AppendChild(textNode13);
       element7.Attributes.Append(attribute9);
       XmlElement element8 = x0.CreateElement("DIAMETER");
       // The shank diameter is MShankDia only when it is present and TOptions is true. Otherwise
       // the diameter is 0, not the cutter diameter.
       XmlText textNode14 = row["MShankDia"] == DBNull.Value || row["TOptions"] == DBNull.Value || !Convert.ToBoolean(row["TOptions"]) ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(row["MShankDia"].ToString());
-      element8.AppendChild((XmlNode) textNode14);
-      element7.AppendChild((XmlNode) element8);
+      element8.AppendChild(textNode14);
+      element7.AppendChild(element8);
       XmlElement element9 = x0.CreateElement("HEIGHT");
       // Shank height is MLength minus MFLength, with the same null-gives-0 rule as
       // Schruppfraeser.
       XmlText textNode15 = row["MLength"] == DBNull.Value || row["MFLength"] == DBNull.Value ? x0.CreateTextNode(Convert.ToString(0)) : x0.CreateTextNode(Convert.ToString(Convert.ToDouble(row["MLength"].ToString()) - Convert.ToDouble(row["MFLength"].ToString())));
-      element9.AppendChild((XmlNode) textNode15);
-      element7.AppendChild((XmlNode) element9);
+      element9.AppendChild(textNode15);
+      element7.AppendChild(element9);
       XmlElement element10 = x0.CreateElement("COLOR");
       XmlText textNode16 = x0.CreateTextNode("0.5 0.5 0");
-      element10.AppendChild((XmlNode) textNode16);
-      element7.AppendChild((XmlNode) element10);
-      element1.AppendChild((XmlNode) element7);
-      element1.AppendChild((XmlNode) element7);
-      xWurzel.AppendChild((XmlNode) element1);
+      element10.AppendChild(textNode16);
+      element7.AppendChild(element10);
+      element1.AppendChild(element7);
+      element1.AppendChild(element7);
+      xWurzel.AppendChild(element1);
     }
   }
 }

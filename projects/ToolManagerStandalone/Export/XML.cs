@@ -80,8 +80,7 @@ namespace ToolManager.Export
                 }
             }
 
-            string a = "\\";
-            XmlTextWriter xmltw = new XmlTextWriter(dir + a + filename, System.Text.Encoding.UTF8);
+            XmlTextWriter xmltw = new XmlTextWriter(dir + "\\" + filename, System.Text.Encoding.UTF8);
 
             try
             {

@@ -83,9 +83,8 @@ namespace norbenix
         private void btnDetails_Click(object sender, EventArgs e)
         {
             // Each click toggles the details box, the button text and the dialog height together.
-            bool flag = !showDetails;
-            showDetails = flag;
-            rtbDetails.Visible = flag;
+            showDetails = !showDetails;
+            rtbDetails.Visible = showDetails;
             if (showDetails)
             {
                 btnDetails.Text = "Hide Details";

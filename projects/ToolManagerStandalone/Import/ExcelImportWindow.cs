@@ -367,7 +367,7 @@ namespace ToolManager.Import
 			btnLoad.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 34) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 101);
 			for (int i = 0; i < _excel.ExcelDataTable.Columns.Count; i++)
 			{
-				lvExcel.Items.Add(Convert.ToString(_excel.ExcelDataTable.Columns[i].ColumnName));
+				lvExcel.Items.Add(_excel.ExcelDataTable.Columns[i].ColumnName);
 				lvImport.Items.Add("->");
 			}
 			setupMenuForTools();

@@ -57,30 +57,29 @@ namespace SELNEZO.Roboris
       // The filter is built as text from each id's ToString, so ids {3, 7, 12} give "ToolID IN
       // (3,7,12)". The ids must be numeric values that the DataView filter syntax accepts as
       // literals.
-      string str = "ToolID IN (";
+      string filter = "ToolID IN (";
       // Without ids (nothing selected) every tool is exported.
       if (ids != null && 0 < ids.Length)
       {
         int index = 0;
         do
         {
-          str += ids[index].ToString();
+          filter += ids[index].ToString();
           // A comma goes only between ids, never after the last one.
           if (index + 1 < ids.Length)
-            str += ",";
+            filter += ",";
           ++index;
         }
         while (index < ids.Length);
       }
-      string name = str + ")";
-      dataView.RowFilter = ids == null ? "" : name;
+      dataView.RowFilter = ids == null ? "" : filter + ")";
       XmlDocument xmlDocument = new XmlDocument();
       // The declaration states utf-8 and standalone "yes", which matches the UTF8 encoding passed
       // to the writer below.
       XmlDeclaration declaration = xmlDocument.CreateXmlDeclaration("1.0", "utf-8", "yes");
       xmlDocument.AppendChild(declaration);
-      XmlElement element1 = xmlDocument.CreateElement("TOOLDB");
-      xmlDocument.AppendChild(element1);
+      XmlElement toolDb = xmlDocument.CreateElement("TOOLDB");
+      xmlDocument.AppendChild(toolDb);
       // The enumerator is walked by hand, so the finally block below disposes it when it
       // implements IDisposable, as foreach would.
       System.Collections.IEnumerator enumerator = dataView.GetEnumerator();
@@ -100,30 +99,30 @@ namespace SELNEZO.Roboris
             switch (Convert.ToInt32(current["MLTyp"]))
             {
               case 0:
-                Eureka.Schruppfraeser(current, xmlDocument, element1);
+                Eureka.Schruppfraeser(current, xmlDocument, toolDb);
                 continue;
               case 1:
-                Eureka.Schruppfraeser(current, xmlDocument, element1);
+                Eureka.Schruppfraeser(current, xmlDocument, toolDb);
                 continue;
               case 2:
-                Eureka.Kugelfraeser(current, xmlDocument, element1);
+                Eureka.Kugelfraeser(current, xmlDocument, toolDb);
                 continue;
               case 3:
-                Eureka.Schruppfraeser(current, xmlDocument, element1);
+                Eureka.Schruppfraeser(current, xmlDocument, toolDb);
                 continue;
               case 4:
-                Eureka.Schruppfraeser(current, xmlDocument, element1);
+                Eureka.Schruppfraeser(current, xmlDocument, toolDb);
                 continue;
               case 5:
-                Eureka.Schruppfraeser(current, xmlDocument, element1);
+                Eureka.Schruppfraeser(current, xmlDocument, toolDb);
                 continue;
               case 6:
-                Eureka.Bohrer(current, xmlDocument, element1);
+                Eureka.Bohrer(current, xmlDocument, toolDb);
                 continue;
               case 7:
                 continue;
               case 8:
-                Eureka.Bohrer(current, xmlDocument, element1);
+                Eureka.Bohrer(current, xmlDocument, toolDb);
                 continue;
               case 9:
                 continue;
@@ -134,10 +133,10 @@ namespace SELNEZO.Roboris
               case 12:
                 continue;
               case 13:
-                Eureka.Plansenker(current, xmlDocument, element1);
+                Eureka.Plansenker(current, xmlDocument, toolDb);
                 continue;
               case 14:
-                Eureka.Schruppfraeser(current, xmlDocument, element1);
+                Eureka.Schruppfraeser(current, xmlDocument, toolDb);
                 continue;
               case 15:
                 continue;
@@ -161,7 +160,7 @@ namespace SELNEZO.Roboris
                 continue;
             }
             // This line is reached only for MLTyp 22.
-            Eureka.Lollipop(current, xmlDocument, element1);
+            Eureka.Lollipop(current, xmlDocument, toolDb);
           }
         }
       }

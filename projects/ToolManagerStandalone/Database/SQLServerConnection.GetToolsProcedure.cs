@@ -3,7 +3,6 @@ using System.Text;
 
 namespace ToolManager.Database
 {
-    #region PART XVII
     public partial class SQLServerConnection
     {
         #region ___________________________________________________________________________________ PROCEDURES : GET
@@ -269,5 +268,4 @@ namespace ToolManager.Database
         }
         #endregion
     }
-    #endregion
 }

@@ -495,7 +495,7 @@ public static class BackupConversion
 		private bool isDrill;
 		private bool isTap;
 		private bool isCutoff;
-		private bool is3175Cutoff;
+		private bool isSize3175Cutoff;
 		private bool hasOptions;
 		private bool isGroove;
 		private double tipOffset;
@@ -836,10 +836,10 @@ public static class BackupConversion
 					else
 						FixCutOffLathe(newNode);
 				}
-				else if (newNode.Name == "LTipRad" && is3175Cutoff)
+				else if (newNode.Name == "LTipRad" && isSize3175Cutoff)
 				{
 					newNode.Name = newName;
-					Fix3175CuttOff(newNode);
+					FixSize3175CutOffLathe(newNode);
 				}
 				else if (newNode.Name == "LTipOffset" && isGroove)
 				{
@@ -1000,7 +1000,7 @@ public static class BackupConversion
 
 				case "3.175":
 					{
-						is3175Cutoff = true;
+						isSize3175Cutoff = true;
 						return;
 					}
 
@@ -1050,7 +1050,7 @@ public static class BackupConversion
 						return;
 					}
 			}
-			if (is3175Cutoff)
+			if (isSize3175Cutoff)
 				return;
 			node.Value = System.Convert.ToString(sizeInscribed, format);
 			toolNodes.Add(node);
@@ -1068,7 +1068,7 @@ public static class BackupConversion
 		/// values, and any other value selects the second. The tip radius node itself is added
 		/// last.
 		/// </summary>
-		private void Fix3175CuttOff(ToolNode node)
+		private void FixSize3175CutOffLathe(ToolNode node)
 		{
 			double sizeInscribed = 0d;
 			double Length1 = 0d;

@@ -80,15 +80,15 @@ namespace ToolManager.Database.Tables
     {
       DataView objView = new DataView(ds.Tables[TableName]);
       objView.Sort = "FixtureID";
-      DataRowView[] pos = objView.FindRows(id);
-      if (pos.Length > 0)
+      DataRowView[] rows = objView.FindRows(id);
+      if (rows.Length > 0)
       {
         int i = 0;
         do
         {
-          pos[i].Delete();
+          rows[i].Delete();
           i++;
-        } while (i < pos.Length);
+        } while (i < rows.Length);
       }
     }
 
@@ -101,15 +101,15 @@ namespace ToolManager.Database.Tables
     {
       DataView objView = new DataView(ds.Tables[TableName]);
       objView.Sort = "FixtureFavoriteID";
-      DataRowView[] pos = objView.FindRows(id);
-      if (pos.Length > 0)
+      DataRowView[] rows = objView.FindRows(id);
+      if (rows.Length > 0)
       {
         int i = 0;
         do
         {
-          pos[i].Delete();
+          rows[i].Delete();
           i++;
-        } while (i < pos.Length);
+        } while (i < rows.Length);
       }
     }
 

@@ -308,12 +308,12 @@ namespace ToolManager.Database.Tables
             DataRelation relation = new DataRelation(FixtureAssemblyList_FixtureAssemblies, parentColumn, childColumn);
             ds.Relations.Add(relation);
             
-            foreach (DataColumn row in ds.Tables[FixtureAssemblies.TableName].Columns)
+            foreach (DataColumn column in ds.Tables[FixtureAssemblies.TableName].Columns)
             {
                 // Each parent column is mirrored as a computed column named with a prefix. For
                 // example, parent "Name" becomes "FixtureAssembly_Name". Calling this a second
                 // time throws, because those names already exist.
-                ds.Tables[TableName].Columns.Add("FixtureAssembly_" + row.ColumnName, row.DataType, "Parent(" + FixtureAssemblyList_FixtureAssemblies + ").[" + row.ColumnName + "]");
+                ds.Tables[TableName].Columns.Add("FixtureAssembly_" + column.ColumnName, column.DataType, "Parent(" + FixtureAssemblyList_FixtureAssemblies + ").[" + column.ColumnName + "]");
             }
         }
         /// <summary>
@@ -329,11 +329,11 @@ namespace ToolManager.Database.Tables
             DataRelation relation = new DataRelation(FixtureAssemblyList_Fixtures, parentColumn, childColumn);
             ds.Relations.Add(relation);
 
-            foreach (DataColumn row in ds.Tables[Fixtures.TableName].Columns)
+            foreach (DataColumn column in ds.Tables[Fixtures.TableName].Columns)
             {
                 // Parent columns are copied as read-only expressions with the prefix "Fixture_".
                 // Their values follow the parent row without being stored.
-                ds.Tables[TableName].Columns.Add("Fixture_" + row.ColumnName, row.DataType, "Parent(" + FixtureAssemblyList_Fixtures + ").[" + row.ColumnName + "]");
+                ds.Tables[TableName].Columns.Add("Fixture_" + column.ColumnName, column.DataType, "Parent(" + FixtureAssemblyList_Fixtures + ").[" + column.ColumnName + "]");
             }
         }
         #endregion

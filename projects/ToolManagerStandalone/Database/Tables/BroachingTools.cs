@@ -198,8 +198,7 @@ namespace ToolManager.Database.Tables
                 // SELECT * brings every column the table has. The insert and update parameters
                 // name their columns one by one, so a new column must be added to both lists to be
                 // saved.
-                SqlCommand com = new SqlCommand($"SELECT * FROM {DBTableName};", con);
-                return com;
+                return new SqlCommand($"SELECT * FROM {DBTableName};", con);
             }
         }
 

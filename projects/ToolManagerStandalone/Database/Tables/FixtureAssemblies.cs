@@ -75,8 +75,7 @@ namespace ToolManager.Database.Tables
     {
       get
       {
-        SqlCommand objSelectCommand = new SqlCommand("SELECT * FROM " + DBTableName + ";", con);
-        return objSelectCommand;
+        return new SqlCommand("SELECT * FROM " + DBTableName + ";", con);
       }
     }
 
@@ -113,8 +112,7 @@ namespace ToolManager.Database.Tables
     {
       if (filter != "")
       {
-        SqlCommand objSelectCommand = new SqlCommand("SELECT * FROM " + DBTableName + " WHERE FixtureAssemblyID " + filter + ";", con);
-        return objSelectCommand;
+        return new SqlCommand("SELECT * FROM " + DBTableName + " WHERE FixtureAssemblyID " + filter + ";", con);
       }
 
       return CreateSelectCommand;

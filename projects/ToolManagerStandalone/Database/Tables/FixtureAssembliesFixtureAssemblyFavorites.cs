@@ -54,8 +54,7 @@ namespace ToolManager.Database.Tables
     {
       get
       {
-        SqlCommand objSelectCommand = new SqlCommand("SELECT * FROM " + DBTableName + ";", con);
-        return objSelectCommand;
+        return new SqlCommand("SELECT * FROM " + DBTableName + ";", con);
       }
     }
 

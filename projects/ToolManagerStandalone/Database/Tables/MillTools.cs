@@ -342,8 +342,7 @@ namespace ToolManager.Database.Tables
                 columnList.Append(DBTableName);
                 columnList.Append(";");
 
-                var createSelectCommand = new SqlCommand(columnList.ToString(), con);
-                return createSelectCommand;
+                return new SqlCommand(columnList.ToString(), con);
             }
         }
 

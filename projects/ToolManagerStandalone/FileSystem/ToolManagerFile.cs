@@ -16,9 +16,7 @@ namespace ToolManager.FileSystem
         {
             //Set the Filepath
 
-            string file = "FendaVo.INI";
-
-            return file;
+            return "FendaVo.INI";
         }
 
         /// <summary>
@@ -29,9 +27,7 @@ namespace ToolManager.FileSystem
         {
             // Set the SharedPath
 
-            string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath) + @"\" + ConfigFileName();
-
-            return path;
+            return ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.AllUserDataPath) + @"\" + ConfigFileName();
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace TMiQToolReport
             sqlServer.ReadFromConfig();
             sqlServer.CheckConnection();
 
-            return sqlServer.ConnectionString.ConnectionString;
+            return sqlServer.NewConnection.ConnectionString;
         }
 
         public static string PartName()
@@ -613,7 +613,7 @@ namespace TMiQToolReport
             {
                 sqlServer.ReadFromConfig();
                 sqlServer.CheckConnection();
-                string connectionString = sqlServer.ConnectionString.ConnectionString;
+                string connectionString = sqlServer.NewConnection.ConnectionString;
 
                 // Only the key value is parameterised; table and column names are inserted as text
                 // and must come from this class's fixed names.

@@ -244,7 +244,7 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
                 if ((this._connection == null)) {
                     global::ToolManager.Database.SQLServer server = new global::ToolManager.Database.SQLServer();
                     server.ReadFromConfig();
-                    this._connection = server.ConnectionString;
+                    this._connection = server.NewConnection;
                 }
                 return this._connection;
             }

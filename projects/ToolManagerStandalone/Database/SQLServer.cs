@@ -42,7 +42,7 @@ namespace ToolManager.Database
         /// <summary>
         /// A new, closed connection to the database.
         /// </summary>
-        public SqlConnection ConnectionString => new SqlConnection(BuildConnectionString(true));
+        public SqlConnection NewConnection => new SqlConnection(BuildConnectionString(true));
 
         /// <summary>
         /// The connection string to the server alone, used to create or list databases.

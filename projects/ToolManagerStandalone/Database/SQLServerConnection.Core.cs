@@ -72,7 +72,7 @@ namespace ToolManager.Database
         public SQLServerConnection(SQLServer server)
         {
             _dbServer = server;
-            _connection = server.ConnectionString;
+            _connection = server.NewConnection;
             CreateTables();
         }
 
@@ -102,7 +102,7 @@ namespace ToolManager.Database
                 _dbServer = value;
                 if (value != null)
                 {
-                    _connection = value.ConnectionString;
+                    _connection = value.NewConnection;
                     CreateTables();
                 }
             }

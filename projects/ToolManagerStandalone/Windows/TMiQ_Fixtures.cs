@@ -101,7 +101,7 @@ namespace ToolManager.Windows
             SQLServer parent = new SQLServer();
             parent.ReadFromConfig();
             parent.CheckConnection();
-            toolsTableAdapter.Connection = parent.ConnectionString;
+            toolsTableAdapter.Connection = parent.NewConnection;
 
             FixtureManagement = new TMiQFixtureManagementControl();
             FixtureManagement.Dock = DockStyle.Fill;

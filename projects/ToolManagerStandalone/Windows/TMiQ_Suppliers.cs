@@ -73,7 +73,7 @@ namespace ToolManager.Windows
 
             // The designer creates the table adapter without a connection, so it must be given the
             // configured one here before it can fill any table.
-            toolsTableAdapter.Connection = sql.ConnectionString;
+            toolsTableAdapter.Connection = sql.NewConnection;
 
             // Add TMiQSupplierManagementControl to form
             SupplierManagement = new TMiQSupplierManagementControl();

@@ -229,7 +229,7 @@ namespace ToolManager.Windows
             // assigned, because Load fills the Tools table through it.
             sqlServer.ReadFromConfig();
             sqlServer.CheckConnection();
-            toolsTableAdapter.Connection = sqlServer.ConnectionString;
+            toolsTableAdapter.Connection = sqlServer.NewConnection;
 
             tableDataGridViewHolder.SuspendLayout();
             pnlHolderData.SuspendLayout();

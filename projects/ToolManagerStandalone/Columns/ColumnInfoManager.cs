@@ -180,9 +180,9 @@ namespace ToolManager.Columns
 
                 _ = doc.AppendChild(columnsNode);
 
-                ColumnInfo[] temp = GetColumnInfoArray(type);
+                ColumnInfo[] infoArray = GetColumnInfoArray(type);
 
-                foreach (ColumnInfo info in temp)
+                foreach (ColumnInfo info in infoArray)
                 {
                     if (info.Id != "ERROR")
                     {

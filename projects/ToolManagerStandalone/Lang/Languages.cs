@@ -1915,36 +1915,36 @@ namespace ToolManager.Lang
         {
             // The constructor fills every array with enum names, and all of them are replaced just
             // below.
-            var temp = new Languages();
-            temp.buttons = (string[]) buttons.Clone();
+            var copy = new Languages();
+            copy.buttons = (string[]) buttons.Clone();
 
-            temp.labels = new string[labels.Length][];
+            copy.labels = new string[labels.Length][];
             for (var i = 0; i < labels.Length; i++)
             {
                 var label = labels[i];
                 if (label != null)
                 {
-                    temp.labels[i] = new string[label.Length];
-                    Array.Copy(label, temp.labels[i], label.Length);
+                    copy.labels[i] = new string[label.Length];
+                    Array.Copy(label, copy.labels[i], label.Length);
                 }
             }
 
-            temp.columns = new ColumnInfo[columns.Length][];
+            copy.columns = new ColumnInfo[columns.Length][];
             for (var i = 0; i < columns.Length; i++)
             {
                 var column = columns[i];
                 if (column != null)
                 {
-                    temp.columns[i] = new ColumnInfo[column.Length];
+                    copy.columns[i] = new ColumnInfo[column.Length];
                     for (var j = 0; j < column.Length; j++)
                         if (column[j] != null)
-                            temp.columns[i][j] = column[j].Clone();
+                            copy.columns[i][j] = column[j].Clone();
                 }
             }
 
-            temp.popupMessages = (string[]) popupMessages.Clone();
-            temp.languageCode = languageCode;
-            return temp;
+            copy.popupMessages = (string[]) popupMessages.Clone();
+            copy.languageCode = languageCode;
+            return copy;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace ToolManager.Database
         /// <summary>
         /// Name of the database the schema steps work on (read from the connection).
         /// </summary>
-        private string dbServe;
+        private string databaseName;
 
         public HolderClasses objHolderClasses;
         public Tables.Holders objHolders;

@@ -305,11 +305,11 @@ namespace ToolManager.Database
             sql.AppendLine("    SELECT *                                   ");
             sql.AppendLine("    FROM INFORMATION_SCHEMA.COLUMNS            ");
             sql.AppendLine("    WHERE                                      ");
-            // The catalog name comes from dbServe and is placed in the text, not passed as a
+            // The catalog name comes from databaseName and is placed in the text, not passed as a
             // parameter, so each single quote is doubled to keep the string literal closed. A null
-            // dbServe becomes an empty catalog name; the check then matches no row, so the ALTER
+            // databaseName becomes an empty catalog name; the check then matches no row, so the ALTER
             // runs and fails on a database that already has the column.
-            sql.AppendLine("       [TABLE_CATALOG] = '" + (dbServe ?? string.Empty).Replace("'", "''") + "'          ");
+            sql.AppendLine("       [TABLE_CATALOG] = '" + (databaseName ?? string.Empty).Replace("'", "''") + "'          ");
             sql.AppendLine("        AND[TABLE_NAME] = 'LatheTools'         ");
             sql.AppendLine("        AND [COLUMN_NAME] = 'BackRelief'       ");
             sql.AppendLine(") BEGIN                                        ");

@@ -153,9 +153,9 @@ namespace ToolManager.Database
         /// </summary>
         private void MillTools_Table()
         {
-            // The ?? keeps Replace from throwing when dbServe is null. Doubling single quotes
+            // The ?? keeps Replace from throwing when databaseName is null. Doubling single quotes
             // keeps a name like O'Brien inside the SQL string literal it is spliced into below.
-            string catalog = (dbServe ?? string.Empty).Replace("'", "''");
+            string catalog = (databaseName ?? string.Empty).Replace("'", "''");
             StringBuilder sb = new StringBuilder();
             // Without BEGIN/END this IF governs only the CREATE TABLE. The column checks further
             // down therefore run whether or not the table was just created.
@@ -228,7 +228,7 @@ namespace ToolManager.Database
             sb.AppendLine("        CONSTRAINT FK_MillTools_Tools                                                                                        ");
             sb.AppendLine("                   FOREIGN KEY(ToolID) REFERENCES Tools(ToolID)                                                              ");
             sb.AppendLine("    );             ");
-            // Each check looks only in the catalog named by dbServe. The ALTER runs only when that
+            // Each check looks only in the catalog named by databaseName. The ALTER runs only when that
             // database lacks the column, so repeated startups do not try to add it twice.
             sb.AppendLine("IF NOT EXISTS(                                 ");
             sb.AppendLine("    SELECT *                                   ");

@@ -91,7 +91,7 @@ namespace ToolManager.Database
                 // there is no connection object.
                 if (_connection != null && (!AlreadyUpdated | forceUpdate))
                 {
-                    dbServe = _connection.Database;
+                    databaseName = _connection.Database;
                     try
                     {
                         // Calls Open without first checking State. If the connection is already
@@ -217,7 +217,7 @@ namespace ToolManager.Database
             // failing step throws to the caller, and AlreadyUpdated stays false.
             if (_connection != null && (!AlreadyUpdated | forceUpdate))
             {
-                dbServe = _connection.Database;
+                databaseName = _connection.Database;
 
                 BroachingTools_Table();
                 ProbeTools_Table();

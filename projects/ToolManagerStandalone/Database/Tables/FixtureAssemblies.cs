@@ -120,7 +120,7 @@ namespace ToolManager.Database.Tables
 
     public static void DeleteByFixtureAssemblyID(DataSet ds, int id)
     {
-      FixtureAssembliesFixtureAssemblyFavorites.DeleteByCToolID(ds, id);
+      FixtureAssembliesFixtureAssemblyFavorites.DeleteByFixtureAssemblyID(ds, id);
       FixtureAssemblyList.DeleteByFixtureAssemblyID(ds, id);
 
       DataView objView = new DataView(ds.Tables[TableName]);

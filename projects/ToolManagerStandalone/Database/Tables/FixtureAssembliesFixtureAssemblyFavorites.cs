@@ -75,7 +75,7 @@ namespace ToolManager.Database.Tables
     /// </summary>
     /// <param name="ds">The DataSet containing the relationships.</param>
     /// <param name="id">The ID being deleted.</param>
-    public static void DeleteByCToolID(DataSet ds, int id)
+    public static void DeleteByFixtureAssemblyID(DataSet ds, int id)
     {
       DataView objView = new DataView(ds.Tables[TableName]);
       objView.Sort = "FixtureAssemblyID";

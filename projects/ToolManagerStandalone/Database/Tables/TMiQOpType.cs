@@ -85,7 +85,7 @@ namespace ToolManager.Database.Tables
 
         public override string Name => TableName;
 
-        public static void DeleteByHolderClassID(DataSet ds, int id)
+        public static void DeleteByOpTypeID(DataSet ds, int id)
         {
             // Nothing refers to an op type by its id, so no reference is reset.
             // delete the classid

@@ -81,7 +81,7 @@ namespace ToolManager.Database.Tables
 
         public override string Name => TableName;
 
-        public static void DeleteByHolderClassID(DataSet ds, int id)
+        public static void DeleteByPartMaterialID(DataSet ds, int id)
         {
             // Nothing refers to a part material by its id, so no reference is reset.
             // delete the classid

@@ -81,7 +81,7 @@ namespace ToolManager.Database.Tables
 
         public override string Name => TableName;
 
-        public static void DeleteByHolderClassID(DataSet ds, int id)
+        public static void DeleteByToolMaterialID(DataSet ds, int id)
         {
             // Nothing refers to a tool material by its id, so no reference is reset.
             // delete the classid

@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using System.Collections.Generic;
 using NLog;
+using ToolManager.Tools;
 
 namespace ToolManager.Database
 {
@@ -540,7 +541,7 @@ namespace ToolManager.Database
         // copy mill data
         try
         {
-          if (classType == 0 || classType == 2) // mill
+          if (classType == (int)ToolClass.MillTool || classType == (int)ToolClass.BroachingTool) // mill
           {
             DataRow drMill = targetMill.NewRow();
             foreach (System.Data.DataColumn c in targetMill.Columns)
@@ -564,7 +565,7 @@ namespace ToolManager.Database
         // copy lathe data
         try
         {
-          if (classType == 1) // lathe
+          if (classType == (int)ToolClass.LatheTool) // lathe
           {
             DataRow drLathe = targetLathe.NewRow();
             foreach (System.Data.DataColumn c in targetLathe.Columns)
@@ -590,7 +591,7 @@ namespace ToolManager.Database
         // copy probe data
         try
         {
-          if (classType == 3) // probe
+          if (classType == (int)ToolClass.Probe) // probe
           {
             DataRow drProbe = targetProbe.NewRow();
             foreach (System.Data.DataColumn c in targetProbe.Columns)

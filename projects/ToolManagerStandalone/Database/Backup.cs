@@ -504,7 +504,7 @@ namespace ToolManager.Database
     private static void LoadToolTables(DataTable dt)
     {
 
-      DataColumnCollection toolNames = dt.Columns;
+      DataColumnCollection toolColumns = dt.Columns;
                         
       // Destination tables
       DataTable targetTool = SQLServerConnection.Connection.GetDataTable("SELECT * FROM Tools", "Tools");
@@ -523,7 +523,7 @@ namespace ToolManager.Database
           foreach (System.Data.DataColumn c in targetTool.Columns)
           {
             string columnName = c.ColumnName;
-            if (toolNames.Contains(columnName))
+            if (toolColumns.Contains(columnName))
             {
               object value = row[columnName];
               drTool[columnName] = value;
@@ -547,7 +547,7 @@ namespace ToolManager.Database
             foreach (System.Data.DataColumn c in targetMill.Columns)
             {
               string columnName = c.ColumnName;
-              if (toolNames.Contains(columnName))
+              if (toolColumns.Contains(columnName))
               {
                 object value = row[columnName];
                 drMill[columnName] = value;
@@ -572,8 +572,8 @@ namespace ToolManager.Database
             {
               // GetTools returns TipRadius, Length, Pitch and ThreadsPerInch twice; the lathe's
               // values are the second copies, read back as TipRadius1, Length1 and so on.
-              string columnName = c.ColumnName != "ToolID" && toolNames.Contains(c.ColumnName + "1") ? c.ColumnName + "1" : c.ColumnName;
-              if (toolNames.Contains(columnName))
+              string columnName = c.ColumnName != "ToolID" && toolColumns.Contains(c.ColumnName + "1") ? c.ColumnName + "1" : c.ColumnName;
+              if (toolColumns.Contains(columnName))
               {
                 object value = row[columnName];
                 drLathe[c.ColumnName] = value;
@@ -597,7 +597,7 @@ namespace ToolManager.Database
             foreach (System.Data.DataColumn c in targetProbe.Columns)
             {
               string columnName = c.ColumnName;
-              if (toolNames.Contains(columnName))
+              if (toolColumns.Contains(columnName))
               {
                 object value = row[columnName];
                 drProbe[columnName] = value;

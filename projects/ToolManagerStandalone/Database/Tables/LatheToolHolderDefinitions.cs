@@ -96,9 +96,9 @@ namespace ToolManager.Database.Tables
             // The table must contain at least three rows, or Rows[2] throws. The rows are
             // addressed by their position in the table, and each name is replaced by a language
             // label. The changes are not written back, because this table has no update command.
-            dv.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, 7);
-            dv.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, 8);
-            dv.Table.Rows[2]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, 9);
+            dv.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, (int)Languages.LatheHolderLabels.Head_Rotary_0);
+            dv.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, (int)Languages.LatheHolderLabels.Tool_B_Rot);
+            dv.Table.Rows[2]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, (int)Languages.LatheHolderLabels.Undefined_Rot);
         }
         #endregion
     }

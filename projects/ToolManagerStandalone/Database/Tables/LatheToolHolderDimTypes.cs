@@ -92,8 +92,8 @@ namespace ToolManager.Database.Tables
 
             // At least two rows must exist, or Rows[1] throws. Rows are addressed by table
             // position, and their names are set from language labels in memory only.
-            dv.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, 10);
-            dv.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, 11);
+            dv.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, (int)Languages.LatheHolderLabels.Dim_Holder);
+            dv.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.LATHE_HOLDER, (int)Languages.LatheHolderLabels.Dim_Boring);
         }
         #endregion
     }

@@ -55,12 +55,12 @@ namespace ToolManager.Database.Tables
 			// The view's sort does not reorder that collection. This needs at least six rows, or
 			// an IndexOutOfRangeException is thrown. Label indexes 0, 2, 3, 4, 5 and 6 go to rows
 			// 0 to 5.
-			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, 0);
-			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, 2);
-			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, 3);
-			v.Table.Rows[3]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, 4);
-			v.Table.Rows[4]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, 5);
-			v.Table.Rows[5]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, 6);
+			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, (int)Lang.Languages.LatheHolderLabels.Gibbs);
+			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, (int)Lang.Languages.LatheHolderLabels.Boring_Bar);
+			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, (int)Lang.Languages.LatheHolderLabels.Other);
+			v.Table.Rows[3]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, (int)Lang.Languages.LatheHolderLabels.Custom);
+			v.Table.Rows[4]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, (int)Lang.Languages.LatheHolderLabels.None);
+			v.Table.Rows[5]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.LATHE_HOLDER, (int)Lang.Languages.LatheHolderLabels.ATC);
 		}
     }
 }

@@ -56,14 +56,14 @@ namespace ToolManager.Database.Tables
 			// label follows the order in which the rows were loaded. At least eight rows are
 			// required. The label indexes are deliberately out of sequence: row 0 gets 13, row 4
 			// gets 9 and row 7 gets 8.
-			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 13);
-			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 12);
-			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 15);
-			v.Table.Rows[3]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 14);
-			v.Table.Rows[4]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 9);
-			v.Table.Rows[5]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 10);
-			v.Table.Rows[6]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 11);
-			v.Table.Rows[7]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 8);
+			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.L_T);
+			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.R_T);
+			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.R_B);
+			v.Table.Rows[3]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.L_B);
+			v.Table.Rows[4]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.T_L);
+			v.Table.Rows[5]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.B_L);
+			v.Table.Rows[6]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.B_R);
+			v.Table.Rows[7]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.T_R);
 		}
     }
 }

@@ -54,9 +54,9 @@ namespace ToolManager.Database.Tables
 			// Assignment is by the table's row position, not by the view's order, so at least
 			// three rows must be loaded. Rows 0 to 2 receive label indexes 16 to 18 from the
 			// LatheToolOrientation label set.
-			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 16);
-			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 17);
-			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, 18);
+			v.Table.Rows[0]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.East_Cut);
+			v.Table.Rows[1]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.South_Cut);
+			v.Table.Rows[2]["Name"] = ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DIR_OR, (int)Lang.Languages.DirOrLabels.West_Cut);
 		}
     }
 }

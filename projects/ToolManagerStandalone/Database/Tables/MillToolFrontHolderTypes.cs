@@ -85,16 +85,16 @@ namespace ToolManager.Database.Tables
 			// Rows are addressed by their position in the DataTable, which follows the order the
 			// query returned them. Labels 0 to 9 go to rows 0 to 9 one-to-one, so the table must
 			// hold at least ten rows, or Rows[n] throws.
-			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 0); 
-			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 1);
-			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 2); 
-			dv.Table.Rows[3]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 3); 
-			dv.Table.Rows[4]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 4); 
-			dv.Table.Rows[5]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 5); 
-			dv.Table.Rows[6]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 6); 
-			dv.Table.Rows[7]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 7); 
-			dv.Table.Rows[8]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 8);
-			dv.Table.Rows[9]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, 9);
+			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Bore); 
+			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Collet);
+			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Collet_TG); 
+			dv.Table.Rows[3]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Drill); 
+			dv.Table.Rows[4]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Mill); 
+			dv.Table.Rows[5]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Rotary_Clamp); 
+			dv.Table.Rows[6]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Shell); 
+			dv.Table.Rows[7]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Shrink_Fit); 
+			dv.Table.Rows[8]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.Tap);
+			dv.Table.Rows[9]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_FRONT_HOLDER, (int)Languages.MillFrontHolderLabels.No_Holder);
 		}
 	}
 }

@@ -83,9 +83,9 @@ namespace ToolManager.Database.Tables
 			// Rows are addressed by position in the DataTable, not through the view. Label index 1
 			// is skipped: rows 0, 1 and 2 get labels 0, 2 and 3. At least three rows must be
 			// loaded.
-			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_HOLDER, 0); 
-			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_HOLDER, 2); 
-			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_HOLDER, 3); 
+			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_HOLDER, (int)Languages.MillHolderLabels.Gibbs); 
+			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_HOLDER, (int)Languages.MillHolderLabels.Custom); 
+			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_HOLDER, (int)Languages.MillHolderLabels.None); 
 		}
 	}
 }

@@ -83,10 +83,10 @@ namespace ToolManager.Database.Tables
 			// Rows are addressed by position in the DataTable, not through the view. Labels do not
 			// follow row order: row 0 gets label 7, and rows 1 to 3 get labels 4 to 6. At least
 			// four rows must be loaded.
-			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, 7); 
-			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, 4);
-			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, 5); 
-			dv.Table.Rows[3]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, 6); 
+			dv.Table.Rows[0]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, (int)Languages.DirOrLabels.S); 
+			dv.Table.Rows[1]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, (int)Languages.DirOrLabels.W);
+			dv.Table.Rows[2]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, (int)Languages.DirOrLabels.N); 
+			dv.Table.Rows[3]["Name"] =  Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, (int)Languages.DirOrLabels.E); 
 		}
 	}
 }

@@ -87,10 +87,10 @@ namespace ToolManager.Database.Tables
             // index, 0 to 3. The table must hold at least four rows, or the indexer throws
             // IndexOutOfRangeException. Loading localised names this way also marks these rows
             // Modified.
-            dvw.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, 0);
-            dvw.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, 1);
-            dvw.Table.Rows[2]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, 2);
-            dvw.Table.Rows[3]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, 3);
+            dvw.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, (int)Languages.MillShankLabels.Undefined);
+            dvw.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, (int)Languages.MillShankLabels.Straight);
+            dvw.Table.Rows[2]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, (int)Languages.MillShankLabels.Taper);
+            dvw.Table.Rows[3]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.MILL_SHANK, (int)Languages.MillShankLabels.Step);
         }
     }
 }

@@ -77,8 +77,8 @@ namespace ToolManager.Database.Tables
             DataView dvw = new DataView(ds.Tables[Name]) { Sort = "MillToolSpindleDirectionID" };
             // Rows are addressed by position, and positions 0 and 1 take label indices 2 and 3. At
             // least two rows must exist, or the indexer throws.
-            dvw.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, 2);
-            dvw.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, 3);
+            dvw.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, (int)Languages.DirOrLabels.ClockWise);
+            dvw.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DIR_OR, (int)Languages.DirOrLabels.CounterClockWise);
         }
     }
 }

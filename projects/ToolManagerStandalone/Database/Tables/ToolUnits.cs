@@ -57,9 +57,9 @@ namespace ToolManager.Database.Tables
             };
             // The first three rows take labels 0 to 2 by their position in the table, not by ID;
             // fewer than three rows throws, and rows after the third keep their database names.
-            dv.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_UNITS, 0);
-            dv.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_UNITS, 1);
-            dv.Table.Rows[2]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_UNITS, 2);
+            dv.Table.Rows[0]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_UNITS, (int)Languages.ToolUnitLabels.Metric);
+            dv.Table.Rows[1]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_UNITS, (int)Languages.ToolUnitLabels.Inch);
+            dv.Table.Rows[2]["Name"] = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL_UNITS, (int)Languages.ToolUnitLabels.Unknown);
         }
         #endregion
     }

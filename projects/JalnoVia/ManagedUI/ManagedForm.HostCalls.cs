@@ -64,7 +64,7 @@ namespace JalnoVia
                 if (activeControl != null)
                     toolTips.Hide(activeControl);
                 if (pgci_ShowBalloon != 0)
-                    Marshal.GetDelegateForFunctionPointer<gci_ShowBalloonFn>((System.IntPtr)pgci_ShowBalloon)(System.IntPtr.Zero, null, 0, 0, 0);
+                    Marshal.GetDelegateForFunctionPointer<gci_ShowBalloonFn>(pgci_ShowBalloon)(System.IntPtr.Zero, null, 0, 0, 0);
                 System.GC.KeepAlive(this);
             }
 
@@ -245,7 +245,7 @@ namespace JalnoVia
             /// </summary>
             private static T Fn<T>(nint p) where T : class
             {
-                return p == 0 ? null : Marshal.GetDelegateForFunctionPointer<T>((System.IntPtr)p);
+                return p == 0 ? null : Marshal.GetDelegateForFunctionPointer<T>(p);
             }
 
             /// <summary>
@@ -394,7 +394,7 @@ namespace JalnoVia
                 if (pgc_GetPartInfoI == 0)
                     return false;
                 int[] vals = new int[1];
-                Marshal.GetDelegateForFunctionPointer<gc_GetPartInfoIFn>((System.IntPtr)pgc_GetPartInfoI)((int)GCAPI.tePartInfo.eiPartRadius, vals);
+                Marshal.GetDelegateForFunctionPointer<gc_GetPartInfoIFn>(pgc_GetPartInfoI)((int)GCAPI.tePartInfo.eiPartRadius, vals);
                 return vals[0] == 1;
             }
         }

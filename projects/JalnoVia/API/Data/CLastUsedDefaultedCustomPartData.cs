@@ -61,7 +61,7 @@ namespace JalnoVia.API.Data
                     GCAPI.gc_GetPartCustomData(retVal.CustomDataName, data);
                     string dataStr = data.ToString();
 
-                    //#20058 - don't try to deserialize trailing null terminating characters!
+                    // Don't try to deserialize trailing null terminating characters!
                     string data_close_str = "</" + typeof(T).Name + ">";
                     int end_index = dataStr.LastIndexOf(data_close_str);
                     if (end_index > 0)
@@ -89,7 +89,7 @@ namespace JalnoVia.API.Data
                 }
             }
 
-            //#20502 - load from old registry key fallback
+            // Load from old registry key fallback
             if (!deserializationSucceded &&
                 (InternalAPI.gci_GetAppCustomDataSize(retVal.CustomDataName, out size) == 0) &&
                 (size > 0))
@@ -187,7 +187,7 @@ namespace JalnoVia.API.Data
                 stream.Close();
                 GCAPI.gc_SetPartCustomData(CustomDataName, bytes.Length, bytes);
 
-                //#20058 - Temporarily write to registry as well as part data
+                // Temporarily write to registry as well as part data
                 //   so that legacy data isn't lost if the user switches to a version
                 //   that doesn't support part custom data.  We may delete this code
                 //   at a later time.

@@ -29,7 +29,7 @@ namespace JalnoVia.ManagedUI
 internal static unsafe class Module1
 {
 	/// <summary>	Set while a ManagedEdit evaluates its text, so the edit's EN_CHANGE is not taken as typing.	</summary>
-	internal static bool cv;
+	internal static bool evaluatingText;
 
 	private static readonly Dictionary<IntPtr, int> windowLongs = new Dictionary<IntPtr, int>();
 
@@ -58,7 +58,7 @@ internal static unsafe class Module1
 	}
 
 	/// <summary>	Destructor of a NativeEditControl: detaches it from its window.	</summary>
-	internal static void gu(std.NativeEditControl* ctrl)
+	internal static void DestroyNativeEditControl(std.NativeEditControl* ctrl)
 	{
 		if (ctrl != null)
 		{
@@ -76,7 +76,7 @@ internal static unsafe class Module1
 	}
 
 	/// <summary>	free(void*)	</summary>
-	internal static void jo(void* p)
+	internal static void free(void* p)
 	{
 		if (p != null)
 			Marshal.FreeHGlobal((IntPtr)p);
@@ -110,7 +110,7 @@ internal static unsafe class Module1
 	}
 
 	/// <summary>	CTrapEditCtrl::EvalText: counts the evaluation; the window is posted WM_GC_EVAL_TEXT_COMPLETED by its owner.	</summary>
-	internal static void fw(JalnoVia.ManagedUI.CTrapEditCtrl* ctrl, int flags)
+	internal static void EvalText(JalnoVia.ManagedUI.CTrapEditCtrl* ctrl, int flags)
 	{
 		if (ctrl != null)
 			ctrl->evalCount++;

@@ -124,9 +124,9 @@ namespace JalnoVia.ManagedUI
 			{
 				// The flag is raised only around the native evaluation call and is cleared right
 				// after it.
-				Module1.cv = true;
-				Module1.fw(m_pCtrl, 0);
-				Module1.cv = false;
+				Module1.evaluatingText = true;
+				Module1.EvalText(m_pCtrl, 0);
+				Module1.evaluatingText = false;
 			}
 			// Keeps this control reachable until the native call on m_pCtrl returns.
 			GC.KeepAlive(this);

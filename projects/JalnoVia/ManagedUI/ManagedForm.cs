@@ -905,7 +905,7 @@ namespace JalnoVia
 
                 if (m_editCtrl != null)
                 {
-                    Module1.gu(m_editCtrl);
+                    Module1.DestroyNativeEditControl(m_editCtrl);
                     // Frees the native edit control with a 24-byte size and clears the pointer, so
                     // a second disposal does nothing.
                     Module1.delete((void*)m_editCtrl, 24UL);

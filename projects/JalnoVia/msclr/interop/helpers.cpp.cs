@@ -19,7 +19,7 @@ namespace msclr.interop
 
         private void FreeBytes()
         {
-            Module1.jo((void*)_ptr);
+            Module1.free((void*)_ptr);
             GC.KeepAlive(this);
         }
 

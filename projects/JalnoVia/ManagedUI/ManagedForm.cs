@@ -908,7 +908,7 @@ namespace JalnoVia
                     Module1.DestroyNativeEditControl(m_editCtrl);
                     // Frees the native edit control with a 24-byte size and clears the pointer, so
                     // a second disposal does nothing.
-                    Module1.delete((void*)m_editCtrl, 24UL);
+                    Module1.delete(m_editCtrl, 24UL);
                 }
                 m_editCtrl = null;
 

@@ -19,7 +19,7 @@ namespace msclr.interop
 
         private void FreeBytes()
         {
-            Module1.free((void*)_ptr);
+            Module1.free(_ptr);
             GC.KeepAlive(this);
         }
 

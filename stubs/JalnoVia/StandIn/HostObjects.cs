@@ -186,7 +186,7 @@ namespace JalnoVia.StandIn
             }
             if (target.IsArray && v is Array arr)
             {
-                return (T)(object)arr.Clone();
+                return (T)arr.Clone();
             }
             return (T)Convert.ChangeType(v, target, System.Globalization.CultureInfo.InvariantCulture);
         }

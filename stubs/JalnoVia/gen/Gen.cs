@@ -164,8 +164,7 @@ static class Gen
             var known = classNames.TryGetValue(ns, out var cn) ? cn : new HashSet<string>();
             foreach (var m in g.OrderBy(m => m.Name, StringComparer.Ordinal).ThenBy(m => m.Params.Count))
             {
-                string access = owner == "GCAPI" ? "public" : "public";
-                sb.Append("  " + access + " static " + m.Ret + " " + m.Name + "(");
+                sb.Append("  public static " + m.Ret + " " + m.Name + "(");
                 sb.Append(string.Join(", ", m.Params.Select(p => (p.Ref == RefKind.Ref ? "ref " : p.Ref == RefKind.Out ? "out " : "") + p.Type + " " + p.Name)));
                 sb.AppendLine(") {");
                 foreach (var line in Body(m, known))

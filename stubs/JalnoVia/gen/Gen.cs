@@ -208,7 +208,7 @@ static class Gen
         else if (e is MemberAccessExpressionSyntax m && m.Name.Identifier.Text == "Handle" && m.Expression is IdentifierNameSyntax h) n = h.Identifier.Text;
         else if (e is MemberAccessExpressionSyntax t && t.Expression is ThisExpressionSyntax) n = t.Name.Identifier.Text;
         else if (e is DeclarationExpressionSyntax de && de.Designation is SingleVariableDesignationSyntax sv) n = sv.Identifier.Text;
-        if (n == null || n == "value" && false) return "arg" + i;
+        if (n == null) return "arg" + i;
         if (n == "swigCPtr" || n == "cPtr") return "self";
         if (SyntaxFacts.GetKeywordKind(n) != SyntaxKind.None) n = "@" + n;
         return n;

@@ -1,7 +1,7 @@
 // Stand-in for the CAM host's native machine-definition library behind the SWIG module
 // JalnoVia.MDD (its APIPINVOKE class): the pending-exception slot, a few constants, and the
 // matrix and vector free functions, which hand on to the SDK's own managed LibMatrix and Pt3d
-// (016 ClassLib). A trMatrix is kept as its 12 elements (3x4, row-major) under "Elements", a
+// (ClassLib). A trMatrix is kept as its 12 elements (3x4, row-major) under "Elements", a
 // CPt3D as h, v, d and a CPt2D as h, v. The member thunks are generated in APIPINVOKE.g.cs.
 namespace JalnoVia.MDD {
 

@@ -1,5 +1,5 @@
-// Generator for the CAM host stand-in (stubs/JalnoVia). It reads the SDK sources (004 008 012 013
-// 015 016) and the hand-written stand-in files, finds every call of a native entry point that has
+// Generator for the CAM host stand-in (stubs/JalnoVia). It reads the SDK sources (projects/JalnoVia)
+// and the hand-written stand-in files, finds every call of a native entry point that has
 // no body (APIPINVOKE.X in each SWIG namespace, the gc_* natives of GCAPI, InternalAPI.gci_*),
 // infers each one's signature from its call sites and writes a member for it whose body goes to
 // the stand-in's object table (HostObjects). Members already written by hand are left alone.

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the exports of the CAM host executable virtual.exe that the program declares
- * with DllImport("virtual.exe") (005 Tool.cs, 006 ExportToolToGibbs.cs, ToolAttributes.cs,
+ * with DllImport("virtual.exe") (Tool.cs, ExportToolToGibbs.cs, ToolAttributes.cs,
  * TMiQ_Tools.Designer.cs). Built into libvirtual.so and mapped from "virtual.exe" by dllmap.
  * Each export forwards to the managed stand-in host (JalnoVia.StandIn.HostExports), which
  * registers its function pointers with jalnovia_register when it starts; before that every

@@ -99,7 +99,7 @@ namespace JalnoVia.StandIn
         public static void OpenPart()
         {
             HostPart.Clear();
-            HostPartInfo.SetUnits(0);
+            HostPartInfo.SetUnits((int)gc_teToolUnits.gc_eMetric);
             HostPartInfo.Set(GCAPI.tePartInfo.esPartFile, "ExamplePart.vnc");
             HostPartInfo.Set(GCAPI.tePartInfo.esPartFamily, "Aluminum");
             HostPartInfo.Set(GCAPI.tePartInfo.esPartAlloy, "6061");

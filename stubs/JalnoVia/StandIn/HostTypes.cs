@@ -118,9 +118,9 @@ namespace JalnoVia.StandIn
         {
             switch (shankType)
             {
-                case 0x00: return "GC_StraightShank";
-                case 0x01: return "GC_TaperedShank";
-                case 0x02: return "GC_SteppedShank";
+                case (int)PelveTo.gc_teShankType.gc_eStraightShank: return "GC_StraightShank";
+                case (int)PelveTo.gc_teShankType.gc_eTaperShank: return "GC_TaperedShank";
+                case (int)PelveTo.gc_teShankType.gc_eStepShank: return "GC_SteppedShank";
                 default: return "GC_MillShank";
             }
         }

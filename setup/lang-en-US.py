@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Writes the run-time files that 010 Languages and ColumnInfoManager read, from the enums in
+# Writes the run-time files that Languages and ColumnInfoManager read, from the enums in
 # projects/ToolManagerStandalone/Lang/Languages.cs:
 # - InstDir/lang/en-US.xml: the English language file InitLanguage requires. One Item per ID the
 #   code can look up (type = StringTypes name, subtype = LabelTypes/ColumnTypes name, ID = enum

@@ -48,7 +48,7 @@ done
 # AllUserDataPath/Backup (BackupPath) and UserDataPath.
 mkdir -p "$shared/Backup" "${HOME:-/root}/.config/FendaVo"
 
-# TMiQToolReport (011): the built report program and its libraries go to InstDir/Report, beside its
+# TMiQToolReport: the built report program and its libraries go to InstDir/Report, beside its
 # data (ToolDataCFG.xml, the drawing layouts, Logo.png and PoweredBy.png, copied above from
 # setup/InstDir/Report), where TMiQ_Tools starts it.
 report_bin="$here/../projects/TMiQToolReport/bin/Debug/net48"

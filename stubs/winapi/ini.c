@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows kernel32 INI functions GetPrivateProfileString and
- * WritePrivateProfileString, which Mono does not provide on Linux. 010 ToolManagerFile
+ * WritePrivateProfileString, which Mono does not provide on Linux. ToolManagerFile
  * declares them with [DllImport("kernel32")] and the default CharSet (Ansi), so Mono hands
  * these functions UTF-8 char* strings and a char buffer for the StringBuilder.
  * ToolManagerStandalone.dll.config maps "kernel32" to this library (libkernel32ini.so).

@@ -1,6 +1,6 @@
 /*
- * Stand-in for the Windows user32 SendMessage, which Mono does not provide on Linux. 009's
- * MathTextBox, WatermarkTextBox and WatermarkComboBox send EM_SETCUEBANNER/CB_SETCUEBANNER with it
+ * Stand-in for the Windows user32 SendMessage, which Mono does not provide on Linux. The
+ * LORLEVEX controls MathTextBox, WatermarkTextBox and WatermarkComboBox send EM_SETCUEBANNER/CB_SETCUEBANNER with it
  * to show a cue banner. Windows Forms under Mono draws its own controls and has no native edit
  * window behind Handle that could take the message, so the message goes unhandled and the call
  * answers 0, as Windows does for a message a window does not handle.

@@ -9,7 +9,7 @@ using Xunit;
 namespace ToolManager.Tests
 {
     /// <summary>
-    /// Config records, folder paths, languages and column layouts (010), on the laid-out run-time files.
+    /// Config records, folder paths, languages and column layouts (FileSystem, Lang, Columns), on the laid-out run-time files.
     /// </summary>
     public class ConfigTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace ToolManager.Tests
 {
     /// <summary>
-    /// The GTC package reader (003): a GTC .p21 package and a MachiningCloud Report.xml package.
+    /// The GTC package reader: a GTC .p21 package and a MachiningCloud Report.xml package.
     /// </summary>
     public class GtcReaderTests
     {

@@ -15,9 +15,9 @@ using XMLHelp = JalnoVia.ManagedUI.XMLHelp;
 namespace ToolManager.Tests
 {
     /// <summary>
-    /// The CAM host SDK's own logic: matrices and vectors (016 ClassLib), the machine-definition
-    /// matrix functions (013) through the host stand-in, and the help system of the plug-in's
-    /// windows (004). The IPC channel (015) is not tested: Mono 6.8 opens its net.pipe service host
+    /// The CAM host SDK's own logic: matrices and vectors (JalnoVia/ClassLib), the machine-definition
+    /// matrix functions (JalnoVia/MDD) through the host stand-in, and the help system of the plug-in's
+    /// windows (JalnoVia/ManagedUI). The IPC channel (JalnoVia/IPC) is not tested: Mono 6.8 opens its net.pipe service host
     /// but cannot make the duplex client channel (IDuplexSessionChannel is not supported).
     /// </summary>
     public class HostSdkTests

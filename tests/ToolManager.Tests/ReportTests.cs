@@ -16,7 +16,7 @@ using Xunit;
 namespace ToolManager.Tests
 {
     /// <summary>
-    /// TMiQToolReport (011): the job file that TMiQ_Tools writes, the tools in the database, the
+    /// TMiQToolReport: the job file that TMiQ_Tools writes, the tools in the database, the
     /// report window's fields and the PDF tool sheet.
     /// </summary>
     public class ReportTests

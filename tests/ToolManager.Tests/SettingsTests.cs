@@ -19,7 +19,7 @@ namespace ToolManager.Tests
     using StandaloneUI = ToolManager.StandaloneUI.StandaloneUI;
 
     /// <summary>
-    /// The settings (006 SettingsDialog) opened from the main window: the database connection,
+    /// The settings (SettingsDialog) opened from the main window: the database connection,
     /// language, folders, backup and restore, the licence tab and licence request, and the about
     /// dialog of the Help menu.
     /// </summary>

@@ -191,7 +191,7 @@ namespace ToolManager.Tests
     }
 
     /// <summary>
-    /// The tool model (005): database rows to tool objects and back, and tools written to the part
+    /// The tool model (Tools): database rows to tool objects and back, and tools written to the part
     /// in the CAM host (its stand-in) and read back.
     /// </summary>
     public class ToolModelTests : IClassFixture<ToolRowsFixture>

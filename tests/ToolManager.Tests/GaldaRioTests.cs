@@ -17,9 +17,9 @@ namespace ToolManager.Tests
     using Application = System.Windows.Forms.Application;
 
     /// <summary>
-    /// The feeds-and-speeds question: the tool editor writes Question.txt and starts GaldaRio (P7);
+    /// The feeds-and-speeds question: the tool editor writes Question.txt and starts GaldaRio;
     /// GaldaRio's AnswerForm asks the chat service (stubs/OpenAI, URL and key from FendaVo.INI) and
-    /// shows the answer (G1).
+    /// shows the answer.
     /// </summary>
     public class GaldaRioTests : IDisposable
     {

@@ -16,8 +16,8 @@ namespace ToolManager.Tests
     using Application = System.Windows.Forms.Application;
 
     /// <summary>
-    /// The holder, holder class, fixture, fixture assembly and supplier views of the main window
-    /// (S10 to S14), driven as MainWindow drives them: the menu handlers, the dialogs they open
+    /// The holder, holder class, fixture, fixture assembly and supplier views of the main window,
+    /// driven as MainWindow drives them: the menu handlers, the dialogs they open
     /// (filled and confirmed from a timer, as ShowDialog blocks), and UpdateTable, the save
     /// MainWindow calls on each view change and on Close. Each job is checked after
     /// SQLServerConnection.InitConnection has loaded the database again.
@@ -30,7 +30,7 @@ namespace ToolManager.Tests
 
         private static int Id(string table, string name) => Convert.ToInt32(Rows(table, "Name = '" + name + "'").Single()[0]);
 
-        // ---------------------------------------------------------------- S10 holders
+        // ---------------------------------------------------------------- holders
 
         [Fact]
         public void HoldersAreListedAddedEditedAndDeleted()
@@ -206,7 +206,7 @@ namespace ToolManager.Tests
             Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = " + toolGroup + " AND ToolID = " + toolId));
         }
 
-        // ---------------------------------------------------------------- S11 holder classes
+        // ---------------------------------------------------------------- holder classes
 
         [Fact]
         public void HolderClassesAreAddedRenamedAndDeleted()
@@ -305,7 +305,7 @@ namespace ToolManager.Tests
             Assert.Single(Rows(Tables.HolderClasses.TableName, "HolderClassID = 0 AND Name = 'None'"));
         }
 
-        // ---------------------------------------------------------------- S12 fixtures
+        // ---------------------------------------------------------------- fixtures
 
         [Fact]
         public void FixturesAreListedAddedWithTheirPictureEditedAndDeleted()
@@ -387,7 +387,7 @@ namespace ToolManager.Tests
             }
         }
 
-        // ---------------------------------------------------------------- S13 fixture assemblies
+        // ---------------------------------------------------------------- fixture assemblies
 
         [Fact]
         public void FixtureAssembliesAreCreatedFilledRenamedAndDeleted()
@@ -450,7 +450,7 @@ namespace ToolManager.Tests
             Assert.Equal(2, Table(Tables.Fixtures.TableName).Rows.Count);
         }
 
-        // ---------------------------------------------------------------- S14 suppliers
+        // ---------------------------------------------------------------- suppliers
 
         [Fact]
         public void SuppliersAreListedAddedEditedAndDeleted()

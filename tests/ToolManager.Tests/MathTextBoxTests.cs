@@ -9,7 +9,7 @@ using Xunit;
 namespace ToolManager.Tests
 {
     /// <summary>
-    /// L1: the math text box evaluates expressions and converts between millimetres and inches.
+    /// The math text box evaluates expressions and converts between millimetres and inches.
     /// </summary>
     public class MathTextBoxTests
     {

@@ -18,7 +18,7 @@ namespace ToolManager.Tests
     using Application = System.Windows.Forms.Application;
 
     /// <summary>
-    /// The standalone program's start (S1) as Main runs it: the startup object with its splash,
+    /// The standalone program's start as Main runs it: the startup object with its splash,
     /// the folders and language, the licence gate (licence server, licence files, demo period), the
     /// first-run wizard, then the main window. Each test starts from no demo record and restores
     /// the record, the log and the settings it found.

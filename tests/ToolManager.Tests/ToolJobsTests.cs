@@ -17,11 +17,11 @@ namespace ToolManager.Tests
     using Application = System.Windows.Forms.Application;
 
     /// <summary>
-    /// The tool jobs of the main window's Tools view (S2 to S9), driven as a user drives them: the
+    /// The tool jobs of the main window's Tools view, driven as a user drives them: the
     /// main window's side menu and top menu, the grid, and the dialogs and editors they open. Each
     /// job is checked in the list and, after SQLServerConnection.InitConnection has loaded the
-    /// database again, in the database. Also the Excel import window and the duplicate dialog
-    /// (L2), opened as their callers must open them.
+    /// database again, in the database. Also the Excel import window and the duplicate dialog,
+    /// opened as their callers must open them.
     /// </summary>
     public class ToolJobsTests
     {
@@ -29,7 +29,7 @@ namespace ToolManager.Tests
 
         private static DataRow[] Rows(string table, string filter) => Table(table).Select(filter);
 
-        // ---------------------------------------------------------------- S2 browse, filter, sort
+        // ---------------------------------------------------------------- browse, filter, sort
 
         [Fact]
         public void ToolListIsBrowsedFilteredByTextAndGroupAndSorted()
@@ -68,7 +68,7 @@ namespace ToolManager.Tests
             Close(main);
         }
 
-        // ---------------------------------------------------------------- S3 add
+        // ---------------------------------------------------------------- add
 
         [Fact]
         public void AToolOfEachClassIsAddedWithItsGeometryControlAndListed()
@@ -199,7 +199,7 @@ namespace ToolManager.Tests
             Assert.Single(Rows(Tables.Tools.TableName, "Name = 'New drill' AND ToolClassID = 0"));
         }
 
-        // ---------------------------------------------------------------- S4 edit
+        // ---------------------------------------------------------------- edit
 
         [Fact]
         public void AToolIsEditedByDoubleClickAndItsPropertiesInTheToolDialog()
@@ -594,7 +594,7 @@ namespace ToolManager.Tests
             Assert.Equal(25.0, Convert.ToDouble(Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + mill["MillToolShankID"]).Single()["TaperLength"]));
         }
 
-        // ---------------------------------------------------------------- S5 delete, duplicate
+        // ---------------------------------------------------------------- delete, duplicate
 
         [Fact]
         public void ToolsAreDuplicatedAndDeleted()
@@ -665,7 +665,7 @@ namespace ToolManager.Tests
             Assert.Empty(Rows(tmSQL.StocksTools.TableName, "ToolID = 0"));
         }
 
-        // ---------------------------------------------------------------- S6 groups
+        // ---------------------------------------------------------------- groups
 
         [Fact]
         public void ToolGroupsAreMadeFilledFilterTheListAndAreDeleted()
@@ -721,7 +721,7 @@ namespace ToolManager.Tests
             Assert.Single(Rows(Tables.Tools.TableName, "ToolID = " + drill));
         }
 
-        // ---------------------------------------------------------------- S7 print
+        // ---------------------------------------------------------------- print
 
         [Fact]
         public void TheListIsPrinted()
@@ -776,7 +776,7 @@ namespace ToolManager.Tests
             return pages;
         }
 
-        // ---------------------------------------------------------------- S8 export
+        // ---------------------------------------------------------------- export
 
         [Fact]
         public void SelectedOrAllToolsAreExportedToCsvXmlAndEurekaToolDb()
@@ -846,7 +846,7 @@ namespace ToolManager.Tests
             File.Delete(file);
         }
 
-        // ---------------------------------------------------------------- S9 stocks, setup data
+        // ---------------------------------------------------------------- stocks, setup data
 
         [Fact]
         public void StocksAreAddedAndRenamedAndHoldTheToolsQuantities()
@@ -991,7 +991,7 @@ namespace ToolManager.Tests
             Application.DoEvents();
         }
 
-        // ---------------------------------------------------------------- L2 Excel import, duplicates
+        // ---------------------------------------------------------------- Excel import, duplicates
 
         [Fact]
         public void ExcelRowsAreImportedAsToolsInTheColumnsChosenForThem()

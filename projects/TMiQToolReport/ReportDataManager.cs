@@ -26,7 +26,7 @@ namespace TMiQToolReport
         {
             List<Tool> tools = GetToolList();
 
-            JobInfo jobInfo = new JobInfo
+            return new JobInfo
             {
                 Programmer = formInfo["Programmer"],
                 TodayDate = DateTime.Now,
@@ -43,8 +43,6 @@ namespace TMiQToolReport
                 StockHeight = formInfo["StockHeight"],
                 Tools = tools
             };
-
-            return jobInfo;
         }
 
         private static List<Tool> GetToolList()
@@ -69,9 +67,7 @@ namespace TMiQToolReport
             var toolIDsElement = xmlDoc.Element("ToolIDs");
 
             // Each ToolID element is cast to int, so its text must be a whole number.
-            var toolIDs = toolIDsElement?.Elements("ToolID").Select(e => (int)e).ToList();
-
-            return toolIDs;
+            return toolIDsElement?.Elements("ToolID").Select(e => (int)e).ToList();
         }
 
         public static string ToolReportInfoDataFile()
@@ -79,9 +75,7 @@ namespace TMiQToolReport
             string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             // Per-user roaming folder, while the ini in ReportFileManager is read from the
             // all-users CommonApplicationData folder.
-            string toolReportInfoDataFile = appDataPath + @"\FendaVo\ToolReportInfo.xml";
-
-            return toolReportInfoDataFile;
+            return appDataPath + @"\FendaVo\ToolReportInfo.xml";
         }
 
         /// <summary>
@@ -103,27 +97,21 @@ namespace TMiQToolReport
             // file load each.
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var partName = xmlDoc.Element("PartName")?.Value;
-
-            return partName;
+            return xmlDoc.Element("PartName")?.Value;
         }
 
         public static string CurrentMachineName()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var machineName = xmlDoc.Element("MachineName")?.Value;
-
-            return machineName;
+            return xmlDoc.Element("MachineName")?.Value;
         }
 
         public static string StockType()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var stockType = xmlDoc.Element("StockType")?.Value;
-
-            return stockType;
+            return xmlDoc.Element("StockType")?.Value;
         }
 
         public static string PartUnits()
@@ -131,36 +119,28 @@ namespace TMiQToolReport
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
             // Missing element yields an empty string, which UnitsFmt treats as not "Inch".
-            var partUnits = xmlDoc.Element("PartUnits")?.Value.ToString() ?? "";
-
-            return partUnits;
+            return xmlDoc.Element("PartUnits")?.Value.ToString() ?? "";
         }
 
         public static string PartMatl()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var partUnits = xmlDoc.Element("PartMatl")?.Value.ToString() ?? "";
-
-            return partUnits;
+            return xmlDoc.Element("PartMatl")?.Value.ToString() ?? "";
         }
 
         public static string PartMatlAlloy()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var partUnits = xmlDoc.Element("PartAlloy")?.Value.ToString() ?? "";
-
-            return partUnits;
+            return xmlDoc.Element("PartAlloy")?.Value.ToString() ?? "";
         }
 
         public static string PartMatlHardness()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            var partUnits = xmlDoc.Element("PartHardness")?.Value.ToString() ?? "";
-
-            return partUnits;
+            return xmlDoc.Element("PartHardness")?.Value.ToString() ?? "";
         }
 
         public static double StockDia()
@@ -342,7 +322,7 @@ namespace TMiQToolReport
             // Gets full dictionary for each TMiQ Tool ID
             List<int> toolIDList = ToolIDList();
             // Tools are processed in parallel; AsOrdered keeps the order of ToolIDs in the file.
-            var toolDictionaryList = toolIDList.AsParallel().AsOrdered().Select(toolID =>
+            return toolIDList.AsParallel().AsOrdered().Select(toolID =>
             {
                 Dictionary<string, object> toolDict;
                 try
@@ -377,13 +357,10 @@ namespace TMiQToolReport
                 return toolDict;
 
             }).ToList();
-
-            return toolDictionaryList;
         }
 
         private static string ValueFromDataTable(int key, string keyName, string column)
         {
-            string thisValue = string.Empty;
             // Reloads the whole Suppliers table on each call, once per tool; keyName must be an
             // int column or Field<int> throws.
             DataRow filteredSuppliers = (DataRow)Suppliers().AsEnumerable().
@@ -564,7 +541,6 @@ namespace TMiQToolReport
             toolDict["ToolClassName"] = ToolClassName((int)toolDictionary["ToolClassID"]);
             toolDict["ToolTypeName"] = ToolTypeName((int)toolDictionary["ToolTypeID"]);
             toolDict["ToolUnitsName"] = ToolUnitsName((int)toolDictionary["ToolUnitID"]);
-            int toolClassID = (int)toolDictionary["ToolClassID"];
 
             // Get image files
             try

@@ -119,28 +119,28 @@ namespace TMiQToolReport
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
             // Missing element yields an empty string, which UnitsFmt treats as not "Inch".
-            return xmlDoc.Element("PartUnits")?.Value.ToString() ?? "";
+            return xmlDoc.Element("PartUnits")?.Value ?? "";
         }
 
         public static string PartMatl()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            return xmlDoc.Element("PartMatl")?.Value.ToString() ?? "";
+            return xmlDoc.Element("PartMatl")?.Value ?? "";
         }
 
         public static string PartMatlAlloy()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            return xmlDoc.Element("PartAlloy")?.Value.ToString() ?? "";
+            return xmlDoc.Element("PartAlloy")?.Value ?? "";
         }
 
         public static string PartMatlHardness()
         {
             XElement xmlDoc = XElement.Load(ToolReportInfoDataFile());
 
-            return xmlDoc.Element("PartHardness")?.Value.ToString() ?? "";
+            return xmlDoc.Element("PartHardness")?.Value ?? "";
         }
 
         public static double StockDia()
@@ -363,7 +363,7 @@ namespace TMiQToolReport
         {
             // Reloads the whole Suppliers table on each call, once per tool; keyName must be an
             // int column or Field<int> throws.
-            DataRow filteredSuppliers = (DataRow)Suppliers().AsEnumerable().
+            DataRow filteredSuppliers = Suppliers().AsEnumerable().
                 FirstOrDefault(row => row.Field<int>(keyName) == key);
 
             return filteredSuppliers?[column].ToString()??"";

@@ -78,7 +78,7 @@ namespace TMiQToolReport
             var toolList = ReporterTool.ToolDictionaryList();
             // Tools are converted in parallel, but ToList() keeps the order of the source list
             // because AsOrdered makes the query keep source positions.
-            var tmList = toolList.AsParallel().AsOrdered().Select(thisToolData =>
+            return toolList.AsParallel().AsOrdered().Select(thisToolData =>
             {
                 // Any ToolClassID outside 0 to 3, or none (a tool not in the database), uses the
                 // "UnknownTool" section. If that element is missing from the XML, the tool gets
@@ -92,10 +92,8 @@ namespace TMiQToolReport
                     _ => "UnknownTool"
                 };
                 var thisConfig = TableConfigDictionary(toolType);
-                var individualTool = ToolParams(thisToolData, thisConfig);
-                return individualTool;
+                return ToolParams(thisToolData, thisConfig);
             }).ToList();
-            return tmList;
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using TMiQToolReport;
+using ToolManager.Tools;
 
 namespace TMiQToolReport
 {
@@ -85,10 +86,10 @@ namespace TMiQToolReport
                 // only the AllTools rows.
                 string toolType = (thisToolData.TryGetValue("ToolClassID", out object toolClassID) ? Convert.ToInt32(toolClassID) : -1) switch
                 {
-                    0 => "MillingTool",
-                    1 => "TurningTool",
-                    2 => "BroachTool",
-                    3 => "ProbeTool",
+                    (int)ToolClass.MillTool => "MillingTool",
+                    (int)ToolClass.LatheTool => "TurningTool",
+                    (int)ToolClass.BroachingTool => "BroachTool",
+                    (int)ToolClass.Probe => "ProbeTool",
                     _ => "UnknownTool"
                 };
                 var thisConfig = TableConfigDictionary(toolType);
@@ -253,7 +254,7 @@ namespace TMiQToolReport
         /// example 12.5 becomes "12.5" and 3 becomes "3.0". The (int) unbox throws if ToolUnitID is
         /// not stored as a boxed int.
         /// </summary>
-        private static string DoubleFormat(Dictionary<string, object> toolData) => (int)toolData["ToolUnitID"] == 1 ? "0.0###" : "0.0###";
+        private static string DoubleFormat(Dictionary<string, object> toolData) => (int)toolData["ToolUnitID"] == (int)ToolUnits.Inch ? "0.0###" : "0.0###";
     }
 
     /// <summary>

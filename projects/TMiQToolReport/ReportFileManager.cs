@@ -82,7 +82,6 @@ namespace TMiQToolReport
         /// </summary>
         public static string LanguageValue(XmlDocument doc, string id)
         {
-            string retVal = string.Empty;
             string type = "Labels";
             string subtype = "Details";
 
@@ -102,7 +101,7 @@ namespace TMiQToolReport
             {
                 System.Windows.Forms.MessageBox.Show("Language text '" + id + "' not found");
             }
-            return retVal;
+            return string.Empty;
         }
 
     }

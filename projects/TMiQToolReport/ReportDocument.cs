@@ -142,7 +142,7 @@ public class ReportDocument : IDocument
             // Column widths are estimated from character counts: (value text + label text + 4
             // spare characters) times a per-character width in points. For example, a 4-character
             // value with a 9-character label gives (4 + 9 + 4) * 6 = 102 points.
-            int stockUnitslen = (Model.PartUnits.ToString().Length + stockUnits.Length + 4) * 6;
+            int stockUnitslen = (Model.PartUnits.Length + stockUnits.Length + 4) * 6;
             string units = string.Empty;
 
             // Only "Cuboid" and "Cylindrical" get a translated name. Any other stock type leaves
@@ -151,26 +151,26 @@ public class ReportDocument : IDocument
                 units = ReportFileManager.LanguageValue(Language, "Cuboid");
             else if (Model.StockType == "Cylindrical")
                 units = ReportFileManager.LanguageValue(Language, "Cylindrical");
-            int stockTypelLen = (Model.StockType.ToString().Length + units.Length + 4) * 5;
+            int stockTypelLen = (Model.StockType.Length + units.Length + 4) * 5;
 
             int stockMatlLen = 0;
             string material = ReportFileManager.LanguageValue(Language, "Material");
             int materialLen = material.Length;
-            string matl = Model.StockMaterial.ToString();
+            string matl = Model.StockMaterial;
             // An empty material prints the translated "NotAssigned" text instead of a value. The
             // width is then sized from the label alone, using the wider 6-points-per-character
             // factor.
             if (matl.Length > 0)
-                stockMatlLen = (Model.StockMaterial.ToString().Length + material.Length + 4) * 5;
+                stockMatlLen = (Model.StockMaterial.Length + material.Length + 4) * 5;
             else
-                stockMatlLen = (Model.StockMaterial.ToString().Length + material.Length + 4) * 6;
+                stockMatlLen = (Model.StockMaterial.Length + material.Length + 4) * 6;
 
             string dia = ReportFileManager.LanguageValue(Language, "Diameter");
-            int stockDiaLen = (Model.StockDiameter.ToString().Length + dia.Length + 4) * 6;
+            int stockDiaLen = (Model.StockDiameter.Length + dia.Length + 4) * 6;
             string len = ReportFileManager.LanguageValue(Language, "Length");
-            int stockLengthLen = (Model.StockLength.ToString().Length + len.Length + 4) * 6;
+            int stockLengthLen = (Model.StockLength.Length + len.Length + 4) * 6;
             string stickout = ReportFileManager.LanguageValue(Language, "StickOut");
-            int stockStickoutLen = (Model.StockStickOut.ToString().Length + stickout.Length + 4) * 6;
+            int stockStickoutLen = (Model.StockStickOut.Length + stickout.Length + 4) * 6;
 
             column.Item().Row(row =>
             {
@@ -197,13 +197,13 @@ public class ReportDocument : IDocument
 
                 // Which dimensions appear depends on the stock type. A cylinder shows diameter,
                 // length and stick-out.
-                if (Model.StockType.ToString() == "Cylindrical")
+                if (Model.StockType == "Cylindrical")
                 {
                     row.ConstantItem(stockDiaLen).Text(ReportFileManager.LanguageValue(Language, "Diameter") + ": " + $"{Model.StockDiameter:d}").FontSize(stockInfoFontSize).AlignLeft();
                     row.ConstantItem(stockLengthLen).Text(ReportFileManager.LanguageValue(Language, "Length") + ": " + $"{Model.StockLength:d}").FontSize(stockInfoFontSize).AlignLeft();
                     row.ConstantItem(stockStickoutLen).Text(ReportFileManager.LanguageValue(Language, "StickOut") + ": " + $"{Model.StockStickOut:d}").FontSize(stockInfoFontSize).AlignLeft();
                 }
-                else if (Model.StockType.ToString() == "Cuboid")
+                else if (Model.StockType == "Cuboid")
                 {
                     // A cuboid shows length, width and height. The width and height cells are
                     // sized by the widths computed from the diameter and stick-out text.

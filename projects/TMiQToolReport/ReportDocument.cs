@@ -155,7 +155,6 @@ public class ReportDocument : IDocument
 
             int stockMatlLen = 0;
             string material = ReportFileManager.LanguageValue(Language, "Material");
-            int materialLen = material.Length;
             string matl = Model.StockMaterial;
             // An empty material prints the translated "NotAssigned" text instead of a value. The
             // width is then sized from the label alone, using the wider 6-points-per-character

@@ -143,15 +143,15 @@ public class ReportDocument : IDocument
             // spare characters) times a per-character width in points. For example, a 4-character
             // value with a 9-character label gives (4 + 9 + 4) * 6 = 102 points.
             int stockUnitslen = (Model.PartUnits.Length + stockUnits.Length + 4) * 6;
-            string units = string.Empty;
+            string stockTypeName = string.Empty;
 
             // Only "Cuboid" and "Cylindrical" get a translated name. Any other stock type leaves
-            // units empty, and the dimension row below stays blank.
+            // stockTypeName empty, and the dimension row below stays blank.
             if (Model.StockType == "Cuboid")
-                units = ReportFileManager.LanguageValue(Language, "Cuboid");
+                stockTypeName = ReportFileManager.LanguageValue(Language, "Cuboid");
             else if (Model.StockType == "Cylindrical")
-                units = ReportFileManager.LanguageValue(Language, "Cylindrical");
-            int stockTypelLen = (Model.StockType.Length + units.Length + 4) * 5;
+                stockTypeName = ReportFileManager.LanguageValue(Language, "Cylindrical");
+            int stockTypelLen = (Model.StockType.Length + stockTypeName.Length + 4) * 5;
 
             int stockMatlLen = 0;
             string material = ReportFileManager.LanguageValue(Language, "Material");

@@ -83,7 +83,6 @@ namespace ReporterTool.ToolDimDrawingControl
         {
 
             // Load image
-            var imageFilePath = TMiQToolReport.ReportFileManager.TMiQIniParams()["InstDir"] + @"\Report\ToolDimDrawingControl\ToolDwgImages\tool.png";
             // The image name comes from the XML; for example ImageName "EndMill" resolves to
             // EndMill.png in this folder.
             var imagePath = TMiQToolReport.ReportFileManager.TMiQIniParams()["InstDir"] + @"\Report\ToolDimDrawingControl\ToolDwgImages\" + config.Image.ImageName + ".png";
@@ -180,7 +179,6 @@ namespace ReporterTool.ToolDimDrawingControl
             switch (toolClassID)
             {
                 case 0:
-                    var millString = MillToolTextData(labelName);
                     return MillToolTextData(labelName);
                 case 1:
                     return LatheToolTextData(labelName);

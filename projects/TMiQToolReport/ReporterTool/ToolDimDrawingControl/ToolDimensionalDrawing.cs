@@ -37,7 +37,7 @@ namespace ReporterTool.ToolDimDrawingControl
         /// ToolClassID         Int         Tool class ID (0 for milling tools, 1 for lathe tools)
         /// MillTool[VariableName]          For milling tools.
         /// LatheTool[VariableName]         For lathe tools.
-        /// ToolUnitID          Int         0 for inches, 1 for metric
+        /// ToolUnitID          Int         0 for metric, 1 for inches
         /// </param>
         ///
         public void BuildLayout(Dictionary<string, object> toolDataDictionary)
@@ -201,14 +201,14 @@ namespace ReporterTool.ToolDimDrawingControl
                 case "MillShankRadius":
                 case "MillShankNeckRadius":
                 case "MillToolPilotRadius":
-                    // Metric (unit 1) shows up to four decimals and inch shows up to three, e.g.
+                    // Inch (unit 1) shows up to four decimals and metric shows up to three, e.g.
                     // 12.34567 becomes "12.3457".
                     if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1)
                     {
                         if (ToolDataDictionary.TryGetValue(labelName, out var value) && value != null && value != DBNull.Value)
                         {
-                            double metricDiameter = Convert.ToDouble(value);
-                            double diameter = metricDiameter * 2;
+                            double radius = Convert.ToDouble(value);
+                            double diameter = radius * 2;
                             return diameter.ToString("0.0###");
                         }
                         else return "0.0";
@@ -217,8 +217,8 @@ namespace ReporterTool.ToolDimDrawingControl
                     {
                         if (ToolDataDictionary.TryGetValue(labelName, out var value1) && value1 != null && value1 != DBNull.Value)
                         {
-                            double inchDiameter = Convert.ToDouble(value1);
-                            double diameter = inchDiameter * 2;
+                            double radius = Convert.ToDouble(value1);
+                            double diameter = radius * 2;
                             return diameter.ToString("0.0##");
                         } else return "0.0";
                     }
@@ -257,7 +257,7 @@ namespace ReporterTool.ToolDimDrawingControl
                 default:
                     // Any other key is shown unscaled in the unit's format, and a missing or null
                     // value shows "0.0".
-                    bool metric = Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1;
+                    bool inch = Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1;
                     if (!ToolDataDictionary.TryGetValue(labelName, out var value11))
                     {
                         return "0.0";
@@ -269,7 +269,7 @@ namespace ReporterTool.ToolDimDrawingControl
                     else
                     {
                         double inchOrMetericValue = Convert.ToDouble(value11);
-                        return metric? inchOrMetericValue.ToString("0.0###") : inchOrMetericValue.ToString("0.0##");
+                        return inch? inchOrMetericValue.ToString("0.0###") : inchOrMetericValue.ToString("0.0##");
                     }
 
             }
@@ -330,11 +330,11 @@ namespace ReporterTool.ToolDimDrawingControl
         /// </summary>
         private string DoubleToUnitsString(double value)
         {
-            if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1) // If metric
+            if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1) // If inch
             {
                 return value.ToString("0.0###");
             }
-            return value.ToString("0.0##"); // If inches
+            return value.ToString("0.0##"); // If metric
         }
         /// <summary>
         /// The face angle is the insert angle minus the tip half angle, e.g. 80 - 40 = 40.

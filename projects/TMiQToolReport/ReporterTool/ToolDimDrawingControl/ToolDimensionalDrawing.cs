@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using ToolManager.Tools;
 
 namespace ReporterTool.ToolDimDrawingControl
 {
@@ -178,9 +179,9 @@ namespace ReporterTool.ToolDimDrawingControl
             int toolClassID = (int)ToolDataDictionary["ToolClassID"];
             switch (toolClassID)
             {
-                case 0:
+                case (int)ToolClass.MillTool:
                     return MillToolTextData(labelName);
-                case 1:
+                case (int)ToolClass.LatheTool:
                     return LatheToolTextData(labelName);
             }
             return labelName;
@@ -203,7 +204,7 @@ namespace ReporterTool.ToolDimDrawingControl
                 case "MillToolPilotRadius":
                     // Inch (unit 1) shows up to four decimals and metric shows up to three, e.g.
                     // 12.34567 becomes "12.3457".
-                    if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1)
+                    if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == (int)ToolUnits.Inch)
                     {
                         if (ToolDataDictionary.TryGetValue(labelName, out var value) && value != null && value != DBNull.Value)
                         {
@@ -257,7 +258,7 @@ namespace ReporterTool.ToolDimDrawingControl
                 default:
                     // Any other key is shown unscaled in the unit's format, and a missing or null
                     // value shows "0.0".
-                    bool inch = Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1;
+                    bool inch = Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == (int)ToolUnits.Inch;
                     if (!ToolDataDictionary.TryGetValue(labelName, out var value11))
                     {
                         return "0.0";
@@ -317,7 +318,7 @@ namespace ReporterTool.ToolDimDrawingControl
             double value    = Convert.ToDouble(valueObj);
 
             // Return string with appropriate format
-            if (ToolUnitID == 1)
+            if (ToolUnitID == (int)ToolUnits.Inch)
             {
                 return value.ToString("0.0###");
             }
@@ -330,7 +331,7 @@ namespace ReporterTool.ToolDimDrawingControl
         /// </summary>
         private string DoubleToUnitsString(double value)
         {
-            if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == 1) // If inch
+            if (Convert.ToUInt32(ToolDataDictionary["ToolUnitID"]) == (int)ToolUnits.Inch) // If inch
             {
                 return value.ToString("0.0###");
             }

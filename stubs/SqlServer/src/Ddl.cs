@@ -108,7 +108,6 @@ namespace SqlServerStandIn
             if (!t[i].IsOp("(")) throw Syntax(At(t, i));
             int close = Close(t, i);
             var td = new TableDef { Name = name, ObjectId = db.NewObjectId(), Created = DateTime.Now };
-            var pendingPkNullCheck = new List<string>();
             foreach (var el in Parser.SplitCommas(t.GetRange(i + 1, close - i - 1)))
             {
                 if (el.Count == 0) continue; // a trailing comma before ')'

@@ -228,7 +228,6 @@ namespace SqlServerStandIn
 
         bool Login(byte[] m)
         {
-            var r = new TdsReader(m);
             uint tdsVersion = BitConverter.ToUInt32(m, 4);
             int packetSize = BitConverter.ToInt32(m, 8);
             byte flags2 = m[25];

@@ -146,7 +146,7 @@ namespace SqlServerStandIn
         }
 
         public string DatabaseNameById(int id) => ListDatabases().FirstOrDefault(d => d.Id == id)?.Name;
-        public object DatabaseIdByName(string name) => (object)(long?)ListDatabases().FirstOrDefault(d => d.Name.Equals(name, StringComparison.OrdinalIgnoreCase))?.Id;
+        public object DatabaseIdByName(string name) => (long?)ListDatabases().FirstOrDefault(d => d.Name.Equals(name, StringComparison.OrdinalIgnoreCase))?.Id;
     }
 
     public static class Log

@@ -19,7 +19,7 @@ using ToolManager.Database.Tables;
 namespace bribeTix
 {
     /// <summary>
-    /// The event handlers of the standalone tool editor, the counterpart of ToolDefForm.7.cs. The
+    /// The event handlers of the standalone tool editor, the counterpart of ToolDefForm.EventHandlers.cs. The
     /// standalone program runs without JalnoVia, so nothing here calls the CAM host: the two
     /// buttons that only work against a JalnoVia part are hidden.
     /// </summary>

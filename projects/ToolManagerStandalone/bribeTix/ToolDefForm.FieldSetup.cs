@@ -138,22 +138,22 @@ namespace bribeTix
     {
       switch (ToolClassID)
       {
-        case 0:
+        case (int)ToolManager.Tools.ToolClass.MillTool:
           {
             cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == MillToolHolderTypeID);
             break;
           }
-        case 1:
+        case (int)ToolManager.Tools.ToolClass.LatheTool:
           {
             cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.LatheToolHolderTypeList().FindIndex(t => t.Item2 == LatheToolHolderTypeID);
             break;
           }
-        case 2:
+        case (int)ToolManager.Tools.ToolClass.BroachingTool:
           {
             cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == BroachToolHolderTypeID);
             break;
           }
-        case 3:
+        case (int)ToolManager.Tools.ToolClass.Probe:
           {
             cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == ProbeToolHolderTypeID);
             break;

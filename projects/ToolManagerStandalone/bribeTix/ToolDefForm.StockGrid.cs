@@ -384,7 +384,7 @@ namespace bribeTix
         }
         private void MillTools_HolderChanged()
         {
-            if (ToolClassID == 0)
+            if (ToolClassID == (int)ToolClass.MillTool)
             {
                 // SelectedIndex is used as a position in the holder list, so the combo box items
                 // must be in the same order as that list. An index of -1, meaning no selection,
@@ -396,7 +396,7 @@ namespace bribeTix
         }
         private void LatheTools_HolderChanged()
         {
-            if (ToolClassID == 1)
+            if (ToolClassID == (int)ToolClass.LatheTool)
             {
                 int toolId = ComboBoxValues.LatheToolHolderTypeList()[cboToolHolderType.SelectedIndex].Item2;
                 LatheToolHolderTypeID = toolId;
@@ -412,7 +412,7 @@ namespace bribeTix
         }
         private void BroachTools_HolderChanged()
         {
-            if (ToolClassID == 2)
+            if (ToolClassID == (int)ToolClass.BroachingTool)
             {
                 // Broach tools pick from the mill holder list, so the combo box must be filled
                 // from that list for class 2.
@@ -423,7 +423,7 @@ namespace bribeTix
         }
         private void ProbeTools_HolderChanged()
         {
-            if (ToolClassID == 3)
+            if (ToolClassID == (int)ToolClass.Probe)
             {
                 // Probe tools also pick from the mill holder list.
                 int toolId = ComboBoxValues.MillToolHolderTypeList()[cboToolHolderType.SelectedIndex].Item2;

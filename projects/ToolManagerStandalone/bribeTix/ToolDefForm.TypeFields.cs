@@ -776,19 +776,19 @@ namespace bribeTix
         {
             if (zoneName == "South")
             {
-                ToolSelectedDirection = 0;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.South;
             }
             if (zoneName == "West")
             {
-                ToolSelectedDirection = 1;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.West;
             }
             if (zoneName == "North")
             {
-                ToolSelectedDirection = 2;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.North;
             }
             if (zoneName == "East")
             {
-                ToolSelectedDirection = 3;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.East;
             }
 
             // The refresh runs after the direction is stored so the picture shows the new choice.

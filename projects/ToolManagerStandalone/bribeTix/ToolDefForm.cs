@@ -624,13 +624,13 @@ namespace bribeTix
             // Reads three part-info fields from the open CAM part by numeric selector: 3 fills the
             // material box, 2 the alloy box and 4 the hardness box. Each call gets its own
             // StringBuilder so one field's text never carries into the next.
-            JalnoVia.GCAPI.gc_GetPartInfoS(3, sb);
+            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartFamily, sb);
             txtPartMaterial.Text = sb.ToString();
             var sb1 = new System.Text.StringBuilder();
-            JalnoVia.GCAPI.gc_GetPartInfoS(2, sb1);
+            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartAlloy, sb1);
             txtPartAlloy.Text = sb1.ToString();
             var sb2 = new System.Text.StringBuilder();
-            JalnoVia.GCAPI.gc_GetPartInfoS(4, sb2);
+            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartHardness, sb2);
             txtPartHardness.Text = sb2.ToString();
         }
 

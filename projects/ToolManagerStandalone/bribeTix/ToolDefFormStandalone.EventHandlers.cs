@@ -47,16 +47,16 @@ namespace bribeTix
             // current image in place.
             switch (ToolSelectedDirection)
             {
-                case 0:
+                case (int)ToolManager.Tools.MillToolOrientation.South:
                     MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossSouth;
                     break;
-                case 1:
+                case (int)ToolManager.Tools.MillToolOrientation.West:
                     MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossWest;
                     break;
-                case 2:
+                case (int)ToolManager.Tools.MillToolOrientation.North:
                     MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossNorth;
                     break;
-                case 3:
+                case (int)ToolManager.Tools.MillToolOrientation.East:
                     MillCrossCtrl.BackgroundImage = Properties.Resources.MillCrossEast;
                     break;
             }

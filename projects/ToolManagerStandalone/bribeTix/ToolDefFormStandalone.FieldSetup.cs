@@ -148,19 +148,19 @@ namespace bribeTix
             // LoadBroachingToolData, so that load must run before this method for broach tools.
             switch (ToolClassID)
             {
-                case 0:
+                case (int)ToolManager.Tools.ToolClass.MillTool:
                     // Mill tool holder type
                     cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == MillToolHolderTypeID);
                     break;
-                case 1:
+                case (int)ToolManager.Tools.ToolClass.LatheTool:
                     // Lathe tool holder type
                     cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.LatheToolHolderTypeList().FindIndex(t => t.Item2 == LatheToolHolderTypeID);
                     break;
-                case 2:
+                case (int)ToolManager.Tools.ToolClass.BroachingTool:
                     // Broach tool holder type
                     cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == BroachToolHolderTypeID);
                     break;
-                case 3:
+                case (int)ToolManager.Tools.ToolClass.Probe:
                     // Probe tool holder type
                     cboToolHolderType.SelectedIndex = UtilityClasses.ComboBoxValues.MillToolHolderTypeList().FindIndex(t => t.Item2 == ProbeToolHolderTypeID);
                     break;

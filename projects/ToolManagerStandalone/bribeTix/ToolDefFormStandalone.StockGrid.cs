@@ -338,7 +338,7 @@ namespace bribeTix
 
         private void MillTools_HolderChanged()
         {
-            if (ToolClassID == 0)
+            if (ToolClassID == (int)ToolManager.Tools.ToolClass.MillTool)
             {
                 int index = cboToolHolderType.SelectedIndex;
                 // Assumes the combo items are in the same order as MillToolHolderTypeList.
@@ -352,7 +352,7 @@ namespace bribeTix
 
         private void LatheTools_HolderChanged()
         {
-            if (ToolClassID == 1)
+            if (ToolClassID == (int)ToolManager.Tools.ToolClass.LatheTool)
             {
                 int index = cboToolHolderType.SelectedIndex;
                 int latheToolHolderTypeID = UtilityClasses.ComboBoxValues.LatheToolHolderTypeList()[index].Item2;
@@ -371,7 +371,7 @@ namespace bribeTix
 
         private void BroachTools_HolderChanged()
         {
-            if (ToolClassID == 2)
+            if (ToolClassID == (int)ToolManager.Tools.ToolClass.BroachingTool)
             {
                 int index = cboToolHolderType.SelectedIndex;
                 // Broach uses the mill holder type list to map the index, so its combo must be
@@ -384,7 +384,7 @@ namespace bribeTix
 
         private void ProbeTools_HolderChanged()
         {
-            if (ToolClassID == 3)
+            if (ToolClassID == (int)ToolManager.Tools.ToolClass.Probe)
             {               
                 int index = cboToolHolderType.SelectedIndex;
                 // Probe also maps through the mill holder type list.

@@ -762,7 +762,7 @@ namespace bribeTix
         /// </summary>
         private void ThreadAngleTxtState()
         {
-            if (ToolTypeID == 21)
+            if (ToolTypeID == (int)ToolManager.Tools.ToolTypes.ThrdMillFullProfMT)
             {
                 // Option 2 keeps whatever angle is already stored. Option 1 forces the fixed angle
                 // below, and option 0 or any unknown value forces zero.
@@ -791,7 +791,7 @@ namespace bribeTix
         {
 
 
-            if (ToolTypeID == 21)
+            if (ToolTypeID == (int)ToolManager.Tools.ToolTypes.ThrdMillFullProfMT)
             {
                 // Any units option other than 0 or 1 leaves FluteLength as it was.
                 switch (ToolUnitsOption)
@@ -822,19 +822,19 @@ namespace bribeTix
             // below is still redrawn.
             if (zoneName == "South")
             {
-                ToolSelectedDirection = 0;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.South;
             }
             else if (zoneName == "West")
             {
-                ToolSelectedDirection = 1;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.West;
             }
             else if (zoneName == "North")
             {
-                ToolSelectedDirection = 2;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.North;
             }
             else if (zoneName == "East")
             {
-                ToolSelectedDirection = 3;
+                ToolSelectedDirection = (int)ToolManager.Tools.MillToolOrientation.East;
 
             }
 

@@ -380,7 +380,7 @@ namespace bribeTix
             newToolRow[strToolIDColumnName] = toolNextID;
             // The clone's name is the source name plus a suffix, so the two tools can be told
             // apart in lists.
-            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.BUTTONS, 9);
+            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.BUTTONS, (int)Buttons.Duplicate);
             newToolRow["Created"] = DateTime.Now;
             // Clearing Modified marks the clone as never edited, even though the copied row had a
             // value.
@@ -566,7 +566,7 @@ namespace bribeTix
 
         public void EmptyTextBoxMessage(TextBox field)
         {
-            MessageBox.Show(Languages.GetString(StringTypes.POPUP_MESSAGES, 104));
+            MessageBox.Show(Languages.GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.FieldCannotBeEmpty));
             field.Focus();
         }
 

@@ -355,7 +355,7 @@ namespace bribeTix
             else newToolRow["MillToolShankID"] = DBNull.Value;
             //Change the data so that this tool is unique. Give the tool it's own next ID, set clone name, created/modified.
             newToolRow[strToolIDColumnName] = toolNextID;
-            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.BUTTONS, 9);
+            newToolRow["Name"] = currentRow["Name"] + "_" + ToolManager.Lang.Languages.GetString(StringTypes.BUTTONS, (int)Buttons.Duplicate);
             newToolRow["Created"] = DateTime.Now;
             newToolRow["Modified"] = DBNull.Value;
 
@@ -525,7 +525,7 @@ namespace bribeTix
 
         public void EmptyTextBoxMessage(TextBox field)
         {
-            MessageBox.Show(Languages.GetString(StringTypes.POPUP_MESSAGES, 104));
+            MessageBox.Show(Languages.GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.FieldCannotBeEmpty));
             field.Focus();
         }
 

@@ -39,11 +39,11 @@ namespace bribeTix
             // meaning no group.
             radioBtnNoGroup.Checked = true;
 
-            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 126);
-            radioButtonExistingGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 125);
-            labelToolGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 123);
-            radioBtnNewGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59);
-            buttonOK.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.ImportTo);
+            radioButtonExistingGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.ExistingGroup);
+            labelToolGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.ToolGroupColon);
+            radioBtnNewGroup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_Group);
+            buttonOK.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
         }
 
         private async Task LoadToolFavoritesAsync()

@@ -52,18 +52,18 @@ namespace bribeTix
         {
             if (IsAdd)
             {
-                Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,79);
-                NameLabel.Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,98);
+                Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.New_Location);
+                NameLabel.Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.Enter_Name_Grp);
             }
             else
             {
-                Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,83);
+                Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.Change_Name);
                 Text = "Rename Stock";
-                NameLabel.Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,84);
+                NameLabel.Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.New_Name_Location);
             }
 
-            SaveButton.Text = Languages.GetString(StringTypes.BUTTONS,3);
-            DialogCancelButton.Text = Languages.GetString(StringTypes.BUTTONS,1);
+            SaveButton.Text = Languages.GetString(StringTypes.BUTTONS,(int)Buttons.Save);
+            DialogCancelButton.Text = Languages.GetString(StringTypes.BUTTONS,(int)Buttons.Cancel);
         }
 
         /// <summary>
@@ -180,8 +180,8 @@ namespace bribeTix
             InitializeComponent();
             StockList.View = View.Details;
             StockList.Columns.Add(
-            Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)85),200,HorizontalAlignment.Left);
-            Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,87);
+            Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationName),200,HorizontalAlignment.Left);
+            Text = Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationManagement);
             PopulateStocksList();
         }
 
@@ -272,7 +272,7 @@ namespace bribeTix
         {
             if(StockList.SelectedItems.Count == 0)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)88),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)93),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.PleaseSelectLocationRename),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.NoSelection),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return;
             }
 
@@ -287,7 +287,7 @@ namespace bribeTix
 
             if(stockRow == null)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)94),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationNotFound),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
             }
 
@@ -307,7 +307,7 @@ namespace bribeTix
                     // Check for duplicates using the DataTable.Select method
                     if(stocksTable.Select($"StockName = '{dialog.StockName.Replace("'","''")}' AND StockID <> {stockId}").Length > 0)
                     {
-                        MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)95),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)97),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                        MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationAlreadyExists),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.DuplicateLocationName),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         return;
                     }
 
@@ -321,7 +321,7 @@ namespace bribeTix
                 }
                 catch(SqlException ex) when(ex.Number == 2627)
                 {
-                    MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)96),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)97),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                    MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationAlreadyExistsDB),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.DuplicateLocationName),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 }
                 catch(Exception ex)
                 {
@@ -335,7 +335,7 @@ namespace bribeTix
         {
             if(StockList.SelectedItems.Count == 0)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)89),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)93),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.PleaseSelectLocationDelete),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.NoSelection),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return;
             }
 
@@ -347,7 +347,7 @@ namespace bribeTix
 
             if(stockRow == null)
             {
-                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)94),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationNotFound),"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
             }
 
@@ -362,7 +362,7 @@ namespace bribeTix
                         string.Format(
                       Languages.GetString(StringTypes.LABELS,
                                 LabelTypes.DETAILS,
-                                (DetailsLabels)90),
+                                DetailsLabels.LocationConfirmDelete),
                         stockRow["StockName"]),
                     "Confirm Delete",
                     MessageBoxButtons.YesNo,
@@ -393,7 +393,7 @@ namespace bribeTix
                         {
                             // Cancelling the target choice leaves both the stock and its tools
                             // unchanged.
-                            MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)92),"Operation Cancelled",MessageBoxButtons.OK,MessageBoxIcon.Information);
+                            MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationDeletionCanceled),"Operation Cancelled",MessageBoxButtons.OK,MessageBoxIcon.Information);
                         }
                     }
                     else
@@ -443,7 +443,7 @@ namespace bribeTix
             }
 
             string totalToolsMessage = string.Format(
-        Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,(DetailsLabels)91),totalTools);
+        Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationContains),totalTools);
 
             MessageBox.Show($"Current location contains {totalTools} tool item(s)");
         }

@@ -182,7 +182,7 @@ namespace bribeTix
         /// </summary>
         private void ExceptionErrorMessage(string message)
         {
-            string caption = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 74);
+            string caption = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Error);
 
             MessageBox.Show(message, caption, MessageBoxButtons.OK
                 , MessageBoxIcon.Hand);

@@ -22,9 +22,9 @@ namespace bribeTix.UtilityClasses {
         /// </summary>
         public static List<string> ShankTypeList() {
             return new List<string>() {
-                ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_SHANK, 1),
-                ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_SHANK, 2),
-                ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_SHANK, 3)
+                ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_SHANK, (int)ToolManager.Lang.Languages.MillShankLabels.Straight),
+                ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_SHANK, (int)ToolManager.Lang.Languages.MillShankLabels.Taper),
+                ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_SHANK, (int)ToolManager.Lang.Languages.MillShankLabels.Step)
             };
         }
         /// <summary>
@@ -35,11 +35,11 @@ namespace bribeTix.UtilityClasses {
         /// </summary>
         public static List<Tuple<string, int>> LatheToolHolderTypeList() {
             return new List<Tuple<string, int>>() {
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, 5),4),
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, 3),2),
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, 4),3),
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, 1),0),
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, 2),1) };
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, (int)ToolManager.Lang.Languages.LatheHolderLabels.None),4),
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, (int)ToolManager.Lang.Languages.LatheHolderLabels.Other),2),
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, (int)ToolManager.Lang.Languages.LatheHolderLabels.Custom),3),
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, (int)ToolManager.Lang.Languages.LatheHolderLabels.ToolHolder),0),
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.LATHE_HOLDER, (int)ToolManager.Lang.Languages.LatheHolderLabels.Boring_Bar),1) };
 
         }
         /// <summary>
@@ -49,9 +49,9 @@ namespace bribeTix.UtilityClasses {
         /// </summary>
         public static List<Tuple<string, int>> MillToolHolderTypeList() {
             return new List<Tuple<string, int>>() {
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_HOLDER, 3), 2),
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_HOLDER, 2), 1),
-                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_HOLDER, 1), 0)
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_HOLDER, (int)ToolManager.Lang.Languages.MillHolderLabels.None), 2),
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_HOLDER, (int)ToolManager.Lang.Languages.MillHolderLabels.Custom), 1),
+                new Tuple<string, int>(ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.MILL_HOLDER, (int)ToolManager.Lang.Languages.MillHolderLabels.ToolHolder), 0)
             };
         }
         #endregion

@@ -41,28 +41,28 @@ namespace bribeTix
             // nothing, although a free slot was already requested.
             switch (_ToolClassID)
             {
-                case 0:
+                case (int)ToolClass.MillTool:
                     {
                         ToolManager.Tools.MillTool tool = new ToolManager.Tools.MillTool();
                         tool.FromDataRow(_Row);
                         tool.ToGibbs(index);
                         break;
                     }
-                case 1:
+                case (int)ToolClass.LatheTool:
                     {
                         ToolManager.Tools.LatheTool tool = new ToolManager.Tools.LatheTool();
                         tool.FromDataRow(_Row);
                         tool.ToGibbs(index);
                         break;
                     }
-                case 2:
+                case (int)ToolClass.BroachingTool:
                     {
                         ToolManager.Tools.BroachingTool tool = new ToolManager.Tools.BroachingTool();
                         tool.FromDataRow(_Row);
                         tool.ToGibbs(index);
                         break;
                     }
-                case 3:
+                case (int)ToolClass.Probe:
                     {
                         // ProbeTool takes the row in its constructor instead of through
                         // FromDataRow.

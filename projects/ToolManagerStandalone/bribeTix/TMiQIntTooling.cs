@@ -32,7 +32,7 @@ namespace bribeTix
         {
             System.Text.StringBuilder TempSrcFolder = new StringBuilder(1200);
             int TempFolderPathLength = 1200;
-            gc_GetFolderPath((teFolderPaths)38,TempSrcFolder,TempFolderPathLength);
+            gc_GetFolderPath(teFolderPaths.gc_eIntermediateTooling_PD_Path,TempSrcFolder,TempFolderPathLength);
             IntToolDir = TempSrcFolder.ToString();
             IntToolLibList.Clear(); //ensure empty //
         }

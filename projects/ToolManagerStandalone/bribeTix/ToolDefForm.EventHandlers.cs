@@ -688,7 +688,7 @@ namespace bribeTix
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonManageLocations_Click(object sender, EventArgs e)
         {
             var mgmtForm = new StockManagementForm();
 

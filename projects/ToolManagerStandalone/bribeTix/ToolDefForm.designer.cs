@@ -696,7 +696,7 @@ namespace bribeTix
 			buttonManageLocations.TabIndex = 7;
 			buttonManageLocations.Text = "Manage Locations";
 			buttonManageLocations.UseVisualStyleBackColor = true;
-			buttonManageLocations.Click += button1_Click_1;
+			buttonManageLocations.Click += buttonManageLocations_Click;
 			// 
 			// labelLocations
 			// 

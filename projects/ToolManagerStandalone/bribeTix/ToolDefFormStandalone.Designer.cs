@@ -650,7 +650,7 @@ namespace bribeTix
             this.buttonManageLocations.TabIndex = 7;
             this.buttonManageLocations.Text     = "Manage Locations";
             this.buttonManageLocations.UseVisualStyleBackColor = true;
-            this.buttonManageLocations.Click   += new System.EventHandler(this.button1_Click_1);
+            this.buttonManageLocations.Click   += new System.EventHandler(this.buttonManageLocations_Click);
             // 
             // labelLocations
             // 

@@ -620,7 +620,7 @@ namespace bribeTix
             PicTool_Clicked(sender, e);
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonManageLocations_Click(object sender, EventArgs e)
         {
             var mgmtForm = new StockManagementForm();
 

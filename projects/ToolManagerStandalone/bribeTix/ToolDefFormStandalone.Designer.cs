@@ -527,7 +527,7 @@ namespace bribeTix
             this.chkOther.TabIndex  = 49;
             this.chkOther.Text      = "Other";
             this.chkOther.UseVisualStyleBackColor = true;
-            this.chkOther.CheckedChanged += new System.EventHandler(this._ToolDefFormStandalone_OtherCheckboxChanged);
+            this.chkOther.CheckedChanged += new System.EventHandler(this.chkOther_CheckedChanged);
             // 
             // pnlToolOffsetDetails
             // 

@@ -267,7 +267,7 @@ namespace bribeTix
         /// </summary>
         public event EventHandler<CheckboxStateChangedEventArgs> OtherCheckboxChanged;
 
-        private void _ToolDefFormStandalone_OtherCheckboxChanged(object sender, EventArgs e)
+        private void chkOther_CheckedChanged(object sender, EventArgs e)
         {
             OtherCheckboxChanged?.Invoke(this, new CheckboxStateChangedEventArgs(chkOther.Checked));
         }

@@ -290,8 +290,8 @@ namespace bribeTix
         }
         private void PopulateSuppliers()
         {
-            DataView df = new DataView(ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.Supplier.TableName]);
-            cboSupplier.DataSource = df;
+            DataView supplierDataView = new DataView(ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[ToolManager.Database.Tables.Supplier.TableName]);
+            cboSupplier.DataSource = supplierDataView;
             cboSupplier.DisplayMember = "Name";
             cboSupplier.ValueMember = "SupplierID";
         }

@@ -70,7 +70,7 @@ namespace bribeTix
         /// The caller's ShowDialog check reads this DialogResult. The text is not checked here, so
         /// an empty name goes back to the caller.
         /// </summary>
-        private void SaveButton_Click_1(object sender,EventArgs e)
+        private void SaveButton_Click(object sender,EventArgs e)
         {
             DialogResult = DialogResult.OK;
             Close();
@@ -121,7 +121,7 @@ namespace bribeTix
             SaveButton.TabIndex = 18;
             SaveButton.Text = "Save";
             SaveButton.UseVisualStyleBackColor = true;
-            SaveButton.Click += SaveButton_Click_1;
+            SaveButton.Click += SaveButton_Click;
             // 
             // NameTextBox
             // 

@@ -119,7 +119,7 @@ namespace bribeTix
             this.radioButtonExistingGroup.TabStop = true;
             this.radioButtonExistingGroup.Text = "Existing group";
             this.radioButtonExistingGroup.UseVisualStyleBackColor = true;
-            this.radioButtonExistingGroup.CheckedChanged += new System.EventHandler(this.radioButtonExistedGroups_CheckedChanged);
+            this.radioButtonExistingGroup.CheckedChanged += new System.EventHandler(this.radioButtonExistingGroup_CheckedChanged);
             // 
             // labelNewCreatedGroup
             // 

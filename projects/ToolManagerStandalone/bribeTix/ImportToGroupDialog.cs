@@ -137,7 +137,7 @@ namespace bribeTix
             }
         }
 
-        private void radioButtonExistedGroups_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonExistingGroup_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButtonExistingGroup.Checked)
             {

@@ -147,9 +147,9 @@ namespace bribeTix
                 // the selection is unchanged.
                 if (comboBoxGroups.SelectedItem != null)
                 {
-                    var selectedIndex = (KeyValuePair<int, string>)comboBoxGroups.SelectedItem;
-                    int favoriteId = selectedIndex.Key;
-                    string favoriteName = selectedIndex.Value;
+                    var selectedGroup = (KeyValuePair<int, string>)comboBoxGroups.SelectedItem;
+                    int favoriteId = selectedGroup.Key;
+                    string favoriteName = selectedGroup.Value;
                     ResultOption = favoriteId;
                 }
             }
@@ -205,13 +205,13 @@ namespace bribeTix
         /// </summary>
         private void ShowDialog()
         {
-            using (FavoritesDialog temp = new FavoritesDialog())
+            using (FavoritesDialog favoritesDialog = new FavoritesDialog())
             {
-                temp.IsAdd = true;
-                if(temp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                favoritesDialog.IsAdd = true;
+                if(favoritesDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    GroupName = temp.FavoriteName;
-                    _newGroupName = temp.FavoriteName;
+                    GroupName = favoritesDialog.FavoriteName;
+                    _newGroupName = favoritesDialog.FavoriteName;
                     labelNewCreatedGroup.Text = GroupName;
                 }
             }
@@ -233,9 +233,9 @@ namespace bribeTix
         {
             if (comboBoxGroups.SelectedItem != null)
             {
-                var selectedIndex = (KeyValuePair<int, string>)comboBoxGroups.SelectedItem;
-                ResultOption = selectedIndex.Key;
-                GroupName = selectedIndex.Value;
+                var selectedGroup = (KeyValuePair<int, string>)comboBoxGroups.SelectedItem;
+                ResultOption = selectedGroup.Key;
+                GroupName = selectedGroup.Value;
             }
         }
     }

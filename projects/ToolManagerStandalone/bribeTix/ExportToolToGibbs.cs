@@ -25,9 +25,9 @@ namespace bribeTix
         {
             // Connection settings are read from config and checked on construction, before any
             // export.
-            SQLServer temp = new SQLServer();
-            temp.ReadFromConfig();
-            temp.CheckConnection();
+            SQLServer sqlServer = new SQLServer();
+            sqlServer.ReadFromConfig();
+            sqlServer.CheckConnection();
 
             _ToolClassID = ToolClassID;
             _Row = Row;

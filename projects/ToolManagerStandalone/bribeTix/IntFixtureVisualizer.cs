@@ -33,7 +33,7 @@ namespace bribeTix
         private void PopulateIntFixtLibList()
         {
             // This must run first because it sets _IntFixtFolderPath, which is empty until then.
-            GetIntFixtLibList();
+            GetIntFixtFolderPath();
 
             try
             {
@@ -54,24 +54,24 @@ namespace bribeTix
                             .Where(file => file.Extension.Equals(".bmp", StringComparison.OrdinalIgnoreCase))
                             .Select(file => file.FullName).ToList())
                         {
-                            string pngFileNameExt = Path.GetFileName(imgFile);
+                            string imgFileName = Path.GetFileName(imgFile);
 
                             System.Drawing.Bitmap bitmapImage = new System.Drawing.Bitmap(imgFile);
-                            string pngFileName = Path.GetFileNameWithoutExtension(pngFileNameExt);
+                            string imgTitle = Path.GetFileNameWithoutExtension(imgFileName);
                             int rowNum = dgvIntToolList.Rows.Add();
 
                             //resize for image thumbnail
                             float scaleFactor = 0.30f;
                             // The thumbnail is 30% of the original, truncated. A 200x150 bitmap
                             // gives 60x45.
-                            System.Drawing.Bitmap resizeImage1 = new System.Drawing.Bitmap(bitmapImage, new System.Drawing.Size((int)(bitmapImage.Width * scaleFactor), (int)(bitmapImage.Height * scaleFactor)));
+                            System.Drawing.Bitmap thumbnail = new System.Drawing.Bitmap(bitmapImage, new System.Drawing.Size((int)(bitmapImage.Width * scaleFactor), (int)(bitmapImage.Height * scaleFactor)));
 
                             // Row height follows the thumbnail so the image is shown at full
                             // height.
-                            dgvIntToolList.Rows[rowNum].Height = resizeImage1.Height;
+                            dgvIntToolList.Rows[rowNum].Height = thumbnail.Height;
                             dgvIntToolList.Rows[rowNum].Cells["LibraryName"].Value = libFolderName;
-                            dgvIntToolList.Rows[rowNum].Cells["ToolBlockName"].Value = pngFileName;
-                            dgvIntToolList.Rows[rowNum].Cells["ToolBlockImage"].Value = resizeImage1;
+                            dgvIntToolList.Rows[rowNum].Cells["ToolBlockName"].Value = imgTitle;
+                            dgvIntToolList.Rows[rowNum].Cells["ToolBlockImage"].Value = thumbnail;
                         }
                     }
                 }
@@ -88,7 +88,7 @@ namespace bribeTix
             }
         }
 
-        private void GetIntFixtLibList()
+        private void GetIntFixtFolderPath()
         {
             System.Text.StringBuilder buff = new System.Text.StringBuilder(1200);
             int size = 1200;

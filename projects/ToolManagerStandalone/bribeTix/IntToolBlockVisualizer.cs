@@ -63,7 +63,7 @@ namespace bribeTix
 
             // Sets _IntToolFolderPath first; the scan below reads it, and a path the host leaves
             // empty fails Directory.Exists, so the grid stays empty.
-            GetIntToolLibList();
+            GetIntToolFolderPath();
 
             try
             {
@@ -108,15 +108,15 @@ namespace bribeTix
 
                             // Thumbnails are 30% of the source, truncated to whole pixels, e.g.
                             // 400x250 becomes 120x75.
-                            float iScale = 0.3f;
-                            Bitmap returnImage = new Bitmap(Bmp, new Size((int)(Bmp.Width*iScale), (int)(Bmp.Height * iScale)));
+                            float scaleFactor = 0.3f;
+                            Bitmap thumbnail = new Bitmap(Bmp, new Size((int)(Bmp.Width*scaleFactor), (int)(Bmp.Height * scaleFactor)));
 
                             // Row height follows the thumbnail so the whole image shows in its
                             // cell.
-                            dgvIntToolList.Rows[Idx].Height = returnImage.Height;
+                            dgvIntToolList.Rows[Idx].Height = thumbnail.Height;
                             dgvIntToolList.Rows[Idx].Cells["LibraryName"].Value = LibName;
                             dgvIntToolList.Rows[Idx].Cells["ToolBlockName"].Value = ImgTitle;
-                            dgvIntToolList.Rows[Idx].Cells["ToolBlockImage"].Value = returnImage;
+                            dgvIntToolList.Rows[Idx].Cells["ToolBlockImage"].Value = thumbnail;
 
                             Y = Y + this.Height;
                         }
@@ -131,7 +131,7 @@ namespace bribeTix
             }
         }
 
-        void GetIntToolLibList()
+        void GetIntToolFolderPath()
         {
             StringBuilder PathStringBuilder = new StringBuilder(1200);
             int PathStrLen = 1200;

@@ -130,7 +130,7 @@ namespace bribeTix
         {
             var classIntTool = new TMiQIntTooling();
 
-            var ListOfMDD = new List<string>(); ;
+            var toolblockLibs = new List<string>(); ;
             //  look in the selected MDD
             try
             {
@@ -143,9 +143,9 @@ namespace bribeTix
                 classIntTool.ReadITDFile();
 
                 // get the list of available toolblock libraries from the (tuple) ITP.DAT file
-                foreach (var list in classIntTool.IntToolLibList)
+                foreach (var libName in classIntTool.IntToolLibList)
                 {
-                    ListOfMDD.Add(list);
+                    toolblockLibs.Add(libName);
                 }
             }
             catch (Exception)
@@ -156,16 +156,16 @@ namespace bribeTix
             }
 
 
-            return ListOfMDD;
+            return toolblockLibs;
         }
         private void PopulateAvailLibsLstBox()
         {
             lstBoxAvailableLibs.Items.Clear();
             try
             {
-                foreach (var list in AvailableToolblockLibs())
+                foreach (var libName in AvailableToolblockLibs())
                 {
-                    lstBoxAvailableLibs.Items.Add(list);
+                    lstBoxAvailableLibs.Items.Add(libName);
                 }
             }
             catch (Exception ex)

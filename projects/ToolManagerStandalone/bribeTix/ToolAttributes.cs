@@ -26,24 +26,24 @@ namespace bribeTix
         /// If gc_GetPartAttDef does not report an id above zero, attName is installed as an integer
         /// definition and looked up again to get its id.
         /// </summary>
-        public static void AddAttributeToTool(int toolTile,string attName,int attValue)
+        public static void AddAttributeToTool(int tool,string attName,int attValue)
         {
             IntPtr attValueListHead = IntPtr.Zero;
             IntPtr attDefsListHead = IntPtr.Zero;
 
-            var ExistingToolAttributeNameToFind = -1;
+            var attDefId = -1;
 
-            GCAPI.gc_GetPartAttDef(attName,ref ExistingToolAttributeNameToFind);
+            GCAPI.gc_GetPartAttDef(attName,ref attDefId);
 
-            if(ExistingToolAttributeNameToFind <= 0)
+            if(attDefId <= 0)
             {
                 GCAPI.gc_InstallAttDef(attName,GCAPI.gc_eAttType.gc_eAttInt);
-                GCAPI.gc_GetPartAttDef(attName,ref ExistingToolAttributeNameToFind);
+                GCAPI.gc_GetPartAttDef(attName,ref attDefId);
             }
 
             IntPtr AttValueListHead = IntPtr.Zero;
 
-            gc_AddToolAttList(toolTile,out AttValueListHead);
+            gc_AddToolAttList(tool,out AttValueListHead);
         }
     }
 }

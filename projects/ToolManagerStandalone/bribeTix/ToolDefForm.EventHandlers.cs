@@ -132,7 +132,6 @@ namespace bribeTix
             {
                 string strPartMaterial = txtPartMaterial.Text;
                 StringBuilder builder = new StringBuilder(256);
-                JalnoViaPartMaterial gibbsAllows = new JalnoViaPartMaterial();
 
                 builder.Append(txtPartMaterial.Text);
                 builder.Append(" with " + txtPartAlloy.Text);
@@ -514,7 +513,7 @@ namespace bribeTix
             if (ToolTypeID == 0)
             {
                 Row["MillToolSpindleDirectionID"] =
-                    Convert.ToInt32(cboSpindleDir.SelectedIndex);
+                    cboSpindleDir.SelectedIndex;
             }
             else
             {
@@ -524,12 +523,12 @@ namespace bribeTix
 
         private void txtToolComment_TextChanged(object sender, EventArgs e)
         {
-            Row["Comment"] = txtToolComment.Text.ToString();
+            Row["Comment"] = txtToolComment.Text;
         }
 
         private void txtToolName_TextChanged(object sender, EventArgs e)
         {
-            Row["Name"] = txtToolName.Text.ToString();
+            Row["Name"] = txtToolName.Text;
         }
         #endregion
 
@@ -556,7 +555,7 @@ namespace bribeTix
             // The bar code always mirrors the item number text.
             UpdateItemBarCode();
             TMiQItemNumber = txtTMiQItemNum.Text;
-            Row["ItemNumber"] = txtTMiQItemNum.Text.ToString();
+            Row["ItemNumber"] = txtTMiQItemNum.Text;
         }
 
         private void UpdateItemBarCode()

@@ -93,8 +93,8 @@ namespace bribeTix
 
       txtToolID.Text = GibbsToolID.ToString();
       txtToolgroupPosition.Text = ToolPosition.ToString();
-      txtToolComment.Text = ToolComment?.ToString() ?? string.Empty;
-      txtToolName.Text = ToolName?.ToString() ?? string.Empty;
+      txtToolComment.Text = ToolComment ?? string.Empty;
+      txtToolName.Text = ToolName ?? string.Empty;
 
       txtTMiQItemNum.Text = TMiQItemNumber;
       // TMiQNotes is converted with ToString() without a null guard, unlike the comment and name

@@ -661,16 +661,13 @@ namespace bribeTix
         /// </summary>
         private string QueryString(string table, string column, int toolID)
         {
-            string theQuery = string.Empty;
-            theQuery = "SELECT " + column + " FROM " + table + " WHERE ToolID = " + toolID.ToString("#####");
-            return theQuery;
+            return "SELECT " + column + " FROM " + table + " WHERE ToolID = " + toolID.ToString("#####");
         }
 
         private string GetCellData(string table, string column, int toolID)
         {
-            string toolFileValue = string.Empty;
             QueryString(table, column, toolID);
-            return toolFileValue;
+            return string.Empty;
         }
 
     }

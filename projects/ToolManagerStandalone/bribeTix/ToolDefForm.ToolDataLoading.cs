@@ -58,7 +58,6 @@ namespace bribeTix
             // DateTime.Now is read once, so a missing Created stamp and the Modified fallback that
             // derives from it share the same instant.
             DateTime def = DateTime.Now;
-            string defdt = def.ToString();
             // DateTime.Parse uses the current culture. A stamp written under another culture's
             // date order can throw or read day and month swapped.
             DateCreated = Row["Created"] != DBNull.Value ? DateTime.Parse(Row["Created"].ToString()) : def;

@@ -30,7 +30,7 @@ namespace bribeTix
         /// </summary>
         private void PopulateStocks()
         {
-            int selectedToolId = Convert.ToInt32(ToolId);
+            int selectedToolId = ToolId;
             var stockTable = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[Stocks.TableName];
             var stockToolsTable = ToolManager.Database.SQLServerConnection.Connection.MyDataSet.Tables[StocksTools.TableName];
 
@@ -95,7 +95,7 @@ namespace bribeTix
         private void UpdateQuantity(DataGridViewRow row, int change)
         {
             int stockID = (int)row.Cells["StockID"].Value;
-            int toolID = Convert.ToInt32(ToolId);
+            int toolID = ToolId;
 
             int newQuantity = Convert.ToInt32(row.Cells["Quantity"].Value) + change;
             // A decrease from 0 stops here, before the grid cell or the table is touched, so
@@ -226,7 +226,7 @@ namespace bribeTix
         private void UpdateQuantityFromCell(DataGridViewRow row)
         {
             int stockID = (int)row.Cells["StockID"].Value;
-            int toolID = Convert.ToInt32(ToolId);
+            int toolID = ToolId;
 
             // A null cell is read as 0, which deletes the existing row.
             if (!int.TryParse(row.Cells["Quantity"].Value?.ToString() ?? "0", out int newQuantity) || newQuantity < 0)

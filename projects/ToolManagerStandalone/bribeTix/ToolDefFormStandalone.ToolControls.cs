@@ -666,17 +666,14 @@ namespace bribeTix
         /// </summary>
         private string QueryString(string table, string column, int toolID)
         {
-            string bob = "SELECT " + column + " FROM " + table + " WHERE ToolID = " + toolID.ToString("#####");
-            return bob;
+            return "SELECT " + column + " FROM " + table + " WHERE ToolID = " + toolID.ToString("#####");
         }
 
         private string GetCellData(string table, string column, int toolID)
         {
-            string result = string.Empty;
+            QueryString(table, column, toolID);
 
-            string bob = QueryString(table, column, toolID);
-
-            return result;
+            return string.Empty;
         }
     }
 }

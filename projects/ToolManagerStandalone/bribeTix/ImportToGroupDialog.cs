@@ -148,9 +148,7 @@ namespace bribeTix
                 if (comboBoxGroups.SelectedItem != null)
                 {
                     var selectedGroup = (KeyValuePair<int, string>)comboBoxGroups.SelectedItem;
-                    int favoriteId = selectedGroup.Key;
-                    string favoriteName = selectedGroup.Value;
-                    ResultOption = favoriteId;
+                    ResultOption = selectedGroup.Key;
                 }
             }
         }
@@ -159,8 +157,7 @@ namespace bribeTix
         {
             // The new ID is the highest existing ID plus 1. IDs 3 and 7 give 8, and an empty table
             // gives 1.
-            int result = this.toolFavoritesTable.AsEnumerable().Select(row => row.Field<int>("ToolFavoriteID")).DefaultIfEmpty(0).Max() + 1;
-            return result;
+            return this.toolFavoritesTable.AsEnumerable().Select(row => row.Field<int>("ToolFavoriteID")).DefaultIfEmpty(0).Max() + 1;
         }
 
         private bool IsGroupNameUnique(string name)
@@ -225,8 +222,7 @@ namespace bribeTix
         public string GetFavoriteGroupNameById(int toolFavoriteId)
         {
             var row = toolFavoritesTable.AsEnumerable().FirstOrDefault(r => r.Field<int>("ToolFavoriteID") == toolFavoriteId);
-            var result = row?.Field<string>("Name") ?? "Unknown Group";
-            return result;
+            return row?.Field<string>("Name") ?? "Unknown Group";
         }
 
         private void comboBoxGroups_SelectedIndexChanged(object sender, EventArgs e)

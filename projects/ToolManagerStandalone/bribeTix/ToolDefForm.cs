@@ -620,18 +620,18 @@ namespace bribeTix
         private void PopulateFritzPartInfo()
         {
             // Get the part material, alloy and hardness
-            var sb = new System.Text.StringBuilder();
+            var partMaterial = new System.Text.StringBuilder();
             // Reads three part-info fields from the open CAM part by numeric selector: 3 fills the
             // material box, 2 the alloy box and 4 the hardness box. Each call gets its own
             // StringBuilder so one field's text never carries into the next.
-            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartFamily, sb);
-            txtPartMaterial.Text = sb.ToString();
-            var sb1 = new System.Text.StringBuilder();
-            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartAlloy, sb1);
-            txtPartAlloy.Text = sb1.ToString();
-            var sb2 = new System.Text.StringBuilder();
-            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartHardness, sb2);
-            txtPartHardness.Text = sb2.ToString();
+            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartFamily, partMaterial);
+            txtPartMaterial.Text = partMaterial.ToString();
+            var partAlloy = new System.Text.StringBuilder();
+            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartAlloy, partAlloy);
+            txtPartAlloy.Text = partAlloy.ToString();
+            var partHardness = new System.Text.StringBuilder();
+            JalnoVia.GCAPI.gc_GetPartInfoS((int)JalnoVia.GCAPI.tePartInfo.esPartHardness, partHardness);
+            txtPartHardness.Text = partHardness.ToString();
         }
 
         /// <summary>

@@ -1,494 +1,339 @@
 using System;
-using System.Drawing;
+using System.ComponentModel;
 using System.Data;
-using System.Linq;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
-
-using System.IO;
-
-using System.Drawing.Printing;
-
-using ToolManager.Database;
-using ToolManager.Database.Tables;
-using ToolManager.Lang;
+using System.Xml.Serialization;
 using ToolManager.Columns;
-using NLog;
+using ToolManager.Database;
+using ToolManager.ExtraComponents;
+using ToolManager.FileSystem;
+using ToolManager.Lang;
+using ToolManager.MenuComponents;
+using ToolManager.Product;
+using ToolManager.Tools;
 using Tables = ToolManager.Database.Tables;
 
 namespace ToolManager.Windows
 {
-    using Tools = ToolManager.Database.Tables.Tools;
-
-    public class TMiQGroupManagementControl : TMiQGroupTableManagementControl
+    /// <summary>
+    /// Grid page for the holder library. It filters by favourite groups, edits holders, prints a
+    /// report, and moves holders to and from JalnoVia tools.
+    /// </summary>
+    public class HolderManagementControl : TableManagementControl
     {
-        private static readonly ILogger _logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.ILogger _logger = NLog.LogManager.GetCurrentClassLogger();
+        private IContainer components;
 
-        /// <summary>
-        /// DataView with all tools to commit
-        /// </summary>
-        private DataView dataView;
-
-        /// <summary>
-        /// DataTable from all tools to commit
-        /// </summary>
-        private DataTable dataTable;
-
-        /// <summary>
-        /// ColumnType for setup of specific table columns
-        /// </summary>
-        private ColumnInfoManager.ColumnTypes columnTypes;
-
-        /// <summary>
-        /// Holder of selected Item in the SideBar
-        /// </summary>
-        public int ItemSelection { get; set; }
-
-        #region constructure
-        public TMiQGroupManagementControl():
-            base()
+        public HolderManagementControl()
         {
-            // Load Class Objects
-            InitializeComponent();            
-        }
-        #endregion constructure
 
-        #region events
-        /// <summary>
-        /// Defining eventhandler for SelectedIndexChanged event of the combobox in the SideMenu
-        /// while selecting a group or all tools
-        /// </summary>
-        public event EventHandler<ComboBoxSelectedIndexChangedEventArgs> ComboBoxSelectedIndexChanged;
-        #endregion events
-        #region public
-        /// <summary>
-        /// Override function to initial setup of the UserControl and the invoking events
-        /// </summary>
-        /// <param name="showErrorMessage"></param>
+            InitializeComponent();
+        }
+
         public override void LoadControl(bool showErrorMessage)
         {
+            // A busy BackgroundWorker during load is ignored without logging. Other errors are
+            // logged and shown only when showErrorMessage is true.
             try
             {
-                // Assign the data to the DataGridView as the DataSource
+                DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]);
                 ManagerDataGridView.Data = dataView;
-                // Setup the column.
                 ManagerDataGridView.SortString = PrimaryKey;
-
-                // Setup the columns with the data from the GibbsColumn xml file and the SQL server database columns
-                ManagerDataGridView.LoadColumnInfo(columnTypes);
-                // Load favorites and commit the result to the context menu item in the ManagerDataGridView
+                ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.HOLDER);
+                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 13);
+                TopPanel.Text2 = "";
                 LoadFavoritesForContextMenu();
+
+            }
+            catch (InvalidOperationException ex) when (ex.Message.Contains("This BackgroundWorker is currently busy"))
+            {
             }
             catch (Exception ex)
             {
-                _logger.Error(ex);
-
-                // Raise an exception message if the dialog visibility is set
+                _logger.Error(ex); ;
                 if (showErrorMessage)
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1)
-                        .Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1))
-                        + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2),
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), 
-                        MessageBoxButtons.OK, 
-                        MessageBoxIcon.Error);
+                {
+                    MessageBox.Show("Something went wrong: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
             }
         }
 
-        /// <summary>
-        /// Set up the private fields by ItemSelection (Tool, Holder or Fixture)
-        /// </summary>
-        private void SetItemData()
-        {
-            // Each case sets the view, the table and the column type together. Later loading
-            // relies on all three belonging to the same table.
-            switch (ItemSelection)
-            {
-                // Set the Tool Defaults
-                case (int)TabType.Tools:
-                    // Setting up filtered data from the data base connection
-                    dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName]);
-                    dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.TOOL;
-                    break;
-
-                // Set the Holder Defaults
-                case (int)TabType.Holders:
-                    dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]);
-                    dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.HOLDER;
-                    break;
-
-                case (int)TabType.Fixtures:
-                    dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]);
-                    dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.FIXTURE;
-                    break;
-
-                // Set the complete Tools view as default
-                default:
-                    dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName]);
-                    dataTable = SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName];
-                    columnTypes = ColumnInfoManager.ColumnTypes.TOOL;
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// Raise the ComboBoxSelectedIndexChanged event and store the
-        /// selected index number for loading the right database data
-        /// </summary>
-        /// <param name="e"></param>
-        protected virtual void OnComboBoxSelectedIndexChanged(ComboBoxSelectedIndexChangedEventArgs e)
-        {
-            // Subscribers are invoked before ItemSelection and the data fields change, so they
-            // still see the previous selection.
-            ComboBoxSelectedIndexChanged?.Invoke(this, e);
-
-            // Storing from 0 (Tools) to 2 (Fixtures) to select the right database and to initial the dataview
-            ItemSelection = e.SelectedIndex;
-            // Index 0 selects Tools, 1 Holders and 2 Fixtures. Any other index falls back to Tools
-            // in SetItemData.
-            SetItemData();
-        }
-
-        /// <summary>
-        /// Receive the ChangedIndex of the combobox in the Sidebar and preload all data with that index
-        /// </summary>
-        /// <param name="selectedIndex"></param>
-        public void NotifyComboBoxSelectedIndexChanged(int selectedIndex)
-        {
-            OnComboBoxSelectedIndexChanged(new ComboBoxSelectedIndexChangedEventArgs(selectedIndex));
-        }
-
-        /// <summary>
-        /// Save the column layout and reload the table data
-        /// </summary>
         public override void UpdateTable()
         {
             try
             {
-                // The layout is saved before the grid is rebuilt so the user's column changes
-                // survive the reload. The filter is reapplied afterwards because the new DataView
-                // starts without one. Exceptions are swallowed, so a failed step silently skips
-                // the rest.
-                SaveColumnLayout(columnTypes);
-                ManagerDataGridView.Update(new DataView(dataTable), columnTypes);
+                // The pending holder and group rows are written first: this is the save that
+                // MainWindow calls on every view change and on Close.
+                SQLServerConnection.Connection.UpdateAll();
+                // The column layout is saved before the view is replaced, so it survives the
+                // rebuild.
+                SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
                 LoadFavoritesForContextMenu();
-                FilterTable(CurrentGroupID);
+                // The new view starts unfiltered, so the current favourite filter is applied
+                // again.
+                FilterTable(CurrentFavoriteID);
             }
-            catch(Exception)
+            catch (Exception ex)
             {
-                
+                _logger.Error(ex); ;
             }
         }
 
-        /// <summary>
-        /// Filter the Table
-        /// </summary>
-        /// <param name="filterId">Parameter for filter ID</param>
         public override void FilterTable(int filterId)
         {
-            // Builds a RowFilter such as "ToolID IN (3,7,12)" from the junction rows of the group.
-            // With no junction rows it uses "ToolID = -999" instead, which matches no row, so an
-            // empty group shows an empty grid rather than every tool. An empty "IN ()" list would
-            // not parse.
-            DataRow[] dataRows = FavoriteJunctionDataSource.Select($"ToolFavoriteID = {filterId}");
-            StringBuilder strBuilder = new StringBuilder();
-            if (dataRows.Length >= 1)
-                strBuilder.Append("ToolID IN (");
-            else
-                strBuilder.Append("ToolID = -999");
-            for (int j = 0; j < dataRows.Length; j++)
+            DataRow[] array = FavoriteJunctionDataSource.Select("HolderFavoriteID = " + filterId);
+            StringBuilder stringBuilder = new StringBuilder();
+            if (array.Length >= 1)
             {
-                // The id is read from the junction row by the tools primary key column name, so
-                // the junction table must carry a column of that name.
-                strBuilder.Append(dataRows[j][PrimaryKey].ToString());
-                if (j + 1 < dataRows.Length)
-                    strBuilder.Append(",");
+                stringBuilder.Append("HolderID IN (");
             }
-            if (dataRows.Length >= 1)
-                strBuilder.Append(")");
-            ManagerDataGridView.FilterString = strBuilder.ToString();
-        }
-        #endregion
-        #region properties
-        /// <summary>
-        /// Display member for the favorites combo box
-        /// </summary>
-        public override string FavoriteDisplayMember
-        {
-            get => "Name";
+            else
+            {
+                // With no junction rows, "HolderID IN ()" would be an empty list. A key of -999 is
+                // used instead so the filter shows no holders. With rows for holders 3 and 7, the
+                // filter reads "HolderID IN (3,7)".
+                stringBuilder.Append("HolderID = -999");
+            }
+
+            for (int i = 0; i < array.Length; i++)
+            {
+                stringBuilder.Append(array[i][PrimaryKey].ToString());
+                if (i + 1 < array.Length)
+                {
+                    stringBuilder.Append(",");
+                }
+            }
+
+            if (array.Length >= 1)
+            {
+                stringBuilder.Append(")");
+            }
+
+            ManagerDataGridView.FilterString = stringBuilder.ToString();
         }
 
-        /// <summary>
-        /// Value member for the favorites combo  box
-        /// </summary>
-        public override string FavoriteValueMember
-        {
-            get => FavoritePrimaryKey;
-        }
+        public override string FavoriteDisplayMember => "Name";
+
+        public override string FavoriteValueMember => FavoritePrimaryKey;
+
+        public override DataTable FavoriteDataSource => SQLServerConnection.Connection.MyDataSet.Tables[Tables.HolderFavorites.TableName];
+
+        public override DataTable FavoriteJunctionDataSource => SQLServerConnection.Connection.MyDataSet.Tables[Tables.HoldersHolderFavorites.TableName];
+
+        public override string PrimaryKey => Tables.Holders.PrimaryKey;
+
+        public override string FavoritePrimaryKey => Tables.HolderFavorites.PrimaryKey;
+
+        public override DataTable ControlDataSource => SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName];
 
         /// <summary>
-        /// The datasource for the favourite combo box
-        /// </summary>
-        public override DataTable FavoriteDataSource
-        {
-            get => SQLServerConnection.Connection.MyDataSet.Tables[ToolFavorites.TableName];
-        }
-
-        /// <summary>
-        /// The datasource for the junction table
-        /// </summary>
-        public override DataTable FavoriteJunctionDataSource
-        {
-            get => SQLServerConnection.Connection.MyDataSet.Tables[ToolsToolFavorites.TableName];
-        }
-
-        /// <summary>
-        /// The primary key of the tools table
-        /// </summary>
-        public override string PrimaryKey
-        {
-            get => Tools.PrimaryKey;
-        }
-
-        /// <summary>
-        /// The primary key of the favourites table
-        /// </summary>
-        public override string FavoritePrimaryKey
-        {
-            get => ToolFavorites.PrimaryKey;
-        }
-
-        /// <summary>
-        /// The datasource of the control
-        /// </summary>
-        public override DataTable ControlDataSource
-        {
-            get => SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName];
-        }
-
-        /// <summary>
-        /// Returns the key of the first selected row, or -1 when nothing is selected.
+        /// Gives the key of the first selected row, or -1 when nothing is selected.
         /// </summary>
         public override int SelectedID
         {
             get
             {
                 if (ManagerDataGridView.SelectedRows.Count > 0)
+                {
                     return Convert.ToInt32(((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row[PrimaryKey]);
-                else
-                    return -1;
+                }
+                return -1;
             }
         }
 
-        #endregion properties
-        #region TopMenu
         public override void TopMenu_Print_Click(object sender, EventArgs e)
         {
             if (SetupPrinter())
             {
-                PrintPreviewDialog ppd = new PrintPreviewDialog()
+                new PrintPreviewDialog
                 {
                     ClientSize = new Size(800, 600),
                     Document = DataGridPrintDocument
-                };
-                ppd.ShowDialog();
+                }.ShowDialog();
             }
         }
-        #endregion TopMenu
-
-        #region SideMenu
 
         public override void FavoritesControl_Add_Click(object sender, EventArgs e)
         {
-            // The filter is cleared before the favourites window opens. UpdateTable reapplies the
-            // current group after the window closes.
             ManagerDataGridView.FilterString = "";
-            FavoriteManagementWindow fmw = new FavoriteManagementWindow
+            new FavoriteManagementWindow()
             {
-                FavoriteTableName = ToolFavorites.TableName,
-                FavoriteIdField = ToolFavorites.PrimaryKey,
-                JunctionTableName = ToolsToolFavorites.TableName,
-                TableIdField = Tools.PrimaryKey,
-                TableName = Tools.TableName,
-                NameColumnText = "Tools",
+                FavoriteTableName = Tables.HolderFavorites.TableName,
+                FavoriteIdField = Tables.HolderFavorites.PrimaryKey,
+                JunctionTableName = Tables.HoldersHolderFavorites.TableName,
+                TableIdField = Tables.Holders.PrimaryKey,
+                TableName = Tables.Holders.TableName,
+                NameColumnText = "Holders",
                 CommentColumnText = "Notes"
-            };
-            fmw.ShowDialog();
+            }.ShowDialog();
+            // The filter cleared above is restored here through the current favourite.
             UpdateTable();
         }
+
         public override void FavoritesControl_Favorites_SelectedValueChanged(object sender, EventArgs e)
         {
-            MenuComponents.SideMenuControl favoritesControl = sender as MenuComponents.SideMenuControl;
-            if (favoritesControl == null)
+            if (!(sender is SideMenuControl sideMenuControl))
+            {
                 return;
-            if (favoritesControl.FavoritesComboBoxSelectedValue == null)
+            }
+
+            if (sideMenuControl.FavoritesComboBoxSelectedValue == null)
+            {
                 return;
-            // While the combo box is still binding, SelectedValue can be the bound DataRowView
-            // rather than the id. Those calls are ignored so the cast below only ever sees the
-            // value member.
-            if (favoritesControl.FavoritesComboBoxSelectedValue is DataRowView)
+            }
+
+            // A DataRowView value means the value member is not in effect yet. Only an int id
+            // applies a filter, and the cast below requires a boxed int.
+            if (sideMenuControl.FavoritesComboBoxSelectedValue is DataRowView)
+            {
                 return;
-            // The group id is kept so that UpdateTable and the add functions can reapply the
-            // filter and link new rows to this group.
-            CurrentGroupID = (int)favoritesControl.FavoritesComboBoxSelectedValue;
-            FilterTable(CurrentGroupID);
+            }
+
+            CurrentFavoriteID = (int)sideMenuControl.FavoritesComboBoxSelectedValue;
+            FilterTable(CurrentFavoriteID);
         }
 
-        #endregion SideMenu
-
-        #region ActionMenu
-
-        /// <summary>
-        /// Actionmenu add function: Add holder manually
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         public override void ActionMenu_Add_Click(object sender, EventArgs e)
         {
-            // Filters are switched off so the new entry is visible whatever the current filter.
             ManagerDataGridView.DeactivateFilters();
-
             HolderDialog holderDialog = new HolderDialog
             {
                 NewHolder = true
             };
-            DataRow newRow = SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName].NewRow();
-            holderDialog.Row = newRow;
+            DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
+            holderDialog.Row = dataRow;
             if (holderDialog.ShowDialog() == DialogResult.OK)
             {
-                // An empty Created cell marks a row the dialog filled from scratch, so it gets a
-                // creation time. Otherwise only the modification time is set.
-                if (newRow["Created"].ToString()== "")
+                // An empty Created marks a row the dialog never dated, so it gets Created.
+                // Otherwise the row only gets Modified.
+                if (dataRow["Created"].ToString() == "")
                 {
-
-                    newRow["Created"] = DateTime.Now;
+                    dataRow["Created"] = DateTime.Now;
                 }
                 else
                 {
-                    newRow["Modified"] = DateTime.Now;
+                    dataRow["Modified"] = DateTime.Now;
                 }
-                
-                SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName].Rows.Add(newRow);
 
-                DataRow newFavRow = FavoriteJunctionDataSource.NewRow();
-                newFavRow[HolderFavorites.PrimaryKey] = Convert.ToString(0);
-                newFavRow[Tables.Holders.PrimaryKey] = newRow[Tools.PrimaryKey];
-
-                // Beyond the group 0 link, a new entry is also linked to the group currently
-                // filtered. Otherwise it would vanish from the grid after the filter is reapplied.
-                // An id of 0 or less means no group is selected.
-                if (CurrentGroupID > 0)
+                SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
+                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                // Every holder added here also gets a junction row under favourite 0, so favourite
+                // 0 lists every holder added, duplicated or imported through this control.
+                dataRow2[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+                dataRow2[Tables.Holders.PrimaryKey] = dataRow[Tables.Holders.PrimaryKey];
+                // A holder added while a favourite is selected also joins that favourite.
+                // Otherwise it is only in favourite 0.
+                if (CurrentFavoriteID > 0)
                 {
-                    DataRow groupFavRow = FavoriteJunctionDataSource.NewRow();
-                    groupFavRow[FavoritePrimaryKey] = Convert.ToString(CurrentGroupID);
-                    groupFavRow[PrimaryKey] = newRow[PrimaryKey];
-                    FavoriteJunctionDataSource.Rows.Add(groupFavRow);
+                    DataRow dataRow3 = FavoriteJunctionDataSource.NewRow();
+                    dataRow3[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                    dataRow3[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(dataRow3);
                 }
-                FavoriteJunctionDataSource.Rows.Add(newFavRow);
-                // Called with null arguments to refresh the selection-dependent UI for the new row
-                // before the table reload.
+
+                FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                // The selection handler is called directly, so it must accept a null sender and
+                // null arguments.
                 ManagerDataGridView_SelectionChanged(null, null);
                 UpdateTable();
             }
         }
 
-        /// <summary>
-        /// Action menu delete function: Delete the tool from the database
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         public override void ActionMenu_Delete_Click(object sender, EventArgs e)
         {
             int count = ManagerDataGridView.SelectedRows.Count;
             if (count > 0)
             {
                 DeleteDialog deleteDialog;
-                bool checkDelete;
-                bool deleteAll = false;
-
-                foreach (DataGridViewRow row in ManagerDataGridView.SelectedRows)
+                bool flag;
+                bool flag2 = false;
+                foreach (DataGridViewRow selectedRow in ManagerDataGridView.SelectedRows)
                 {
-                    checkDelete = false;
-                    // Once the user has ticked delete-all in the dialog, no further dialogs are
-                    // shown and each remaining selected row is marked for deletion directly.
-                    if (!deleteAll)
+                    flag = false;
+                    if (!flag2)
                     {
-                        deleteDialog = new DeleteDialog();
-                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0);
-                        deleteDialog.Info = new object[] 
+                        deleteDialog = new DeleteDialog
                         {
-                            row.Cells["Name"].Value,
-                            row.Cells["ToolFile"].Value,
-                            row.Cells["Notes"].Value
+                            Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1),
+                            Info = new object[3] { selectedRow.Cells["Name"].Value, selectedRow.Cells["HolderFile"].Value, selectedRow.Cells["Notes"].Value }
                         };
-                        // The picture is looked up in the holder image folder. The dialog shows it
-                        // only if the file exists, so a missing or empty Picture cell shows no
-                        // image.
-                        var picture = ToolManager.FileSystem.ToolManagerFolder.FolderPath(ToolManager.FileSystem.ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
-                        if(File.Exists(picture))
+                        // The picture is shown only if its file exists in the image folder.
+                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + selectedRow.Cells["Picture"].Value;
+                        if (File.Exists(text))
                         {
-                            deleteDialog.ItemImage = System.Drawing.Image.FromFile(picture);
+                            deleteDialog.ItemImage = Image.FromFile(text);
                         }
-                        
-                        // The dialog only offers the delete-all option when more than one row is
-                        // selected. The count is decremented per row, so it reflects the rows
-                        // still to go.
-                        deleteDialog.MultipleDelete = count > 1;
 
+                        // count drops by one per holder handled, so the multi-delete option shows
+                        // only while more than one selected holder remains. With three selected,
+                        // it shows for the first two and not for the last.
+                        deleteDialog.MultipleDelete = count > 1;
                         switch (deleteDialog.ShowDialog())
                         {
+                            case DialogResult.Abort:
+                            case DialogResult.Retry:
+                            case DialogResult.Ignore:
+                            case DialogResult.Yes:
+                            case DialogResult.No:
+                            case DialogResult.None:
+                                break;
                             case DialogResult.OK:
-                                deleteAll = deleteDialog.DeleteAll;
-                                checkDelete = true;
+                                // After the first OK with DeleteAll set, the remaining selected
+                                // holders skip the dialog and are deleted.
+                                flag2 = deleteDialog.DeleteAll;
+                                flag = true;
                                 break;
                             case DialogResult.Cancel:
-                                // Cancel leaves the whole method at once, without the UpdateTable
-                                // call below. Rows handled before the cancel are not reconsidered.
+                                // Cancel stops at this holder without refreshing the table.
+                                // Holders deleted earlier in the loop stay deleted.
                                 return;
                         }
                     }
                     else
-                        checkDelete = true;
-
-                    DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName]);
-                    dataView.Sort = "ToolID";
-
-                    DataRowView[] holders = dataView.FindRows(row.Cells["ToolID"].Value);
-
-                    if (holders.Length > 0)
                     {
-                        if (MessageBox.Show(
-                                                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Holder_Assigned), 
-                                                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), 
-                                                MessageBoxButtons.YesNo, 
-                                                MessageBoxIcon.Warning) == DialogResult.Yes)
+                        flag = true;
+                    }
+
+                    // Sorting on HolderID lets FindRows return every tool that uses this holder.
+                    DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName])
+                    {
+                        Sort = "HolderID"
+                    };
+                    DataRowView[] array = dataView.FindRows(selectedRow.Cells["HolderID"].Value);
+                    if (flag && array.Length != 0)
+                    {
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
-                            // Only runs if the user answers Yes. The matching rows get ToolID set
-                            // to DBNull and ToolTypeID set to 0 before the tool is deleted.
-                            // Answering No keeps this tool.
-                            foreach (DataRowView holderRow in holders)
+                            DataRowView[] array2 = array;
+                            foreach (DataRowView dataRowView in array2)
                             {
-                                DataRow newRow = holderRow.Row;
-                                newRow["ToolID"] = DBNull.Value;
-                                newRow["ToolTypeID"] = 0;
-                                checkDelete = true;
+                                DataRow row = dataRowView.Row;
+                                // Tools that use the holder are detached from it before it is
+                                // deleted. Answering No keeps the holder.
+                                row["HolderID"] = DBNull.Value;
+                                // The holder type is reset together with the holder id.
+                                row["ToolHolderTypeID"] = 0;
+                                flag = true;
                             }
                         }
                         else
                         {
-                            checkDelete = false;
+                            flag = false;
                         }
                     }
 
-                    if (checkDelete)
+                    if (flag)
                     {
-                        // The delete goes through Tools.DeleteByToolID on the shared DataSet using
-                        // the key read from the grid cell.
-                        int toolID = Convert.ToInt32(row.Cells[PrimaryKey].Value);
-                        
-                        Tools.DeleteByToolID(SQLServerConnection.Connection.MyDataSet, toolID);
+                        int num = Convert.ToInt32(selectedRow.Cells[PrimaryKey].Value);
+                        Tables.Holders.DeleteByHolderID(SQLServerConnection.Connection.MyDataSet, num);
                     }
 
                     count--;
@@ -498,91 +343,98 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type)
-                    .Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                    MessageBoxButtons.OK, 
-                    MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
+
         public override void ActionMenu_Duplicate_Click(object sender, EventArgs e)
         {
             if (ManagerDataGridView.SelectedRows.Count > 0)
             {
-                DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName]);
-                dataView.Sort = PrimaryKey;
-                int[] selectedRows = new int[ManagerDataGridView.SelectedRows.Count];
-                for (int j = 0; j < ManagerDataGridView.SelectedRows.Count; j++)
+                DataView dataView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName])
                 {
-                    selectedRows[j] = Convert.ToInt32(ManagerDataGridView.SelectedRows[j].Cells[PrimaryKey].Value);
+                    Sort = PrimaryKey
+                };
+                // The ids are collected before any row is added, so the loop never reads the grid
+                // while rows are being added.
+                int[] array = new int[ManagerDataGridView.SelectedRows.Count];
+                for (int i = 0; i < ManagerDataGridView.SelectedRows.Count; i++)
+                {
+                    array[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
                 }
 
-                // The keys are copied out of the grid first. Adding rows below changes the table
-                // the grid is bound to, so the loop works on plain ids rather than on live grid
-                // rows.
-                foreach (int i in selectedRows)
+                int[] collection = array;
+                foreach (int dupId in collection)
                 {
-                    // Find needs the Sort set above on the primary key column. It returns -1 when
-                    // the key is not present.
-                    DataRowView dataRowView = dataView[dataView.Find(i)];
-
-                    DataRow newRow = SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName].NewRow();
-
-                    // NewRow has already drawn the next key from the table. It is saved here
-                    // because the ItemArray copy on the next line overwrites every column,
-                    // including the key.
-                    int primaryKey = Convert.ToInt32(newRow[PrimaryKey].ToString());
-                    newRow.ItemArray = dataRowView.Row.ItemArray;
-                    newRow[PrimaryKey] = primaryKey;
-                    // For example, "Drill" becomes "Drill_" followed by the localised word for
-                    // copy.
-                    newRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
-                    // A copy counts as a new entry, so it gets a fresh creation time and no
-                    // modification time.
-                    newRow["Created"] = DateTime.Now;
-                    newRow["Modified"] = DBNull.Value;
-                    SQLServerConnection.Connection.MyDataSet.Tables[Tools.TableName].Rows.Add(newRow);
-                    
-                    // Every new entry is linked to group 0 so it appears under the all-items
-                    // favourite.
-                    DataRow newFavRow = FavoriteJunctionDataSource.NewRow();
-                    newFavRow[FavoriteValueMember] = Convert.ToString(0);
-                    newFavRow[PrimaryKey] = newRow[PrimaryKey];
-                    FavoriteJunctionDataSource.Rows.Add(newFavRow);
+                    DataRowView dataRowView = dataView[dataView.Find(dupId)];
+                    DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
+                    // NewRow has already assigned this row its own key, and copying ItemArray
+                    // would overwrite it with the source key. The key is therefore kept and put
+                    // back after the copy. For example, if the new row got 58 and the source is
+                    // 12, the copy keeps 58, not a duplicate 12.
+                    int num = Convert.ToInt32(dataRow[PrimaryKey].ToString());
+                    dataRow.ItemArray = dataRowView.Row.ItemArray;
+                    dataRow[PrimaryKey] = num;
+                    dataRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                    dataRow["Created"] = DateTime.Now;
+                    dataRow["Modified"] = DBNull.Value;
+                    SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
+                    DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                    // FavoriteValueMember is FavoritePrimaryKey, the same column used for the
+                    // other junction rows.
+                    dataRow2[FavoriteValueMember] = Convert.ToString(0);
+                    dataRow2[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
                 }
+
                 UpdateTable();
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                    MessageBoxButtons.OK, 
-                    MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
+
         private string GetHolderPathFile()
         {
-            return FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) ?? "";
+            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
+            if (text == null)
+            {
+                return "";
+            }
+
+            return text;
         }
+
         private string GetHolderPathImage()
         {
-            return FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath) ?? "";
+            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
+            if (text == null)
+            {
+                return "";
+            }
+
+            return text;
         }
+
         /// <summary>
-        /// Picks the first name not yet present in the folder. For name "T1" and extension "bmp" it
-        /// tries T1_holder.bmp, then T1_holder_1.bmp, then T1_holder_2.bmp, and so on.
+        /// Picks the first name not yet on disk in the folder. For name "T1" and extension "x_t",
+        /// it tries "T1_holder.x_t", then "T1_holder_1.x_t", then "T1_holder_2.x_t", and so on. The
+        /// check is made only against the file system at call time.
         /// </summary>
         private string GetHolderFileName(string name, string path, string extension)
         {
-            string fileName = name + "_holder." + extension;
-            int counter = 1;
-            while (File.Exists(path + "\\" + fileName))
+            string text = name + "_holder." + extension;
+            int num = 1;
+            while (File.Exists(path + "\\" + text))
             {
-                fileName = $"{name}_holder_{counter}.{extension}";
-                ++counter;
+                text = string.Format("{0}_holder_{1}.{2}", name, num, extension);
+                num++;
             }
-            return fileName;
+
+            return text;
         }
+
         private DataRow GetImportHolderDataRow(string nameHolder, string tmpFileImage, string nameFileHolder)
         {
             DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
@@ -591,22 +443,22 @@ namespace ToolManager.Windows
             dataRow["HolderFile"] = nameFileHolder;
             return dataRow;
         }
+
         private DialogResult ShowImportDialog(JalnoVia.Holders.Holder holder, DataRow row)
         {
-            HolderDialog holderDialog = new HolderDialog
+            return new HolderDialog
             {
                 NewHolder = false,
                 ImportedHolder = true,
                 Row = row
-            };
-            return holderDialog.ShowDialog();
+            }.ShowDialog();
         }
+
         /// <summary>
-        /// Returns false without touching the CAM system when the selected tool's holder is not
-        /// supported. Otherwise fromGibbs fills the holder and writes its image to the temporary
-        /// path.
+        /// The image goes to the temporary path. The holder file path points into the holder folder
+        /// under the chosen unique name.
         /// </summary>
-        private bool GetImportHolder(ToolManager.Tools.Tool tool, string pathFileHolder, string nameFileHolder, string pathFileImageTemp, string nameFileImageTemp, out JalnoVia.Holders.Holder holder)
+        private bool GetImportHolder(Tool tool, string pathFileHolder, string nameFileHolder, string pathFileImageTemp, string nameFileImageTemp, out JalnoVia.Holders.Holder holder)
         {
             holder = new JalnoVia.Holders.Holder
             {
@@ -614,48 +466,52 @@ namespace ToolManager.Windows
                 File = pathFileHolder + "\\" + nameFileHolder,
                 ImagePath = pathFileImageTemp + nameFileImageTemp
             };
+            // Only tool holders that JalnoVia reports as supported are read. Otherwise the caller
+            // shows the tool-without-holder message.
             if (holder.supportedToolHolder(tool.GibbsIndexSelected))
             {
-                holder.fromGibbs(tool.GibbsIndexSelected, (pathFileImageTemp + nameFileImageTemp));
+                holder.fromGibbs(tool.GibbsIndexSelected, pathFileImageTemp + nameFileImageTemp);
                 return true;
             }
+
             return false;
         }
+
         private void AddHolderToFavourites(DataRow row)
         {
-            DataRow newFavRow = FavoriteJunctionDataSource.NewRow();
-            newFavRow[HolderFavorites.PrimaryKey] = Convert.ToString(0);
-            newFavRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
-
-            if (CurrentGroupID > 0)
+            DataRow dataRow = FavoriteJunctionDataSource.NewRow();
+            dataRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+            dataRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
+            if (CurrentFavoriteID > 0)
             {
-                DataRow groupFavRow = FavoriteJunctionDataSource.NewRow();
-                groupFavRow[FavoritePrimaryKey] = Convert.ToString(CurrentGroupID);
-                groupFavRow[PrimaryKey] = row[PrimaryKey];
-                // Adding a junction row that breaks a table constraint, for example a link that
-                // already exists, throws. Such failures are swallowed here and below so the import
-                // still completes.
+                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                dataRow2[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                dataRow2[PrimaryKey] = row[PrimaryKey];
+                // Each add is tried and logged separately, so a failure on one junction row does
+                // not stop the other. This is also called after editing an existing holder.
                 try
                 {
-                    FavoriteJunctionDataSource.Rows.Add(groupFavRow);
+                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    _logger.Error(ex); ;
+                }
             }
+
             try
             {
-                FavoriteJunctionDataSource.Rows.Add(newFavRow);
+                FavoriteJunctionDataSource.Rows.Add(dataRow);
             }
-            catch
-            { }
+            catch (Exception ex2)
+            {
+                _logger.Error(ex2); ;
+            }
         }
-        /// <summary>
-        /// Stamps Created or Modified in the same way as the add function, adds the row to the
-        /// holders table, links it to favourites, and refreshes the grid.
-        /// </summary>
+
         private void UpdateImportRow(DataRow row)
         {
-            if (row["Created"].ToString()== "")
+            if (row["Created"].ToString() == "")
             {
                 row["Created"] = DateTime.Now;
             }
@@ -663,210 +519,167 @@ namespace ToolManager.Windows
             {
                 row["Modified"] = DateTime.Now;
             }
+
             SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(row);
-
             AddHolderToFavourites(row);
-
             ManagerDataGridView_SelectionChanged(null, null);
             UpdateTable();
         }
+
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_No_Holder_In_Tool),
-                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                MessageBoxButtons.OK, 
-                MessageBoxIcon.Error);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
-        /// <summary>
-        /// Names are reserved in the holder folders before the import. The image is written to a
-        /// random temp file and copied into the holder image folder only after the user confirms
-        /// the dialog, so a cancelled import leaves that folder untouched. Any exception shows the
-        /// no-holder message and returns false.
-        /// </summary>
-        public bool ImportHolder(ToolManager.Tools.Tool tool)
+
+        public bool ImportHolder(Tool tool)
         {
             string pathFileHolder = GetHolderPathFile();
-            string pathFileImageHolder = GetHolderPathImage();
-            // GetTempPath ends with a separator, so the temp image path is built by plain
-            // concatenation, unlike the folder paths that need a backslash.
-            string pathFileImageTemp = System.IO.Path.GetTempPath() ?? "";
-
-            // Create file and file image names
-            string nameFileHolder = GetHolderFileName(tool.Name, pathFileHolder, "x_t");
-            string nameFileImageHolder = GetHolderFileName(tool.Name, pathFileImageHolder, "bmp");
-            // Get temporary name for image
-            var nameFileImageTemp = System.IO.Path.GetRandomFileName();
+            string holderPathImage = GetHolderPathImage();
+            // Path.GetTempPath ends with a directory separator, so the random file name is
+            // appended directly, without the "\\" used for the other folders.
+            string tempPath = Path.GetTempPath() ?? "";
+            string holderFileName = GetHolderFileName(tool.Name, pathFileHolder, "x_t");
+            string holderFileName2 = GetHolderFileName(tool.Name, holderPathImage, "bmp");
+            string randomFileName = Path.GetRandomFileName();
             try
             {
-                if (GetImportHolder(
-                    tool, 
-                    pathFileHolder, 
-                    nameFileHolder, 
-                    pathFileImageTemp, 
-                    nameFileImageTemp, 
-                    out var codedHolder))
-                {   // Get new row.
-                    // The row first points at the temp image so the dialog can show it. After
-                    // confirmation, Picture is switched to the final file name.
-                    DataRow row = GetImportHolderDataRow(codedHolder.Name, nameFileImageTemp, nameFileHolder);
-                    // Show dialog, method will block until dialog is closed.
-                    if (ShowImportDialog(codedHolder, row) == DialogResult.OK)
+                JalnoVia.Holders.Holder holder;
+                if (GetImportHolder(tool, pathFileHolder, holderFileName, tempPath, randomFileName, out holder))
+                {
+                    DataRow importHolderDataRow = GetImportHolderDataRow(holder.Name, randomFileName, holderFileName);
+                    if (ShowImportDialog(holder, importHolderDataRow) == DialogResult.OK)
                     {
-                        // The last argument overwrites an existing target. GetHolderFileName
-                        // already chose a name that did not exist at the time.
-                        File.Copy(
-                            pathFileImageTemp + nameFileImageTemp,
-                            pathFileImageHolder + @"\" + nameFileImageHolder,
-                            true);
-                        // Change imagepath and filepath with new ones.
-                        row["HolderFile"] = nameFileHolder;
-                        row["Picture"] = nameFileImageHolder;
-                        UpdateImportRow(row);
+                        // The image is first rendered to a temporary file under a random name. It
+                        // is copied into the image folder, overwriting any file there, only after
+                        // the dialog returns OK. Cancelling leaves the image folder unchanged.
+                        File.Copy(tempPath + randomFileName, holderPathImage + "\\" + holderFileName2, true);
+                        // While the dialog is open, Picture holds the temporary file name. Both
+                        // names are set to their final values before the row is added.
+                        importHolderDataRow["HolderFile"] = holderFileName;
+                        importHolderDataRow["Picture"] = holderFileName2;
+                        UpdateImportRow(importHolderDataRow);
                         return true;
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_No_Holder_In_Tool),
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
+
+                return false;
             }
             catch
             {
                 ToolWithoutHolderMessage();
                 return false;
             }
-            return false;
         }
 
-        /// <summary>
-        /// The table is refreshed and the filters cleared first so imported rows are visible. A
-        /// null result means no CAM instance answered; null entries in the array are skipped.
-        /// </summary>
         public override void GibbsMenu_Import_Click(object sender, EventArgs e)
         {
             UpdateTable();
             ManagerDataGridView.DeactivateFilters();
-            ToolManager.Tools.Tool[] tools_ = ToolManager.Tools.Tool.GetSelectedToolsFromGibbs();
-            if(tools_ != null)
+            Tool[] array = Tool.GetSelectedToolsFromGibbs();
+            if (array != null)
             {
-                foreach (var tool in tools_)
+                Tool[] array2 = array;
+                foreach (Tool tool in array2)
                 {
                     if (tool != null)
+                    {
                         ImportHolder(tool);
+                    }
                 }
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                    MessageBoxButtons.OK, 
-                    MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
-        /// <summary>
-        /// Exactly one stored holder must be selected in the grid, and at least one tool in the CAM
-        /// system.
-        /// </summary>
         public override void GibbsMenu_Export_Click(object sender, EventArgs e)
         {
             if (ManagerDataGridView.SelectedRows.Count > 0)
             {
-                if(JalnoVia.Managed.ManagedToolFunctions.GetNumberOfSelectedTools() > 0)
+                // The JalnoVia selection count is checked before the tools are fetched. A null
+                // tool array shows a separate error.
+                if (JalnoVia.Managed.ManagedToolFunctions.GetNumberOfSelectedTools() > 0)
                 {
-                    var tools_ = ToolManager.Tools.Tool.GetSelectedToolsFromGibbs();
-                    if (tools_ != null)
+                    Tool[] array = Tool.GetSelectedToolsFromGibbs();
+                    if (array != null)
                     {
+                        // Exactly one holder must be selected. Several selected holders show the
+                        // error message instead.
                         if (ManagerDataGridView.SelectedRows.Count == 1)
                         {
-                            // The cell is converted with ToString directly, so the HolderFile and
-                            // Name cells must not be null.
-                            var file_ = ManagerDataGridView.SelectedRows[0].Cells["HolderFile"].Value.ToString();
-                            var name_ = ManagerDataGridView.SelectedRows[0].Cells["Name"].Value.ToString();
-                            JalnoVia.Holders.Holder holder_ = new JalnoVia.Holders.Holder();
-                            // Get full holder path from selected row
-                            holder_.File = FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.HolderPath) + "\\" + file_;
-                            holder_.Name = name_;
-                            // The holder is loaded into the CAM system once and then attached to
-                            // every selected tool at the origin. cleanup runs after all
-                            // attachments.
-                            holder_.toGibbs();
-                            foreach (var tool_ in tools_)
+                            string text = ManagerDataGridView.SelectedRows[0].Cells["HolderFile"].Value.ToString();
+                            string text2 = ManagerDataGridView.SelectedRows[0].Cells["Name"].Value.ToString();
+                            JalnoVia.Holders.Holder holder = new JalnoVia.Holders.Holder();
+                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + text;
+                            holder.Name = text2;
+                            holder.toGibbs();
+                            Tool[] array2 = array;
+                            foreach (Tool tool in array2)
                             {
-                                if(tool_ != null)
+                                if (tool != null)
                                 {
-                                    holder_.attachToTool(tool_.GibbsToolId, new JalnoVia.Drawing.Point3D(0, 0, 0));
+                                    // The holder is sent to JalnoVia once and attached to every
+                                    // selected tool at a zero offset. Cleanup runs only after all
+                                    // attachments.
+                                    holder.attachToTool(tool.GibbsToolId, new JalnoVia.Drawing.Point3D(0.0, 0.0, 0.0));
                                 }
-                                    
                             }
-                            holder_.cleanup();   
+
+                            holder.cleanup();
+                            return;
                         }
-                        else
-                        {
-                            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_SelectOne_Gibbs),
-                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
+
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 83), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Tool_Read),
-                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 22), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
-
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs),
-                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
-                                    MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }                
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)),
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
-        #endregion ActionMenu
-        #region DataGrid
-
-        /// <summary>
-        /// Setup Printer for the Tool Printing process
-        /// </summary>
-        /// <returns></returns>
         private bool SetupPrinter()
         {
-            PrintDialog printDialog = new PrintDialog
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.UseEXDialog = true;
+            printDialog.AllowCurrentPage = false;
+            printDialog.AllowPrintToFile = false;
+            printDialog.AllowSelection = false;
+            printDialog.AllowSomePages = false;
+            printDialog.PrintToFile = false;
+            printDialog.ShowHelp = false;
+            printDialog.ShowNetwork = false;
+            PrintSelectionDlg printSelectionDlg = new PrintSelectionDlg();
+            DialogResult dialogResult = printSelectionDlg.ShowDialog();
+            bool printImage;
+            // Yes prints with images and No prints without. Any other result cancels before the
+            // printer dialog opens.
+            if (dialogResult == DialogResult.Yes)
             {
-                UseEXDialog = true,
-                AllowCurrentPage = false,
-                AllowPrintToFile = false,
-                AllowSelection = false,
-                AllowSomePages = false,
-                PrintToFile = false,
-                ShowHelp = false,
-                ShowNetwork = false,
-            };
-
-            ExtraComponents.PrintSelectionDlg printSelection = new ExtraComponents.PrintSelectionDlg();
-            bool detailedList;
-            // Yes selects the detailed report and No the simple one. Any other result, such as
-            // closing the dialog, aborts printing before the printer dialog is shown.
-            switch (printSelection.ShowDialog())
+                printImage = true;
+            }
+            else
             {
-                case DialogResult.Yes:
-                    detailedList = true;
-                    break;
-                case DialogResult.No:
-                    detailedList = false;
-                    break;
-                default:
+                if (dialogResult != DialogResult.No)
+                {
                     return false;
+                }
+
+                printImage = false;
             }
 
             if (printDialog.ShowDialog() != DialogResult.OK)
@@ -874,118 +687,78 @@ namespace ToolManager.Windows
                 return false;
             }
 
-            // Standard licenses pass true into the printer, which changes how the report is drawn.
-            bool isStandard = Product.LicenseFile.GetLicenseFile().LicenseType == Product.LicenseFile.LicenseTypes.DEMO;
-
+            // The watermark is printed only under a Demo license.
+            bool printWatermark = LicenseFile.GetLicenseFile().LicenseType == LicenseFile.LicenseTypes.DEMO;
             DataGridPrintDocument.DocumentName = "Holder Report";
             DataGridPrintDocument.PrinterSettings = printDialog.PrinterSettings;
             DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
-            // Margins are in hundredths of an inch: 0.6 on the left and right, 0.2 at the top, and
-            // 0.5 at the bottom.
-            DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
-
-            Printer = new ExtraComponents.DataGridViewPrinter((DataGridView)ManagerDataGridView,
-                DataGridPrintDocument,
-                false,
-                true,
-                Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Holder),
-                new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
-                Color.Black,
-                Product.LicenseFile.GetLicenseFile().Company, 
-                true,
-                isStandard,
-                detailedList);
+            // Margins are in hundredths of an inch, so 60 is 0.6 inch.
+            DataGridPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 20, 50);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printImage);
             return true;
         }
 
-        /// <summary>
-        /// Override function of DataGridPrintDocument_PrintPage
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         protected override void DataGridPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // The document keeps raising PrintPage while the printer reports more pages, so the
-            // printer object holds its position between calls and must be rebuilt by SetupPrinter
-            // for each run.
+            // Printer is set by SetupPrinter. Preview opens only after that returns true.
             e.HasMorePages = Printer.DrawDataGridView(e.Graphics);
         }
 
         protected override void ManagerDataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            // RowIndex is negative for a header double-click, which opens nothing.
+            if (e.RowIndex < 0)
             {
-                if (ManagerDataGridView.SelectedRows.Count > 0)
+                return;
+            }
+
+            if (ManagerDataGridView.SelectedRows.Count > 0)
+            {
+                ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.HOLDER);
+                DataRow row = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
+                HolderDialog holderDialog = new HolderDialog
                 {
-                    // Double-clicking a data row saves the list layout under the Tools column
-                    // type. Header clicks give a row index of -1 and are ignored.
-                    ManagerDataGridView.SaveListAsXml(ColumnInfoManager.ColumnTypes.TOOL);
-                    _ = ((DataRowView)ManagerDataGridView.SelectedRows[0].DataBoundItem).Row;
+                    Row = row,
+                    NewHolder = false
+                };
+                if (holderDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // After an edit, the holder is added again to favourite 0 and the current
+                    // favourite.
+                    AddHolderToFavourites(row);
+                    ManagerDataGridView_SelectionChanged(null, null);
+                    UpdateTable();
                 }
-                else
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                       Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
-        #endregion DataGrid
-
-        #region Designer Programmed
-
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
+
             base.Dispose(disposing);
         }
 
-        #region Component Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
         private void InitializeComponent()
         {
-            ((System.ComponentModel.ISupportInitialize)(this.ManagerDataGridView)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // HolderManagementControl
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "HolderManagementControl";
-            ((System.ComponentModel.ISupportInitialize)(this.ManagerDataGridView)).EndInit();
-            this.ResumeLayout(false);
-
-        }
-
-        #endregion Component Designer generated code
-
-        #endregion Designer Programmed
-    }
-
-    /// <summary>
-    /// Carries the side bar combo index, from 0 for Tools to 2 for Fixtures.
-    /// </summary>
-    public class ComboBoxSelectedIndexChangedEventArgs : EventArgs
-    {
-        public int SelectedIndex {  get; }
-
-        public ComboBoxSelectedIndexChangedEventArgs(int selectedIndex)
-        {
-            SelectedIndex = selectedIndex;
+            ((ISupportInitialize)ManagerDataGridView).BeginInit();
+            SuspendLayout();
+            TopPanel.BackColor = Color.SteelBlue;
+            TopPanel.Text1 = "Tool Management";
+            TopPanel.Text2 = "Holders";
+            BottomPanel.BackColor = Color.SteelBlue;
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
+            Name = "HolderManagementControl";
+            ((ISupportInitialize)ManagerDataGridView).EndInit();
+            ResumeLayout(false);
         }
     }
 }

@@ -786,8 +786,8 @@ namespace ToolManager.Windows
 
 
         /// <summary>
-        /// Asks for the report style first, then for the printer. Yes selects the tabular layout
-        /// and No selects the other layout. Any other answer, or cancelling the printer dialog,
+        /// Asks which rows to print first, then for the printer. Yes prints the selected rows
+        /// and No prints all rows. Any other answer, or cancelling the printer dialog,
         /// returns false and nothing is printed.
         /// </summary>
         private bool SetupPrinter()
@@ -802,14 +802,14 @@ namespace ToolManager.Windows
             printDialog.ShowHelp = false;
             printDialog.ShowNetwork = false;
             PrintSelectionDlg printSelectionDlg = new PrintSelectionDlg();
-            bool rentabular;
+            bool printSelectedRows;
             switch (printSelectionDlg.ShowDialog())
             {
                 case DialogResult.Yes:
-                    rentabular = true;
+                    printSelectedRows = true;
                     break;
                 case DialogResult.No:
-                    rentabular = false;
+                    printSelectedRows = false;
                     break;
                 default:
                     return false;
@@ -826,7 +826,7 @@ namespace ToolManager.Windows
             // Margins are in hundredths of an inch.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
             // Printer must be set before preview starts, because PrintPage reads it.
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, rentabular);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, printSelectedRows);
             return true;
         }
 

@@ -572,7 +572,7 @@ namespace ToolManager.Windows
 
 		/// <summary>
 		/// The colour choice comes first, then the printer dialog. Returns false if either is
-		/// cancelled, and then no preview opens. Yes means colour and No means monochrome.
+		/// cancelled, and then no preview opens. Yes means the selected rows and No means all rows.
 		/// </summary>
 		private bool SetupPrinter()
 		{
@@ -587,16 +587,16 @@ namespace ToolManager.Windows
 			printDialog.ShowHelp = false;
 			printDialog.ShowNetwork = false;
 
-			//Options for Fonts and Colors
+			//Options for selected or all rows
 			var printOptions = new PrintSelectionDlg();
-			bool printColor;
+			bool printSelectedRows;
 			switch ( printOptions.ShowDialog() )
 			{
 				case DialogResult.Yes:
-					printColor = true;
+					printSelectedRows = true;
 					break;
 				case DialogResult.No:
-					printColor = false;
+					printSelectedRows = false;
 					break;
 				default:
 					return false;
@@ -616,7 +616,7 @@ namespace ToolManager.Windows
 			Printer = new DataGridViewPrinter( ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString( Languages.StringTypes.BUTTONS,
 																										20 ),
 							   new Font( "Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point ), Color.Black,
-							   LicenseFile.GetLicenseFile().Company, true, isDemo, printColor );
+							   LicenseFile.GetLicenseFile().Company, true, isDemo, printSelectedRows );
 			return true;
 		}
 

@@ -587,19 +587,19 @@ namespace ToolManager.Windows
       printDialog.ShowNetwork = false;
       PrintSelectionDlg printSelectionDlg = new PrintSelectionDlg();
 
-      bool blkAndWht;
+      bool printSelectedRows;
 
       DialogResult diagResult = printSelectionDlg.ShowDialog();
 
-      // In the selection dialog, Yes means black-and-white printing and No means colour. Any other
+      // In the selection dialog, Yes means the selected rows and No means all rows. Any other
       // result cancels before the printer dialog appears.
       if (diagResult == DialogResult.Yes)
       {
-        blkAndWht = true;
+        printSelectedRows = true;
       }
       else if (diagResult == DialogResult.No)
       {
-        blkAndWht = false;
+        printSelectedRows = false;
       }
       else
       {
@@ -618,7 +618,7 @@ namespace ToolManager.Windows
         // them.
         DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-        this.Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, booLandscape, blkAndWht);
+        this.Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, booLandscape, printSelectedRows);
         
         return true;
       }

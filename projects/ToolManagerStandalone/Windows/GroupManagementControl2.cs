@@ -593,16 +593,16 @@ namespace ToolManager.Windows
             PrintDialog1.ShowNetwork = false;
 
             PrintSelectionDlg printMode = new PrintSelectionDlg();
-            bool clipped;
+            bool printSelectedRows;
 
             DialogResult dialogResult = printMode.ShowDialog();
 
-            // Yes prints clipped, No prints unclipped, and any other answer cancels printing
+            // Yes prints the selected rows, No prints all rows, and any other answer cancels printing
             // before the printer dialog opens.
             if (dialogResult == DialogResult.Yes)
-                clipped = true;
+                printSelectedRows = true;
             else if (dialogResult == DialogResult.No)
-                clipped = false;
+                printSelectedRows = false;
             else
                 return false;
 
@@ -622,7 +622,7 @@ namespace ToolManager.Windows
             Printer = new DataGridViewPrinter(
                 ManagerDataGridView, DataGridPrintDocument, false, true,// use default styles, vertical centering style
                 Languages.GetString(StringTypes.BUTTONS, 17), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
-                Color.Black, LicenseFile.GetLicenseFile().Company, true, test, clipped
+                Color.Black, LicenseFile.GetLicenseFile().Company, true, test, printSelectedRows
                 );
 
             return true;

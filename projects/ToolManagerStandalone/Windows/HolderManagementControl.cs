@@ -665,12 +665,12 @@ namespace ToolManager.Windows
             printDialog.ShowNetwork = false;
             PrintSelectionDlg printSelectionDlg = new PrintSelectionDlg();
             DialogResult dialogResult = printSelectionDlg.ShowDialog();
-            bool printImage;
-            // Yes prints with images and No prints without. Any other result cancels before the
+            bool printSelectedRows;
+            // Yes prints the selected rows and No prints all rows. Any other result cancels before the
             // printer dialog opens.
             if (dialogResult == DialogResult.Yes)
             {
-                printImage = true;
+                printSelectedRows = true;
             }
             else
             {
@@ -679,7 +679,7 @@ namespace ToolManager.Windows
                     return false;
                 }
 
-                printImage = false;
+                printSelectedRows = false;
             }
 
             if (printDialog.ShowDialog() != DialogResult.OK)
@@ -694,7 +694,7 @@ namespace ToolManager.Windows
             DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
             // Margins are in hundredths of an inch, so 60 is 0.6 inch.
             DataGridPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 20, 50);
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printImage);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printSelectedRows);
             return true;
         }
 

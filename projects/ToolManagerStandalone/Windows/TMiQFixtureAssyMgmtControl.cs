@@ -423,17 +423,17 @@ namespace ToolManager.Windows {
             printDialog.ShowNetwork = false;
 
             PrintSelectionDlg printSelectionDlg = new PrintSelectionDlg();
-            bool printPictures;
+            bool printSelectedRows;
 
-            // Yes prints with pictures and No prints without them. Any other result cancels
+            // Yes prints the selected rows and No prints all rows. Any other result cancels
             // printing before the printer dialog is shown.
             switch (printSelectionDlg.ShowDialog()) {
                 case DialogResult.Yes:
-                    printPictures = true;
+                    printSelectedRows = true;
                     break;
 
                 case DialogResult.No:
-                    printPictures = false;
+                    printSelectedRows = false;
                     break;
 
                 default:
@@ -455,7 +455,7 @@ namespace ToolManager.Windows {
             // top and 0.5 in at the bottom.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 20), new System.Drawing.Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, enabled, printPictures);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 20), new System.Drawing.Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, enabled, printSelectedRows);
             return true;
         }
 

@@ -531,21 +531,21 @@ namespace ToolManager.Windows
             dialog.ShowHelp = false;
             dialog.ShowNetwork = false;
 
-            bool landscape;
+            bool printSelectedRows;
             bool printRowNumber;
 
             PrintSelectionDlg printDlg = new PrintSelectionDlg();
 
-            // Yes picks landscape, No portrait; any other answer cancels printing before the
+            // Yes prints the selected rows, No all rows; any other answer cancels printing before the
             // printer dialog opens.
             DialogResult btnChosen = printDlg.ShowDialog();
             if(btnChosen == DialogResult.Yes)
             {
-                landscape = true;
+                printSelectedRows = true;
             }
             else if (btnChosen == DialogResult.No)
             {
-                landscape = false;
+                printSelectedRows = false;
             }
                 
             else
@@ -567,7 +567,7 @@ namespace ToolManager.Windows
             // each print run starts from the chosen printer's defaults.
             DataGridPrintDocument.DefaultPageSettings = dialog.PrinterSettings.DefaultPageSettings;
             DataGridPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 20, 50);
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printRowNumber,landscape);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printRowNumber,printSelectedRows);
             return true;
         }
 

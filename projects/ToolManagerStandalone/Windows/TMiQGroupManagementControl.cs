@@ -854,16 +854,16 @@ namespace ToolManager.Windows
             };
 
             ExtraComponents.PrintSelectionDlg printSelection = new ExtraComponents.PrintSelectionDlg();
-            bool detailedList;
-            // Yes selects the detailed report and No the simple one. Any other result, such as
+            bool printSelectedRows;
+            // Yes prints the selected rows and No all rows. Any other result, such as
             // closing the dialog, aborts printing before the printer dialog is shown.
             switch (printSelection.ShowDialog())
             {
                 case DialogResult.Yes:
-                    detailedList = true;
+                    printSelectedRows = true;
                     break;
                 case DialogResult.No:
-                    detailedList = false;
+                    printSelectedRows = false;
                     break;
                 default:
                     return false;
@@ -894,7 +894,7 @@ namespace ToolManager.Windows
                 Product.LicenseFile.GetLicenseFile().Company, 
                 true,
                 isStandard,
-                detailedList);
+                printSelectedRows);
             return true;
         }
 

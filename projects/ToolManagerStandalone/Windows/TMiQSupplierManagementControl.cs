@@ -273,16 +273,16 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
 
         // Pop Up Print Selection Dialog
         PrintSelectionDlg psd = new();
-        bool splitpages;
-        // Yes asks for the report split over pages and No keeps it whole; any other answer cancels
+        bool printSelectedRows;
+        // Yes asks for the selected rows only and No for all rows; any other answer cancels
         // printing before the printer dialog appears.
         switch (psd.ShowDialog())
         {
             case DialogResult.Yes:
-                splitpages = true;
+                printSelectedRows = true;
                 break;
             case DialogResult.No:
-                splitpages = false;
+                printSelectedRows = false;
                 break;
             default:
                 return false;
@@ -306,7 +306,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
 
         // Set up the datagridview printer object
         // Use False for the only selected columns option because we now want to use the selected column has printable flag in Supplier management, as well as for tool lists
-        Printer = new ToolManager.ExtraComponents.DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 21), new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point), System.Drawing.Color.Black, LicenseFile.GetLicenseFile().Company, true, orientation, splitpages);
+        Printer = new ToolManager.ExtraComponents.DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 21), new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point), System.Drawing.Color.Black, LicenseFile.GetLicenseFile().Company, true, orientation, printSelectedRows);
 
         return true;
     }

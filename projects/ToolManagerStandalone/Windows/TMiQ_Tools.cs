@@ -920,8 +920,8 @@ namespace ToolManager.Windows
                 // zmax 40 give 45.
                 double partOffset = 0;
                 GCAPI.gc_GetWPPartOffset(1, ref partOffset);
-                double operatorz = stockBoxBounds[5];
-                double stockextension = partOffset + operatorz;
+                double stockTopZ = stockBoxBounds[5];
+                double stockextension = partOffset + stockTopZ;
                 cylinderStock["StockStickOut"] = stockextension;
 
                 return cylinderStock;

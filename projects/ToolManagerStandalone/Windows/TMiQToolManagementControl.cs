@@ -675,15 +675,15 @@ namespace ToolManager.Windows
 
                 // Ids are gathered first, because adding rows below can change the grid's
                 // selection while the loop runs.
-                int[] rowIndexes = new int[ManagerDataGridView.SelectedRows.Count];
+                int[] toolIDs = new int[ManagerDataGridView.SelectedRows.Count];
 
                 for (int index = 0; index < ManagerDataGridView.SelectedRows.Count; index++)
-                    rowIndexes[index] = Convert.ToInt32(ManagerDataGridView.SelectedRows[index].Cells[PrimaryKey].Value);
+                    toolIDs[index] = Convert.ToInt32(ManagerDataGridView.SelectedRows[index].Cells[PrimaryKey].Value);
 
-                foreach (int toolIndex in rowIndexes)
+                foreach (int toolID in toolIDs)
                 {
                     // Find needs the DataView sorted on the same key, which is set above.
-                    DataRowView row = table[table.Find(toolIndex)];
+                    DataRowView row = table[table.Find(toolID)];
 
                     // An empty string means DBNull, which means the tool has no shank to copy.
                     string oldMillToolShankID = row.Row["MillToolShankID"].ToString();
@@ -712,20 +712,20 @@ namespace ToolManager.Windows
 
                     // The new tool id from NewRow is saved before the ItemArray copy overwrites
                     // it, then restored below.
-                    int tempIDwholenumber = Convert.ToInt32(newRow[PrimaryKey].ToString());
+                    int newToolID = Convert.ToInt32(newRow[PrimaryKey].ToString());
                     // ItemArray replaces every column with the source tool's values, so it comes
                     // before the MillToolShankID of the copied shank is set below.
                     newRow.ItemArray = row.Row.ItemArray;
-                    if (int.TryParse(oldMillToolShankID?.ToString(), out int tempIDwholenumberShankID))
+                    if (int.TryParse(oldMillToolShankID?.ToString(), out int newShankID))
                     {
-                        newRow["MillToolShankID"] = tempIDwholenumberShankID;
+                        newRow["MillToolShankID"] = newShankID;
                     }
                     else
                     {
                         newRow["MillToolShankID"] = DBNull.Value; // or set a default value
                     }
 
-                    newRow[PrimaryKey] = tempIDwholenumber;
+                    newRow[PrimaryKey] = newToolID;
                     // Example: "EndMill" becomes "EndMill_" plus the localized suffix.
                     newRow["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     newRow["Created"] = DateTime.Now;

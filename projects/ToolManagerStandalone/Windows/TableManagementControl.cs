@@ -117,11 +117,11 @@ public class TableManagementControl : UserControl
 	{
 		get
 		{
-			return ((DataGridView)ManagerDataGridView).MultiSelect;
+			return ManagerDataGridView.MultiSelect;
 		}
 		set
 		{
-			((DataGridView)ManagerDataGridView).MultiSelect = value;
+			ManagerDataGridView.MultiSelect = value;
 		}
 	}
 
@@ -223,7 +223,7 @@ public class TableManagementControl : UserControl
 
 	protected void ManagerDataGridView_SelectionChanged(object sender, EventArgs e)
 	{
-		if (((DataGridView)ManagerDataGridView).SelectedRows.Count <= 0)
+		if (ManagerDataGridView.SelectedRows.Count <= 0)
 		{
 			SelectedItemPicture.BackgroundImage = Resources.tool;
 			ItemNameLabel.Text = "";
@@ -232,7 +232,7 @@ public class TableManagementControl : UserControl
 		}
 		// Only the first selected row is previewed. A missing picture file falls back to the
 		// built-in tool image.
-		DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).SelectedRows[0];
+		DataGridViewRow dataGridViewRow = ManagerDataGridView.SelectedRows[0];
 		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + dataGridViewRow.Cells["Picture"].Value.ToString();
 		if (File.Exists(path))
 		{
@@ -263,14 +263,14 @@ public class TableManagementControl : UserControl
 		}
 		if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.Button == MouseButtons.Middle)
 		{
-			DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).Rows[e.RowIndex];
+			DataGridViewRow dataGridViewRow = ManagerDataGridView.Rows[e.RowIndex];
 			_ = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
 			string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + dataGridViewRow.Cells["Picture"].Value.ToString();
 			if (File.Exists(path))
 			{
 				// The cell rectangle is offset by the mouse position inside the cell, so the zoom
 				// pop-up opens under the pointer. It opens only when the picture file exists.
-				Point location = ((DataGridView)ManagerDataGridView).GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, cutOverflow: true).Location;
+				Point location = ManagerDataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, cutOverflow: true).Location;
 				location.Offset(e.Location);
 				PictureZoom = new ToolStripDropDown();
 				PictureZoom.Items.Add(new Extra.ImagePopupControl(path));
@@ -336,7 +336,7 @@ public class TableManagementControl : UserControl
 			DataRow dataRow = FavoriteDataSource.NewRow();
 			dataRow[FavoriteDisplayMember] = favoritesDialog.FavoriteName;
 			FavoriteDataSource.Rows.Add(dataRow);
-			foreach (DataGridViewRow selectedRow in ((DataGridView)ManagerDataGridView).SelectedRows)
+			foreach (DataGridViewRow selectedRow in ManagerDataGridView.SelectedRows)
 			{
 				DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
 				DataRow row = ((DataRowView)selectedRow.DataBoundItem).Row;
@@ -354,7 +354,7 @@ public class TableManagementControl : UserControl
 	/// </summary>
 	private void ContextMenu_SubMenu_Item_Click(object sender, EventArgs e)
 	{
-		foreach (DataGridViewRow selectedRow in ((DataGridView)ManagerDataGridView).SelectedRows)
+		foreach (DataGridViewRow selectedRow in ManagerDataGridView.SelectedRows)
 		{
 			try
 			{
@@ -408,9 +408,9 @@ public class TableManagementControl : UserControl
 
 	private void SelectedItemNotes_Leave(object sender, EventArgs e)
 	{
-		if (((DataGridView)ManagerDataGridView).SelectedRows.Count != 0)
+		if (ManagerDataGridView.SelectedRows.Count != 0)
 		{
-			DataGridViewRow dataGridViewRow = ((DataGridView)ManagerDataGridView).SelectedRows[0];
+			DataGridViewRow dataGridViewRow = ManagerDataGridView.SelectedRows[0];
 			// With no primary key, the notes go straight into the bound DataRowView. Otherwise the
 			// row is found by key in ControlDataSource, which needs the key column to be present
 			// in the grid.
@@ -420,11 +420,11 @@ public class TableManagementControl : UserControl
 				{
 					dataRowView["Notes"] = SelectedItemNotes.Text;
 				}
-				((Control)ManagerDataGridView).Refresh();
+				ManagerDataGridView.Refresh();
 			}
 			else
 			{
-				if (!((DataGridView)ManagerDataGridView).Columns.Contains(PrimaryKey))
+				if (!ManagerDataGridView.Columns.Contains(PrimaryKey))
 				{
 					return;
 				}
@@ -508,26 +508,26 @@ public class TableManagementControl : UserControl
 		((System.ComponentModel.ISupportInitialize)SelectedItemPicture).BeginInit();
 		tableLayoutPanel2.SuspendLayout();
 		BottomPanel.SuspendLayout();
-		((Control)this).SuspendLayout();
-		((Control)(object)splitContainer1).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		((Control)(object)splitContainer1).BackColor = System.Drawing.SystemColors.Control;
-		((Control)(object)splitContainer1).Location = new System.Drawing.Point(3, 36);
-		((Control)(object)splitContainer1).Name = "splitContainer1";
+		SuspendLayout();
+		splitContainer1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		splitContainer1.BackColor = System.Drawing.SystemColors.Control;
+		splitContainer1.Location = new System.Drawing.Point(3, 36);
+		splitContainer1.Name = "splitContainer1";
 		splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
-		((Control)(object)splitContainer1.Panel1).BackColor = System.Drawing.Color.White;
-		((Control)(object)splitContainer1.Panel1).Controls.Add((Control)(object)ManagerDataGridView);
-		((Control)(object)splitContainer1.Panel2).BackColor = System.Drawing.Color.White;
-		((Control)(object)splitContainer1.Panel2).Controls.Add((Control)(object)tableLayoutPanel1);
-		((Control)(object)splitContainer1.Panel2).Controls.Add((Control)(object)BottomPanel);
-		((Control)(object)splitContainer1).Size = new System.Drawing.Size(823, 645);
+		splitContainer1.Panel1.BackColor = System.Drawing.Color.White;
+		splitContainer1.Panel1.Controls.Add(ManagerDataGridView);
+		splitContainer1.Panel2.BackColor = System.Drawing.Color.White;
+		splitContainer1.Panel2.Controls.Add(tableLayoutPanel1);
+		splitContainer1.Panel2.Controls.Add(BottomPanel);
+		splitContainer1.Size = new System.Drawing.Size(823, 645);
 		splitContainer1.SplitterDistance = 321;
-		((Control)(object)splitContainer1).TabIndex = 0;
-		((DataGridView)ManagerDataGridView).AllowUserToAddRows = false;
-		((DataGridView)ManagerDataGridView).AllowUserToDeleteRows = false;
-		((DataGridView)ManagerDataGridView).AllowUserToOrderColumns = true;
-		((DataGridView)ManagerDataGridView).BackgroundColor = System.Drawing.Color.White;
-		((DataGridView)ManagerDataGridView).BorderStyle = System.Windows.Forms.BorderStyle.None;
-		((DataGridView)ManagerDataGridView).ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+		splitContainer1.TabIndex = 0;
+		ManagerDataGridView.AllowUserToAddRows = false;
+		ManagerDataGridView.AllowUserToDeleteRows = false;
+		ManagerDataGridView.AllowUserToOrderColumns = true;
+		ManagerDataGridView.BackgroundColor = System.Drawing.Color.White;
+		ManagerDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
+		ManagerDataGridView.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 		val.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 		val.BackColor = System.Drawing.SystemColors.Control;
 		val.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -535,48 +535,48 @@ public class TableManagementControl : UserControl
 		val.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 		val.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 		val.WrapMode = DataGridViewTriState.True;
-		((DataGridView)ManagerDataGridView).ColumnHeadersDefaultCellStyle = val;
-		((DataGridView)ManagerDataGridView).ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-		((Control)(object)ManagerDataGridView).Dock = System.Windows.Forms.DockStyle.Fill;
-		((DataGridView)ManagerDataGridView).EnableHeadersVisualStyles = false;
-		((Control)(object)ManagerDataGridView).Location = new System.Drawing.Point(0, 0);
-		((Control)(object)ManagerDataGridView).Name = "ManagerDataGridView";
-		((DataGridView)ManagerDataGridView).ReadOnly = true;
-		((DataGridView)ManagerDataGridView).RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-		((DataGridView)ManagerDataGridView).SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-		((Control)(object)ManagerDataGridView).Size = new System.Drawing.Size(823, 321);
+		ManagerDataGridView.ColumnHeadersDefaultCellStyle = val;
+		ManagerDataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+		ManagerDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+		ManagerDataGridView.EnableHeadersVisualStyles = false;
+		ManagerDataGridView.Location = new System.Drawing.Point(0, 0);
+		ManagerDataGridView.Name = "ManagerDataGridView";
+		ManagerDataGridView.ReadOnly = true;
+		ManagerDataGridView.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+		ManagerDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+		ManagerDataGridView.Size = new System.Drawing.Size(823, 321);
 		ManagerDataGridView.SortString = null;
-		((Control)(object)ManagerDataGridView).TabIndex = 0;
-		((DataGridView)ManagerDataGridView).CellContextMenuStripNeeded += ManagerDataGridView_CellContextMenuStripNeeded;
-		((DataGridView)ManagerDataGridView).CellDoubleClick += ManagerDataGridView_CellDoubleClick;
-		((DataGridView)ManagerDataGridView).CellMouseDown += ManagerDataGridView_CellMouseDown;
-		((DataGridView)ManagerDataGridView).SelectionChanged += ManagerDataGridView_SelectionChanged;
+		ManagerDataGridView.TabIndex = 0;
+		ManagerDataGridView.CellContextMenuStripNeeded += ManagerDataGridView_CellContextMenuStripNeeded;
+		ManagerDataGridView.CellDoubleClick += ManagerDataGridView_CellDoubleClick;
+		ManagerDataGridView.CellMouseDown += ManagerDataGridView_CellMouseDown;
+		ManagerDataGridView.SelectionChanged += ManagerDataGridView_SelectionChanged;
 		tableLayoutPanel1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		tableLayoutPanel1.ColumnCount = 2;
 		tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 50f));
 		tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 50f));
-		tableLayoutPanel1.Controls.Add((Control)(object)SelectedItemPicture, 0, 0);
-		tableLayoutPanel1.Controls.Add((Control)(object)tableLayoutPanel2, 1, 0);
+		tableLayoutPanel1.Controls.Add(SelectedItemPicture, 0, 0);
+		tableLayoutPanel1.Controls.Add(tableLayoutPanel2, 1, 0);
 		tableLayoutPanel1.Location = new System.Drawing.Point(0, 30);
 		tableLayoutPanel1.Name = "tableLayoutPanel1";
 		tableLayoutPanel1.RowCount = 1;
 		tableLayoutPanel1.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
 		tableLayoutPanel1.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Absolute, 290f));
 		tableLayoutPanel1.Size = new System.Drawing.Size(823, 290);
-		((Control)(object)tableLayoutPanel1).TabIndex = 3;
-		((Control)(object)SelectedItemPicture).BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-		((Control)(object)SelectedItemPicture).Dock = System.Windows.Forms.DockStyle.Fill;
-		((Control)(object)SelectedItemPicture).Location = new System.Drawing.Point(1, 1);
-		((Control)(object)SelectedItemPicture).Margin = new System.Windows.Forms.Padding(1);
-		((Control)(object)SelectedItemPicture).Name = "SelectedItemPicture";
-		((Control)(object)SelectedItemPicture).Size = new System.Drawing.Size(409, 288);
-		((Control)(object)SelectedItemPicture).TabIndex = 1;
+		tableLayoutPanel1.TabIndex = 3;
+		SelectedItemPicture.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+		SelectedItemPicture.Dock = System.Windows.Forms.DockStyle.Fill;
+		SelectedItemPicture.Location = new System.Drawing.Point(1, 1);
+		SelectedItemPicture.Margin = new System.Windows.Forms.Padding(1);
+		SelectedItemPicture.Name = "SelectedItemPicture";
+		SelectedItemPicture.Size = new System.Drawing.Size(409, 288);
+		SelectedItemPicture.TabIndex = 1;
 		SelectedItemPicture.TabStop = false;
 		tableLayoutPanel2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		tableLayoutPanel2.ColumnCount = 1;
 		tableLayoutPanel2.ColumnStyles.Add(new ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
-		tableLayoutPanel2.Controls.Add((Control)(object)SelectedItemNotes, 0, 1);
-		tableLayoutPanel2.Controls.Add((Control)(object)NotesLabel, 0, 0);
+		tableLayoutPanel2.Controls.Add(SelectedItemNotes, 0, 1);
+		tableLayoutPanel2.Controls.Add(NotesLabel, 0, 0);
 		tableLayoutPanel2.Location = new System.Drawing.Point(411, 0);
 		tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
 		tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -584,56 +584,56 @@ public class TableManagementControl : UserControl
 		tableLayoutPanel2.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Absolute, 15f));
 		tableLayoutPanel2.RowStyles.Add(new RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
 		tableLayoutPanel2.Size = new System.Drawing.Size(412, 290);
-		((Control)(object)tableLayoutPanel2).TabIndex = 0;
+		tableLayoutPanel2.TabIndex = 0;
 		SelectedItemNotes.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		((Control)(object)SelectedItemNotes).Dock = System.Windows.Forms.DockStyle.Fill;
-		((TextBoxBase)SelectedItemNotes).Location = new System.Drawing.Point(3, 18);
-		((TextBoxBase)SelectedItemNotes).Multiline = true;
-		((Control)(object)SelectedItemNotes).Name = "SelectedItemNotes";
+		SelectedItemNotes.Dock = System.Windows.Forms.DockStyle.Fill;
+		SelectedItemNotes.Location = new System.Drawing.Point(3, 18);
+		SelectedItemNotes.Multiline = true;
+		SelectedItemNotes.Name = "SelectedItemNotes";
 		SelectedItemNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-		((Control)(object)SelectedItemNotes).Size = new System.Drawing.Size(406, 269);
-		((Control)(object)SelectedItemNotes).TabIndex = 0;
-		((Control)SelectedItemNotes).Leave += SelectedItemNotes_Leave;
-		((Control)SelectedItemNotes).KeyDown += SelectedItemNotes_KeyDown;
-		((Control)(object)NotesLabel).AutoSize = true;
-		((Control)(object)NotesLabel).Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		((Control)(object)NotesLabel).Location = new System.Drawing.Point(3, 0);
-		((Control)(object)NotesLabel).Name = "NotesLabel";
-		((Control)(object)NotesLabel).Size = new System.Drawing.Size(41, 15);
-		((Control)(object)NotesLabel).TabIndex = 1;
-		((Control)(object)NotesLabel).Text = "Notes:";
-		((Control)(object)BottomPanel).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-		((Control)(object)BottomPanel).BackColor = System.Drawing.SystemColors.ActiveBorder;
-		((Control)(object)BottomPanel).Controls.Add((Control)(object)ItemNameLabel);
-		((Control)(object)BottomPanel).Location = new System.Drawing.Point(0, 0);
-		((Control)(object)BottomPanel).Name = "BottomPanel";
-		((Control)(object)BottomPanel).Size = new System.Drawing.Size(823, 27);
-		((Control)(object)BottomPanel).TabIndex = 2;
-		((Control)(object)ItemNameLabel).AutoSize = true;
-		((Control)(object)ItemNameLabel).Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		((Control)(object)ItemNameLabel).ForeColor = System.Drawing.Color.White;
-		((Control)(object)ItemNameLabel).Location = new System.Drawing.Point(5, 4);
-		((Control)(object)ItemNameLabel).Name = "ItemNameLabel";
-		((Control)(object)ItemNameLabel).Size = new System.Drawing.Size(72, 17);
-		((Control)(object)ItemNameLabel).TabIndex = 0;
-		((Control)(object)ItemNameLabel).Text = "Item Name";
+		SelectedItemNotes.Size = new System.Drawing.Size(406, 269);
+		SelectedItemNotes.TabIndex = 0;
+		SelectedItemNotes.Leave += SelectedItemNotes_Leave;
+		SelectedItemNotes.KeyDown += SelectedItemNotes_KeyDown;
+		NotesLabel.AutoSize = true;
+		NotesLabel.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+		NotesLabel.Location = new System.Drawing.Point(3, 0);
+		NotesLabel.Name = "NotesLabel";
+		NotesLabel.Size = new System.Drawing.Size(41, 15);
+		NotesLabel.TabIndex = 1;
+		NotesLabel.Text = "Notes:";
+		BottomPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+		BottomPanel.BackColor = System.Drawing.SystemColors.ActiveBorder;
+		BottomPanel.Controls.Add(ItemNameLabel);
+		BottomPanel.Location = new System.Drawing.Point(0, 0);
+		BottomPanel.Name = "BottomPanel";
+		BottomPanel.Size = new System.Drawing.Size(823, 27);
+		BottomPanel.TabIndex = 2;
+		ItemNameLabel.AutoSize = true;
+		ItemNameLabel.Font = new System.Drawing.Font("Segoe UI", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+		ItemNameLabel.ForeColor = System.Drawing.Color.White;
+		ItemNameLabel.Location = new System.Drawing.Point(5, 4);
+		ItemNameLabel.Name = "ItemNameLabel";
+		ItemNameLabel.Size = new System.Drawing.Size(72, 17);
+		ItemNameLabel.TabIndex = 0;
+		ItemNameLabel.Text = "Item Name";
 		DataGridPrintDocument.PrintPage += DataGridPrintDocument_PrintPage;
-		((Control)(object)TopPanel).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-		((Control)(object)TopPanel).BackColor = System.Drawing.SystemColors.ActiveBorder;
-		((Control)(object)TopPanel).Location = new System.Drawing.Point(3, 3);
-		((Control)(object)TopPanel).Name = "TopPanel";
-		((Control)(object)TopPanel).Size = new System.Drawing.Size(823, 27);
-		((Control)(object)TopPanel).TabIndex = 1;
+		TopPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+		TopPanel.BackColor = System.Drawing.SystemColors.ActiveBorder;
+		TopPanel.Location = new System.Drawing.Point(3, 3);
+		TopPanel.Name = "TopPanel";
+		TopPanel.Size = new System.Drawing.Size(823, 27);
+		TopPanel.TabIndex = 1;
 		TopPanel.Text1 = "Test Text 1";
 		TopPanel.Text2 = "Test Text 1";
 		TopPanel.HomeButtonClick += TopPanel_HomeButtonClick;
-		((ContainerControl)this).AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-		((ContainerControl)this).AutoScaleMode = AutoScaleMode.Font;
-		((Control)this).BackColor = System.Drawing.Color.White;
-		((Control)this).Controls.Add((Control)(object)TopPanel);
-		((Control)this).Controls.Add((Control)(object)splitContainer1);
-		((Control)this).Name = "TableManagementControl";
-		((Control)this).Size = new System.Drawing.Size(829, 684);
+		AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+		AutoScaleMode = AutoScaleMode.Font;
+		BackColor = System.Drawing.Color.White;
+		Controls.Add(TopPanel);
+		Controls.Add(splitContainer1);
+		Name = "TableManagementControl";
+		Size = new System.Drawing.Size(829, 684);
 		splitContainer1.Panel1.ResumeLayout(false);
 		splitContainer1.Panel2.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)splitContainer1).EndInit();
@@ -645,6 +645,6 @@ public class TableManagementControl : UserControl
 		tableLayoutPanel2.PerformLayout();
 		BottomPanel.ResumeLayout(false);
 		BottomPanel.PerformLayout();
-		((Control)this).ResumeLayout(false);
+		ResumeLayout(false);
 	}
 }

@@ -305,9 +305,9 @@ public class TableManagementControl : UserControl
 			ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
 			ToolStripMenuItem toolStripMenuItem5 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
 			toolStripMenuItem5.Click += ContextMenu_SubMenu_New_Click;
-			ToolStripSeparator value = new ToolStripSeparator();
+			ToolStripSeparator separator = new ToolStripSeparator();
 			toolStripMenuItem4.DropDownItems.Add(toolStripMenuItem5);
-			toolStripMenuItem4.DropDownItems.Add(value);
+			toolStripMenuItem4.DropDownItems.Add(separator);
 			// groupIDs must be at least as long as groupNames. Each entry's Tag carries the ID
 			// string that ContextMenu_SubMenu_Item_Click writes into the junction row.
 			for (int i = 0; i < groupNames.Length; i++)
@@ -487,7 +487,7 @@ public class TableManagementControl : UserControl
 	private void InitializeComponent()
 	{
 		components = new System.ComponentModel.Container();
-		DataGridViewCellStyle val = new DataGridViewCellStyle();
+		DataGridViewCellStyle columnHeadersCellStyle = new DataGridViewCellStyle();
 		splitContainer1 = new System.Windows.Forms.SplitContainer();
 		ManagerDataGridView = new ToolManager.ExtraComponents.ManagerDataGridView(components);
 		tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -528,14 +528,14 @@ public class TableManagementControl : UserControl
 		ManagerDataGridView.BackgroundColor = System.Drawing.Color.White;
 		ManagerDataGridView.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		ManagerDataGridView.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-		val.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-		val.BackColor = System.Drawing.SystemColors.Control;
-		val.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		val.ForeColor = System.Drawing.SystemColors.WindowText;
-		val.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-		val.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-		val.WrapMode = DataGridViewTriState.True;
-		ManagerDataGridView.ColumnHeadersDefaultCellStyle = val;
+		columnHeadersCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+		columnHeadersCellStyle.BackColor = System.Drawing.SystemColors.Control;
+		columnHeadersCellStyle.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+		columnHeadersCellStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+		columnHeadersCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+		columnHeadersCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+		columnHeadersCellStyle.WrapMode = DataGridViewTriState.True;
+		ManagerDataGridView.ColumnHeadersDefaultCellStyle = columnHeadersCellStyle;
 		ManagerDataGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 		ManagerDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
 		ManagerDataGridView.EnableHeadersVisualStyles = false;

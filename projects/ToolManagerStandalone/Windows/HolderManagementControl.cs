@@ -89,9 +89,9 @@ namespace ToolManager.Windows
 
         public override void FilterTable(int filterId)
         {
-            DataRow[] array = FavoriteJunctionDataSource.Select("HolderFavoriteID = " + filterId);
+            DataRow[] junctionRows = FavoriteJunctionDataSource.Select("HolderFavoriteID = " + filterId);
             StringBuilder stringBuilder = new StringBuilder();
-            if (array.Length >= 1)
+            if (junctionRows.Length >= 1)
             {
                 stringBuilder.Append("HolderID IN (");
             }
@@ -103,16 +103,16 @@ namespace ToolManager.Windows
                 stringBuilder.Append("HolderID = -999");
             }
 
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < junctionRows.Length; i++)
             {
-                stringBuilder.Append(array[i][PrimaryKey].ToString());
-                if (i + 1 < array.Length)
+                stringBuilder.Append(junctionRows[i][PrimaryKey].ToString());
+                if (i + 1 < junctionRows.Length)
                 {
                     stringBuilder.Append(",");
                 }
             }
 
-            if (array.Length >= 1)
+            if (junctionRows.Length >= 1)
             {
                 stringBuilder.Append(")");
             }
@@ -224,22 +224,22 @@ namespace ToolManager.Windows
                 }
 
                 SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
-                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
                 // Every holder added here also gets a junction row under favourite 0, so favourite
                 // 0 lists every holder added, duplicated or imported through this control.
-                dataRow2[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
-                dataRow2[Tables.Holders.PrimaryKey] = dataRow[Tables.Holders.PrimaryKey];
+                junctionRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+                junctionRow[Tables.Holders.PrimaryKey] = dataRow[Tables.Holders.PrimaryKey];
                 // A holder added while a favourite is selected also joins that favourite.
                 // Otherwise it is only in favourite 0.
                 if (CurrentFavoriteID > 0)
                 {
-                    DataRow dataRow3 = FavoriteJunctionDataSource.NewRow();
-                    dataRow3[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
-                    dataRow3[PrimaryKey] = dataRow[PrimaryKey];
-                    FavoriteJunctionDataSource.Rows.Add(dataRow3);
+                    DataRow favoriteJunctionRow = FavoriteJunctionDataSource.NewRow();
+                    favoriteJunctionRow[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                    favoriteJunctionRow[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(favoriteJunctionRow);
                 }
 
-                FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                FavoriteJunctionDataSource.Rows.Add(junctionRow);
                 // The selection handler is called directly, so it must accept a null sender and
                 // null arguments.
                 ManagerDataGridView_SelectionChanged(null, null);
@@ -253,12 +253,12 @@ namespace ToolManager.Windows
             if (count > 0)
             {
                 DeleteDialog deleteDialog;
-                bool flag;
-                bool flag2 = false;
+                bool deleteHolder;
+                bool deleteAll = false;
                 foreach (DataGridViewRow selectedRow in ManagerDataGridView.SelectedRows)
                 {
-                    flag = false;
-                    if (!flag2)
+                    deleteHolder = false;
+                    if (!deleteAll)
                     {
                         deleteDialog = new DeleteDialog
                         {
@@ -266,10 +266,10 @@ namespace ToolManager.Windows
                             Info = new object[3] { selectedRow.Cells["Name"].Value, selectedRow.Cells["HolderFile"].Value, selectedRow.Cells["Notes"].Value }
                         };
                         // The picture is shown only if its file exists in the image folder.
-                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + selectedRow.Cells["Picture"].Value;
-                        if (File.Exists(text))
+                        string picturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + selectedRow.Cells["Picture"].Value;
+                        if (File.Exists(picturePath))
                         {
-                            deleteDialog.ItemImage = Image.FromFile(text);
+                            deleteDialog.ItemImage = Image.FromFile(picturePath);
                         }
 
                         // count drops by one per holder handled, so the multi-delete option shows
@@ -288,8 +288,8 @@ namespace ToolManager.Windows
                             case DialogResult.OK:
                                 // After the first OK with DeleteAll set, the remaining selected
                                 // holders skip the dialog and are deleted.
-                                flag2 = deleteDialog.DeleteAll;
-                                flag = true;
+                                deleteAll = deleteDialog.DeleteAll;
+                                deleteHolder = true;
                                 break;
                             case DialogResult.Cancel:
                                 // Cancel stops at this holder without refreshing the table.
@@ -299,7 +299,7 @@ namespace ToolManager.Windows
                     }
                     else
                     {
-                        flag = true;
+                        deleteHolder = true;
                     }
 
                     // Sorting on HolderID lets FindRows return every tool that uses this holder.
@@ -307,12 +307,12 @@ namespace ToolManager.Windows
                     {
                         Sort = "HolderID"
                     };
-                    DataRowView[] array = dataView.FindRows(selectedRow.Cells["HolderID"].Value);
-                    if (flag && array.Length != 0)
+                    DataRowView[] toolsUsingHolder = dataView.FindRows(selectedRow.Cells["HolderID"].Value);
+                    if (deleteHolder && toolsUsingHolder.Length != 0)
                     {
                         if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
-                            DataRowView[] array2 = array;
+                            DataRowView[] array2 = toolsUsingHolder;
                             foreach (DataRowView dataRowView in array2)
                             {
                                 DataRow row = dataRowView.Row;
@@ -321,19 +321,19 @@ namespace ToolManager.Windows
                                 row["HolderID"] = DBNull.Value;
                                 // The holder type is reset together with the holder id.
                                 row["ToolHolderTypeID"] = 0;
-                                flag = true;
+                                deleteHolder = true;
                             }
                         }
                         else
                         {
-                            flag = false;
+                            deleteHolder = false;
                         }
                     }
 
-                    if (flag)
+                    if (deleteHolder)
                     {
-                        int num = Convert.ToInt32(selectedRow.Cells[PrimaryKey].Value);
-                        Tables.Holders.DeleteByHolderID(SQLServerConnection.Connection.MyDataSet, num);
+                        int holderID = Convert.ToInt32(selectedRow.Cells[PrimaryKey].Value);
+                        Tables.Holders.DeleteByHolderID(SQLServerConnection.Connection.MyDataSet, holderID);
                     }
 
                     count--;
@@ -357,13 +357,13 @@ namespace ToolManager.Windows
                 };
                 // The ids are collected before any row is added, so the loop never reads the grid
                 // while rows are being added.
-                int[] array = new int[ManagerDataGridView.SelectedRows.Count];
+                int[] holderIDs = new int[ManagerDataGridView.SelectedRows.Count];
                 for (int i = 0; i < ManagerDataGridView.SelectedRows.Count; i++)
                 {
-                    array[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
+                    holderIDs[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
                 }
 
-                int[] collection = array;
+                int[] collection = holderIDs;
                 foreach (int dupId in collection)
                 {
                     DataRowView dataRowView = dataView[dataView.Find(dupId)];
@@ -372,19 +372,19 @@ namespace ToolManager.Windows
                     // would overwrite it with the source key. The key is therefore kept and put
                     // back after the copy. For example, if the new row got 58 and the source is
                     // 12, the copy keeps 58, not a duplicate 12.
-                    int num = Convert.ToInt32(dataRow[PrimaryKey].ToString());
+                    int newHolderID = Convert.ToInt32(dataRow[PrimaryKey].ToString());
                     dataRow.ItemArray = dataRowView.Row.ItemArray;
-                    dataRow[PrimaryKey] = num;
+                    dataRow[PrimaryKey] = newHolderID;
                     dataRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     dataRow["Created"] = DateTime.Now;
                     dataRow["Modified"] = DBNull.Value;
                     SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
-                    DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+                    DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
                     // FavoriteValueMember is FavoritePrimaryKey, the same column used for the
                     // other junction rows.
-                    dataRow2[FavoriteValueMember] = Convert.ToString(0);
-                    dataRow2[PrimaryKey] = dataRow[PrimaryKey];
-                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                    junctionRow[FavoriteValueMember] = Convert.ToString(0);
+                    junctionRow[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(junctionRow);
                 }
 
                 UpdateTable();
@@ -397,24 +397,24 @@ namespace ToolManager.Windows
 
         private string GetHolderPathFile()
         {
-            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
-            if (text == null)
+            string holderPath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath);
+            if (holderPath == null)
             {
                 return "";
             }
 
-            return text;
+            return holderPath;
         }
 
         private string GetHolderPathImage()
         {
-            string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
-            if (text == null)
+            string picturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
+            if (picturePath == null)
             {
                 return "";
             }
 
-            return text;
+            return picturePath;
         }
 
         /// <summary>
@@ -424,15 +424,15 @@ namespace ToolManager.Windows
         /// </summary>
         private string GetHolderFileName(string name, string path, string extension)
         {
-            string text = name + "_holder." + extension;
-            int num = 1;
-            while (File.Exists(path + "\\" + text))
+            string fileName = name + "_holder." + extension;
+            int number = 1;
+            while (File.Exists(path + "\\" + fileName))
             {
-                text = string.Format("{0}_holder_{1}.{2}", name, num, extension);
-                num++;
+                fileName = string.Format("{0}_holder_{1}.{2}", name, number, extension);
+                number++;
             }
 
-            return text;
+            return fileName;
         }
 
         private DataRow GetImportHolderDataRow(string nameHolder, string tmpFileImage, string nameFileHolder)
@@ -479,19 +479,19 @@ namespace ToolManager.Windows
 
         private void AddHolderToFavourites(DataRow row)
         {
-            DataRow dataRow = FavoriteJunctionDataSource.NewRow();
-            dataRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
-            dataRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
+            DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
+            junctionRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+            junctionRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
             if (CurrentFavoriteID > 0)
             {
-                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
-                dataRow2[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
-                dataRow2[PrimaryKey] = row[PrimaryKey];
+                DataRow favoriteJunctionRow = FavoriteJunctionDataSource.NewRow();
+                favoriteJunctionRow[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                favoriteJunctionRow[PrimaryKey] = row[PrimaryKey];
                 // Each add is tried and logged separately, so a failure on one junction row does
                 // not stop the other. This is also called after editing an existing holder.
                 try
                 {
-                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                    FavoriteJunctionDataSource.Rows.Add(favoriteJunctionRow);
                 }
                 catch (Exception ex)
                 {
@@ -501,7 +501,7 @@ namespace ToolManager.Windows
 
             try
             {
-                FavoriteJunctionDataSource.Rows.Add(dataRow);
+                FavoriteJunctionDataSource.Rows.Add(junctionRow);
             }
             catch (Exception ex2)
             {
@@ -539,7 +539,7 @@ namespace ToolManager.Windows
             // appended directly, without the "\\" used for the other folders.
             string tempPath = Path.GetTempPath() ?? "";
             string holderFileName = GetHolderFileName(tool.Name, pathFileHolder, "x_t");
-            string holderFileName2 = GetHolderFileName(tool.Name, holderPathImage, "bmp");
+            string imageFileName = GetHolderFileName(tool.Name, holderPathImage, "bmp");
             string randomFileName = Path.GetRandomFileName();
             try
             {
@@ -552,11 +552,11 @@ namespace ToolManager.Windows
                         // The image is first rendered to a temporary file under a random name. It
                         // is copied into the image folder, overwriting any file there, only after
                         // the dialog returns OK. Cancelling leaves the image folder unchanged.
-                        File.Copy(tempPath + randomFileName, holderPathImage + "\\" + holderFileName2, true);
+                        File.Copy(tempPath + randomFileName, holderPathImage + "\\" + imageFileName, true);
                         // While the dialog is open, Picture holds the temporary file name. Both
                         // names are set to their final values before the row is added.
                         importHolderDataRow["HolderFile"] = holderFileName;
-                        importHolderDataRow["Picture"] = holderFileName2;
+                        importHolderDataRow["Picture"] = imageFileName;
                         UpdateImportRow(importHolderDataRow);
                         return true;
                     }
@@ -579,10 +579,10 @@ namespace ToolManager.Windows
         {
             UpdateTable();
             ManagerDataGridView.DeactivateFilters();
-            Tool[] array = Tool.GetSelectedToolsFromGibbs();
-            if (array != null)
+            Tool[] selectedTools = Tool.GetSelectedToolsFromGibbs();
+            if (selectedTools != null)
             {
-                Tool[] array2 = array;
+                Tool[] array2 = selectedTools;
                 foreach (Tool tool in array2)
                 {
                     if (tool != null)
@@ -605,20 +605,20 @@ namespace ToolManager.Windows
                 // tool array shows a separate error.
                 if (JalnoVia.Managed.ManagedToolFunctions.GetNumberOfSelectedTools() > 0)
                 {
-                    Tool[] array = Tool.GetSelectedToolsFromGibbs();
-                    if (array != null)
+                    Tool[] selectedTools = Tool.GetSelectedToolsFromGibbs();
+                    if (selectedTools != null)
                     {
                         // Exactly one holder must be selected. Several selected holders show the
                         // error message instead.
                         if (ManagerDataGridView.SelectedRows.Count == 1)
                         {
-                            string text = ManagerDataGridView.SelectedRows[0].Cells["HolderFile"].Value.ToString();
-                            string text2 = ManagerDataGridView.SelectedRows[0].Cells["Name"].Value.ToString();
+                            string holderFile = ManagerDataGridView.SelectedRows[0].Cells["HolderFile"].Value.ToString();
+                            string holderName = ManagerDataGridView.SelectedRows[0].Cells["Name"].Value.ToString();
                             JalnoVia.Holders.Holder holder = new JalnoVia.Holders.Holder();
-                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + text;
-                            holder.Name = text2;
+                            holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + holderFile;
+                            holder.Name = holderName;
                             holder.toGibbs();
-                            Tool[] array2 = array;
+                            Tool[] array2 = selectedTools;
                             foreach (Tool tool in array2)
                             {
                                 if (tool != null)

@@ -312,8 +312,7 @@ namespace ToolManager.Windows
                     {
                         if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
-                            DataRowView[] array2 = toolsUsingHolder;
-                            foreach (DataRowView dataRowView in array2)
+                            foreach (DataRowView dataRowView in toolsUsingHolder)
                             {
                                 DataRow row = dataRowView.Row;
                                 // Tools that use the holder are detached from it before it is
@@ -363,8 +362,7 @@ namespace ToolManager.Windows
                     holderIDs[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
                 }
 
-                int[] collection = holderIDs;
-                foreach (int dupId in collection)
+                foreach (int dupId in holderIDs)
                 {
                     DataRowView dataRowView = dataView[dataView.Find(dupId)];
                     DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
@@ -582,8 +580,7 @@ namespace ToolManager.Windows
             Tool[] selectedTools = Tool.GetSelectedToolsFromGibbs();
             if (selectedTools != null)
             {
-                Tool[] array2 = selectedTools;
-                foreach (Tool tool in array2)
+                foreach (Tool tool in selectedTools)
                 {
                     if (tool != null)
                     {
@@ -618,8 +615,7 @@ namespace ToolManager.Windows
                             holder.File = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) + "\\" + holderFile;
                             holder.Name = holderName;
                             holder.toGibbs();
-                            Tool[] array2 = selectedTools;
-                            foreach (Tool tool in array2)
+                            foreach (Tool tool in selectedTools)
                             {
                                 if (tool != null)
                                 {

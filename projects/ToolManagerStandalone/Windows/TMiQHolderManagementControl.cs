@@ -94,9 +94,9 @@ namespace ToolManager.Windows
         {
             // Junction rows store the holder key under the same column name as the holders table.
             // That is why PrimaryKey is read from them below.
-            DataRow[] array = FavoriteJunctionDataSource.Select("HolderFavoriteID = " + filterId);
+            DataRow[] junctionRows = FavoriteJunctionDataSource.Select("HolderFavoriteID = " + filterId);
             StringBuilder stringBuilder = new StringBuilder();
-            if (array.Length >= 1)
+            if (junctionRows.Length >= 1)
             {
                 stringBuilder.Append("HolderID IN (");
             }
@@ -108,15 +108,15 @@ namespace ToolManager.Windows
                 stringBuilder.Append("HolderID = -999");
             }
 
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < junctionRows.Length; i++)
             {
-                stringBuilder.Append(array[i][PrimaryKey].ToString());
-                if (i + 1 < array.Length)
+                stringBuilder.Append(junctionRows[i][PrimaryKey].ToString());
+                if (i + 1 < junctionRows.Length)
                 {
                     stringBuilder.Append(",");
                 }
             }
-            if (array.Length >= 1)
+            if (junctionRows.Length >= 1)
             {
                 stringBuilder.Append(")");
             }
@@ -238,17 +238,17 @@ namespace ToolManager.Windows
                 // Every new holder gets a junction row for favourite 0. It also joins the current
                 // favourite when one above 0 is selected, so it stays visible under the active
                 // filter.
-                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
-                dataRow2[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
-                dataRow2[Tables.Holders.PrimaryKey] = dataRow[Tables.Holders.PrimaryKey];
+                DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
+                junctionRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+                junctionRow[Tables.Holders.PrimaryKey] = dataRow[Tables.Holders.PrimaryKey];
                 if (CurrentFavoriteID > 0)
                 {
-                    DataRow dataRow3 = FavoriteJunctionDataSource.NewRow();
-                    dataRow3[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
-                    dataRow3[PrimaryKey] = dataRow[PrimaryKey];
-                    FavoriteJunctionDataSource.Rows.Add(dataRow3);
+                    DataRow favoriteJunctionRow = FavoriteJunctionDataSource.NewRow();
+                    favoriteJunctionRow[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                    favoriteJunctionRow[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(favoriteJunctionRow);
                 }
-                FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                FavoriteJunctionDataSource.Rows.Add(junctionRow);
                 ManagerDataGridView_SelectionChanged(null, null);
                 UpdateTable();
             }
@@ -261,14 +261,14 @@ namespace ToolManager.Windows
         /// </summary>
         public override void ActionMenu_Delete_Click(object sender, EventArgs e)
         {
-            int num = ManagerDataGridView.SelectedRows.Count;
-            if (num > 0)
+            int count = ManagerDataGridView.SelectedRows.Count;
+            if (count > 0)
             {
-                bool flag = false;
+                bool deleteAll = false;
                 foreach (DataGridViewRow row in ManagerDataGridView.SelectedRows)
                 {
-                    bool flag2 = false;
-                    if (!flag)
+                    bool deleteHolder = false;
+                    if (!deleteAll)
                     {
                         DeleteDialog deleteDialog = new DeleteDialog();
                         deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1);
@@ -278,19 +278,19 @@ namespace ToolManager.Windows
                             row.Cells["HolderFile"].Value,
                             row.Cells["Notes"].Value
                         };
-                        string text = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
-                        if (File.Exists(text))
+                        string picturePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + System.IO.Path.DirectorySeparatorChar + row.Cells["Picture"].Value?.ToString();
+                        if (File.Exists(picturePath))
                         {
-                            deleteDialog.ItemImage = Image.FromFile(text);
+                            deleteDialog.ItemImage = Image.FromFile(picturePath);
                         }
-                        // num counts the rows still to process, so the multiple-delete option is
+                        // count counts the rows still to process, so the multiple-delete option is
                         // offered only while more than one remains.
-                        deleteDialog.MultipleDelete = (num > 1);
+                        deleteDialog.MultipleDelete = (count > 1);
                         switch (deleteDialog.ShowDialog())
                         {
                             case DialogResult.OK:
-                                flag = deleteDialog.DeleteAll;
-                                flag2 = true;
+                                deleteAll = deleteDialog.DeleteAll;
+                                deleteHolder = true;
                                 break;
                             case DialogResult.Cancel:
                                 return;
@@ -298,7 +298,7 @@ namespace ToolManager.Windows
                     }
                     else
                     {
-                        flag2 = true;
+                        deleteHolder = true;
                     }
                     // Tools are looked up by HolderID to find any that still reference this
                     // holder.
@@ -306,34 +306,34 @@ namespace ToolManager.Windows
                     {
                         Sort = "HolderID"
                     };
-                    DataRowView[] array = dataView.FindRows(row.Cells["HolderID"].Value);
-                    if (flag2 && array.Length != 0)
+                    DataRowView[] toolsUsingHolder = dataView.FindRows(row.Cells["HolderID"].Value);
+                    if (deleteHolder && toolsUsingHolder.Length != 0)
                     {
                         // If the user answers Yes, the tools are detached (HolderID cleared,
                         // holder type reset to 0) and the holder is deleted. If the user answers
                         // No, this holder is kept even after it was confirmed.
                         if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
-                            foreach (DataRowView dataRowView in array)
+                            foreach (DataRowView dataRowView in toolsUsingHolder)
                             {
-                                DataRow row2 = dataRowView.Row;
-                                row2["HolderID"] = DBNull.Value;
-                                row2["ToolHolderTypeID"] = 0;
-                                flag2 = true;
+                                DataRow toolRow = dataRowView.Row;
+                                toolRow["HolderID"] = DBNull.Value;
+                                toolRow["ToolHolderTypeID"] = 0;
+                                deleteHolder = true;
                             }
                         }
                         else
                         {
-                            flag2 = false;
+                            deleteHolder = false;
                         }
                     }
-                    if (flag2)
+                    if (deleteHolder)
                     {
                         int id = Convert.ToInt32(row.Cells[PrimaryKey].Value);
                         Tables.Holders.DeleteByHolderID(SQLServerConnection.Connection.MyDataSet, id);
                     }
                     // Decremented on every pass, including passes where the holder was kept.
-                    num--;
+                    count--;
                 }
                 UpdateTable();
             }
@@ -357,31 +357,31 @@ namespace ToolManager.Windows
                 };
                 // IDs are collected before any rows are added. Adding rows and refreshing can
                 // change the grid's selected rows.
-                int[] array = new int[ManagerDataGridView.SelectedRows.Count];
+                int[] holderIDs = new int[ManagerDataGridView.SelectedRows.Count];
                 for (int i = 0; i < ManagerDataGridView.SelectedRows.Count; i++)
                 {
-                    array[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
+                    holderIDs[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
                 }
-                int[] array2 = array;
-                foreach (int id in array2)
+                int[] holderIDs2 = holderIDs;
+                foreach (int id in holderIDs2)
                 {
                     DataRowView dataRowView = dataView[dataView.Find(id)];
                     DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();
                     // NewRow supplies a fresh key. It is saved here because assigning ItemArray
                     // copies the source key over it, and it is written back just after.
-                    int num = Convert.ToInt32(dataRow[PrimaryKey].ToString());
+                    int newHolderID = Convert.ToInt32(dataRow[PrimaryKey].ToString());
                     dataRow.ItemArray = dataRowView.Row.ItemArray;
-                    dataRow[PrimaryKey] = num;
+                    dataRow[PrimaryKey] = newHolderID;
                     dataRow["Name"] = dataRowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
                     dataRow["Created"] = DateTime.Now;
                     // A copy counts as newly created, so any Modified stamp from the source is
                     // cleared.
                     dataRow["Modified"] = DBNull.Value;
                     SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
-                    DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
-                    dataRow2[FavoriteValueMember] = Convert.ToString(0);
-                    dataRow2[PrimaryKey] = dataRow[PrimaryKey];
-                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                    DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
+                    junctionRow[FavoriteValueMember] = Convert.ToString(0);
+                    junctionRow[PrimaryKey] = dataRow[PrimaryKey];
+                    FavoriteJunctionDataSource.Rows.Add(junctionRow);
                 }
                 UpdateTable();
             }
@@ -407,14 +407,14 @@ namespace ToolManager.Windows
         /// </summary>
         private string GetHolderFileName(string name, string path, string extension)
         {
-            string text = name + "_holder." + extension;
-            int num = 1;
-            while (File.Exists(path + "\\" + text))
+            string fileName = name + "_holder." + extension;
+            int number = 1;
+            while (File.Exists(path + "\\" + fileName))
             {
-                text = $"{name}_holder_{num}.{extension}";
-                num++;
+                fileName = $"{name}_holder_{number}.{extension}";
+                number++;
             }
-            return text;
+            return fileName;
         }
 
         /// <summary>
@@ -463,22 +463,22 @@ namespace ToolManager.Windows
                 // a holder. The caller then shows its own message.
                 if (holder.supportedToolHolder(tool.GibbsIndexSelected))
                 {
-                    string text = pathFileImageTemp + nameFileImageTemp;
+                    string imagePath = pathFileImageTemp + nameFileImageTemp;
                     // A missing temporary image is only logged. The import still goes ahead with
                     // the same path.
-                    if (!System.IO.File.Exists(text))
+                    if (!System.IO.File.Exists(imagePath))
                     {
-                        _logger.Error($"Holder file is not exist: {text} ToolID: {tool.Id}; ToolNmae : {tool.Name}. tool: {tool}");
+                        _logger.Error($"Holder file is not exist: {imagePath} ToolID: {tool.Id}; ToolNmae : {tool.Name}. tool: {tool}");
                     }
-                    holder.fromGibbs(tool.GibbsIndexSelected, text);
+                    holder.fromGibbs(tool.GibbsIndexSelected, imagePath);
                     return true;
                 }
             }
             catch (Exception ex)
             {
-                string text2 = $"Holder import error: {ex.ToString()} \n HolderName: {holder.Name} \n HolderType: {holder.Holdertype}";
-                _logger.Warn(text2);
-                MessageBox.Show(text2, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                string message = $"Holder import error: {ex.ToString()} \n HolderName: {holder.Name} \n HolderType: {holder.Holdertype}";
+                _logger.Warn(message);
+                MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 return false;
             }
@@ -493,17 +493,17 @@ namespace ToolManager.Windows
         /// </summary>
         private void AddHolderToFavourites(DataRow row)
         {
-            DataRow dataRow = FavoriteJunctionDataSource.NewRow();
-            dataRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
-            dataRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
+            DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
+            junctionRow[Tables.HolderFavorites.PrimaryKey] = Convert.ToString(0);
+            junctionRow[Tables.Holders.PrimaryKey] = row[Tables.Holders.PrimaryKey];
             if (CurrentFavoriteID > 0)
             {
-                DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
-                dataRow2[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
-                dataRow2[PrimaryKey] = row[PrimaryKey];
+                DataRow favoriteJunctionRow = FavoriteJunctionDataSource.NewRow();
+                favoriteJunctionRow[FavoritePrimaryKey] = Convert.ToString(CurrentFavoriteID);
+                favoriteJunctionRow[PrimaryKey] = row[PrimaryKey];
                 try
                 {
-                    FavoriteJunctionDataSource.Rows.Add(dataRow2);
+                    FavoriteJunctionDataSource.Rows.Add(favoriteJunctionRow);
                 }
                 catch
                 {
@@ -511,7 +511,7 @@ namespace ToolManager.Windows
             }
             try
             {
-                FavoriteJunctionDataSource.Rows.Add(dataRow);
+                FavoriteJunctionDataSource.Rows.Add(junctionRow);
             }
             catch
             {

@@ -362,8 +362,7 @@ namespace ToolManager.Windows
                 {
                     holderIDs[i] = Convert.ToInt32(ManagerDataGridView.SelectedRows[i].Cells[PrimaryKey].Value);
                 }
-                int[] holderIDs2 = holderIDs;
-                foreach (int id in holderIDs2)
+                foreach (int id in holderIDs)
                 {
                     DataRowView dataRowView = dataView[dataView.Find(id)];
                     DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].NewRow();

@@ -900,23 +900,23 @@ namespace ToolManager.Tools
             // The tool name is taken from the CAM type string, so a name set by the user in the
             // CAM is not kept.
             Name = gibbsTool.GetTypeString();
-            int a = (int)gibbsTool.GetObjectType();
+            int objectType = (int)gibbsTool.GetObjectType();
             // The numeric range of the CAM object type decides the tool class: up to 100 is mill,
             // 101 to 500 is lathe, 550 to 599 is probe and 700 to 799 is broach. Anything else,
             // including 501 to 549, 600 to 699 and 800 and above, becomes UndefinedTool.
-            if (a <= 100)
+            if (objectType <= 100)
             {
                 Type = ToolClass.MillTool;
             }
-            else if (a <= 500)
+            else if (objectType <= 500)
             {
                 Type = ToolClass.LatheTool;
             }
-            else if (a >= 550 && a < 600)
+            else if (objectType >= 550 && objectType < 600)
             {
                 Type = ToolClass.Probe;
             }
-            else if (a >= 700 && a < 800)
+            else if (objectType >= 700 && objectType < 800)
             {
                 Type = ToolClass.BroachingTool;
             }
@@ -925,11 +925,11 @@ namespace ToolManager.Tools
                 Type = ToolClass.UndefinedTool;
             }
 
-            int m = (int)gibbsTool.GetMaterial();
+            int material = (int)gibbsTool.GetMaterial();
             // The CAM material enum is one higher than ToolMaterial. CAM value 1 becomes
             // ToolMaterial 0, and ToGibbs adds the 1 back, so both directions must change
             // together.
-            Material = (ToolMaterial)(m-1);
+            Material = (ToolMaterial)(material-1);
             ToolGroup = gibbsTool.GetTG();
             LengthOffset = gibbsTool.GetLenOffset();
             GibbsToolId = position;
@@ -1008,10 +1008,10 @@ namespace ToolManager.Tools
                 // exception from a setter here is not caught.
                 if (gibbsToolCreated)
                 {
-                    int m = (int)Material;
+                    int material = (int)Material;
                     // This is the reverse of the minus one in FromGibbs. ToolMaterial 0 is written
                     // to the CAM as 1.
-                    gibbsTool.SetMaterial((JalnoVia.PelveTo.gc_teToolMaterial)(m + 1));
+                    gibbsTool.SetMaterial((JalnoVia.PelveTo.gc_teToolMaterial)(material + 1));
                     // When the CAM machine has several tool groups the user is only informed, and
                     // the tool is still forced into tool group 1.
                     if (JalnoVia.Managed.ManagedToolFunctions.MDDHasMultipleTG())

@@ -104,12 +104,12 @@ namespace ToolManager.Tools
                 case ShankType.TaperShank:
                     {
                         var ts = this as TaperedShank;
-                        GC_TaperedShank stpss = (GC_TaperedShank)shank;
-                        stpss.SetNeckLen(ts.NeckLength);
-                        stpss.SetNeckRad(ts.NeckRadius);
-                        stpss.SetTopRad(ts.TopRadius);
-                        stpss.SetTaperAngle(ts.TaperAngle);
-                        stpss.SetTaperLen(ts.TaperLength);
+                        GC_TaperedShank taperedShank = (GC_TaperedShank)shank;
+                        taperedShank.SetNeckLen(ts.NeckLength);
+                        taperedShank.SetNeckRad(ts.NeckRadius);
+                        taperedShank.SetTopRad(ts.TopRadius);
+                        taperedShank.SetTaperAngle(ts.TaperAngle);
+                        taperedShank.SetTaperLen(ts.TaperLength);
                         break;
                     }
             }

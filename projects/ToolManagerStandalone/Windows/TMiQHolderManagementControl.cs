@@ -554,7 +554,7 @@ namespace ToolManager.Windows
             // The two names are made unique separately, so the holder file and the bitmap may end
             // up with different numeric suffixes.
             string holderFileName = GetHolderFileName(tool.Name, holderPathFile, "x_t");
-            string holderFileName2 = GetHolderFileName(tool.Name, holderPathImage, "bmp");
+            string imageFileName = GetHolderFileName(tool.Name, holderPathImage, "bmp");
             string nameFileImageTemp = Path.GetRandomFileName();
             try
             {
@@ -564,7 +564,7 @@ namespace ToolManager.Windows
                     if (ShowImportDialog(holder, importHolderDataRow) == DialogResult.OK)
                     {
                         string sourceFileName = Path.Combine(pathFileImageTemp, nameFileImageTemp);
-                        string destFileName = Path.Combine(holderPathImage, holderFileName2);
+                        string destFileName = Path.Combine(holderPathImage, imageFileName);
                         if (File.Exists(sourceFileName))
                         {
                             // The image is copied, with overwrite, from temp to the holder images
@@ -572,7 +572,7 @@ namespace ToolManager.Windows
                             File.Copy(sourceFileName, destFileName, true);
 
                             importHolderDataRow["HolderFile"] = holderFileName;
-                            importHolderDataRow["Picture"] = holderFileName2;
+                            importHolderDataRow["Picture"] = imageFileName;
                             UpdateImportRow(importHolderDataRow);
                             return true;
                         }

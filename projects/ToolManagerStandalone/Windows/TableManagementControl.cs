@@ -289,35 +289,35 @@ public class TableManagementControl : UserControl
 		}
 		ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
 		contextMenuStrip.KeyDown += ContextMenu_KeyDown;
-		ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 5));
-		toolStripMenuItem.Click += ActionMenu_Add_Click;
-		ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 8));
-		toolStripMenuItem2.Click += ActionMenu_Delete_Click;
-		ToolStripMenuItem toolStripMenuItem3 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 9));
-		toolStripMenuItem3.Click += ActionMenu_Duplicate_Click;
-		contextMenuStrip.Items.Add(toolStripMenuItem);
-		contextMenuStrip.Items.Add(toolStripMenuItem2);
-		contextMenuStrip.Items.Add(toolStripMenuItem3);
+		ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 5));
+		addMenuItem.Click += ActionMenu_Add_Click;
+		ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 8));
+		deleteMenuItem.Click += ActionMenu_Delete_Click;
+		ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 9));
+		duplicateMenuItem.Click += ActionMenu_Duplicate_Click;
+		contextMenuStrip.Items.Add(addMenuItem);
+		contextMenuStrip.Items.Add(deleteMenuItem);
+		contextMenuStrip.Items.Add(duplicateMenuItem);
 		// The favorites submenu appears only once groupNames has been set, as
 		// LoadFavoritesForContextMenu does.
 		if (groupNames != null)
 		{
-			ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
-			ToolStripMenuItem toolStripMenuItem5 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
-			toolStripMenuItem5.Click += ContextMenu_SubMenu_New_Click;
+			ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
+			ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
+			addNewToolStripMenuItem.Click += ContextMenu_SubMenu_New_Click;
 			ToolStripSeparator separator = new ToolStripSeparator();
-			toolStripMenuItem4.DropDownItems.Add(toolStripMenuItem5);
-			toolStripMenuItem4.DropDownItems.Add(separator);
+			addToolToolStripMenuItem.DropDownItems.Add(addNewToolStripMenuItem);
+			addToolToolStripMenuItem.DropDownItems.Add(separator);
 			// groupIDs must be at least as long as groupNames. Each entry's Tag carries the ID
 			// string that ContextMenu_SubMenu_Item_Click writes into the junction row.
 			for (int i = 0; i < groupNames.Length; i++)
 			{
-				ToolStripMenuItem toolStripMenuItem6 = new ToolStripMenuItem(groupNames[i]);
-				toolStripMenuItem6.Tag = groupIDs[i];
-				toolStripMenuItem6.Click += ContextMenu_SubMenu_Item_Click;
-				toolStripMenuItem4.DropDownItems.Add(toolStripMenuItem6);
+				ToolStripMenuItem subMenuItem = new ToolStripMenuItem(groupNames[i]);
+				subMenuItem.Tag = groupIDs[i];
+				subMenuItem.Click += ContextMenu_SubMenu_Item_Click;
+				addToolToolStripMenuItem.DropDownItems.Add(subMenuItem);
 			}
-			contextMenuStrip.Items.Add(toolStripMenuItem4);
+			contextMenuStrip.Items.Add(addToolToolStripMenuItem);
 		}
 		e.ContextMenuStrip = contextMenuStrip;
 	}
@@ -338,11 +338,11 @@ public class TableManagementControl : UserControl
 			FavoriteDataSource.Rows.Add(dataRow);
 			foreach (DataGridViewRow selectedRow in ManagerDataGridView.SelectedRows)
 			{
-				DataRow dataRow2 = FavoriteJunctionDataSource.NewRow();
+				DataRow junctionRow = FavoriteJunctionDataSource.NewRow();
 				DataRow row = ((DataRowView)selectedRow.DataBoundItem).Row;
-				dataRow2[FavoritePrimaryKey] = Convert.ToString(dataRow[FavoritePrimaryKey]);
-				dataRow2[PrimaryKey] = row[PrimaryKey];
-				FavoriteJunctionDataSource.Rows.Add(dataRow2);
+				junctionRow[FavoritePrimaryKey] = Convert.ToString(dataRow[FavoritePrimaryKey]);
+				junctionRow[PrimaryKey] = row[PrimaryKey];
+				FavoriteJunctionDataSource.Rows.Add(junctionRow);
 			}
 		}
 		UpdateTable();

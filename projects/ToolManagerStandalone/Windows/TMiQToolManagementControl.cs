@@ -1096,11 +1096,11 @@ namespace ToolManager.Windows
                             // still gets the group 0 link below.
                             if (favoriteGroupIdWhenImported > 0)
                             {
-                                DataRow junctionRow2 = this.FavoriteJunctionDataSource.NewRow();
-                                junctionRow2[FavoritePrimaryKey] = Convert.ToString(favoriteGroupIdWhenImported);
-                                junctionRow2[PrimaryKey] = row[PrimaryKey];
+                                DataRow groupJunctionRow = this.FavoriteJunctionDataSource.NewRow();
+                                groupJunctionRow[FavoritePrimaryKey] = Convert.ToString(favoriteGroupIdWhenImported);
+                                groupJunctionRow[PrimaryKey] = row[PrimaryKey];
 
-                                this.FavoriteJunctionDataSource.Rows.Add(junctionRow2);
+                                this.FavoriteJunctionDataSource.Rows.Add(groupJunctionRow);
                             }
                             this.FavoriteJunctionDataSource.Rows.Add(junctionRow);
 
@@ -1112,15 +1112,15 @@ namespace ToolManager.Windows
                 }
 
                 // Selects the last grid row and scrolls to it, so a newly added tool is in view.
-                int count1 = 0;
+                int rowNumber = 0;
                 int totalRows = this.ManagerDataGridView.RowCount;
                 foreach (DataGridViewRow dgrow in this.ManagerDataGridView.Rows)
                 {
-                    count1++;
-                    if (count1 == totalRows)
+                    rowNumber++;
+                    if (rowNumber == totalRows)
                     {
                         dgrow.Selected = true;
-                        this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = count1 - 1;
+                        this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = rowNumber - 1;
                     }
                 }
 
@@ -1644,14 +1644,14 @@ namespace ToolManager.Windows
                     string tempImagePath = (tmp["Name"]?.ToString() + ".bmp").ToString();
                     string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + tempImagePath;
                     DataRow tempRow;
-                    int count1 = 1;
+                    int number = 1;
                     // Finds a free picture name. Example: "EM10.bmp", then "EM10_1.bmp",
                     // "EM10_2.bmp".
                     while (File.Exists(imagePath))
                     {
-                        tempImagePath = (tmp["Name"]?.ToString() + "_" + count1).ToString() + ".bmp";
+                        tempImagePath = (tmp["Name"]?.ToString() + "_" + number).ToString() + ".bmp";
                         imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + tempImagePath;
-                        count1++;
+                        number++;
                     }
                     ManagedToolFunctions.RenderTool(tool.Cell, imagePath);
                     tmp["Picture"] = tempImagePath;
@@ -1893,15 +1893,15 @@ namespace ToolManager.Windows
 
                     // Selects the last row and scrolls to it, whether or not the dialog was
                     // confirmed.
-                    int count11 = 0;
-                    int totalRows1 = this.ManagerDataGridView.RowCount;
+                    int rowNumber = 0;
+                    int totalRows = this.ManagerDataGridView.RowCount;
                     foreach (DataGridViewRow dgrow in this.ManagerDataGridView.Rows)
                     {
-                        count11++;
-                        if (count11 == totalRows1)
+                        rowNumber++;
+                        if (rowNumber == totalRows)
                         {
                             dgrow.Selected = true;
-                            this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = count11 - 1;
+                            this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = rowNumber - 1;
                         }
                     }
 
@@ -1969,9 +1969,9 @@ namespace ToolManager.Windows
         /// </summary>
         private void RemoveRow(DataRow row, int originalKey)
         {
-            DataRow[] favRows2 = this.FavoriteJunctionDataSource.Select("ToolID=" + row["ToolID"]?.ToString(), "", DataViewRowState.CurrentRows);
+            DataRow[] favRows = this.FavoriteJunctionDataSource.Select("ToolID=" + row["ToolID"]?.ToString(), "", DataViewRowState.CurrentRows);
 
-            foreach (DataRow favRow in favRows2)
+            foreach (DataRow favRow in favRows)
             {
                 if (Convert.ToInt32(favRow["ToolFavoriteID"]) != 0)
                 {

@@ -1638,29 +1638,29 @@ namespace ToolManager.Windows
                     DataGridViewRow row = this.ManagerDataGridView.SelectedRows[0];
                     selectedRowsIndex = row.Index;
 
-                    DataRow tmp = ((DataRowView)row.DataBoundItem).Row;
+                    DataRow toolRow = ((DataRowView)row.DataBoundItem).Row;
                     Tool tool = Tool.GetSelectedToolsFromGibbs()[0];
 
-                    string tempImagePath = (tmp["Name"]?.ToString() + ".bmp").ToString();
-                    string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + tempImagePath;
-                    DataRow tempRow;
+                    string pictureName = (toolRow["Name"]?.ToString() + ".bmp").ToString();
+                    string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + pictureName;
+                    DataRow gibbsRow;
                     int number = 1;
                     // Finds a free picture name. Example: "EM10.bmp", then "EM10_1.bmp",
                     // "EM10_2.bmp".
                     while (File.Exists(imagePath))
                     {
-                        tempImagePath = (tmp["Name"]?.ToString() + "_" + number).ToString() + ".bmp";
-                        imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + tempImagePath;
+                        pictureName = (toolRow["Name"]?.ToString() + "_" + number).ToString() + ".bmp";
+                        imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + pictureName;
                         number++;
                     }
                     ManagedToolFunctions.RenderTool(tool.Cell, imagePath);
-                    tmp["Picture"] = tempImagePath;
+                    toolRow["Picture"] = pictureName;
 
-                    tempRow = tool.ToDataRow(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].NewRow());
+                    gibbsRow = tool.ToDataRow(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName].NewRow());
 
                     // The freshly converted Gibbs row is merged into the existing row, which keeps
                     // its id and links.
-                    RowFunctions.UpdateToolRow(ref tmp, tempRow);
+                    RowFunctions.UpdateToolRow(ref toolRow, gibbsRow);
                     SQLServerConnection.Connection.UpdateAll();
 
                     MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 19), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),

@@ -1641,7 +1641,7 @@ namespace ToolManager.Windows
                     DataRow toolRow = ((DataRowView)row.DataBoundItem).Row;
                     Tool tool = Tool.GetSelectedToolsFromGibbs()[0];
 
-                    string pictureName = (toolRow["Name"]?.ToString() + ".bmp").ToString();
+                    string pictureName = toolRow["Name"]?.ToString() + ".bmp";
                     string imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + pictureName;
                     DataRow gibbsRow;
                     int number = 1;
@@ -1649,7 +1649,7 @@ namespace ToolManager.Windows
                     // "EM10_2.bmp".
                     while (File.Exists(imagePath))
                     {
-                        pictureName = (toolRow["Name"]?.ToString() + "_" + number).ToString() + ".bmp";
+                        pictureName = toolRow["Name"]?.ToString() + "_" + number + ".bmp";
                         imagePath = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + "\\" + pictureName;
                         number++;
                     }

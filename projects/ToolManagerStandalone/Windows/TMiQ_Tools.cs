@@ -1004,11 +1004,11 @@ namespace ToolManager.Windows
             string partName = string.Empty;
             partName = Path.GetFileNameWithoutExtension(fPathName.ToString());
 
-            // stock1 holds the stock dimensions only. StockType is removed here, and the StockType
+            // stockDimensions holds the dimensions only. StockType is removed here, and the StockType
             // element below is read from a second PartStock call.
-            var stock1 = PartStock();
+            var stockDimensions = PartStock();
 
-            stock1.Remove("StockType");
+            stockDimensions.Remove("StockType");
 
             var partMatl = new StringBuilder(256);
             GCAPI.gc_GetPartInfoS((int)GCAPI.tePartInfo.esPartFamily, partMatl);
@@ -1032,7 +1032,7 @@ namespace ToolManager.Windows
             // This copies each remaining stock entry as its own element. For example, a cuboid
             // stock adds Length, Width and Height, and a cylinder adds Diameter, Length and
             // StockStickOut.
-            foreach (var stock in stock1)
+            foreach (var stock in stockDimensions)
             {
                 if (stock.Key != "StockType")
                 {

@@ -43,7 +43,7 @@ public class SqlSearchDialog : Form
         // Items to be changed while a DataSource is set.
         LocalServerList.DataSource = null;
         LocalServerList.Items.Clear();
-        LocalServerList.DataSource = (object) SQL_Server_Helper.RegistryInstances();
+        LocalServerList.DataSource = SQL_Server_Helper.RegistryInstances();
         string str = ((string[]) LocalServerList.DataSource)?.Where(s => s == Server).FirstOrDefault();
         NetworkServerList.DataSource = null;
         NetworkServerList.Items.Clear();
@@ -75,7 +75,7 @@ public class SqlSearchDialog : Form
     {
         if (_networkServers != null)
         {
-            NetworkServerList.DataSource = (object) _networkServers;
+            NetworkServerList.DataSource = _networkServers;
             var str = ((string[]) NetworkServerList.DataSource).Where(s => s == Server).FirstOrDefault();
             if (!string.IsNullOrEmpty(str))
             {
@@ -115,19 +115,19 @@ public class SqlSearchDialog : Form
     {
         if (_isLocalDatabase)
         {
-            Server = LocalServerList.SelectedItems.Count <= 0 ? (string) null : LocalServerList.SelectedValue.ToString();
+            Server = LocalServerList.SelectedItems.Count <= 0 ? null : LocalServerList.SelectedValue.ToString();
         }
         else if (NetworkServerList.SelectedItems.Count > 0)
-            Server = _networkServers == null ? (string) null : NetworkServerList.SelectedValue.ToString();
+            Server = _networkServers == null ? null : NetworkServerList.SelectedValue.ToString();
         else
-            Server = (string) null;
+            Server = null;
         // OK still closes with DialogResult.OK when Server is null.
         DialogResult = DialogResult.OK;
     }
 
     private void CancelButton_Click(object sender, EventArgs e)
     {
-        Server = (string) null;
+        Server = null;
         DialogResult = DialogResult.Cancel;
     }
 

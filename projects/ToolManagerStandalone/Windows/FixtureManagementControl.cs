@@ -298,7 +298,7 @@ namespace ToolManager.Windows
         DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].NewRow();
 
         // Every new fixture gets a junction row for favorite ID 0, whichever favorite is shown.
-        dataRow[FixtureFavorites.PrimaryKey] = ((int)0).ToString();
+        dataRow[FixtureFavorites.PrimaryKey] = 0.ToString();
         dataRow[Fixtures.PrimaryKey] = row[Fixtures.PrimaryKey];
         
         //if a favorite is present, we have to add that too.
@@ -434,7 +434,7 @@ namespace ToolManager.Windows
           SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName].Rows.Add(dr);
 
           DataRow dr2 = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].NewRow();
-          dr2[FixtureFavorites.PrimaryKey] = ((int)0).ToString();
+          dr2[FixtureFavorites.PrimaryKey] = 0.ToString();
           dr2[Fixtures.PrimaryKey] = dr[Fixtures.PrimaryKey];
           SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Rows.Add(dr2);
         }
@@ -519,7 +519,7 @@ namespace ToolManager.Windows
 
           DataRow dataRow = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].NewRow();
 
-          dataRow[FixtureFavorites.PrimaryKey] = ((int)0).ToString();
+          dataRow[FixtureFavorites.PrimaryKey] = 0.ToString();
           dataRow[Fixtures.PrimaryKey] = row[Fixtures.PrimaryKey];
 
           SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Rows.Add(dataRow);

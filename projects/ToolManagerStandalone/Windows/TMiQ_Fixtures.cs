@@ -272,7 +272,7 @@ namespace ToolManager.Windows
                     // 230. If every item fits, the width is 185.
                     int itemWidth = (int)graphics.MeasureString(favoriteComboBox.GetItemText(listItem), favoriteComboBox.Font).Width;
                     if (itemWidth > maxWidth)
-                        maxWidth = (int)itemWidth;
+                        maxWidth = itemWidth;
                 }
             }
 

@@ -884,7 +884,7 @@ namespace ToolManager.Windows
             // 0.5 at the bottom.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-            Printer = new ExtraComponents.DataGridViewPrinter((DataGridView)ManagerDataGridView,
+            Printer = new ExtraComponents.DataGridViewPrinter(ManagerDataGridView,
                 DataGridPrintDocument,
                 false,
                 true,

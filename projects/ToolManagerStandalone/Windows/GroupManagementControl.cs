@@ -156,15 +156,15 @@ namespace ToolManager.Windows
                     // The group's junction rows are marked deleted before the group row itself.
                     // This way no mapping row is left pointing at a removed group when
                     // UpdateDatabase runs.
-                    DataView dataView1 = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[this.JunctionTableName]);
-                    dataView1.Sort = this.FavoriteIdField;
+                    DataView junctionView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[this.JunctionTableName]);
+                    junctionView.Sort = this.FavoriteIdField;
                     // Tags hold the id as a string, so it is converted to int to match the sorted
                     // int key.
-                    foreach (DataRowView dataRowView in dataView1.FindRows(Convert.ToInt32(this.FavoritesList.SelectedItems[0].Tag)))
+                    foreach (DataRowView dataRowView in junctionView.FindRows(Convert.ToInt32(this.FavoritesList.SelectedItems[0].Tag)))
                         dataRowView.Delete();
-                    DataView dataView2 = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[this.FavoriteTableName]);
-                    dataView2.Sort = this.FavoriteIdField;
-                    foreach (DataRowView dataRowView in dataView2.FindRows(Convert.ToInt32(this.FavoritesList.SelectedItems[0].Tag)))
+                    DataView favoriteView = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[this.FavoriteTableName]);
+                    favoriteView.Sort = this.FavoriteIdField;
+                    foreach (DataRowView dataRowView in favoriteView.FindRows(Convert.ToInt32(this.FavoritesList.SelectedItems[0].Tag)))
                         dataRowView.Delete();
                     UpdateDatabase();
                     LoadListViews();

@@ -433,10 +433,10 @@ namespace ToolManager.Windows
 
           SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName].Rows.Add(dr);
 
-          DataRow dr2 = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].NewRow();
-          dr2[FixtureFavorites.PrimaryKey] = 0.ToString();
-          dr2[Fixtures.PrimaryKey] = dr[Fixtures.PrimaryKey];
-          SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Rows.Add(dr2);
+          DataRow junctionRow = SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].NewRow();
+          junctionRow[FixtureFavorites.PrimaryKey] = 0.ToString();
+          junctionRow[Fixtures.PrimaryKey] = dr[Fixtures.PrimaryKey];
+          SQLServerConnection.Connection.MyDataSet.Tables[FixturesFixtureFavorites.TableName].Rows.Add(junctionRow);
         }
 
         this.UpdateTable();

@@ -845,15 +845,15 @@ namespace ToolManager.Windows
                     }
                 }
                 // Selects the last grid row and scrolls it into view.
-                int a = 0;
+                int rowNumber = 0;
                 int cnt = this.ManagerDataGridView.RowCount;
                 foreach (DataGridViewRow r in this.ManagerDataGridView.Rows)
                 {
-                    a++;
-                    if (a == cnt)
+                    rowNumber++;
+                    if (rowNumber == cnt)
                     {
                         r.Selected = true;
-                        this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = a - 1;
+                        this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = rowNumber - 1;
                     }
                 }
             }
@@ -1441,15 +1441,15 @@ namespace ToolManager.Windows
                 }
                 // The last grid row is selected and scrolled to whether or not the dialog was
                 // accepted.
-                int a = 0;
+                int rowNumber = 0;
                 int cnt = this.ManagerDataGridView.RowCount;
                 foreach (DataGridViewRow r in this.ManagerDataGridView.Rows)
                 {
-                    a++;
-                    if (a == cnt)
+                    rowNumber++;
+                    if (rowNumber == cnt)
                     {
                         r.Selected = true;
-                        this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = a-1;
+                        this.ManagerDataGridView.FirstDisplayedScrollingRowIndex = rowNumber-1;
                     }
                 }
             }
@@ -1534,12 +1534,12 @@ namespace ToolManager.Windows
             {
                 if (Convert.ToInt32(junctionRow["ToolFavoriteID"]) != 0)
                 {
-                    DataRow row2 = FavoriteJunctionDataSource.NewRow();
+                    DataRow newJunctionRow = FavoriteJunctionDataSource.NewRow();
 
-                    row2[FavoritePrimaryKey] = junctionRow["ToolFavoriteID"];
-                    row2[PrimaryKey] = originalKey;
+                    newJunctionRow[FavoritePrimaryKey] = junctionRow["ToolFavoriteID"];
+                    newJunctionRow[PrimaryKey] = originalKey;
 
-                    FavoriteJunctionDataSource.Rows.Add(row2);
+                    FavoriteJunctionDataSource.Rows.Add(newJunctionRow);
                 }
             }
 

@@ -840,7 +840,7 @@ namespace ToolManager.Windows
             try
             {
                 int stockType = 0;
-                var v = new Dictionary<string, object>();
+                var stock = new Dictionary<string, object>();
                 _logger.Info("PartStock 0");
                 GCAPI.gc_GetWPStockType(1, ref stockType);
                 _logger.Info("PartStock 1");
@@ -854,16 +854,16 @@ namespace ToolManager.Windows
                     case 1:
                         return CylinderStock();
                     case 2:
-                        v["StockType"] = "WorkGroup";
+                        stock["StockType"] = "WorkGroup";
                         break;
                     case 3:
-                        v["StockType"] = "StockBody";
+                        stock["StockType"] = "StockBody";
                         break;
                     case 4:
-                        v["StockType"] = "FacetBody";
+                        stock["StockType"] = "FacetBody";
                         break;
                 }
-                return v;
+                return stock;
             }
             catch (Exception ex)
             {

@@ -138,7 +138,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         if (select_count > 0)
         {
             bool delete_all = false;
-            foreach (DataGridViewRow dgv in ManagerDataGridView.SelectedRows)
+            foreach (DataGridViewRow selectedRow in ManagerDataGridView.SelectedRows)
             {
                 bool delete_record = false;
                 // Only prompt while no earlier answer chose "delete all".
@@ -147,11 +147,11 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
                     // Bring OK dialog
                     DeleteDialog dlg = new();
                     dlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier);
-                    dlg.Info = new object[] { dgv.Cells["Name"].Value, dgv.Cells["Address1"].Value, dgv.Cells["Address2"].Value, dgv.Cells["ZipCode"].Value, dgv.Cells["City"].Value, dgv.Cells["State"].Value, dgv.Cells["Country"].Value };
+                    dlg.Info = new object[] { selectedRow.Cells["Name"].Value, selectedRow.Cells["Address1"].Value, selectedRow.Cells["Address2"].Value, selectedRow.Cells["ZipCode"].Value, selectedRow.Cells["City"].Value, selectedRow.Cells["State"].Value, selectedRow.Cells["Country"].Value };
                     // The picture is only shown when the file named in the Picture cell exists in
                     // the pictures folder; an empty cell gives the folder path, which fails
                     // File.Exists.
-                    string file_path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures) + System.IO.Path.DirectorySeparatorChar + dgv.Cells["Picture"].Value;
+                    string file_path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.Pictures) + System.IO.Path.DirectorySeparatorChar + selectedRow.Cells["Picture"].Value;
                     if (File.Exists(file_path))
                     {
                         dlg.ItemImage = Image.FromFile(file_path);
@@ -191,7 +191,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
                 // Do the actual record deletion
                 if (delete_record)
                 {
-                    int supplier_id = Convert.ToInt32(dgv.Cells["SupplierID"].Value);
+                    int supplier_id = Convert.ToInt32(selectedRow.Cells["SupplierID"].Value);
                     // ID 0 is the built-in default supplier; it is skipped even when the user
                     // confirms, so a "delete all" pass leaves it in place.
                     if (supplier_id != 0) // Prevents us from being able to delete the Default supplier with an ID of 0

@@ -349,16 +349,16 @@ namespace ToolManager.Windows {
             if (ManagerDataGridView.SelectedRows.Count > 0) {
                 JalnoVia.Assemblies.FixtureAssembly fix = new JalnoVia.Assemblies.FixtureAssembly();
 
-                DataRowView[] fixIDArray = new DataRowView[ManagerDataGridView.SelectedRows.Count];
+                DataRowView[] selectedAssemblyRows = new DataRowView[ManagerDataGridView.SelectedRows.Count];
 
                 bool UpdatedTable = false;
 
                 //Converts selected table rows to DataRowView datatypes.
                 for (int i = 0; i < ManagerDataGridView.SelectedRows.Count; i++) {
-                    fixIDArray[i] = ManagerDataGridView.SelectedRows[i].DataBoundItem as DataRowView;
+                    selectedAssemblyRows[i] = ManagerDataGridView.SelectedRows[i].DataBoundItem as DataRowView;
                     // A selected row with an ID below zero makes the table refresh once before the
                     // component list is read.
-                    if (fixIDArray[i] != null && (Convert.ToInt32(fixIDArray[i]["FixtureAssemblyID"].ToString()) < 0)) {
+                    if (selectedAssemblyRows[i] != null && (Convert.ToInt32(selectedAssemblyRows[i]["FixtureAssemblyID"].ToString()) < 0)) {
                         UpdatedTable = true;
                     }
                 }
@@ -367,39 +367,39 @@ namespace ToolManager.Windows {
                     UpdateTable();
                 }
 
-                foreach (DataRowView d in fixIDArray) {
+                foreach (DataRowView assemblyRow in selectedAssemblyRows) {
                     // The list view is filtered to one assembly at a time, so every listed
                     // component is added to the single exported assembly object.
                     DataView gibbDatas = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.FixtureAssemblyList.TableName]);
                     gibbDatas.Sort = "FixtureAssemblyID";
-                    gibbDatas.RowFilter = "FixtureAssemblyID =" + d["FixtureAssemblyID"].ToString();
+                    gibbDatas.RowFilter = "FixtureAssemblyID =" + assemblyRow["FixtureAssemblyID"].ToString();
 
-                    foreach (DataRowView rm in gibbDatas) {
+                    foreach (DataRowView componentRow in gibbDatas) {
                         // Component files are resolved relative to the JalnoVia fixtures folder,
                         // using the stored file name.
-                        string component = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath) + "\\" + rm["Fixture_File"].ToString();
+                        string component = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.FixturePath) + "\\" + componentRow["Fixture_File"].ToString();
                         JalnoVia.Drawing.Point3D point1 = new JalnoVia.Drawing.Point3D(0, 0, 0);
 
                         // Each axis is the component's own offset plus the assembly's offset, and
                         // a null value adds nothing. For X-Offset 10 and FixtureAssembly_X-Offset
                         // 2.5 the point gets X = 12.5.
-                        if (rm["X-Offset"] != DBNull.Value)
-                            point1.X = point1.X + Convert.ToDouble(rm["X-Offset"].ToString());
+                        if (componentRow["X-Offset"] != DBNull.Value)
+                            point1.X = point1.X + Convert.ToDouble(componentRow["X-Offset"].ToString());
 
-                        if (rm["FixtureAssembly_X-Offset"] != DBNull.Value)
-                            point1.X = point1.X + Convert.ToDouble(rm["FixtureAssembly_X-Offset"].ToString());
+                        if (componentRow["FixtureAssembly_X-Offset"] != DBNull.Value)
+                            point1.X = point1.X + Convert.ToDouble(componentRow["FixtureAssembly_X-Offset"].ToString());
 
-                        if (rm["Y-Offset"] != DBNull.Value)
-                            point1.Y = point1.Y + Convert.ToDouble(rm["Y-Offset"].ToString());
+                        if (componentRow["Y-Offset"] != DBNull.Value)
+                            point1.Y = point1.Y + Convert.ToDouble(componentRow["Y-Offset"].ToString());
 
-                        if (rm["FixtureAssembly_Y-Offset"] != DBNull.Value)
-                            point1.Y = point1.Y + Convert.ToDouble(rm["FixtureAssembly_Y-Offset"].ToString());
+                        if (componentRow["FixtureAssembly_Y-Offset"] != DBNull.Value)
+                            point1.Y = point1.Y + Convert.ToDouble(componentRow["FixtureAssembly_Y-Offset"].ToString());
 
-                        if (rm["Z-Offset"] != DBNull.Value)
-                            point1.Z = point1.Z + Convert.ToDouble(rm["Z-Offset"].ToString());
+                        if (componentRow["Z-Offset"] != DBNull.Value)
+                            point1.Z = point1.Z + Convert.ToDouble(componentRow["Z-Offset"].ToString());
 
-                        if (rm["FixtureAssembly_Z-Offset"] != DBNull.Value)
-                            point1.Z = point1.Z + Convert.ToDouble(rm["FixtureAssembly_Z-Offset"].ToString());
+                        if (componentRow["FixtureAssembly_Z-Offset"] != DBNull.Value)
+                            point1.Z = point1.Z + Convert.ToDouble(componentRow["FixtureAssembly_Z-Offset"].ToString());
 
                         fix.addComponentToAssembly(component, point1, 0);
 

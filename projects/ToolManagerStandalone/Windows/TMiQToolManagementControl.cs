@@ -341,7 +341,7 @@ namespace ToolManager.Windows
         public override void ImportExportMenu_Export_Click(object sender, EventArgs e)
         {
 
-            bool? showGroups;
+            bool? onlySelectedRows;
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "CSV File (*.csv)|*.csv|XML File (*.xml)|*.xml|Eureka TOOLDB File (*.xml)|*.xml";
             saveFileDialog.FilterIndex = 1;
@@ -354,14 +354,14 @@ namespace ToolManager.Windows
                     DialogResult result = exportSelect.ShowDialog();
 
                     if (result == DialogResult.Yes)
-                        showGroups = true;
+                        onlySelectedRows = true;
                     else if (result == DialogResult.No)
-                        showGroups = false;
+                        onlySelectedRows = false;
                     else
                         return;
 
                     // The third argument is true when only the selected rows should be written.
-                    ExportToCsv(saveFileDialog.FileName, ManagerDataGridView, showGroups.Value);
+                    ExportToCsv(saveFileDialog.FileName, ManagerDataGridView, onlySelectedRows.Value);
                 }
                 else if (saveFileDialog.FilterIndex == 2)
                 {
@@ -373,9 +373,9 @@ namespace ToolManager.Windows
                         MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                     if (result == DialogResult.Yes)
-                        showGroups = true;
+                        onlySelectedRows = true;
                     else if (result == DialogResult.No)
-                        showGroups = false;
+                        onlySelectedRows = false;
                     else
                         return;
 
@@ -383,7 +383,7 @@ namespace ToolManager.Windows
                     ToolManager.Export.XML.ExportToFile(Path.GetDirectoryName(
                          saveFileDialog.FileName),
                          Path.GetFileName(saveFileDialog.FileName),
-                         ManagerDataGridView, showGroups.Value
+                         ManagerDataGridView, onlySelectedRows.Value
                          );
                 }
                 else if (saveFileDialog.FilterIndex == 3)

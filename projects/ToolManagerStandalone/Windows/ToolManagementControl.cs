@@ -289,7 +289,7 @@ namespace ToolManager.Windows
         /// </summary>
         public override void ImportExportMenu_Export_Click(object sender, EventArgs e)
         {
-            bool exportAll;
+            bool onlySelectedRows;
 
             var save = new SaveFileDialog();
             save.Filter = "CSV File (*.csv)|*.csv|XML File (*.xml)|*.xml|Eureka TOOLDB File (*.xml)|*.xml";
@@ -304,34 +304,34 @@ namespace ToolManager.Windows
                     DialogResult exportSelected = exportSelectionDialog.ShowDialog();
 
                     // Yes (Export selected) means selected rows only, No (Export all) means all
-                    // rows, and any other result cancels. exportAll is passed as exportSelected.
+                    // rows, and any other result cancels. onlySelectedRows is passed as exportSelected.
                     if (exportSelected == DialogResult.Yes)
-                        exportAll = true;
+                        onlySelectedRows = true;
                     else if (exportSelected == DialogResult.No)
-                        exportAll = false;
+                        onlySelectedRows = false;
                     else
                         return;
 
-                    ExportToCsv(save.FileName, this.ManagerDataGridView, exportAll);
+                    ExportToCsv(save.FileName, this.ManagerDataGridView, onlySelectedRows);
                 }
                 else if (save.FilterIndex == 2)
                 {
-                    DialogResult exportAllTools = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 30) + "\r" + "\r\n" +
+                    DialogResult exportSelectedTools = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 30) + "\r" + "\r\n" +
                                                                   Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 31) + "\r\n" +
                                                                   Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 32),
                                                                   Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 4),
                                                                   MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                     // Same mapping as for CSV: Yes, No, or cancel.
-                    if (exportAllTools == DialogResult.Yes)
-                        exportAll = true;
-                    else if (exportAllTools == DialogResult.No)
-                        exportAll = false;
+                    if (exportSelectedTools == DialogResult.Yes)
+                        onlySelectedRows = true;
+                    else if (exportSelectedTools == DialogResult.No)
+                        onlySelectedRows = false;
                     else
                         return;
 
                     // The chosen path is passed split into folder and file name.
-                    Export.XML.ExportToFile(System.IO.Path.GetDirectoryName(save.FileName), System.IO.Path.GetFileName(save.FileName), this.ManagerDataGridView, exportAll);
+                    Export.XML.ExportToFile(System.IO.Path.GetDirectoryName(save.FileName), System.IO.Path.GetFileName(save.FileName), this.ManagerDataGridView, onlySelectedRows);
 
                 }
                 if (save.FilterIndex == 3)

@@ -281,8 +281,8 @@ namespace ToolManager.Windows
             {
                 DeleteDialog dialog;
 
-                bool breakOutOfLoop;
-                bool deleteForSure = false;
+                bool deleteRow;
+                bool deleteAll = false;
 
                 // Once the user confirms with DeleteAll set, later rows skip the dialog and are
                 // deleted directly. OK without DeleteAll deletes just this row and asks again for
@@ -290,8 +290,8 @@ namespace ToolManager.Windows
                 // table unrefreshed.
                 foreach (DataGridViewRow row in ManagerDataGridView.SelectedRows)
                 {
-                    breakOutOfLoop = false;
-                    if (deleteForSure == false)
+                    deleteRow = false;
+                    if (deleteAll == false)
                     {
                         dialog = new DeleteDialog();
                         dialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2);
@@ -317,8 +317,8 @@ namespace ToolManager.Windows
                             case DialogResult.Ignore:
                                 break;
                             case DialogResult.OK:
-                                deleteForSure = dialog.DeleteAll;
-                                breakOutOfLoop = true;
+                                deleteAll = dialog.DeleteAll;
+                                deleteRow = true;
                                 break;
                             case DialogResult.Cancel:
                                 return;
@@ -326,11 +326,11 @@ namespace ToolManager.Windows
                     }
                     else
                     {
-                        breakOutOfLoop = true;
+                        deleteRow = true;
                     }
 
                     // delete when confirmed
-                    if (breakOutOfLoop)
+                    if (deleteRow)
                     {
                         int primaryID = Convert.ToInt32(row.Cells["FixtureID"].Value);
                         Database.Tables.Fixtures.DeleteByFixtureID(SQLServerConnection.Connection.MyDataSet, primaryID);

@@ -5,7 +5,7 @@ using bribeTix.UtilityClasses;
 namespace bribeTix.Controls
 {
 	/// <summary>
-	/// Edits a ball end mill (005 BallEndMill). The bottom corner radius is the ball radius.
+	/// Edits a ball end mill (Tools/BallEndMill). The bottom corner radius is the ball radius.
 	/// Every text change is parsed at once and written to the Row or ShankRow of whichever form
 	/// created the control. With options the taper angle and top corner radius are shown too.
 	/// </summary>

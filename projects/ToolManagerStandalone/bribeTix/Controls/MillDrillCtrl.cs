@@ -5,7 +5,7 @@ using bribeTix.UtilityClasses;
 namespace bribeTix.Controls
 {
 	/// <summary>
-	/// Edits a drill (005 Drill): diameter, tip angle, flute and overall length and the shank.
+	/// Edits a drill (Tools/Drill): diameter, tip angle, flute and overall length and the shank.
 	/// Every text change is parsed at once and written to the Row or ShankRow of whichever form
 	/// created the control. Drills have no options.
 	/// </summary>

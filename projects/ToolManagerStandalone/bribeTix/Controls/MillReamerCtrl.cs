@@ -5,7 +5,7 @@ using bribeTix.UtilityClasses;
 namespace bribeTix.Controls
 {
 	/// <summary>
-	/// Edits a reamer (005 Reamer). Its own dimensions are the non-cutting length at the tip (the
+	/// Edits a reamer (Tools/Reamer). Its own dimensions are the non-cutting length at the tip (the
 	/// bottom corner length) and the non-cutting radius, shown as the center diameter. Every text
 	/// change is parsed at once and written to the Row or ShankRow of whichever form created the
 	/// control. With options the taper angle, top corner radius and tip diameter are shown too.

@@ -5,7 +5,7 @@ using bribeTix.UtilityClasses;
 namespace bribeTix.Controls
 {
 	/// <summary>
-	/// Edits a rough or finish end mill (005 RoughEndMill/FinishEndMill; also used for the spot
+	/// Edits a rough or finish end mill (Tools/RoughEndMill/FinishEndMill; also used for the spot
 	/// face type). Every text change is parsed at once and written to the Row or ShankRow of
 	/// whichever form created the control. With options the taper angle, top corner radius, tip
 	/// diameter and non-cutting center diameter are shown too.

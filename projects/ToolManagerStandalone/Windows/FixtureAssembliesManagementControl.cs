@@ -63,7 +63,7 @@ namespace ToolManager.Windows
 				ManagerDataGridView.SortString = "FixtureAssemblyID";
 				ManagerDataGridView.LoadColumnInfo( ColumnInfoManager.ColumnTypes.FIXTURE_ASSEMBLY ); //Load the saved xml info
 
-				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 16 );
+				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Fixture_Assembly_Mng );
 				TopPanel.Text2 = "";
 
 				this.LoadFavoritesForContextMenu();
@@ -82,7 +82,7 @@ namespace ToolManager.Windows
 																						(int)Languages.TypesLabels.Fixture ) ) +
 									"\r\n" + Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
 																   (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2 ), Languages.GetString( Languages.StringTypes.POPUP_MESSAGES,
-																																											  0 ),
+																																											  (int)Languages.PopupMessages.Head_Error ),
 									 MessageBoxButtons.OK, MessageBoxIcon.Error );
 				}
 			}
@@ -614,7 +614,7 @@ namespace ToolManager.Windows
 			// Margins are in hundredths of an inch: left 60, right 60, top 20, bottom 50.
 			DataGridPrintDocument.DefaultPageSettings.Margins = new Margins( 60, 60, 20, 50 );
 			Printer = new DataGridViewPrinter( ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString( Languages.StringTypes.BUTTONS,
-																										20 ),
+																										(int)Languages.Buttons.Fixture_Assembly ),
 							   new Font( "Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point ), Color.Black,
 							   LicenseFile.GetLicenseFile().Company, true, isDemo, printSelectedRows );
 			return true;

@@ -54,7 +54,7 @@ namespace ToolManager.Windows
         ManagerDataGridView.Data = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Fixtures.TableName]);
         ManagerDataGridView.SortString = Fixtures.PrimaryKey;
         ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.FIXTURE);
-        this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 15);
+        this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Fixture_Mng);
         this.TopPanel.Text2 = "";
 
         LoadFavoritesForContextMenu();
@@ -68,8 +68,8 @@ namespace ToolManager.Windows
         _logger.Error(exc);
         if (showErrorMessage)
         {
-          System.Windows.Forms.MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27),
-            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+          System.Windows.Forms.MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2),
+            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
             System.Windows.Forms.MessageBoxButtons.OK,
             System.Windows.Forms.MessageBoxIcon.Error);
         }
@@ -336,7 +336,7 @@ namespace ToolManager.Windows
           if (!deleteAll)
           {
             deleteDialog = new DeleteDialog();
-            deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2); //Fixture
+            deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture); //Fixture
 
             deleteDialog.Info = new object[] { row.Cells["Name"].Value, row.Cells["File"].Value, row.Cells["Notes"].Value };
 
@@ -389,8 +389,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -426,7 +426,7 @@ namespace ToolManager.Windows
           int existingID = Convert.ToInt32(dr[Fixtures.PrimaryKey].ToString());
           dr.ItemArray = drv.Row.ItemArray;
           dr[Fixtures.PrimaryKey] = existingID;
-          dr["Name"] = drv["Name"].ToString() + "_" + ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.BUTTONS, 9); //Copy
+          dr["Name"] = drv["Name"].ToString() + "_" + ToolManager.Lang.Languages.GetString(Lang.Languages.StringTypes.BUTTONS, (int)Lang.Languages.Buttons.Duplicate); //Copy
           dr["Created"] = DateTime.Now;
           // The copy counts as newly created, so its Modified stamp from the source is cleared.
           dr["Modified"] = DBNull.Value;
@@ -443,8 +443,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
-                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture)),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -530,7 +530,7 @@ namespace ToolManager.Windows
       else
       {
         MessageBox.Show("Please select only 1 solid.",
-            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
             System.Windows.Forms.MessageBoxButtons.OK,
             System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -562,8 +562,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
-              Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture)),
+              Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
               System.Windows.Forms.MessageBoxButtons.OK,
               System.Windows.Forms.MessageBoxIcon.Information);
       }
@@ -618,7 +618,7 @@ namespace ToolManager.Windows
         // them.
         DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-        this.Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 19), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, booLandscape, printSelectedRows);
+        this.Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Fixture), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, booLandscape, printSelectedRows);
         
         return true;
       }
@@ -677,8 +677,8 @@ namespace ToolManager.Windows
       }
       else
       {
-        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 2)),
-                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture)),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Information);
       }

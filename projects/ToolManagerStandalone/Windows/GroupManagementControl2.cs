@@ -49,7 +49,7 @@ namespace ToolManager.Windows
                 // Loading failures are always logged, but the message box appears only when the
                 // caller asks for it.
                 if (showErrorMessage)
-                    MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)) + "\r\n" + GetString(StringTypes.POPUP_MESSAGES, 27), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Err_DB_Compatibility_Type_1).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, (int)TypesLabels.Holder)) + "\r\n" + GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Err_DB_Compatibility_Type_2), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         public override void UpdateTable()
@@ -246,7 +246,7 @@ namespace ToolManager.Windows
                     {
                         deleteDialog = new DeleteDialog();
 
-                        deleteDialog.Type = GetString(StringTypes.LABELS, LabelTypes.TYPES, 0);
+                        deleteDialog.Type = GetString(StringTypes.LABELS, LabelTypes.TYPES, (int)TypesLabels.Tool);
                         deleteDialog.Info = new object[]
                         {
                             row.Cells["Name"].Value,
@@ -283,7 +283,7 @@ namespace ToolManager.Windows
                     toolRows = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]) { Sort = "ToolID" }.FindRows(row.Cells["ToolID"].Value);
                     if (toolRows.Length > 0)
                     {
-                        DialogResult result = MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 64), GetString(StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                        DialogResult result = MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.War_Tool_Exist), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Warning), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                         if (result == DialogResult.Yes)
                             foreach (DataRowView v in toolRows)
@@ -310,7 +310,7 @@ namespace ToolManager.Windows
                 UpdateTable();
             }
             else
-                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 0)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Inf_Select_Type).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, (int)TypesLabels.Tool)), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         public override void ActionMenu_Duplicate_Click(object sender, EventArgs e)
         {
@@ -343,7 +343,7 @@ namespace ToolManager.Windows
 
                     dr[PrimaryKey] = oldPrimaryKey;
                     // The copy gets a localized suffix, a new Created time and no Modified time.
-                    dr["Name"] = drView["Name"].ToString() + "_" + GetString(StringTypes.BUTTONS, 9);
+                    dr["Name"] = drView["Name"].ToString() + "_" + GetString(StringTypes.BUTTONS, (int)Buttons.Duplicate);
                     dr["Created"] = DateTime.Now;
                     dr["Modified"] = DBNull.Value;
 
@@ -361,7 +361,7 @@ namespace ToolManager.Windows
                 UpdateTable();
             }
             else
-                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Inf_Select_Type).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, (int)TypesLabels.Holder)), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         private string GetHolderPathFile()
             => ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.HolderPath) ?? "";
@@ -473,7 +473,7 @@ namespace ToolManager.Windows
 
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 93), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Err_Holder_Support), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public bool ImportHolder(Tool tool)
@@ -506,7 +506,7 @@ namespace ToolManager.Windows
                         return true;
                     }
                 }
-                else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 93), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Err_Holder_Support), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             catch
             {
@@ -533,7 +533,7 @@ namespace ToolManager.Windows
                         ImportHolder(tool);
                 }
             }
-            else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 23), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Inf_Tool_Select_Gibbs), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         public override void GibbsMenu_Export_Click(object sender, EventArgs e)
         {
@@ -568,16 +568,16 @@ namespace ToolManager.Windows
                             holder.cleanup();
                         }
                         else
-                            MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 83), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Err_Holder_Count), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
-                        MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 22), GetString(StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Err_Tool_Read), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
-                    MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 23), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Inf_Tool_Select_Gibbs), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
-                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Inf_Select_Type).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, (int)TypesLabels.Holder)), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private bool SetupPrinter()
@@ -621,7 +621,7 @@ namespace ToolManager.Windows
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
             Printer = new DataGridViewPrinter(
                 ManagerDataGridView, DataGridPrintDocument, false, true,// use default styles, vertical centering style
-                Languages.GetString(StringTypes.BUTTONS, 17), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
+                Languages.GetString(StringTypes.BUTTONS, (int)Buttons.Holder), new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point),
                 Color.Black, LicenseFile.GetLicenseFile().Company, true, test, printSelectedRows
                 );
 
@@ -663,7 +663,7 @@ namespace ToolManager.Windows
                     UpdateTable();
                 }
             }
-            else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, 1)), GetString(StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Inf_Select_Type).Replace("$TYPE", GetString(StringTypes.LABELS, LabelTypes.TYPES, (int)TypesLabels.Holder)), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         protected override void Dispose(bool disposing)

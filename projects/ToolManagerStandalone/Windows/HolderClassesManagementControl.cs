@@ -48,12 +48,12 @@ namespace ToolManager.Windows {
 		/// Public so the texts and binding can be applied again after the control has loaded.
 		/// </summary>
 		public void LoadControl() {
-			this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 52);
-			this.HolderClassBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 52);
-			this.NewButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 5);
-			this.RenameButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 7);
-			this.DeleteButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 8);
-			this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 14);
+			this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.H_Class);
+			this.HolderClassBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.H_Class);
+			this.NewButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.New);
+			this.RenameButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Edit);
+			this.DeleteButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Delete);
+			this.TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Holder_class_Mng);
 			this.TopPanel.Text2 = "";
 
 			HolderClassList.DisplayMember = "Name";
@@ -69,7 +69,7 @@ namespace ToolManager.Windows {
 		private void NewButton_Click(object sender, EventArgs e) {
 			HolderClassesDialog holderClassesDialog = new HolderClassesDialog();
 			holderClassesDialog.IsAdd = true;
-			holderClassesDialog.HolderClassName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 53);
+			holderClassesDialog.HolderClassName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_H_Class);
 
 			if (holderClassesDialog.ShowDialog() == DialogResult.OK) {
 				DataTable holderClasses = SQLServerConnection.Connection.MyDataSet.Tables[Tables.HolderClasses.TableName];
@@ -140,8 +140,8 @@ namespace ToolManager.Windows {
 			// ID 0 is the protected default class; it is never deleted, and only a stop message is
 			// shown.
 			if (HolderClassID != 0) {
-				string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 40).Replace("$NAME", "'" + dataRow["Name"].ToString() + "'");
-				DialogResult result = MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+				string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Delete).Replace("$NAME", "'" + dataRow["Name"].ToString() + "'");
+				DialogResult result = MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
 
 				// Only Yes deletes; No and Cancel leave the data untouched.
 				if (result == DialogResult.Yes) {
@@ -153,8 +153,8 @@ namespace ToolManager.Windows {
 				}
 			}
 			else {
-				string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 41).Replace("$NAME", "'" + dataRow["Name"].ToString() + "'");
-				MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Delete).Replace("$NAME", "'" + dataRow["Name"].ToString() + "'");
+				MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 		}
 

@@ -46,7 +46,7 @@ namespace ToolManager.Windows
                 ManagerDataGridView.Data = dataView;
                 ManagerDataGridView.SortString = PrimaryKey;
                 ManagerDataGridView.LoadColumnInfo(ColumnInfoManager.ColumnTypes.HOLDER);
-                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 13);
+                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Holder_Mng);
                 TopPanel.Text2 = "";
                 LoadFavoritesForContextMenu();
 
@@ -262,7 +262,7 @@ namespace ToolManager.Windows
                     {
                         deleteDialog = new DeleteDialog
                         {
-                            Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1),
+                            Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder),
                             Info = new object[3] { selectedRow.Cells["Name"].Value, selectedRow.Cells["HolderFile"].Value, selectedRow.Cells["Notes"].Value }
                         };
                         // The picture is shown only if its file exists in the image folder.
@@ -310,7 +310,7 @@ namespace ToolManager.Windows
                     DataRowView[] toolsUsingHolder = dataView.FindRows(selectedRow.Cells["HolderID"].Value);
                     if (deleteHolder && toolsUsingHolder.Length != 0)
                     {
-                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Holder_Assigned), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
                             foreach (DataRowView dataRowView in toolsUsingHolder)
                             {
@@ -342,7 +342,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -373,7 +373,7 @@ namespace ToolManager.Windows
                     int newHolderID = Convert.ToInt32(dataRow[PrimaryKey].ToString());
                     dataRow.ItemArray = dataRowView.Row.ItemArray;
                     dataRow[PrimaryKey] = newHolderID;
-                    dataRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                    dataRow["Name"] = dataRowView["Name"].ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
                     dataRow["Created"] = DateTime.Now;
                     dataRow["Modified"] = DBNull.Value;
                     SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName].Rows.Add(dataRow);
@@ -389,7 +389,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -526,7 +526,7 @@ namespace ToolManager.Windows
 
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Support), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         public bool ImportHolder(Tool tool)
@@ -561,7 +561,7 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Support), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
 
                 return false;
@@ -590,7 +590,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -630,21 +630,21 @@ namespace ToolManager.Windows
                             return;
                         }
 
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 83), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Count), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 22), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Tool_Read), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -690,7 +690,7 @@ namespace ToolManager.Windows
             DataGridPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
             // Margins are in hundredths of an inch, so 60 is 0.6 inch.
             DataGridPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(60, 60, 20, 50);
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printSelectedRows);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Holder), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, printWatermark, printSelectedRows);
             return true;
         }
 
@@ -728,7 +728,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

@@ -53,7 +53,7 @@ namespace ToolManager.Windows
 				ManagerDataGridView.Data = new DataView( SQLServerConnection.Connection.MyDataSet.Tables[Tables.Supplier.TableName] );
 				ManagerDataGridView.LoadColumnInfo( ColumnInfoManager.ColumnTypes.SUPPLIER );
 
-				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 17 );
+				TopPanel.Text1 = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Supplier_Mng );
 				TopPanel.Text2 = "";
 			}
 			catch ( Exception ex )
@@ -62,10 +62,10 @@ namespace ToolManager.Windows
 
 				if ( showErrorMessage )
 				{
-					MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 26 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) )
+					MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier ) )
 								   + "\r\n"
-								   + Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 27 ),
-									Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 0 ),
+								   + Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2 ),
+									Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error ),
 									MessageBoxButtons.OK,
 									MessageBoxIcon.Hand );
 				}
@@ -178,7 +178,7 @@ namespace ToolManager.Windows
 					if ( !deleteAll )
 					{
 						DeleteDialog diag = new DeleteDialog();
-						diag.Type = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 );
+						diag.Type = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier );
 						diag.Info = new object[] { row.Cells["Name"].Value,
 											row.Cells["Address1"].Value,
 											row.Cells["Address2"].Value,
@@ -245,8 +245,8 @@ namespace ToolManager.Windows
 
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) ),
-								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 1 ),
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier ) ),
+								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info ),
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Asterisk );
 			}
@@ -280,7 +280,7 @@ namespace ToolManager.Windows
 					newRow.ItemArray = selRow.Row.ItemArray;
 					newRow["SupplierID"] = newSuppID;
 
-					newRow["Name"] = selRow["Name"].ToString() + "_" + Languages.GetString( Languages.StringTypes.BUTTONS, 9 );
+					newRow["Name"] = selRow["Name"].ToString() + "_" + Languages.GetString( Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate );
 
 					// A duplicate counts as a new record, so Created is now and Modified is
 					// cleared.
@@ -293,8 +293,8 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) ),
-								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 1 ),
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier ) ),
+								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info ),
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Asterisk );
 			}
@@ -350,7 +350,7 @@ namespace ToolManager.Windows
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins( 60, 60, 20, 50 );
 
             this.Printer = new ExtraComponents.DataGridViewPrinter( this.ManagerDataGridView, this.DataGridPrintDocument, false, true,
-                                 Languages.GetString( Languages.StringTypes.BUTTONS, 21 ),
+                                 Languages.GetString( Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Supplier ),
                                  new Font( "Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point ),
                                  Color.Black, ToolManager.Product.LicenseFile.GetLicenseFile().Company,
                                  true,
@@ -398,8 +398,8 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 25 ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4 ) ),
-								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 1 ),
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type ).Replace( "$TYPE", Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier ) ),
+								Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info ),
 								MessageBoxButtons.OK,
 								MessageBoxIcon.Asterisk );
 			}

@@ -41,7 +41,7 @@ namespace ToolManager.Windows {
             } catch (Exception f) {
                 _logger.Error(f);
                 if (showErrorMessage) {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -241,7 +241,7 @@ namespace ToolManager.Windows {
                     // selected row is deleted.
                     if (!Deleteall) {
                         DeleteDialog dlg = new DeleteDialog();
-                        dlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3);
+                        dlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly);
                         dlg.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
                         // The picture is shown only if the file exists. A null picture cell yields
                         // a path to the folder itself, which fails the check.
@@ -288,7 +288,7 @@ namespace ToolManager.Windows {
                 UpdateTable();
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -322,7 +322,7 @@ namespace ToolManager.Windows {
                     // The copy's name is the source name plus an underscore and a localized
                     // suffix.
                     newDR["Name"] = drv["Name"].ToString() + "_" +
-                                                 Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                                                 Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
                     newDR["Created"] = DateTime.Now;
                     // A duplicate counts as newly created, so any modified date copied from the
                     // source is cleared.
@@ -342,7 +342,7 @@ namespace ToolManager.Windows {
                 UpdateTable();
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         public override void GibbsMenu_Export_Click(object sender, EventArgs e) {
@@ -407,7 +407,7 @@ namespace ToolManager.Windows {
                 }
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -455,7 +455,7 @@ namespace ToolManager.Windows {
             // top and 0.5 in at the bottom.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
 
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 20), new System.Drawing.Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, enabled, printSelectedRows);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Fixture_Assembly), new System.Drawing.Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, enabled, printSelectedRows);
             return true;
         }
 
@@ -485,7 +485,7 @@ namespace ToolManager.Windows {
                 }
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -509,7 +509,7 @@ namespace ToolManager.Windows {
                 }
             }
             else {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 3)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Fixture_Assembly)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         /// <summary>

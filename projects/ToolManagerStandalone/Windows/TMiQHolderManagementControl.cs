@@ -60,7 +60,7 @@ namespace ToolManager.Windows
                 _logger.Error<Exception>(ex);
                 if (showErrorMessage)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -271,7 +271,7 @@ namespace ToolManager.Windows
                     if (!deleteAll)
                     {
                         DeleteDialog deleteDialog = new DeleteDialog();
-                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1);
+                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder);
                         deleteDialog.Info = new object[]
                         {
                             row.Cells["Name"].Value,
@@ -312,7 +312,7 @@ namespace ToolManager.Windows
                         // If the user answers Yes, the tools are detached (HolderID cleared,
                         // holder type reset to 0) and the holder is deleted. If the user answers
                         // No, this holder is kept even after it was confirmed.
-                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 94), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                        if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Holder_Assigned), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
                             foreach (DataRowView dataRowView in toolsUsingHolder)
                             {
@@ -339,7 +339,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -371,7 +371,7 @@ namespace ToolManager.Windows
                     int newHolderID = Convert.ToInt32(dataRow[PrimaryKey].ToString());
                     dataRow.ItemArray = dataRowView.Row.ItemArray;
                     dataRow[PrimaryKey] = newHolderID;
-                    dataRow["Name"] = dataRowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                    dataRow["Name"] = dataRowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
                     dataRow["Created"] = DateTime.Now;
                     // A copy counts as newly created, so any Modified stamp from the source is
                     // cleared.
@@ -386,7 +386,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -539,7 +539,7 @@ namespace ToolManager.Windows
 
         public void ToolWithoutHolderMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Support), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         /// <summary>
         /// Imports the holder of one CAM tool. Target names for the holder file and the bitmap are
@@ -586,7 +586,7 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Support), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             catch
@@ -625,7 +625,7 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             catch (Exception ex)
@@ -646,23 +646,23 @@ namespace ToolManager.Windows
             {
                 if (ManagerDataGridView.SelectedRows.Count == 0)
                 {
-                    string msg0 = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1));
-                    MessageBox.Show(msg0, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    string msg0 = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder));
+                    MessageBox.Show(msg0, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     _logger.Info(msg0);
                     return;
                 }
                 if (JalnoVia.Managed.ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
                 {
-                    string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23);
-                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    string msg = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs);
+                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     _logger.Info(msg);
                     return;
                 }
                 Tool[] selectedTools = Tool.GetSelectedToolsFromGibbs();
                 if (selectedTools == null || selectedTools.Length == 0)
                 {
-                    string msg1 = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 22);
-                    MessageBox.Show(msg1, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    string msg1 = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Tool_Read);
+                    MessageBox.Show(msg1, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error(msg1);
                     return;
                 }
@@ -670,7 +670,7 @@ namespace ToolManager.Windows
                 var row = mdgv.SelectedRows[0];
                 if (!mdgv.Columns.Contains("HolderFile") || !mdgv.Columns.Contains("Name"))
                 {
-                    MessageBox.Show("Selected row doesn’t contain HolderFile/Name columns.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Selected row doesn’t contain HolderFile/Name columns.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error("Selected row doesn’t contain HolderFile/Name columns.");
                     return;
                 }
@@ -678,7 +678,7 @@ namespace ToolManager.Windows
                 string holderName = row.Cells["Name"]?.Value?.ToString() ?? "Holder";
                 if (string.IsNullOrWhiteSpace(holderFile))
                 {
-                    MessageBox.Show("Holder file is empty for the selected row.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Holder file is empty for the selected row.", Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error("Holder file is empty for the selected row.");
                     return;
                 }
@@ -740,7 +740,7 @@ namespace ToolManager.Windows
                 catch (Exception hostEx)
                 {
                     var msg = "Failed to import holder:\n" + existingPath + "\n\n" + hostEx.GetType().FullName + ": " + hostEx.Message;
-                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     _logger.Error(msg);
                     return;
                 }
@@ -762,7 +762,7 @@ namespace ToolManager.Windows
                     {
                         var msg = "Holder attached to some tools but failed on others.\n\n" +
                                   attachEx.GetType().FullName + ": " + attachEx.Message;
-                        MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         _logger.Warn(msg);
                     }
                 }
@@ -776,7 +776,7 @@ namespace ToolManager.Windows
             catch (Exception ex)
             {
                 var msg = "Unexpected error: " + ex.GetType().FullName + ": " + ex.Message;
-                MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(msg, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 _logger.Error(msg);
             }
         }
@@ -825,7 +825,7 @@ namespace ToolManager.Windows
             // Margins are in hundredths of an inch.
             DataGridPrintDocument.DefaultPageSettings.Margins = new Margins(60, 60, 20, 50);
             // Printer must be set before preview starts, because PrintPage reads it.
-            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 17), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, printSelectedRows);
+            Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Holder), new Font("Tahoma", 18f, FontStyle.Bold, GraphicsUnit.Point), Color.Black, LicenseFile.GetLicenseFile().Company, true, includeWatermark, printSelectedRows);
             return true;
         }
 
@@ -862,7 +862,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 1)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Holder)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

@@ -44,7 +44,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
             // Errors are always logged; the message box is only shown when the caller asks for it.
             if (showErrorMessage)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)) + "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
@@ -206,7 +206,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         }
         else
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 
@@ -239,7 +239,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
 
                 row.ItemArray = rowView.Row.ItemArray;
                 row["SupplierID"] = newId;
-                row["Name"] = rowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                row["Name"] = rowView["Name"] + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
                 row["Created"] = DateTime.Now;
                 row["Modified"] = DBNull.Value;
 
@@ -250,7 +250,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
         }
         else
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -306,7 +306,7 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
 
         // Set up the datagridview printer object
         // Use False for the only selected columns option because we now want to use the selected column has printable flag in Supplier management, as well as for tool lists
-        Printer = new ToolManager.ExtraComponents.DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, 21), new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point), System.Drawing.Color.Black, LicenseFile.GetLicenseFile().Company, true, orientation, printSelectedRows);
+        Printer = new ToolManager.ExtraComponents.DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Supplier), new System.Drawing.Font("Tahoma", 18, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point), System.Drawing.Color.Black, LicenseFile.GetLicenseFile().Company, true, orientation, printSelectedRows);
 
         return true;
     }
@@ -353,9 +353,9 @@ public class TMiQSupplierManagementControl : TMiQTableManagementControl
             else
             {
                 MessageBox.Show(
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE",
                         Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK,
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
         }

@@ -204,7 +204,7 @@ namespace ToolManager.Windows
                 }
 
                 // Only SelectedRows[0] is shown, even when several rows are selected.
-                ItemNameLabel.Text = row.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
+                ItemNameLabel.Text = row.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Details);
                 SelectedItemNotes.Text = row.Cells["Notes"].Value.ToString();
             }
             else
@@ -286,13 +286,13 @@ namespace ToolManager.Windows
             ContextMenuStrip contextMenu = new ContextMenuStrip();
             contextMenu.KeyDown += ContextMenu_KeyDown;
 
-            ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 5));
+            ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.New));
             addMenuItem.Click += new EventHandler(ActionMenu_Add_Click);
 
-            ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 8));
+            ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Delete));
             deleteMenuItem.Click += new EventHandler(ActionMenu_Delete_Click);
 
-            ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 9));
+            ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate));
             duplicateMenuItem.Click += new EventHandler(ActionMenu_Duplicate_Click);
 
             contextMenu.Items.Add(addMenuItem);
@@ -303,9 +303,9 @@ namespace ToolManager.Windows
             // groupNames. groupIDs[i] must line up with groupNames[i].
             if (groupNames != null)
             {
-                ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
+                ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Add_To));
 
-                ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
+                ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_Group));
                 addNewToolStripMenuItem.Click += new EventHandler(ContextMenu_SubMenu_New_Click);
                 ToolStripSeparator separator = new ToolStripSeparator();
 
@@ -334,7 +334,7 @@ namespace ToolManager.Windows
             FavoritesDialog dlg = new FavoritesDialog();
 
             dlg.IsAdd = true;
-            dlg.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59);
+            dlg.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_Group);
 
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

@@ -189,13 +189,13 @@ namespace ToolManager.Windows
             }
             catch (Exception ex)
             {
-                string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace(
-                                "$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)) +
-                        Environment.NewLine + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27);
+                string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1).Replace(
+                                "$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)) +
+                        Environment.NewLine + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2);
                 if (showErrorMessage)
                 {
                     MessageBox.Show(message,
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
@@ -367,9 +367,9 @@ namespace ToolManager.Windows
                 {
                     // XML
                     DialogResult result = MessageBox.Show(
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 30) + "\r" + Environment.NewLine +
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 31) + Environment.NewLine +
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 32), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 4),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Export_Lines_1) + "\r" + Environment.NewLine +
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Export_Lines_2) + Environment.NewLine +
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Export_Lines_3), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Export),
                         MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                     if (result == DialogResult.Yes)
@@ -583,7 +583,7 @@ namespace ToolManager.Windows
                     if (deleteAll == false)
                     {
                         deleteDialog = new DeleteDialog();
-                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0);
+                        deleteDialog.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool);
 
                         deleteDialog.Info = new object[] {
                         row.Cells["Name"].Value,
@@ -635,9 +635,9 @@ namespace ToolManager.Windows
                 UpdateTable();
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
-                    Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE",
+                    Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         /// <summary>
         /// Exceptions are logged, not shown, so a failed duplicate gives no message to the user.
@@ -727,7 +727,7 @@ namespace ToolManager.Windows
 
                     newRow[PrimaryKey] = newToolID;
                     // Example: "EndMill" becomes "EndMill_" plus the localized suffix.
-                    newRow["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                    newRow["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
                     newRow["Created"] = DateTime.Now;
                     // The copy counts as never modified.
                     newRow["Modified"] = DBNull.Value;
@@ -760,11 +760,11 @@ namespace ToolManager.Windows
 
             else
             {
-                string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(
-              Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0));
+                string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(
+              Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool));
                 _logger.Info(message);
                 MessageBox.Show(message,
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         /// <summary>
@@ -1259,8 +1259,8 @@ namespace ToolManager.Windows
                 {
                     if (tool.GibbsToolId == 0)
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102),
-                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_ToolIDMissing),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                         // The argument is the tool's index in the sorted list. OpenToolDialog only
                         // checks that it is not negative, and it opens the first selected grid
                         // row.
@@ -1366,8 +1366,8 @@ namespace ToolManager.Windows
             {
                 if (tool.GibbsToolId == 0)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102),
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_ToolIDMissing),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     OpenToolDialog(dataRow.Table.Rows.IndexOf(dataRow));
                     return; // Do not continue
                 }
@@ -1461,8 +1461,8 @@ namespace ToolManager.Windows
                             //Warning Dialog to not show again
                             if (showWarning)
                             {
-                                DialogResult result = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 96),
-                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                                DialogResult result = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Tool_Op),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
 
                                 if (result != DialogResult.OK)
                                     return false;
@@ -1607,8 +1607,8 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Support),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return 0;
@@ -1626,8 +1626,8 @@ namespace ToolManager.Windows
             // Check if any tools are selected to import into JalnoVia
             if (ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -1663,17 +1663,17 @@ namespace ToolManager.Windows
                     RowFunctions.UpdateToolRow(ref toolRow, gibbsRow);
                     SQLServerConnection.Connection.UpdateAll();
 
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 19), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Refresh), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                                      MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 62), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_SelectOne_Gibbs), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK);
 
 
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 33),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Count_Diff_Tools),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             // The favourite and the grid index are restored after the reload below. The index is a
             // position, so after the rebind it may point at a different tool.
@@ -1744,7 +1744,7 @@ namespace ToolManager.Windows
                 string favInfo = (CurrentFavoriteID == 0) ? "" : " - " + groupNames[CurrentFavoriteID - 1];
                 string selInfo = (showSelection.Value == true) ? " (Selection)" : "";
 
-                string title = Languages.GetString(Languages.StringTypes.BUTTONS, 15) + favInfo + selInfo;
+                string title = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Tools) + favInfo + selInfo;
 
                 // The trial flag and the licence company name are passed through to the printed
                 // report.
@@ -1823,9 +1823,9 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
-                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK,
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE",
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK,
                 MessageBoxIcon.Asterisk);
             }
         }
@@ -1908,9 +1908,9 @@ namespace ToolManager.Windows
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE",
-                        Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK,
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE",
+                        Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)),
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                 }
             }

@@ -90,9 +90,9 @@ namespace ToolManager.Windows
         {
             InitializeComponent();
             Languages.InitLanguage(ToolManagerFile.GetConfigFileRecord(ToolManagerFile.ConfigFilePath(), "Language"));
-            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 15);
-            tabCtrlFixtures.TabPages[0].Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
-            tabCtrlFixtures.TabPages[1].Text = Languages.GetString(Languages.StringTypes.BUTTONS, 20);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Fixture_Mng);
+            tabCtrlFixtures.TabPages[0].Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Fixtures);
+            tabCtrlFixtures.TabPages[1].Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Fixture_Assembly);
 
 
 
@@ -162,7 +162,7 @@ namespace ToolManager.Windows
 
         private void BtnExport_Click(object sender, EventArgs e)
         {
-            string fixtString = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
+            string fixtString = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Fixtures);
             // The active tab is recognised by its caption. The constructor gives tab 0 the same
             // localized label, so a match means the Fixtures tab and anything else goes to
             // assemblies. Changing either caption source alone sends export to the wrong control.
@@ -178,7 +178,7 @@ namespace ToolManager.Windows
 
         private void BtnImport_Click(object sender, EventArgs e)
         {
-            string fixtString = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
+            string fixtString = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Fixtures);
             // Same caption test as export. On the assemblies tab this button runs that control's
             // add action rather than an import.
             if (tabCtrlFixtures.SelectedTab.Text == fixtString)

@@ -62,7 +62,7 @@ namespace ToolManager.Windows
 
             // Set after the language has been initialised above, so the title is looked up in the
             // user's language; the designer's English title is overwritten here.
-            this.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOLMANAGER, 17);
+            this.Text = ToolManager.Lang.Languages.GetString(ToolManager.Lang.Languages.StringTypes.LABELS, ToolManager.Lang.Languages.LabelTypes.TOOLMANAGER, (int)ToolManager.Lang.Languages.ToolManagerLabels.Supplier_Mng);
 
 
             // Reads the shared tool database settings and checks the connection before anything is

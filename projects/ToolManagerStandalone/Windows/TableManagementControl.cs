@@ -242,7 +242,7 @@ public class TableManagementControl : UserControl
 		{
 			SelectedItemPicture.BackgroundImage = Resources.tool;
 		}
-		ItemNameLabel.Text = dataGridViewRow.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
+		ItemNameLabel.Text = dataGridViewRow.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Details);
 		SelectedItemNotes.Text = dataGridViewRow.Cells["Notes"].Value.ToString();
 	}
 
@@ -289,11 +289,11 @@ public class TableManagementControl : UserControl
 		}
 		ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
 		contextMenuStrip.KeyDown += ContextMenu_KeyDown;
-		ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 5));
+		ToolStripMenuItem addMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.New));
 		addMenuItem.Click += ActionMenu_Add_Click;
-		ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 8));
+		ToolStripMenuItem deleteMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Delete));
 		deleteMenuItem.Click += ActionMenu_Delete_Click;
-		ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 9));
+		ToolStripMenuItem duplicateMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate));
 		duplicateMenuItem.Click += ActionMenu_Duplicate_Click;
 		contextMenuStrip.Items.Add(addMenuItem);
 		contextMenuStrip.Items.Add(deleteMenuItem);
@@ -302,8 +302,8 @@ public class TableManagementControl : UserControl
 		// LoadFavoritesForContextMenu does.
 		if (groupNames != null)
 		{
-			ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, 33));
-			ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59));
+			ToolStripMenuItem addToolToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Add_To));
+			ToolStripMenuItem addNewToolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_Group));
 			addNewToolStripMenuItem.Click += ContextMenu_SubMenu_New_Click;
 			ToolStripSeparator separator = new ToolStripSeparator();
 			addToolToolStripMenuItem.DropDownItems.Add(addNewToolStripMenuItem);
@@ -327,7 +327,7 @@ public class TableManagementControl : UserControl
 		FavoritesDialog favoritesDialog = new FavoritesDialog
 		{
 			IsAdd = true,
-			FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59)
+			FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_Group)
 		};
 		// The junction rows take their group key from the row just added, so the group row must be
 		// added first. UpdateTable runs even when the dialog is cancelled.

@@ -90,7 +90,7 @@ namespace ToolManager.Windows
                 ManagerDataGridView.ResumeLayout();
                 ManagerDataGridView.PerformLayout();
 
-                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 12);
+                TopPanel.Text1 = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Tool_Mng);
                 TopPanel.Text2 = "";
 
                 if (favoritesMenu != null)
@@ -108,9 +108,9 @@ namespace ToolManager.Windows
 
                 if (showErrorMessage)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 26).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)) + 
-                                    "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 27),
-                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_1).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)) + 
+                                    "\r\n" + Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Compatibility_Type_2),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -316,10 +316,10 @@ namespace ToolManager.Windows
                 }
                 else if (save.FilterIndex == 2)
                 {
-                    DialogResult exportSelectedTools = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 30) + "\r" + "\r\n" +
-                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 31) + "\r\n" +
-                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 32),
-                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 4),
+                    DialogResult exportSelectedTools = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Export_Lines_1) + "\r" + "\r\n" +
+                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Export_Lines_2) + "\r\n" +
+                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Export_Lines_3),
+                                                                  Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Export),
                                                                   MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
                     // Same mapping as for CSV: Yes, No, or cancel.
@@ -573,7 +573,7 @@ namespace ToolManager.Windows
                     if (!deleteAll)
                     {
                         DeleteDialog deleteDlg = new DeleteDialog();
-                        deleteDlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0);
+                        deleteDlg.Type = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool);
                         deleteDlg.Info = new object[] { row.Cells["Name"].Value, row.Cells["Notes"].Value };
 
                         // With no picture value, the path ends in a backslash and names the
@@ -625,7 +625,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -687,7 +687,7 @@ namespace ToolManager.Windows
                     rowToDuplicate[PrimaryKey] = originalKey;
                     if (shankId != "") rowToDuplicate["MillToolShankID"] = shankId;
                     // "Drill 5" becomes "Drill 5_" followed by the localised COMMON string 9.
-                    rowToDuplicate["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, 9);
+                    rowToDuplicate["Name"] = row["Name"]?.ToString() + "_" + Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Duplicate);
 
                     rowToDuplicate["Created"] = DateTime.Now;
                     // The copy counts as new: Created is set to now and Modified is cleared.
@@ -719,7 +719,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -974,7 +974,7 @@ namespace ToolManager.Windows
                 }
                 else if (selectedTool.GibbsToolId == 0)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 102), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_ToolIDMissing), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
                     // IndexOf gives the row's place in the sorted list. OpenToolDialog only checks
                     // that it is not negative and then opens the first selected grid row.
                     OpenToolDialog(Convert.ToInt32(selectedGridRows.IndexOf(dgRow)));
@@ -1054,7 +1054,7 @@ namespace ToolManager.Windows
 
                         if (showWarning)
                         {
-                            if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 96), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2),
+                            if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Tool_Op), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning),
                                 MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
                                 return false;
 
@@ -1199,7 +1199,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 93), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Holder_Support), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1216,7 +1216,7 @@ namespace ToolManager.Windows
 
             if (ManagedToolFunctions.GetNumberOfSelectedTools() == 0)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 23), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Tool_Select_Gibbs), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -1254,18 +1254,18 @@ namespace ToolManager.Windows
                     // never added to the table.
                     RowFunctions.UpdateToolRow(ref row, temp);
 
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 19), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Refresh), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 62), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_SelectOne_Gibbs), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                         MessageBoxButtons.OK);
                 }
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 33), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Count_Diff_Tools), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1334,7 +1334,7 @@ namespace ToolManager.Windows
             // Favourite 0 adds no group name.
             string group = CurrentFavoriteID == 0 ? "" : " - " + this.groupNames[this.CurrentFavoriteID - 1];
             string selection = printSelectedRows ? " (Selection)" : "";
-            string title = Languages.GetString(Languages.StringTypes.BUTTONS, 15) + group + selection;
+            string title = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Tools) + group + selection;
 
             Printer = new DataGridViewPrinter(ManagerDataGridView, DataGridPrintDocument, false, true, 
                                               title,
@@ -1391,7 +1391,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
@@ -1455,7 +1455,7 @@ namespace ToolManager.Windows
             }
             else
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 25).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Select_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

@@ -26,8 +26,8 @@ namespace ToolManager.Windows
         private void DeleteDialog_Load(Object sender, EventArgs e)
         {
             // A null Type makes Replace drop the $TYPE placeholder from the title.
-            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 50).Replace("$TYPE", Type);
-            DeleteAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 51);
+            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Delete_Type).Replace("$TYPE", Type);
+            DeleteAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Delete_All);
             DeleteButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Delete);
             SkipButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Skip);
             DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);

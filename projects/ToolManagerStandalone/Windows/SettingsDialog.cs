@@ -55,15 +55,15 @@ namespace ToolManager.Windows
 
         private void LoadLabels()
         {
-            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 0);
+            this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Settings);
 
             tpLicense.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 1);
-            tpConnection.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 2);
-            tpDirectories.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 3);
-            tpApplication.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 36);
-            tpLanguage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 4);
-            tpBackup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 5);
-            tpAbout.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 6);
+            tpConnection.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Conn);
+            tpDirectories.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Directories);
+            tpApplication.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.App);
+            tpLanguage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Language);
+            tpBackup.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Backup);
+            tpAbout.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.About);
 
             LoadLicenseLabels();
             LoadConnectionLabels();
@@ -161,17 +161,17 @@ namespace ToolManager.Windows
 
         private void LoadConnectionLabels()
         {
-            DBSetupGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 11);
-            DBTypeGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 12);
-            DBDatabaseGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 13);
-            DBHostLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 14);
-            DBDatabaseName.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 15);
-            HostSearchButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 14);
-            DBUserGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 16);
-            DBWinAuthCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 17);
-            DBUsernameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 18);
-            DBPasswordLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 19);
-            DBSaveButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 3);
+            DBSetupGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Conn_Info);
+            DBTypeGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.DB_type);
+            DBDatabaseGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.DB);
+            DBHostLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Host);
+            DBDatabaseName.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.DB_Name);
+            HostSearchButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Browse);
+            DBUserGroupBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.DB_User);
+            DBWinAuthCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Win_Login);
+            DBUsernameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.UName);
+            DBPasswordLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Pass);
+            DBSaveButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Save);
         }
 
         private void LoadConnectionData()
@@ -187,14 +187,14 @@ namespace ToolManager.Windows
 
         private void LoadDirectoriesLabels()
         {
-            ToolLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 28);
-            HolderLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 30);
-            PictureLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 31);
-            TemplateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 32);
-            TempLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 33);
-            FixtureLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 34);
-            DirectoriesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 3);
-            PathLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 27);
+            ToolLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Tool);
+            HolderLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Holder);
+            PictureLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Pictures);
+            TemplateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Template);
+            TempLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Temp);
+            FixtureLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Fixtures);
+            DirectoriesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Directories);
+            PathLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Path);
         }
 
         private void LoadDirectoriesData()
@@ -213,10 +213,10 @@ namespace ToolManager.Windows
 
         private void LoadApplicationLabels()
         {
-            FileTypeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 35);
-            ActionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 27);
-            ParasolidLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 37);
-            IGESLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 38);
+            FileTypeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.File_Type);
+            ActionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Path);
+            ParasolidLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Parasolid);
+            IGESLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.IGES);
         }
 
         private void LoadApplicationData()
@@ -232,8 +232,8 @@ namespace ToolManager.Windows
 
         private void LoadLanguageLabels()
         {
-            LanguageLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 39);
-            RestartWarningText.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 53);
+            LanguageLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Choose_Lang);
+            RestartWarningText.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Lang_Change);
         }
 
         private void LoadLanguageData()
@@ -255,8 +255,8 @@ namespace ToolManager.Windows
 
         private void LoadBackupLabels()
         {
-            BackupButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 23);
-            RestoreButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 24);
+            BackupButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Backup_Database);
+            RestoreButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Restore_Database);
         }
 
         #endregion Backup
@@ -265,8 +265,8 @@ namespace ToolManager.Windows
 
         private void LoadAboutLabels()
         {
-            AboutVersionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 40);
-            AboutTrademarkLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 54);
+            AboutVersionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Version);
+            AboutTrademarkLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Registered_Trademarks);
         }
 
         private void LoadAboutData()
@@ -402,8 +402,8 @@ namespace ToolManager.Windows
             catch (Exception ex)
             {
                 waitMessage.Close();
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 95) + "\r\n\n" + ex.Message,
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Save) + "\r\n\n" + ex.Message,
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -431,8 +431,8 @@ namespace ToolManager.Windows
             // DB-Server check
             if (!DBServer.CheckConnection())
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 9),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Server_Exists),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 _logger.Error("Server check failed for server: " + DBServer.Server);
                 e.Result = false;
                 return;
@@ -446,8 +446,8 @@ namespace ToolManager.Windows
 
             if (newDatabase)
             {
-                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 10),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 11), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_DB_Create),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_CreateDB), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 _logger.Info($"User response to create DB: {result}");
 
@@ -493,8 +493,8 @@ namespace ToolManager.Windows
             // If new database, restore default data
             if (newDatabase)
             {
-                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 13),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                var result = TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_DB_Samples),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 _logger.Info($"User response for populating samples: {result}");
 
@@ -518,8 +518,8 @@ namespace ToolManager.Windows
                     catch (Exception ex)
                     {
                         _logger.Error(ex, "Error restoring sample database.");
-                        TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 14),
-                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Samples),
+                            Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         e.Result = false;
                         return;
                     }
@@ -558,8 +558,8 @@ namespace ToolManager.Windows
             if (e.Error == null && !e.Cancelled && (bool)e.Result)
             {
                 // Success message
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 17),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Saved),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             // Runs on success and on failure alike, so the main window is reinitialized and
@@ -708,9 +708,9 @@ namespace ToolManager.Windows
             // Filter entries are label and pattern pairs joined by '|'. FilterIndex is one-based,
             // so 1 preselects the EXE entry.
             dialog.Filter = Languages.GetString(
-                Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 3) +
+                Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, (int)Languages.FileTypeLabels.App) +
                 " (*.EXE)| *.EXE; |" +
-                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 4) + " (*.*)| *.*;";
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, (int)Languages.FileTypeLabels.All_Files) + " (*.*)| *.*;";
             dialog.FilterIndex = 1;
             dialog.Multiselect = false;
 
@@ -726,9 +726,9 @@ namespace ToolManager.Windows
             OpenFileDialog dialog = new OpenFileDialog();
 
             dialog.Filter = Languages.GetString(
-                Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 3) +
+                Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, (int)Languages.FileTypeLabels.App) +
                 " (*.EXE)| *.EXE; |" +
-                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, 4) + " (*.*)| *.*;";
+                Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.FILE_TYPES, (int)Languages.FileTypeLabels.All_Files) + " (*.*)| *.*;";
             dialog.FilterIndex = 1;
             dialog.Multiselect = false;
 
@@ -811,8 +811,8 @@ namespace ToolManager.Windows
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 74) + "\r\n\n" + ex.Message,
-                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Error) + "\r\n\n" + ex.Message,
+                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -831,13 +831,13 @@ namespace ToolManager.Windows
             waitMessage.Close();
             if (e.Error == null)
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 15),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 5), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Backup),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Backup), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 78),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Backup),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -886,13 +886,13 @@ namespace ToolManager.Windows
             waitMessage.Close();
             if (e.Error == null)
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 16),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 6), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Restore),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Restore), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 79),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TopMostMessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Restore),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Refresh connection

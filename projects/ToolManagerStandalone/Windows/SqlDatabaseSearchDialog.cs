@@ -52,11 +52,11 @@ namespace ToolManager.Windows
 
 		private void SqlDatabaseSearchDialog_Load( object sender, EventArgs e )
 		{
-			Text = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 52 );
-			lblDatabases.Text = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 13 );
+			Text = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Select_DB );
+			lblDatabases.Text = Languages.GetString( Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.DB );
 
-			DialogOkButton.Text = Languages.GetString( Languages.StringTypes.BUTTONS, 0 );
-			DialogCancelButton.Text = Languages.GetString( Languages.StringTypes.BUTTONS, 1 );
+			DialogOkButton.Text = Languages.GetString( Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK );
+			DialogCancelButton.Text = Languages.GetString( Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel );
 
 			// The DataSource is cleared first, because Items cannot be modified while the list is
 			// data-bound.
@@ -71,7 +71,7 @@ namespace ToolManager.Windows
 			}
 			else
 			{
-				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 59 ), Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, 0 ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+				MessageBox.Show( Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_DB_Connection ), Languages.GetString( Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error ), MessageBoxButtons.OK, MessageBoxIcon.Error );
 				// Setting DialogResult during Load closes the modal dialog as soon as it is shown.
 				this.DialogResult = DialogResult.Cancel;
 			}

@@ -33,12 +33,12 @@ public class SqlSearchDialog : Form
 
     private void SqlSearchDialog_Load(object sender, EventArgs e)
     {
-        this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 20);
-        LocalLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 23);
-        NetworkLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 24);
-        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 25));
-        DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
-        DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
+        this.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Find_SQL);
+        LocalLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Search_Local);
+        NetworkLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Search_Network);
+        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Seraching));
+        DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
+        DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
         // DataSource must be cleared before Items.Clear, because Windows Forms does not allow
         // Items to be changed while a DataSource is set.
         LocalServerList.DataSource = null;
@@ -47,7 +47,7 @@ public class SqlSearchDialog : Form
         string str = ((string[]) LocalServerList.DataSource)?.Where(s => s == Server).FirstOrDefault();
         NetworkServerList.DataSource = null;
         NetworkServerList.Items.Clear();
-        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 25));
+        NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Seraching));
         if (!string.IsNullOrEmpty(str))
         {
             LocalServerList.SelectedItem = str;
@@ -90,7 +90,7 @@ public class SqlSearchDialog : Form
         else
         {
             NetworkServerList.Items.Clear();
-            NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, 26));
+            NetworkServerList.Items.Add(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.SETTINGS, (int)Languages.SettingsLabels.Nothing_Found));
             NetworkServerList.ClearSelected();
         }
     }

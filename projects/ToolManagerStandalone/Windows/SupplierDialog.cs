@@ -55,22 +55,22 @@ namespace ToolManager.Windows
 		{
 			// A new record fills the table name into the "$TYPE" slot of its title string; an
 			// existing one joins the table name and a title string.
-			Text = NewSupplier ? Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 49).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4)) :
-			Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 4) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
+			Text = NewSupplier ? Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Add_Type).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier)) :
+			Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Supplier) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Details);
 
-			NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 2);
-			AddressLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 18);
-			CityLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 19);
-			StateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 20);
-			ZipCodeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 21);
-			CountryLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 22);
-			PhoneLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 23);
-			FaxLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 24);
-			EmailLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 25);
-			NotesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 26);
+			NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Name);
+			AddressLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Address);
+			CityLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.City);
+			StateLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.State);
+			ZipCodeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Zip_Code);
+			CountryLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Country);
+			PhoneLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Phone);
+			FaxLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Fax);
+			EmailLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Email);
+			NotesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Comments);
 
-			DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
-			DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
+			DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
+			DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
 
 			NameTextBox.Text = NewSupplier ? "" : Row["Name"].ToString();
 			Address1TextBox.Text = NewSupplier ? "" : Row["Address1"].ToString();
@@ -98,7 +98,7 @@ namespace ToolManager.Windows
 			// Only an exactly empty name is refused; a name of spaces passes.
 			if (NameTextBox.Text == "")
 			{
-				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 35), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Name_Empty), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
@@ -158,7 +158,7 @@ namespace ToolManager.Windows
 							// name.
 							if (!File.Exists(filePath))
 								File.Copy(openFileDialog.FileName, filePath);
-							else if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 38).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
+							else if (MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_File_Replace).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning) == DialogResult.Yes)
 								File.Copy(openFileDialog.FileName, filePath, true);
 						}
 					}
@@ -171,7 +171,7 @@ namespace ToolManager.Windows
 				}
 			}
 			else
-				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 37).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Directory).Replace("$NAME", imagePath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		protected override void Dispose(bool disposing)

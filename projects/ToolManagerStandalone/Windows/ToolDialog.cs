@@ -105,24 +105,24 @@ namespace ToolManager.Windows
         {
             _loaded = false;
 
-            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0) +
-                   " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 0);
-            NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 2);
-            OffsetLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 28);
-            PositionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 31);
-            PresetLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 32);
-            UseToolIdCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 109);
-            TCShiftLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 34);
-            CommentLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 35);
-            NotesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 1);
-            StandardToolCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 107);
-            DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
-            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
-            AddAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 105);
-            ToolDataPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 110);
+            Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool) +
+                   " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Details);
+            NameLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Name);
+            OffsetLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Offset);
+            PositionLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Pos);
+            PresetLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Preset);
+            UseToolIdCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.UseToolId);
+            TCShiftLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Tool_Shift);
+            CommentLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Comment);
+            NotesLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Notes);
+            StandardToolCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Std_Tool);
+            DialogOkButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
+            DialogCancelButton.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
+            AddAllCheckBox.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Add_All);
+            ToolDataPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.ToolData);
             MillLathePage.Text = string.Empty;
-            SpecToolPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 113);
-            LogisticPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 48);
+            SpecToolPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.DetailedData);
+            LogisticPage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Logistics);
             // Attached here rather than in InitializeComponent, so every call of this method adds
             // one more subscription.
             ToolIdTextBox.Validating += ToolIdTextBox_Validating;
@@ -337,8 +337,8 @@ namespace ToolManager.Windows
                                 // On a name clash, Yes overwrites the folder copy. No or Cancel
                                 // keep the existing folder file, but its name is still used and
                                 // its image is shown.
-                                DialogResult dlgRes = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 38).Replace("$NAME", toolImagesPath),
-                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 2),
+                                DialogResult dlgRes = MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_File_Replace).Replace("$NAME", toolImagesPath),
+                                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Warning),
                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                                 if (dlgRes == DialogResult.Yes)
                                     File.Copy(openFileDialog.FileName, fileName, true);
@@ -354,8 +354,8 @@ namespace ToolManager.Windows
                 }
             }
             else
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 37).Replace("$NAME", toolImagesPath),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Directory).Replace("$NAME", toolImagesPath),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -365,8 +365,8 @@ namespace ToolManager.Windows
         /// </summary>
         private void InvalidNumberMessage()
         {
-            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 97),
-                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0),
+            MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Invalid_Number),
+                Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
@@ -785,8 +785,8 @@ namespace ToolManager.Windows
         private void ToolUnitComboBox_IdxChange(object sender, EventArgs e)
         {
             if (_loaded)
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 100),
-                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1),
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Units_Message),
+                    Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
@@ -799,7 +799,7 @@ namespace ToolManager.Windows
             {
                 var tt = new ToolTip
                 {
-                    ToolTipTitle = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 100),
+                    ToolTipTitle = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Units_Message),
                     UseFading = true,
                     UseAnimation = true,
                     IsBalloon = true,
@@ -808,7 +808,7 @@ namespace ToolManager.Windows
                     InitialDelay = 1000,
                     ReshowDelay = 0
                 };
-                tt.SetToolTip(ToolUnitComboBox, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 101));
+                tt.SetToolTip(ToolUnitComboBox, Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.TTip_Units));
             }
                 // Runs whether or not _loaded is set, so this handler fires at most once.
                 ToolUnitComboBox.MouseHover -= ToolUnitComboBox_MouseHover;
@@ -827,7 +827,7 @@ namespace ToolManager.Windows
             DataTable temp = SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Clone();
             if (ToolClassComboBox.SelectedIndex == 0)     // Mill
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 111);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.MillData);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID < 200"))
@@ -843,7 +843,7 @@ namespace ToolManager.Windows
             }
             else if (ToolClassComboBox.SelectedIndex == 1) // Lathe
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 112);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.LatheData);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID >= 200 AND ToolTypeID < 700"))
@@ -858,7 +858,7 @@ namespace ToolManager.Windows
             }
             else if (ToolClassComboBox.SelectedIndex == 2) // Form
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 121);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.BroachingData);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID >= 700"))
@@ -873,7 +873,7 @@ namespace ToolManager.Windows
             }
             else if (ToolClassComboBox.SelectedIndex == 3) // Probe
             {
-                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 122);
+                MillLathePage.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.ProbeData);
 
                 temp.Clear();
                 foreach (DataRow r in SQLServerConnection.Connection.MyDataSet.Tables[Tables.ToolTypes.TableName].Select("ToolTypeID >= 550 AND ToolTypeID < 600"))
@@ -958,7 +958,7 @@ namespace ToolManager.Windows
         {
             FavoritesDialog favoritesDialog = new FavoritesDialog();
             favoritesDialog.IsAdd = true;
-            favoritesDialog.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 59);
+            favoritesDialog.FavoriteName = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.New_Group);
             if(favoritesDialog.ShowDialog() == DialogResult.OK)
             {
                 if (_favoriteRow != null)

@@ -62,11 +62,11 @@ namespace ToolManager.Windows.Controls
         public void LoadControl()
         {
             ItemNumberLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS,
-                                                       44);
+                                                       Languages.DetailsLabels.Item_Number);
             BarcodeLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS,
-                                                    43);
+                                                    Languages.DetailsLabels.Barcode);
             SupplierLabel.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS,
-                                                     45);
+                                                     Languages.DetailsLabels.Supplier);
 
             this.SupplierComboBox.DisplayMember = "Name";
             this.SupplierComboBox.ValueMember = "SupplierID";

@@ -108,10 +108,10 @@ namespace bribeTix.Controls
         // ************************* 
         private void InitLanguage()
         {
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 202); //(Language = Tip Rad)
-            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 136); //(Language = Inscribed Dia.)
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 94); //(Language = Thickness)
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 211); //(Language = Back Relief)
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.TipRad); //(Language = Tip Rad)
+            lblInscribedDia.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.InscribedCircle); //(Language = Inscribed Dia.)
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Thickness); //(Language = Thickness)
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.BackRelief); //(Language = Back Relief)
         }
 
         private List<Tuple<string, double>> TipRadOptionValues()

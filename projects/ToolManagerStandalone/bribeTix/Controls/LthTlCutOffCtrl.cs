@@ -114,12 +114,12 @@ namespace bribeTix.Controls
         {
             // The label ids refer to the language string table. The trailing comments give the
             // English meaning.
-            lblTipWidth.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 115);  //TipWidth
-            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 202);    //TipRad
-            lblFaceAngle.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 116); //FaceAngle
-            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 94);   //Thickness
-            lblInsertLength.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 89);   //Length
-            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 211);    //Back Relief
+            lblTipWidth.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.TipWidth);  //TipWidth
+            lblTipRad.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.TipRad);    //TipRad
+            lblFaceAngle.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.FaceAngle); //FaceAngle
+            lblInsertThickness.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Thickness);   //Thickness
+            lblInsertLength.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.Length1);   //Length
+            lblBackRelief.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.BackRelief);    //Back Relief
 
         }
         /// <summary>

@@ -37,13 +37,13 @@ namespace bribeTix.Controls
 		{
 			// Numbers are string indexes in the language table; the relief labels and Insert Face
 			// Up keep their designer text.
-			lblToolOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 214);
-			lblStickoutLength.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 25);
-			lblHolderLen.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 215);
-			lblCut.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 216);
-			lblNotchRamp.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 91);
+			lblToolOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.OffsetNum);
+			lblStickoutLength.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.StickOutLength);
+			lblHolderLen.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.HolderLen);
+			lblCut.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.CutSide);
+			lblNotchRamp.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.NotchRamp);
 
-			chkShankFrontAttachment.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 217);
+			chkShankFrontAttachment.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ShankFrontAttachment);
 		}
 
 		#region LthToolsOffsetCtrl

@@ -33,10 +33,10 @@ namespace bribeTix.Controls
 
         private void MillingToolsOffsetDetailsCtrl_Load(object sender, EventArgs e)
         {
-            lblNumOfFlutes.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 46);
-            lblLengthOutOfHolder.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 223);
-            lblToolLengthOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 222);
-            lblCutterCompOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, 224);
+            lblNumOfFlutes.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.NumberOfFlutes);
+            lblLengthOutOfHolder.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.LengthOutOfHolder);
+            lblToolLengthOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.ToolLengthOffset);
+            lblCutterCompOfstNum.Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOL, (int)Languages.ToolLabels.CutterCompOffset);
             
             // Because only one owner is ever set, else-if picks the one that exists. If neither is
             // set, the boxes keep their designer defaults.

@@ -360,11 +360,11 @@ namespace ToolManager.Import
 
 		private void ExcelImportWindow_Load(object sender, EventArgs e)
 		{
-			Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 102);
-			btnOk.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 0);
-			btnCancel.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 1);
-			btnSave.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 3) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 101);
-			btnLoad.Text = Languages.GetString(Languages.StringTypes.BUTTONS, 34) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 101);
+			Text = Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Import_Excel);
+			btnOk.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.OK);
+			btnCancel.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Cancel);
+			btnSave.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Save) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Template);
+			btnLoad.Text = Languages.GetString(Languages.StringTypes.BUTTONS, (int)Languages.Buttons.Load) + " " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Template);
 			for (int i = 0; i < _excel.ExcelDataTable.Columns.Count; i++)
 			{
 				lvExcel.Items.Add(_excel.ExcelDataTable.Columns[i].ColumnName);
@@ -549,8 +549,8 @@ namespace ToolManager.Import
 						{
 							// The row number shown is rowIndex + 2, so the first data row is
 							// reported as row 2. Columns are shown 1-based with their name.
-							string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 82).Replace("$ROW", rowIndex + 2 + "").Replace("$COLUMN", $"{columnIndex + 1} ({_excel.ExcelDataTable.Columns[columnIndex].ColumnName})");
-							string caption = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0);
+							string message = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_Formatting).Replace("$ROW", rowIndex + 2 + "").Replace("$COLUMN", $"{columnIndex + 1} ({_excel.ExcelDataTable.Columns[columnIndex].ColumnName})");
+							string caption = Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error);
 							if (MessageBox.Show(message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.Cancel)
 							{
 								cancelled = true;
@@ -807,8 +807,8 @@ namespace ToolManager.Import
 			lvToolManager.InsertionMark.Color = Color.Black;
 			lvToolManager.Columns[0].Width = lvToolManager.Width - 4;
 			lvToolManagerMenuStrip = new ContextMenuStrip();
-			ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 103));
-			ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, 48));
+			ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Replace));
+			ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem(Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Logistics));
 			toolStripItems = new ToolStripMenuItem[lvToolManager.Items.Count];
 			toolStripMenuItem.DropDownItems.Add(toolStripMenuItem2);
 			for (int j = 0; j < lvToolManager.Items.Count; j++)

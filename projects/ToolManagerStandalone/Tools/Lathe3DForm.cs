@@ -82,7 +82,7 @@ namespace ToolManager.Tools
 				ManagedToolFunctions.SetToolSectionPath(position, solidPath);
 			}
 			else
-				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 92), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
+				MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_FormToolPath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error),
 					MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}

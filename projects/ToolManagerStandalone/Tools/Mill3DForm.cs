@@ -221,7 +221,7 @@ namespace ToolManager.Tools
             nint profileSectionPath = JalnoVia.Managed.ManagedToolFunctions.Get3DSolidPath(FormToolFile);
             if (profileSectionPath == IntPtr.Zero)
             {
-                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 92), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 0), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Err_FormToolPath), Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Error), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }

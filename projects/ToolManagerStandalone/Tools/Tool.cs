@@ -1016,8 +1016,8 @@ namespace ToolManager.Tools
                     // the tool is still forced into tool group 1.
                     if (JalnoVia.Managed.ManagedToolFunctions.MDDHasMultipleTG())
                     {
-                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 99).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, 0)),
-                                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, 1), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Inf_Verify_TG).Replace("$TYPE", Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TYPES, (int)Languages.TypesLabels.Tool)),
+                                        Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.Head_Info), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     // The stored ToolGroup is never written. Every exported tool goes to tool
                     // group 1.

@@ -585,7 +585,7 @@ namespace ToolManagerStandalone
                 }
             }
 
-            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, 21);
+            splash.LoadingText = global::ToolManager.Lang.Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.TOOLMANAGER, (int)Languages.ToolManagerLabels.Load_Connecting);
 
             // Check configuration for SQLServer
             SQLServer sqlServer = new SQLServer();

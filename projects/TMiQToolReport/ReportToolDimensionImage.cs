@@ -4,6 +4,8 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using System;
 using System.IO;
+using JalnoVia.PelveTo;
+using ToolManager.Tools;
 
 namespace TMiQToolReport
 {
@@ -120,7 +122,7 @@ namespace TMiQToolReport
                     break;
 
                 // Endmill
-                case 1:
+                case (int)ToolTypes.FEMT:
                     {
 
                         drawingConfig["XmlFile"] = "RoughAndFinishEMillCfg.xml";
@@ -130,7 +132,7 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 // Only this branch checks ContainsKey before reading
                                 // "MillToolHasOptions", so a missing key yields the plain layout
                                 // here. Every other options check indexes the key directly and
@@ -140,7 +142,7 @@ namespace TMiQToolReport
                                 else
                                     drawingConfig["ToolName"] = "EndMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 // The key is indexed without a ContainsKey check, so a taper shank
                                 // end mill whose dictionary lacks "MillToolHasOptions" throws
                                 // rather than defaulting to the plain layout as case 0 does.
@@ -149,7 +151,7 @@ namespace TMiQToolReport
                                 else
                                     drawingConfig["ToolName"] = "EndMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "EndMillStepShankOptions";
                                 else
@@ -162,7 +164,7 @@ namespace TMiQToolReport
                     }
 
                 // Ball Mill
-                case 2:
+                case (int)ToolTypes.BEMT:
                     {
 
                         drawingConfig["XmlFile"] = "BallMillCfg.xml";
@@ -170,19 +172,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "BallMillStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "BallMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "BallMillTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "BallMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "BallMillStepShankOptions";
                                 else
@@ -195,7 +197,7 @@ namespace TMiQToolReport
                     }
 
                 // Shell Mill
-                case 3:
+                case (int)ToolTypes.ShellMT:
                     {
 
                         drawingConfig["XmlFile"] = "ShellMillAndFlyCutterCfg.xml";
@@ -203,19 +205,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterStepShankOptions";
                                 else
@@ -229,7 +231,7 @@ namespace TMiQToolReport
                     }
 
                 // Face Mill
-                case 4:
+                case (int)ToolTypes.FaceMT:
                     {
 
                         drawingConfig["XmlFile"] = "FaceMillCfg.xml";
@@ -237,19 +239,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "FaceMillStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "FaceMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "FaceMillTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "FaceMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "FaceMillStepShankOptions";
                                 else
@@ -264,7 +266,7 @@ namespace TMiQToolReport
                     }
 
                 // Key Cutter
-                case 5:
+                case (int)ToolTypes.KeyCutMT:
                     {
 
                         drawingConfig["XmlFile"] = "KeyCutterCfg.xml";
@@ -272,19 +274,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "KeyCutterStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "KeyCutterStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "KeyCutterTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "KeyCutterTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "KeyCutterStepShankOptions";
                                 else
@@ -299,7 +301,7 @@ namespace TMiQToolReport
                     }
 
                 // Drill
-                case 6:
+                case (int)ToolTypes.DrillMT:
                     {
 
                         drawingConfig["XmlFile"] = "DrillAndSpotDrillCfg.xml";
@@ -309,13 +311,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "DrillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "DrillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "DrillStepShank";
                                 break;
 
@@ -326,7 +328,7 @@ namespace TMiQToolReport
                     }
 
                 // Center Drill
-                case 7:
+                case (int)ToolTypes.CenterDrillMT:
                     {
 
                         drawingConfig["XmlFile"] = "CenterDrillCfg.xml";
@@ -337,13 +339,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillToolCenterDrillType"])
                         {
 
-                            case 0:
+                            case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_A:
                                 drawingConfig["ToolName"] = "CenterDrillTypeA";
                                 break;
-                            case 1:
+                            case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_B:
                                 drawingConfig["ToolName"] = "CenterDrillTypeB";
                                 break;
-                            case 2:
+                            case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_R:
                                 drawingConfig["ToolName"] = "CenterDrillTypeR";
                                 break;
 
@@ -355,7 +357,7 @@ namespace TMiQToolReport
                     }
 
                 // SpotDrill
-                case 8:
+                case (int)ToolTypes.SpotDrillMT:
                     {
 
                         // Spot drills reuse the drill configuration file and layout names, so a
@@ -366,13 +368,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "DrillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "DrillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "DrillStepShank";
                                 break;
 
@@ -383,7 +385,7 @@ namespace TMiQToolReport
                     }
 
                 // Boring Tool
-                case 9:
+                case (int)ToolTypes.BoreMT:
                     {
 
                         drawingConfig["XmlFile"] = "BoringToolCfg.xml";
@@ -391,13 +393,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "BoringToolStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "BoringToolTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "BoringToolStepShank";
                                 break;
 
@@ -408,7 +410,7 @@ namespace TMiQToolReport
                     }
 
                 // Tap
-                case 10:
+                case (int)ToolTypes.TapMT:
                     {
 
                         drawingConfig["XmlFile"] = "TapAndRigidTapCfg.xml";
@@ -416,13 +418,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "TapAndRigidTapStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "TapAndRigidTapTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "TapAndRigidTapStepShank";
                                 break;
 
@@ -433,7 +435,7 @@ namespace TMiQToolReport
                     }
 
                 // Countersink
-                case 11:
+                case (int)ToolTypes.CounterSinkMT:
                     {
 
                         drawingConfig["XmlFile"] = "CountersinkCfg.xml";
@@ -441,13 +443,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "CountersinkStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "CountersinkTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "CountersinkStepShank";
                                 break;
 
@@ -458,7 +460,7 @@ namespace TMiQToolReport
                     }
 
                 //Reamer
-                case 12:
+                case (int)ToolTypes.ReamerMT:
                     {
 
                         drawingConfig["XmlFile"] = "ReamerCfg.xml";
@@ -466,19 +468,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ReamerStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "ReamerStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ReamerTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "ReamerTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ReamerStepShankOptions";
                                 else
@@ -503,19 +505,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "EndMillStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "EndMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "EndMillTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "EndMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "EndMillStepShankOptions";
                                 else
@@ -528,7 +530,7 @@ namespace TMiQToolReport
                     }
 
                 //Shell Mill Fly Cutter
-                case 14:
+                case (int)ToolTypes.FlyCutMT:
                     {
 
                         // Shares its file and layout names with case 3, so both type IDs produce
@@ -538,19 +540,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "ShellMillFlyCutterStepShankOptions";
                                 else
@@ -564,7 +566,7 @@ namespace TMiQToolReport
                     }
 
                 //Single Point Thread Mill
-                case 15:
+                case (int)ToolTypes.ThrdMillHalfProfMT:
                     {
 
                         drawingConfig["XmlFile"] = "SinglePointThreadMillCfg.xml";
@@ -572,13 +574,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "SinglePointThreadMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "SinglePointThreadMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "SinglePointThreadMillStepShank";
                                 break;
 
@@ -589,7 +591,7 @@ namespace TMiQToolReport
                     }
 
                 //Back Boring Tool
-                case 16:
+                case (int)ToolTypes.BackBoreMT:
                     {
 
                         drawingConfig["XmlFile"] = "BackBoringToolCfg.xml";
@@ -597,13 +599,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "BackBoringToolStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "BackBoringToolTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "BackBoringToolStepShank";
                                 break;
 
@@ -614,7 +616,7 @@ namespace TMiQToolReport
                     }
 
                 //Rigid Tap
-                case 17:
+                case (int)ToolTypes.RigidTapMT:
                     {
 
                         // Rigid taps reuse the tap file and layout names from case 10.
@@ -623,13 +625,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "TapAndRigidTapStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "TapAndRigidTapTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "TapAndRigidTapStepShank";
                                 break;
 
@@ -640,7 +642,7 @@ namespace TMiQToolReport
                     }
 
                 //Round Over Mill
-                case 18:
+                case (int)ToolTypes.RoundOverMT:
                     {
 
                         drawingConfig["XmlFile"] = "RoundOverMillCfg.xml";
@@ -648,13 +650,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "RoundOverStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "RoundOverTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "RoundOverStepShank";
                                 break;
 
@@ -665,7 +667,7 @@ namespace TMiQToolReport
                     }
 
                 //2D Form
-                case 19:
+                case (int)ToolTypes._2DFormMT:
                     {
 
                         // Form tools have a single layout and read no shank or options keys, so
@@ -678,7 +680,7 @@ namespace TMiQToolReport
                     }
 
                 //3D Form
-                case 20:
+                case (int)ToolTypes._3DFormMT:
                     {
 
                         drawingConfig["XmlFile"] = "Mill3DForm.xml";
@@ -689,7 +691,7 @@ namespace TMiQToolReport
                     }
 
                 //Full Thread Mill
-                case 21:
+                case (int)ToolTypes.ThrdMillFullProfMT:
                     {
 
                         drawingConfig["XmlFile"] = "FullThreadMillCfg.xml";
@@ -697,13 +699,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "FullThreadMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "FullThreadMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "FullThreadMillStepShank";
                                 break;
 
@@ -714,7 +716,7 @@ namespace TMiQToolReport
                     }
 
                 //Lollipop Mill
-                case 22:
+                case (int)ToolTypes.LolliMT:
                     {
 
                         drawingConfig["XmlFile"] = "LolliPopMillCfg.xml";
@@ -722,19 +724,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "LollipopMillStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "LollipopMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "LollipopMillTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "LollipopMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "LollipopMillStepShankOptions";
                                 else
@@ -748,7 +750,7 @@ namespace TMiQToolReport
                     }
 
                 //CvxTip Mill
-                case 23:
+                case (int)ToolTypes.ConvexTipMT:
                     {
 
                         drawingConfig["XmlFile"] = "CvxTipMillCfg.xml";
@@ -756,19 +758,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "CvxTipMillStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "CvxTipMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "CvxTipMillTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "CvxTipMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "CvxTipMillStepShankOptions";
                                 else
@@ -782,7 +784,7 @@ namespace TMiQToolReport
                     }
 
                 //Barrel Mill
-                case 24:
+                case (int)ToolTypes.BarrelMT:
                     {
 
                         drawingConfig["XmlFile"] = "BarrelMillCfg.xml";
@@ -790,19 +792,19 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "BarrelMillStraightShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "BarrelMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "BarrelMillTaperShankOptions";
                                 else
                                     drawingConfig["ToolName"] = "BarrelMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 if ((bool)toolDictionary["MillToolHasOptions"])
                                     drawingConfig["ToolName"] = "BarrelMillStepShankOptions";
                                 else
@@ -816,7 +818,7 @@ namespace TMiQToolReport
                     }
 
                 //DoveTail Mill
-                case 25:
+                case (int)ToolTypes.DoveTailMT:
                     {
 
                         drawingConfig["XmlFile"] = "DoveTailMillCfg.xml";
@@ -824,13 +826,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "DoveTailMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "DoveTailMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "DoveTailMillStepShank";
                                 break;
 
@@ -849,7 +851,7 @@ namespace TMiQToolReport
                     }
 
                 //Tangent Mill
-                case 29:
+                case (int)ToolTypes.TangentMT:
                     {
 
                         drawingConfig["XmlFile"] = "TangentMillCfg.xml";
@@ -857,13 +859,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "TangentMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "TangentMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "TangentMillStepShank";
                                 break;
 
@@ -874,7 +876,7 @@ namespace TMiQToolReport
                     }
 
                 //Tapered Barrel Mill
-                case 30:
+                case (int)ToolTypes.TaperedBarrelMT:
                     {
 
                         drawingConfig["XmlFile"] = "TaperedBarrelMillCfg.xml";
@@ -882,13 +884,13 @@ namespace TMiQToolReport
                         switch ((int)toolDictionary["MillShankShankTypeID"])
                         {
 
-                            case 0:
+                            case (int)ShankType.StraightShank:
                                 drawingConfig["ToolName"] = "TaperedBarrelMillStraightShank";
                                 break;
-                            case 1:
+                            case (int)ShankType.TaperShank:
                                 drawingConfig["ToolName"] = "TaperedBarrelMillTaperShank";
                                 break;
-                            case 2:
+                            case (int)ShankType.StepShank:
                                 drawingConfig["ToolName"] = "TaperedBarrelMillStepShank";
                                 break;
 
@@ -906,7 +908,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 80 Deg Diamond
-                case 200:
+                case (int)ToolTypes._80DiaCLT:
                     {
 
                         // Lathe insert layouts do not depend on shank type, so
@@ -919,7 +921,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 55 Deg Diamond
-                case 201:
+                case (int)ToolTypes._55DiaDLT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe55DegDiamond.xml";
@@ -930,7 +932,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 35 Deg Diamond
-                case 202:
+                case (int)ToolTypes._35DiaVLT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe35DegDiamond.xml";
@@ -941,7 +943,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Round Insert
-                case 203:
+                case (int)ToolTypes.RoundRLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheRoundInsert.xml";
@@ -952,7 +954,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Square Insert
-                case 204:
+                case (int)ToolTypes.SquareSLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheSquareInsert.xml";
@@ -963,7 +965,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Triangle Insert
-                case 205:
+                case (int)ToolTypes.TriangleTLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheTriangleInsert.xml";
@@ -974,7 +976,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Trigon Insert
-                case 206:
+                case (int)ToolTypes.TrigonWLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheTrigonInsert.xml";
@@ -985,7 +987,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Pentagon Insert
-                case 207:
+                case (int)ToolTypes.PentagonPLT:
                     {
 
                         drawingConfig["XmlFile"] = "LathePentagonInsert.xml";
@@ -996,7 +998,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 55 Parallel Insert
-                case 208:
+                case (int)ToolTypes.Parallel55KLT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe55ParallelInsert.xml";
@@ -1007,7 +1009,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Rectangle Insert
-                case 209:
+                case (int)ToolTypes.RectangleLLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheRectangleInsert.xml";
@@ -1017,7 +1019,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Grooving Insert
-                case 210:
+                case (int)ToolTypes.GrooveLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheGroovingInsert.xml";
@@ -1058,7 +1060,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Cutoff Insert
-                case 211:
+                case (int)ToolTypes.CutOffLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheCutOffInsert.xml";
@@ -1068,7 +1070,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Threading Insert
-                case 212:
+                case (int)ToolTypes.ThreadNLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheThreadingInsert.xml";
@@ -1078,7 +1080,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Threading LT Insert
-                case 213:
+                case (int)ToolTypes.ThreadLLT:
                     {
 
                         drawingConfig["XmlFile"] = "LatheThreadingLTInsert.xml";
@@ -1088,7 +1090,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 35 Profile Insert
-                case 214:
+                case (int)ToolTypes.ProfileVNLT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe35ProfileInsert.xml";
@@ -1098,7 +1100,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 2D Form
-                case 215:
+                case (int)ToolTypes._2DFormLT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe2DForm.xml";
@@ -1108,7 +1110,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 3D Form
-                case 216:
+                case (int)ToolTypes._3DFormLT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe3DForm.xml";
@@ -1126,7 +1128,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe 75 Deg Diamond
-                case 218:
+                case (int)ToolTypes._75DiaELT:
                     {
 
                         drawingConfig["XmlFile"] = "Lathe75DegDiamond.xml";
@@ -1137,7 +1139,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Prime A
-                case 219:
+                case (int)ToolTypes.PrimeA:
                     {
 
                         drawingConfig["XmlFile"] = "LathePrimeA.xml";
@@ -1147,7 +1149,7 @@ namespace TMiQToolReport
                     }
 
                 //Lathe Prime B
-                case 220:
+                case (int)ToolTypes.PrimeB:
                     {
 
                         drawingConfig["XmlFile"] = "LathePrimeB.xml";
@@ -1165,7 +1167,7 @@ namespace TMiQToolReport
                     }
 
                 //Ball Probe
-                case 550:
+                case (int)ToolTypes.BallPT:
                     {
 
                         // Probe layouts are fixed per probe type and read no shank or options
@@ -1178,7 +1180,7 @@ namespace TMiQToolReport
                     }
 
                 //Disk Probe
-                case 551:
+                case (int)ToolTypes.DiscPT:
                     {
 
                         drawingConfig["XmlFile"] = "DiskProbeCfg.xml";
@@ -1189,7 +1191,7 @@ namespace TMiQToolReport
                     }
 
                 //Cylinder Probe
-                case 552:
+                case (int)ToolTypes.CylinderPT:
                     {
 
                         drawingConfig["XmlFile"] = "CylinderProbeCfg.xml";
@@ -1200,7 +1202,7 @@ namespace TMiQToolReport
                     }
 
                 //Linear Hex Broach
-                case 700:
+                case (int)ToolTypes.linHexBrch:
                     {
 
                         drawingConfig["XmlFile"] = "LinearHexBroachCfg.xml";
@@ -1212,7 +1214,7 @@ namespace TMiQToolReport
                     }
 
                 //Linear Key Broach
-                case 701:
+                case (int)ToolTypes.linKeyBrch:
                     {
 
                         drawingConfig["XmlFile"] = "LinearKeyBroachCfg.xml";
@@ -1222,7 +1224,7 @@ namespace TMiQToolReport
                     }
 
                 //Linear Chamfer Broach
-                case 702:
+                case (int)ToolTypes.linChamBrch:
                     {
 
                         drawingConfig["XmlFile"] = "LinearChamferBroachCfg.xml";
@@ -1232,7 +1234,7 @@ namespace TMiQToolReport
                     }
 
                 //Linear Corner Broach
-                case 703:
+                case (int)ToolTypes.linCornBrch:
                     {
 
                         drawingConfig["XmlFile"] = "LinearCornerBroachCfg.xml";
@@ -1242,7 +1244,7 @@ namespace TMiQToolReport
                     }
 
                 //Linear 6 Lobe Broach
-                case 704:
+                case (int)ToolTypes.linHexalBrch:
                     {
 
                         drawingConfig["XmlFile"] = "Linear6LobeBroachCfg.xml";
@@ -1268,7 +1270,7 @@ namespace TMiQToolReport
                     }
 
                 //Rotary Hex Broach
-                case 750:
+                case (int)ToolTypes.rotHexBrch:
                     {
 
                         drawingConfig["XmlFile"] = "RotaryHexBroachCfg.xml";
@@ -1278,7 +1280,7 @@ namespace TMiQToolReport
                     }
 
                 //Rotary DHex Broach
-                case 751:
+                case (int)ToolTypes.rotDblHexBrch:
                     {
 
                         drawingConfig["XmlFile"] = "RotaryDHexBroachCfg.xml";
@@ -1288,7 +1290,7 @@ namespace TMiQToolReport
                     }
 
                 //Rotary Rectangle Broach
-                case 752:
+                case (int)ToolTypes.rotRetBrch:
                     {
 
                         drawingConfig["XmlFile"] = "RotaryRectangleBroachCfg.xml";
@@ -1298,7 +1300,7 @@ namespace TMiQToolReport
                     }
 
                 //Rotary 6-Lobe Broach
-                case 753:
+                case (int)ToolTypes.rotHexalBrch:
                     {
 
                         drawingConfig["XmlFile"] = "Rotary6LobeBroachCfg.xml";
@@ -1308,7 +1310,7 @@ namespace TMiQToolReport
                     }
 
                 //External Rotary Hex Broach
-                case 770:
+                case (int)ToolTypes.rotExtHexRotBrch:
                     {
 
                         drawingConfig["XmlFile"] = "RotaryExternalHexBroachCfg.xml";

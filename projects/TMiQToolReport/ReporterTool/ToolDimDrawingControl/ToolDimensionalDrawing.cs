@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using JalnoVia.PelveTo;
 using ToolManager.Tools;
 
 namespace ReporterTool.ToolDimDrawingControl
@@ -391,11 +392,11 @@ namespace ReporterTool.ToolDimDrawingControl
         {
             switch (Convert.ToInt32(ToolDataDictionary["MillToolCenterDrillType"]))
             {
-                case 0:
+                case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_A:
                     return "Form A";
-                case 1:
+                case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_B:
                     return "Form B";
-                case 2:
+                case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_R:
                     return "Form R";
                 default:
                     return "Form A";
@@ -408,17 +409,17 @@ namespace ReporterTool.ToolDimDrawingControl
         {
             switch (Convert.ToInt32(ToolDataDictionary["MillToolMillThreadStyle"]))
             {
-                case 0:
+                case (int)FullProfileThreadMill.FullMill_ThreadStyle.UN:
                     return "UN";
-                case 1:
+                case (int)FullProfileThreadMill.FullMill_ThreadStyle.UNJ:
                     return "UNJ";
-                case 2:
+                case (int)FullProfileThreadMill.FullMill_ThreadStyle.ISO:
                     return "ISO";
-                case 3:
+                case (int)FullProfileThreadMill.FullMill_ThreadStyle.NPT:
                     return "NPT";
-                case 4:
+                case (int)FullProfileThreadMill.FullMill_ThreadStyle.Whitworth55:
                     return "Whitworth 55°C";
-                case 5:
+                case (int)FullProfileThreadMill.FullMill_ThreadStyle.BSP:
                     return "BSP";
                 default:
                     return "UN";

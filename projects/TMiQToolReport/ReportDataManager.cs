@@ -663,10 +663,10 @@ namespace TMiQToolReport
                 {
                     switch (Convert.ToInt32(dict["LatheToolOrientationID"]))
                     {
-                        case 0:
-                        case 2:
-                        case 6:
-                        case 7:
+                        case (int)LatheToolOrientation.VQ1:
+                        case (int)LatheToolOrientation.VQ3:
+                        case (int)LatheToolOrientation.HQ3:
+                        case (int)LatheToolOrientation.HQ4:
                             toolHand = "Right";
                             break;
                         default:
@@ -678,10 +678,10 @@ namespace TMiQToolReport
                 {
                     switch (Convert.ToInt32(dict["LatheToolOrientationID"]))
                     {
-                        case 0:
-                        case 2:
-                        case 6:
-                        case 7:
+                        case (int)LatheToolOrientation.VQ1:
+                        case (int)LatheToolOrientation.VQ3:
+                        case (int)LatheToolOrientation.HQ3:
+                        case (int)LatheToolOrientation.HQ4:
                             toolHand = "Left";
                             break;
                         default:

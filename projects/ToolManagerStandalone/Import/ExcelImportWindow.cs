@@ -10,6 +10,7 @@ using ToolManager.Database;
 using ToolManager.ExtraComponents;
 using ToolManager.FileSystem;
 using ToolManager.Lang;
+using ToolManager.Tools;
 using Tables = ToolManager.Database.Tables;
 namespace ToolManager.Import
 {
@@ -593,7 +594,7 @@ namespace ToolManager.Import
 					}
 					if (newRow["MaterialID"].ToString() == "")
 					{
-						newRow["MaterialID"] = 7;
+						newRow["MaterialID"] = (int)ToolMaterial.OtherMaterial;
 					}
 					if (newRow["SupplierID"].ToString() == "")
 					{

@@ -144,15 +144,15 @@ namespace ToolManager.Tools
             // form type in place.
             switch (CenterDrillType)
             {
-                case 0:
+                case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_A:
                     gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_CDrill_A);
                     break;
                     
-                case 1:
+                case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_B:
                     gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_CDrill_B);
                     break;
 
-                case 2:
+                case (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_R:
                     gcTool.SetFormType(GC_CenterDrill.gc_teCDrillType.gc_CDrill_R);
                     break;
             }

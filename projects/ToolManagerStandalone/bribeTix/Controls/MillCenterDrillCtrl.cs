@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LORLEVEX.Controls.Library;
+using JalnoVia.PelveTo;
 
 namespace bribeTix.Controls {
     public class MillCenterDrillCtrl : UserControl {
@@ -140,7 +141,7 @@ namespace bribeTix.Controls {
                 DrillPointAngle1 = 0.0;
             }
 
-            if(CenterDrillType == 0) {
+            if(CenterDrillType == (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_A) {
                 CenterDrillADraftAngle = DrillPointAngle1;
                 if(_ToolDefForm != null) _ToolDefForm.Row["CenterDrillADraftAngle"] = CenterDrillADraftAngle;
                 if(_ToolDefStandalone != null) _ToolDefStandalone.Row["CenterDrillADraftAngle"] = CenterDrillADraftAngle;
@@ -304,7 +305,7 @@ namespace bribeTix.Controls {
             txtMthShankDia.Text = ShankDia.ToString(numFmt);
             // The point-angle boxes show the draft-angle properties chosen by CenterDrillType and
             // the B secondary draft angle, not DrillPointAngle1 and DrillPointAngle2.
-            txtMthDrillPointAngle.Text = (CenterDrillType == 0 ? CenterDrillADraftAngle : CenterDrillBDraftAngle).ToString(numFmt);
+            txtMthDrillPointAngle.Text = (CenterDrillType == (int)GC_CenterDrill.gc_teCDrillType.gc_CDrill_A ? CenterDrillADraftAngle : CenterDrillBDraftAngle).ToString(numFmt);
             txtMthDrillPointAng2.Text = CenterDrillBSecDraftAngle.ToString(numFmt);
             txtMthDrillDiaB.Text = CenterDrillBellDia.ToString(numFmt);
             txtMthProfRad.Text = CenterDrillFormRRad.ToString(numFmt);

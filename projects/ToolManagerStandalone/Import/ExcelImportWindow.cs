@@ -574,11 +574,11 @@ namespace ToolManager.Import
 					// TFile and TPicture); material 7 is "Other", the older table's 8.
 					if (newRow["ToolClassID"].ToString() == "")
 					{
-						newRow["ToolClassID"] = 0;
+						newRow["ToolClassID"] = (int)ToolClass.MillTool;
 					}
 					if (newRow["ToolTypeID"].ToString() == "")
 					{
-						newRow["ToolTypeID"] = 0;
+						newRow["ToolTypeID"] = (int)ToolTypes.REMT;
 					}
 					if (newRow["GibbsToolID"].ToString() == "")
 					{

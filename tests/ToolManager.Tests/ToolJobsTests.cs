@@ -363,6 +363,39 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// The 35 degree diamond editor of a metric insert offers the sizes of its tip radius: 0.4
+        /// mm (1/64 inch) with a 12.70 inscribed circle is a listed size, and 1.6 mm (1/16 inch)
+        /// offers 9.52 only.
+        /// </summary>
+        [Fact]
+        public void TheDiamondInsertEditorOffersTheMetricSizesOfItsTipRadius()
+        {
+            TestDatabase.UseNew("ToolDiamond35");
+            DataRow diamond = SampleTools.AddLatheTool("35 degree diamond insert", 0);
+            diamond["ToolTypeID"] = 202;
+            diamond["TipRadius1"] = 0.4;
+            diamond["InscribedCircle"] = 12.7;
+            diamond["Thickness"] = 4.76;
+            SQLServerConnection.Connection.UpdateAll();
+            int id = Listed(diamond);
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "35 degree diamond insert"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
+            ComboBox inscribed = Find<ComboBox>(editor, "cboInscribedDia");
+            Assert.Equal(new[] { "6.35", "9.52", "12.70" }, inscribed.Items.Cast<object>().Select(inscribed.GetItemText));
+            Assert.Equal("12.70", inscribed.Text);
+            Run(() => Find<ComboBox>(editor, "cboTipRad").SelectedIndex = 5);
+            Assert.Equal(new[] { "9.52" }, inscribed.Items.Cast<object>().Select(inscribed.GetItemText));
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
+            Assert.Equal(new[] { 1.6, 9.52, 4.76 }, new[] { "TipRadius1", "InscribedCircle", "Thickness" }.Select(c => Convert.ToDouble(saved[c])));
+        }
+
+        /// <summary>
         /// A groove-style thread insert opens with its thread style, and the style chosen is
         /// stored as its position in the list.
         /// </summary>

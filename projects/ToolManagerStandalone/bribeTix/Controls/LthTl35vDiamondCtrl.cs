@@ -105,8 +105,8 @@ namespace bribeTix.Controls
         /// <summary>
         /// The tip radius order is part of a contract. Its position is the TipRadIdx key used by
         /// the two tables below, so inserting or reordering entries changes which diameters and
-        /// thicknesses are offered. The inch list has six entries (0 to 5) and the metric list has
-        /// five (0 to 4).
+        /// thicknesses are offered. Both lists have six entries (0 to 5), each metric radius at the
+        /// position of its inch size.
         /// </summary>
         private List<Tuple<string, double>> TipRadOptionValues()
         {
@@ -123,6 +123,7 @@ namespace bribeTix.Controls
             }
             else
             {
+                nameValuePairs.Add(Tuple.Create("0.10", 0.1d));
                 nameValuePairs.Add(Tuple.Create("0.20", 0.2d));
                 nameValuePairs.Add(Tuple.Create("0.40", 0.4d));
                 nameValuePairs.Add(Tuple.Create("0.80", 0.8d));

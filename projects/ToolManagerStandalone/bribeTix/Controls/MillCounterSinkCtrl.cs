@@ -124,8 +124,8 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Both this handler and txtMthShankDia_TextChanged write ShankRow["Radius"], so whichever
-        /// text changed last decides the stored radius.
+        /// The large diameter is stored as ShankRow["Radius"]; the shank diameter goes to
+        /// NeckRadius, and to Radius as well for a straight shank.
         /// </summary>
         private void txtMthShankLargeDia_TextChanged(object sender, EventArgs e)
         {
@@ -182,13 +182,18 @@ namespace bribeTix.Controls
             {
                 OptShankDia = 0;
             }
+            // A straight shank has one diameter, and the forms read it back from Radius.
             if (_ToolDefForm != null && _ToolDefForm.ShankRow != null)
             {
-                _ToolDefForm.ShankRow["Radius"] = OptShankDia / 2;
+                _ToolDefForm.ShankRow["NeckRadius"] = OptShankDia / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDia / 2;
             }
             if (_ToolDefStandalone != null && _ToolDefStandalone.ShankRow != null)
             {
-                _ToolDefStandalone.ShankRow["Radius"] = OptShankDia / 2;
+                _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDia / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDia / 2;
             }
         }
 
@@ -355,9 +360,7 @@ namespace bribeTix.Controls
         }
         /// <summary>
         /// Each Text assignment that changes a field raises that field's TextChanged handler, so
-        /// this writes every value back into the records too. The order matters for Radius:
-        /// txtMthShankLargeDia comes after txtMthShankDia, so when both change the large diameter
-        /// wins.
+        /// this writes every value back into the records too.
         /// </summary>
         private void SetFieldValues()
         {

@@ -85,11 +85,20 @@ namespace bribeTix.Controls
 				ShankDiaVal = 0.0;
 			}
 			// The shank record holds radii, so each entered diameter is halved, e.g. a diameter of
-			// 12 is stored as 6.
+			// 12 is stored as 6. A straight shank has one diameter, and the forms read it back
+			// from Radius.
 			if (_ToolDefForm != null && _ToolDefForm.ShankRow != null)
+			{
 				_ToolDefForm.ShankRow["NeckRadius"] = ShankDiaVal / 2.0;
+				if (ToolShankSelectionIdx == 0)
+					_ToolDefForm.ShankRow["Radius"] = ShankDiaVal / 2.0;
+			}
 			if (_ToolDefStandalone != null && _ToolDefStandalone.ShankRow != null)
+			{
 				_ToolDefStandalone.ShankRow["NeckRadius"] = ShankDiaVal / 2.0;
+				if (ToolShankSelectionIdx == 0)
+					_ToolDefStandalone.ShankRow["Radius"] = ShankDiaVal / 2.0;
+			}
 		}
 
 		private void txtMthTipDist_TextChanged(object sender, EventArgs e)

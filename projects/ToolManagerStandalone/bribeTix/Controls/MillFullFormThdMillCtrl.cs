@@ -230,13 +230,18 @@ namespace bribeTix.Controls
 
             if (_ToolDefForm?.ShankRow != null)
             {
-                // NeckRadius takes half the entered shank diameter, as with Radius above.
+                // NeckRadius takes half the entered shank diameter, as with Radius above. A
+                // straight shank has one diameter, and the forms read it back from Radius.
                 _ToolDefForm.ShankRow["NeckRadius"] = ShankDia / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = ShankDia / 2;
             }
 
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = ShankDia / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = ShankDia / 2;
             }
         }
 

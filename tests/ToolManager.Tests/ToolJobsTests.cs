@@ -544,6 +544,45 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// The shank diameters typed into the mill editors are stored: a stepped countersink keeps
+        /// its shank and large diameters apart, and a straight shank's diameter is its radius in
+        /// the bore, full-form thread mill and convex tip mill (with options) editors.
+        /// </summary>
+        [Fact]
+        public void TheMillEditorsStoreTheShankDiametersTyped()
+        {
+            TestDatabase.UseNew("ToolShankDias");
+            var tools = new[] { new { Name = "Countersink", Type = 11, Shank = 2 }, new { Name = "Bore", Type = 9, Shank = 0 },
+                new { Name = "Thread mill", Type = 21, Shank = 0 }, new { Name = "Convex tip mill", Type = 23, Shank = 0 } };
+            foreach (var tool in tools)
+            {
+                DataRow mill = SampleTools.AddMillTool(tool.Name, 0);
+                mill["ToolTypeID"] = tool.Type;
+                mill["HasOptions"] = tool.Type == 23;
+                Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + mill["MillToolShankID"]).Single()["ShankTypeID"] = tool.Shank;
+                SQLServerConnection.Connection.UpdateAll();
+                Listed(mill);
+            }
+            var main = ShowMain();
+            foreach (var tool in tools)
+            {
+                Run(() => DoubleClick(ToolView(main), tool.Name));
+                ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+                Type(editor, "txtMthShankDia", "12");
+                if (tool.Shank == 2)
+                    Type(editor, "txtMthShankLargeDia", "20");
+                Run(() => Click(editor, "btnUpdate"));
+            }
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Func<string, DataRow> shank = name => Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + Rows(Tables.Tools.TableName, "Name = '" + name + "'").Single()["MillToolShankID"]).Single();
+            Assert.Equal(new[] { 10.0, 6.0 }, new[] { "Radius", "NeckRadius" }.Select(c => Convert.ToDouble(shank("Countersink")[c])));
+            foreach (var tool in tools.Skip(1))
+                Assert.Equal(6.0, Convert.ToDouble(shank(tool.Name)["Radius"]));
+        }
+
+        /// <summary>
         /// The dove tail editor stores the angle typed as the tool's draft angle, where it loads it
         /// from, and leaves the shank's neck length alone.
         /// </summary>

@@ -240,10 +240,13 @@ public class MillCvxTipTlCtrl : UserControl
             OptShankDiaVal = 0;
         }
 
-        // The shank diameter is stored as NeckRadius, also halved: 0.375 becomes 0.1875.
+        // The shank diameter is stored as NeckRadius, also halved: 0.375 becomes 0.1875. A
+        // straight shank has one diameter, and the forms read it back from Radius.
         if (_ToolDefForm?.ShankRow != null) _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+        if (_ToolDefForm?.ShankRow != null && ToolShankSelectionIdx == 0) _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2;
 
         if (_ToolDefStandalone?.ShankRow != null) _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+        if (_ToolDefStandalone?.ShankRow != null && ToolShankSelectionIdx == 0) _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2;
     }
 
     private void txtMthOptTopCrnrRad_TextChanged(object sender, EventArgs e)

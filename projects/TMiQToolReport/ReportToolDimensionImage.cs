@@ -38,15 +38,15 @@ namespace TMiQToolReport
             }
             catch (Exception)
             {
-                // The dictionary built by DrawingConfiguration never gets a "Name" key, so this
-                // fallback lookup throws KeyNotFoundException too. An unmapped tool therefore
-                // leaves this method with an exception and no image.
-                _dimensionDrawingPanel.ToolName = drawingConfig["Name"];
+                // DrawingConfiguration names no layout for this tool, so the drawing takes the
+                // tool's own name ("Name" of the Tools row): no layout matches it, the drawing
+                // stays empty, and the image file is named after the tool.
+                _dimensionDrawingPanel.ToolName = (string)toolDictionary["Name"];
             }
 
-            // This also throws KeyNotFoundException for the types that set no "XmlFile", such as
-            // 0, 26, 100, 217 and 500. A type that sets "XmlFile" but has an unmatched shank value
-            // gets here only if ToolName was already resolved above.
+            // This throws KeyNotFoundException for the types that set no "XmlFile", such as 0, 26,
+            // 100, 217 and 500. A type that sets "XmlFile" but has an unmatched shank value gets
+            // here with the tool's name from the fallback above.
             _dimensionDrawingPanel.XMLFile = drawingConfig["XmlFile"];
 
             // The layout is built from the tool's own values before the panel size is read. Width
@@ -102,8 +102,9 @@ namespace TMiQToolReport
         /// <summary>
         /// Maps a tool type ID, plus shank type, options flag, or other selector, to the layout XML
         /// file and the drawing name passed to ToolDimensionalDrawing. The result holds "XmlFile"
-        /// and "ToolName" only for mapped combinations. Otherwise it is empty or holds just
-        /// "XmlFile", which the caller's indexers turn into exceptions.
+        /// and "ToolName" only for mapped combinations. Otherwise it holds just "XmlFile", for
+        /// which the caller uses the tool's name, or is empty, which the caller's "XmlFile" indexer
+        /// turns into an exception.
         /// </summary>
         private static Dictionary<string, string> DrawingConfiguration(Dictionary<string, object> toolDictionary)
         {

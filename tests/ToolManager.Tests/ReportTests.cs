@@ -155,6 +155,19 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void MillToolWithAShankTypeNoLayoutListsGetsADrawingNamedAfterTheTool()
+        {
+            // the undefined shank a tool read from the CAM system stores
+            string png = ReportToolDimensionImage.GenerateToolDimImage(new Dictionary<string, object>
+            {
+                ["ToolID"] = 42, ["Name"] = "Odd shank mill", ["ToolClassID"] = 0, ["ToolTypeID"] = (int)ToolManager.Tools.ToolTypes.FEMT,
+                ["ToolUnitID"] = 0, ["MillShankShankTypeID"] = (int)ToolManager.Tools.ShankType.UndefinedShank,
+            });
+            Assert.Equal("Odd shank mill42.png", Path.GetFileName(png));
+            Assert.True(File.Exists(png), png);
+        }
+
+        [Fact]
         public void JobFileWithTheSampleToolsAndAToolNotInTheDatabaseGivesThePdfOfTheOthers()
         {
             TestDatabase.UseNew("ReportMissing");

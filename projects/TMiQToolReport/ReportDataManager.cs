@@ -428,6 +428,12 @@ namespace TMiQToolReport
             {
                 toolsDictionary["MillShankShankTypeID"] = 0;
             }
+            // A tool stored without an options flag has no options, as the tool editor reads it;
+            // the dimension drawing casts the flag to bool
+            if (toolsDictionary.ContainsKey("MillToolHasOptions") && toolsDictionary["MillToolHasOptions"] == null)
+            {
+                toolsDictionary["MillToolHasOptions"] = false;
+            }
 
             // Names of IDs
             var ToolIDNames = ToolIDParamNames(toolsDictionary);

@@ -144,14 +144,17 @@ namespace ToolManager.Tests
         {
             TestDatabase.UseNew("ReportSample");
             TestDatabase.RestoreSample();
-            WriteJobFile(4, 5);   // the sample's Hex broach SW6 and Ball probe D4
+            WriteJobFile(4, 5, 0, 2);   // the sample's Hex broach SW6, Ball probe D4, Finish end mill D10 and Ball end mill D6
 
             // the rows the report prints between the AllTools rows, as the report window's button builds them
-            var rows = ToolList.DataListByToolType().ToDictionary(t => t.ToolID, t => string.Join("; ",
+            var tools = ToolList.DataListByToolType();
+            var rows = tools.ToDictionary(t => t.ToolID, t => string.Join("; ",
                 t.Row6Label + " " + t.Row6Value, t.Row7Label + " " + t.Row7Value, t.Row8Label + " " + t.Row8Value,
                 t.Row9Label + " " + t.Row9Value, t.Row10Label + " " + t.Row10Value));
             Assert.Equal("Total Length 50.0; Cut Length 10.0; Shank Diameter 8.0; Across Flats 6.0; Across Corners 6.93", rows[4]);
             Assert.Equal("Tip Radius 2.0; Tip Length 4.0; Shank Radius 1.5; Length 50.0; Max Deflection 0.5", rows[5]);
+            // and a dimension drawing each, the mills too, which the sample stores without an options flag
+            Assert.All(tools, t => Assert.True(File.Exists(t.TMiQImageFile), t.ToolID + ": " + t.TMiQImageFile));
         }
 
         [Fact]

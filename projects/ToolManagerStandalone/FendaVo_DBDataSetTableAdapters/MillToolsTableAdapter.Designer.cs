@@ -646,28 +646,28 @@ namespace ToolManager.FendaVo_DBDataSetTableAdapters {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = global::System.DBNull.Value;
             }
             if ((Original_CenterDrillBDraftAngle.HasValue == true)) {
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((double)(Original_CenterDrillBDraftAngle.Value));
-            }
-            else {
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(1));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = global::System.DBNull.Value;
-            }
-            if ((Original_CenterDrillBSecDraftAngle.HasValue == true)) {
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = ((double)(Original_CenterDrillBSecDraftAngle.Value));
-            }
-            else {
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[145])).Value = ((object)(1));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[146])).Value = global::System.DBNull.Value;
-            }
-            if ((Original_CenterDrillBellDia.HasValue == true)) {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[147])).Value = ((object)(0));
-                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[148])).Value = ((double)(Original_CenterDrillBellDia.Value));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[148])).Value = ((double)(Original_CenterDrillBDraftAngle.Value));
             }
             else {
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[147])).Value = ((object)(1));
                 ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[148])).Value = global::System.DBNull.Value;
+            }
+            if ((Original_CenterDrillBSecDraftAngle.HasValue == true)) {
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[149])).Value = ((object)(0));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[150])).Value = ((double)(Original_CenterDrillBSecDraftAngle.Value));
+            }
+            else {
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[149])).Value = ((object)(1));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[150])).Value = global::System.DBNull.Value;
+            }
+            if ((Original_CenterDrillBellDia.HasValue == true)) {
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[151])).Value = ((object)(0));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[152])).Value = ((double)(Original_CenterDrillBellDia.Value));
+            }
+            else {
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[151])).Value = ((object)(1));
+                ((global::System.Data.SqlClient.SqlParameter)(this.Adapter.UpdateCommand.Parameters[152])).Value = global::System.DBNull.Value;
             }
             global::System.Data.ConnectionState previousConnectionState = this.Adapter.UpdateCommand.Connection.State;
             if ((this.Adapter.UpdateCommand.Connection.State & global::System.Data.ConnectionState.Open) 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Text;
 
 namespace ToolManager.Database
@@ -492,7 +493,8 @@ namespace ToolManager.Database
             setQuery.AppendLine("    INSERT INTO LatheToolHolderTypes (LatheToolHolderTypeID, Name) VALUES (@LatheToolHolderTypeID, @Name) ");
             setQuery.AppendLine("END ");
 
-            ExecuteSqlCommand(setQuery); 
+            // Entry 5 named ATC, as LatheToolHolderTypes_Table writes it.
+            ExecuteSqlCommand(setQuery, new SqlParameter("@LatheToolHolderTypeID", 5), new SqlParameter("@Name", "ATC")); 
         }
 
         /// <summary>

@@ -452,7 +452,8 @@ namespace ToolManager.Database
         /// Runs a procedure on the SQL
         /// </summary>
         /// <param name="cmd"></param>
-        private void ExecuteSqlCommand( StringBuilder cmd )
+        /// <param name="parameters">The values of the batch's @ variables.</param>
+        private void ExecuteSqlCommand( StringBuilder cmd, params SqlParameter[] parameters )
         {
             // Runs one SQL batch on the shared connection and reports any error itself. Callers
             // get no exception and no result, so they cannot tell whether the batch succeeded.
@@ -469,6 +470,7 @@ namespace ToolManager.Database
                 using (SqlCommand myCommand =
                     new SqlCommand(cmd.ToString(), _connection))
                 {
+                    myCommand.Parameters.AddRange(parameters);
                     // ExecuteNonQuery is used because these batches return no rows. The command
                     // uses the default timeout of 30 seconds.
                     myCommand.ExecuteNonQuery();

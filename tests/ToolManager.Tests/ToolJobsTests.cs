@@ -980,6 +980,39 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void AStockNameTakenOnTheServerIsRefusedAndLaterStocksAreStillSaved()
+        {
+            TestDatabase.UseNew("ToolStocksTaken");
+            // another station stores "Shelf B" after this one has loaded its stocks
+            SQLServerConnection.Connection.ExecuteNonQuery("INSERT INTO Stocks (StockName) VALUES ('Shelf B')");
+            var w = new StockManagementForm();
+            w.Show();
+            ListView list = Find<ListView>(w, "StockList");
+            void Name(string button, string name, string refused)
+            {
+                OnDialog<StockDialog>(d =>
+                {
+                    Type(d, "NameTextBox", name);
+                    Click(d, "SaveButton");
+                });
+                if (refused != null)
+                    OnMessageBox("OK", text => Assert.Equal(refused, text));
+                Run(() => Click(w, button));
+            }
+
+            Name("NewButton", "Shelf B", "A stock with this name already exists in the database.");
+            Name("NewButton", "Shelf C", null);
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == "Shelf C").Selected = true;
+            Name("RenameButton", "Shelf B", Lang.Languages.GetString(Lang.Languages.StringTypes.LABELS, Lang.Languages.LabelTypes.DETAILS, Lang.Languages.DetailsLabels.LocationAlreadyExistsDB));
+            Name("NewButton", "Shelf D", null);
+            Assert.Equal(new[] { "Shelf C", "Shelf D" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n));
+            w.Close();
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal(new[] { "Shelf B", "Shelf C", "Shelf D" }, Table(tmSQL.Stocks.TableName).Rows.Cast<DataRow>().Select(r => (string)r["StockName"]).OrderBy(n => n));
+        }
+
+        [Fact]
         public void ANewToolHasAStockOfItsOwn()
         {
             TestDatabase.UseNew("ToolStocksNew");

@@ -248,8 +248,8 @@ namespace bribeTix
 
                     stocksTable.Rows.Add(newRow);
 
-                    // The save runs before the refresh, so a failed save goes to the catch and the
-                    // list is not rebuilt.
+                    // The save runs before the refresh, so a failed save goes to the catch, which
+                    // drops the unsaved row, and the list is not rebuilt.
                     UpdateDatabase();
 
                     PopulateStocksList();
@@ -258,10 +258,12 @@ namespace bribeTix
                 {
                     // Error 2627 is SQL Server's unique-key violation, which covers a name saved
                     // on the server since the data set was loaded.
+                    SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.Stocks.TableName].RejectChanges();
                     MessageBox.Show("A stock with this name already exists in the database.","Duplicate StockName",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                 }
                 catch(Exception ex)
                 {
+                    SQLServerConnection.Connection.MyDataSet.Tables[tmSQL.Stocks.TableName].RejectChanges();
                     MessageBox.Show("Error adding new stock: " + ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
                     _logger.Error("Error adding new stock: " + ex);
                 }
@@ -321,10 +323,12 @@ namespace bribeTix
                 }
                 catch(SqlException ex) when(ex.Number == 2627)
                 {
+                    stockRow.RejectChanges();
                     MessageBox.Show(Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.LocationAlreadyExistsDB),Languages.GetString(StringTypes.LABELS,LabelTypes.DETAILS,DetailsLabels.DuplicateLocationName),MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 }
                 catch(Exception ex)
                 {
+                    stockRow.RejectChanges();
                     MessageBox.Show("Error renaming stock: " + ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
                     _logger.Error("Error renaming stock: " + ex);
                 }

@@ -122,17 +122,17 @@ namespace ToolManager.Windows.Controls
             // A null holder ID converts to an empty string, which leaves the box blank.
             HolderIdTextBox.Text = Row["GibbsHolderID"].ToString();
 
-            if (ShankRow == null)
-            {
-                // The new row is detached from the table. Save adds it when its MillToolShankID is
-                // negative. Returning here leaves the diameter and shank boxes empty.
-                ShankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].NewRow();
-                return;
-            }
-
             // Radii are stored and diameters are shown. A radius of 0.25 displays as "0.5".
             if (Row["Radius"] != DBNull.Value)
                 ToolDiameterTextBox.Text = (Convert.ToDouble(Row["Radius"]) * 2).ToString() ?? "";
+
+            if (ShankRow == null)
+            {
+                // The new row is detached from the table. Save adds it when its MillToolShankID is
+                // negative. Returning here leaves the shank boxes empty.
+                ShankRow = SQLServerConnection.Connection.MyDataSet.Tables[Tables.MillToolShanks.TableName].NewRow();
+                return;
+            }
 
             // A null column converts to "", so this test skips nulls.
             if (ShankRow["NeckRadius"].ToString() != "")

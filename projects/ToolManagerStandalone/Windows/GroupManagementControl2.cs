@@ -281,7 +281,7 @@ namespace ToolManager.Windows
                     // the user must agree to detach them: ToolID becomes null and ToolTypeID 0.
                     // Answering No keeps the row even if it was confirmed above.
                     toolRows = new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]) { Sort = "ToolID" }.FindRows(row.Cells["ToolID"].Value);
-                    if (toolRows.Length > 0)
+                    if (delete && toolRows.Length > 0)
                     {
                         DialogResult result = MessageBox.Show(GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.War_Tool_Exist), GetString(StringTypes.POPUP_MESSAGES, (int)PopupMessages.Head_Warning), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 

@@ -457,7 +457,7 @@ namespace ToolManager.Windows
 
                     DataRowView[] holders = dataView.FindRows(row.Cells["ToolID"].Value);
 
-                    if (holders.Length > 0)
+                    if (checkDelete && holders.Length > 0)
                     {
                         if (MessageBox.Show(
                                                 Languages.GetString(Languages.StringTypes.POPUP_MESSAGES, (int)Languages.PopupMessages.War_Holder_Assigned), 

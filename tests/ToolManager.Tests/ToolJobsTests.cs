@@ -254,6 +254,24 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void TheTurningOffsetBoxesTakeEmptyAndDecimalEntries()
+        {
+            TestDatabase.UseNew("TurningOffsets");
+            DataRow turning = SampleTools.AddLatheTool("Turning insert", 0);
+            using (var editor = new ToolDefFormStandalone(1, 200) { ToolClassID = 1, ToolTypeID = 200, Row = turning, NewTool = false })
+            {
+                editor.Show();
+                Application.DoEvents();
+                Type(editor, "txtMthStickoutLength", "");
+                Type(editor, "txtMthToolLengthOffset", "");
+                Type(editor, "txtMthToolLengthOffset", "2");
+                Type(editor, "txtMthToolLengthOffset", "2.5");
+                Assert.Equal(2, Convert.ToInt32(turning["LengthOffset"]));
+                Assert.Equal(42.5, Convert.ToDouble(turning["StickOutLength"]));
+            }
+        }
+
+        [Fact]
         public void TheHexBroachAndTurningEditorsShowAcrossCornersAndInsertFaceUp()
         {
             TestDatabase.UseNew("ToolEditors");

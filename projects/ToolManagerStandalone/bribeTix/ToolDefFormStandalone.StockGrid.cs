@@ -287,29 +287,29 @@ namespace bribeTix
 
 
         /// <summary>
-        /// Each edit is written straight to the tool record. Convert throws on empty or non-numeric
-        /// text, e.g. while the box is being cleared.
+        /// Each edit is written straight to the tool record. Text that is not a number yet (empty
+        /// while the box is being cleared, or part of a number) is not stored.
         /// </summary>
         private void LthOffsetCtrl_TextBoxTextChanged(object sender, Controls.TextBoxChangedEventArgs e)
         {
             string name = e.ChangedTextBox.Name;
-            if (name == "txtMthToolLengthOffset")
+            if (name == "txtMthToolLengthOffset" && int.TryParse(LthTlOffsetCtrl.txtMthToolLengthOffset.Text, out int lengthOffset))
             {
-                // LengthOffset is stored as an integer, so text such as "1.5" fails here, while
+                // LengthOffset is stored as an integer, so text such as "1.5" is not stored, while
                 // the other fields take decimals.
-                Row["LengthOffset"] = Convert.ToInt32(LthTlOffsetCtrl.txtMthToolLengthOffset.Text);
+                Row["LengthOffset"] = lengthOffset;
             }
-            if (name == "txtMthStickoutLength")
+            if (name == "txtMthStickoutLength" && double.TryParse(LthTlOffsetCtrl.txtMthStickoutLength.Text, out double stickoutLength))
             {
-                Row["StickOutLength"] = Convert.ToDouble(LthTlOffsetCtrl.txtMthStickoutLength.Text);
+                Row["StickOutLength"] = stickoutLength;
             }
-            if (name == "txtMthHolderLen")
+            if (name == "txtMthHolderLen" && double.TryParse(LthTlOffsetCtrl.txtMthHolderLen.Text, out double holderLength))
             {
-                Row["RenderedHolderLength"] = Convert.ToDouble(LthTlOffsetCtrl.txtMthHolderLen.Text);
+                Row["RenderedHolderLength"] = holderLength;
             }
-            if (name == "txtMthNotchRamp")
+            if (name == "txtMthNotchRamp" && double.TryParse(LthTlOffsetCtrl.txtMthNotchRamp.Text, out double notchRamp))
             {
-                Row["NotchRamp"] = Convert.ToDouble(LthTlOffsetCtrl.txtMthNotchRamp.Text);
+                Row["NotchRamp"] = notchRamp;
             }
         }
         private void LthOffsetCtrl_CheckBoxChanged(object sender, Controls.CheckBoxChangedEventArgs e)

@@ -118,6 +118,20 @@ namespace ToolManager.Tests
             Assert.Equal(2.0, scaled.Elements[0]);
         }
 
+        [Fact]
+        public void FeaturesAndIteratorsCopyIntoTheirOwnHandles()
+        {
+            var src = new Feat();
+            var sync = new SetNodeSynchPos();
+            sync.pos.type = JalnoVia.GCAPI.gc_kNodePos.NodeType.pos_only;
+            sync.to_feat(src);
+            var copy = new Feat(src);
+            var read = new SetNodeSynchPos();
+            read.from_feat(copy);
+            Assert.NotEqual(src.ptr, copy.ptr);
+            Assert.Equal(JalnoVia.GCAPI.gc_kNodePos.NodeType.pos_only, read.pos.type);
+        }
+
         private static CPt3D Pt(double h, double v, double d)
         {
             return new CPt3D { h = h, v = v, d = d };

@@ -18,14 +18,14 @@ namespace JalnoVia.ClassLib
         }
 
         /// <summary>
-        /// ft_ is zero when gc_CopyFeat is called, so the destination passed in is a zero handle.
+        /// gc_CopyFeat writes the handle of the copy into ft_; an empty source gives an empty Feat.
         /// </summary>
         public Feat(Feat src)
         {
             ft_ = IntPtr.Zero;
             if (src.ft_ != IntPtr.Zero)
             {
-                GCAPI.gc_CopyFeat(src.ft_, ft_);
+                GCAPI.gc_CopyFeat(src.ft_, ref ft_);
             }
         }
 

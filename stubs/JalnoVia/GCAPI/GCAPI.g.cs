@@ -20,8 +20,8 @@ public static partial class GCAPI {
     HostObjects.Note(new HandleRef(null, pi_), "ClearProgItrInterOpEvents", flow);
   }
 
-  public static void gc_CopyFeat(global::System.IntPtr arg0, global::System.IntPtr ft_) {
-    HostObjects.Note(new HandleRef(null, arg0), "CopyFeat", ft_);
+  public static void gc_CopyFeat(global::System.IntPtr arg0, ref global::System.IntPtr ft_) {
+    ft_ = HostObjects.Copy(new HandleRef(null, arg0), "CopyFeat");
   }
 
   public static void gc_CopyNode(global::System.IntPtr ptr, ref global::System.IntPtr ptr1) {

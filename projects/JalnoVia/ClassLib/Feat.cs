@@ -90,7 +90,7 @@ namespace JalnoVia.ClassLib
         int attrib(int type)
         {
             int retVal = -1;
-            GCAPI.gc_GetFeatAtt(ft_, type, retVal);
+            GCAPI.gc_GetFeatAtt(ft_, type, ref retVal);
             return retVal;
         }
     }

@@ -74,8 +74,8 @@ public static partial class GCAPI {
     HostObjects.Fill(HostObjects.Global, HostObjects.Key("CS", csNumber), Elements);
   }
 
-  public static void gc_GetFeatAtt(global::System.IntPtr ft_, int type, int retVal) {
-    HostObjects.Note(new HandleRef(null, ft_), "GetFeatAtt", type, retVal);
+  public static void gc_GetFeatAtt(global::System.IntPtr ft_, int type, ref int retVal) {
+    retVal = HostObjects.Get(new HandleRef(null, ft_), HostObjects.Key("FeatAtt", type), retVal);
   }
 
   public static void gc_GetFeatAxisMove(global::System.IntPtr arg0, ref double version, ref int axisCount) {

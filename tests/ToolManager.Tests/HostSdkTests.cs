@@ -130,6 +130,10 @@ namespace ToolManager.Tests
             read.from_feat(copy);
             Assert.NotEqual(src.ptr, copy.ptr);
             Assert.Equal(JalnoVia.GCAPI.gc_kNodePos.NodeType.pos_only, read.pos.type);
+
+            // a rapid stays a rapid when cloned
+            var rapid = new JalnoVia.ClassLib.Features.LinearFeature(new Pt3d(0, 0, 0), new Pt3d(1, 2, 3)) { IsRapid = true };
+            Assert.True(Assert.IsType<JalnoVia.ClassLib.Features.LinearFeature>(rapid.clone()).IsRapid);
         }
 
         private static CPt3D Pt(double h, double v, double d)

@@ -12,6 +12,7 @@ namespace JalnoVia.ClassLib.Features
     public LinearFeature() { }
     public LinearFeature(Pt3d _p0, Pt3d _p1) : base(_p0, _p1) { }
     public LinearFeature(Line t) : base(t) { }
+    public override IFeatData clone() { return new LinearFeature(this) { IsRapid = this.IsRapid }; }
 
     public override void from_feat(Feat feat) { GCAPI.gc_GetFeatEnds(feat.ptr, p0.coord, p1.coord); }
     /// <summary>

@@ -77,12 +77,12 @@ namespace JalnoVia.ClassLib
         /// </summary>
         public void Dispose()
         {
-            // Dispose neither zeroes the handle nor clears ownership, so calling it twice deletes
-            // the same native path twice.
             if ((pathPtr != IntPtr.Zero) && isOwned)
             {
                 GCAPI.gc_PathDelete(pathPtr);
             }
+            // Zeroing after the delete makes a repeated Dispose harmless.
+            pathPtr = IntPtr.Zero;
         }
 
         /// <summary>

@@ -134,6 +134,9 @@ namespace ToolManager.Tests
             // a rapid stays a rapid when cloned
             var rapid = new JalnoVia.ClassLib.Features.LinearFeature(new Pt3d(0, 0, 0), new Pt3d(1, 2, 3)) { IsRapid = true };
             Assert.True(Assert.IsType<JalnoVia.ClassLib.Features.LinearFeature>(rapid.clone()).IsRapid);
+
+            var itr = new ProgItr();
+            Assert.NotEqual(IntPtr.Zero, itr.Ptr());
         }
 
         private static CPt3D Pt(double h, double v, double d)

@@ -19,7 +19,7 @@ namespace JalnoVia.ClassLib
         public ProgItr()
         {
             owned_ = true;
-            GCAPI.gc_GetProgIterator(pi_);
+            GCAPI.gc_GetProgIterator(ref pi_);
             GCAPI.gc_ProgItrParams pms = new GCAPI.gc_ProgItrParams();
             GCAPI.gc_InitProgItrParams(pms);
             reset(pms);

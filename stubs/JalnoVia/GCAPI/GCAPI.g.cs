@@ -255,8 +255,8 @@ public static partial class GCAPI {
     return HostObjects.Has(HostObjects.Global, "ProcessIndexList") ? 0 : -1;
   }
 
-  public static void gc_GetProgIterator(global::System.IntPtr pi_) {
-    HostObjects.Note(new HandleRef(null, pi_), "GetProgIterator");
+  public static void gc_GetProgIterator(ref global::System.IntPtr pi_) {
+    pi_ = HostObjects.New("GetProgIterator");
   }
 
   public static void gc_GetProgItrAxes(global::System.IntPtr pi_, global::JalnoVia.GCAPI.gc_AxisName[] names, double[] vals, global::JalnoVia.GCAPI.gc_CustomAxisType[] types, double[] ul_limit, double[] ll_limit) {

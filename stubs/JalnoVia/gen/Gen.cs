@@ -405,7 +405,8 @@ static class Gen
             rest = ps.Skip(1).ToList();
         }
         var made = rest.FirstOrDefault(p => p.Ref != RefKind.None && p.Type == "global::System.IntPtr");
-        if (made != null && (gm.Contains("Create") || gm.StartsWith("Copy") || gm.StartsWith("New")))
+        // GetProgIterator hands out a new iterator, which its caller deletes
+        if (made != null && (gm.Contains("Create") || gm.StartsWith("Copy") || gm.StartsWith("New") || gm == "GetProgIterator"))
         {
             yield return made.Name + " = HostObjects." + (gm.StartsWith("Copy") && hasSelf ? "Copy(" + self + ", " + Q(gm) + ")" : "New(" + Q(gm) + ")") + ";";
             if (m.Ret != "void") yield return "return " + (m.Ret == "int" ? "0" : Default(m.Ret)) + ";";

@@ -136,7 +136,9 @@ namespace ToolManager.Tests
             Assert.True(Assert.IsType<JalnoVia.ClassLib.Features.LinearFeature>(rapid.clone()).IsRapid);
 
             var itr = new ProgItr();
+            var itrCopy = new ProgItr(itr);
             Assert.NotEqual(IntPtr.Zero, itr.Ptr());
+            Assert.NotEqual(itr.Ptr(), itrCopy.Ptr());
         }
 
         private static CPt3D Pt(double h, double v, double d)

@@ -30,15 +30,14 @@ namespace JalnoVia.ClassLib
         /// <param name="src">iterator to copy</param>
         public ProgItr(ProgItr src)
         {
-            // The handle is the source's own and the native copy is given that same handle as
-            // source and target, so this wrapper and the source share one iterator while both
-            // claim ownership.
+            // The source's handle is copied and the native copy writes the new iterator's handle
+            // into pi_, so this wrapper owns its own iterator.
             pi_ = src.pi_;
             done_ = src.done_;
             owned_ = true;
             if (pi_ != IntPtr.Zero)
             {
-                GCAPI.gc_ProgIteratorCopy(pi_, pi_);
+                GCAPI.gc_ProgIteratorCopy(pi_, ref pi_);
             }
         }
         /// <summary>

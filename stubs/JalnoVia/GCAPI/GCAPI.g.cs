@@ -544,7 +544,7 @@ public static partial class GCAPI {
   }
 
   public static void gc_PathCopy(global::System.IntPtr pathPtr, ref global::System.IntPtr pCopiedPath) {
-    pCopiedPath = HostObjects.Get(new HandleRef(null, pathPtr), "PathCopy", pCopiedPath);
+    pCopiedPath = HostObjects.Copy(new HandleRef(null, pathPtr), "PathCopy");
   }
 
   public static void gc_PathCreate(ref global::System.IntPtr pathPtr) {
@@ -559,8 +559,8 @@ public static partial class GCAPI {
     HostObjects.Fill(new HandleRef(null, pathPtr), "PathTransform", arg1);
   }
 
-  public static void gc_ProgIteratorCopy(global::System.IntPtr pi_, global::System.IntPtr pi_1) {
-    HostObjects.Note(new HandleRef(null, pi_), "ProgIteratorCopy", pi_1);
+  public static void gc_ProgIteratorCopy(global::System.IntPtr pi_, ref global::System.IntPtr pi_1) {
+    pi_1 = HostObjects.Copy(new HandleRef(null, pi_), "ProgIteratorCopy");
   }
 
   public static void gc_ProgIteratorDelete(global::System.IntPtr pi_) {

@@ -406,9 +406,9 @@ static class Gen
         }
         var made = rest.FirstOrDefault(p => p.Ref != RefKind.None && p.Type == "global::System.IntPtr");
         // GetProgIterator hands out a new iterator, which its caller deletes
-        if (made != null && (gm.Contains("Create") || gm.StartsWith("Copy") || gm.StartsWith("New") || gm == "GetProgIterator"))
+        if (made != null && (gm.Contains("Create") || gm.Contains("Copy") || gm.StartsWith("New") || gm == "GetProgIterator"))
         {
-            yield return made.Name + " = HostObjects." + (gm.StartsWith("Copy") && hasSelf ? "Copy(" + self + ", " + Q(gm) + ")" : "New(" + Q(gm) + ")") + ";";
+            yield return made.Name + " = HostObjects." + (gm.Contains("Copy") && hasSelf ? "Copy(" + self + ", " + Q(gm) + ")" : "New(" + Q(gm) + ")") + ";";
             if (m.Ret != "void") yield return "return " + (m.Ret == "int" ? "0" : Default(m.Ret)) + ";";
             yield break;
         }

@@ -66,11 +66,13 @@ namespace JalnoVia.ClassLib
         /// </summary>
         public void Dispose()
         {
-            // Only an owned iterator is deleted; the handle is not cleared afterwards.
+            // Only an owned iterator is deleted; the handle is zeroed afterwards, so a repeated
+            // Dispose is harmless.
             if ((pi_ != IntPtr.Zero) && owned_)
             {
                 GCAPI.gc_ProgIteratorDelete(pi_);
             }
+            pi_ = IntPtr.Zero;
         }
 
         /// <summary>

@@ -288,6 +288,19 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void MillToolWithStraightShankComesBackFromThePart()
+        {
+            DataRow row = _rows.Row(ToolTypes.FEMT).Table.NewRow();
+            row.ItemArray = _rows.Row(ToolTypes.FEMT).ItemArray;
+            // the straight shank of the probes
+            row["MillToolShankID"] = _rows.Row(ToolTypes.BallPT)["ProbeToolShankID"];
+            Tool written = Tool.GetToolFromDataRow(row);
+            int position = ManagedToolFunctions.GetFreeTool();
+            written.ToGibbs(position);
+            AssertSame(written, Tool.GetToolFromGibbs(position));
+        }
+
+        [Fact]
         public void LatheToolComesBackFromThePart()
         {
             Tool read = ThroughThePart(ToolTypes._80DiaCLT, out Tool written);

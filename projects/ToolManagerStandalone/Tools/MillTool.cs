@@ -308,9 +308,6 @@ namespace ToolManager.Tools
                     gibbsMillTool.GetShank().SetRad(Shank.Radius);
                     gibbsMillTool.GetShank().SetUnits((gc_teToolUnits)Units);
                     gibbsMillTool.SetShankType((gc_teShankType)Shank.Type);
-                    // The shank type is set twice; the second call leaves the CAM tool with
-                    // SHANK_TYPE_uordef rather than the straight type just set.
-                    gibbsMillTool.SetShankType(JalnoVia.PelveTo.gc_teShankType.gc_UndefinedShank);
                     break;
                 case ShankType.TaperShank:
                     gibbsMillTool.GetShank().SetRad(Shank.Radius);

@@ -354,6 +354,9 @@ namespace ToolManager.Tests
             holders.ClearSelection();
             holders.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["Name"].Equals("HSK63 collet")).Selected = true;
             HostPart.Select(1);
+            // tool 1 uses an ID of its own, other than its position
+            ToolAPI.GetMillTool(1).SetID(41);
+            ToolAPI.GetMillTool(1).SetUseID(true);
             Assert.False(new Holder().supportedToolHolder(1));
             Press(window, "BtnExport");
             Assert.True(new Holder().supportedToolHolder(1));

@@ -301,6 +301,20 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void ToolUsingItsOwnIdKeepsItThroughThePart()
+        {
+            DataRow row = _rows.Row(ToolTypes.FEMT).Table.NewRow();
+            row.ItemArray = _rows.Row(ToolTypes.FEMT).ItemArray;
+            row["GibbsToolID"] = 9001;
+            row["UseGibbsToolID"] = true;
+            int position = ManagedToolFunctions.GetFreeTool();
+            Tool.GetToolFromDataRow(row).ToGibbs(position);
+            Tool read = Tool.GetToolFromGibbs(position);
+            Assert.Equal(9001, read.GibbsToolId);
+            Assert.Equal(position, read.GibbsIndexSelected);
+        }
+
+        [Fact]
         public void LatheToolComesBackFromThePart()
         {
             Tool read = ThroughThePart(ToolTypes._80DiaCLT, out Tool written);

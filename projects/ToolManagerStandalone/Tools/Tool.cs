@@ -932,7 +932,7 @@ namespace ToolManager.Tools
             Material = (ToolMaterial)(material-1);
             ToolGroup = gibbsTool.GetTG();
             LengthOffset = gibbsTool.GetLenOffset();
-            GibbsToolId = position;
+            GibbsToolId = gibbsTool.GetID();
             GibbsIndexSelected = position;
             UseGibbsToolId = gibbsTool.UseID();
             ToolGroupPosition = gibbsTool.GetTGPos();

@@ -562,7 +562,7 @@ namespace ToolManager.Windows
                             foreach (Tool tool in tools)
                             {
                                 if (tool != null)
-                                    holder.attachToTool(tool.GibbsToolId, new JalnoVia.Drawing.Point3D(0, 0, 0));
+                                    holder.attachToTool(tool.GibbsIndexSelected, new JalnoVia.Drawing.Point3D(0, 0, 0));
                             }
 
                             holder.cleanup();

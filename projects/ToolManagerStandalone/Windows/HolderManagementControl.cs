@@ -622,7 +622,7 @@ namespace ToolManager.Windows
                                     // The holder is sent to JalnoVia once and attached to every
                                     // selected tool at a zero offset. Cleanup runs only after all
                                     // attachments.
-                                    holder.attachToTool(tool.GibbsToolId, new JalnoVia.Drawing.Point3D(0.0, 0.0, 0.0));
+                                    holder.attachToTool(tool.GibbsIndexSelected, new JalnoVia.Drawing.Point3D(0.0, 0.0, 0.0));
                                 }
                             }
 

@@ -797,7 +797,7 @@ namespace ToolManager.Windows
                             {
                                 if(tool_ != null)
                                 {
-                                    holder_.attachToTool(tool_.GibbsToolId, new JalnoVia.Drawing.Point3D(0, 0, 0));
+                                    holder_.attachToTool(tool_.GibbsIndexSelected, new JalnoVia.Drawing.Point3D(0, 0, 0));
                                 }
                                     
                             }

@@ -749,13 +749,13 @@ namespace ToolManager.Windows
                 {
                     try
                     {
-                        // Tools without a positive CAM ID are skipped. The first failed attach
-                        // ends the loop, so any later tools stay without the holder.
+                        // Tools without a positive CAM position are skipped. The first failed
+                        // attach ends the loop, so any later tools stay without the holder.
                         foreach (var gTool in selectedTools)
                         {
-                            if (gTool == null || gTool.GibbsToolId <= 0) continue;
+                            if (gTool == null || gTool.GibbsIndexSelected <= 0) continue;
                             // The holder is attached with a zero offset.
-                            holder.attachToTool(gTool.GibbsToolId, new JalnoVia.Drawing.Point3D(0, 0, 0));
+                            holder.attachToTool(gTool.GibbsIndexSelected, new JalnoVia.Drawing.Point3D(0, 0, 0));
                         }
                     }
                     catch (Exception attachEx)

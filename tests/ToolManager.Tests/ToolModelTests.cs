@@ -325,6 +325,14 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void CutOffToolComesBackFromThePartWithItsSideAngle()
+        {
+            var read = (CutOffLathe)ThroughThePart(ToolTypes.CutOffLT, out Tool written);
+            Assert.NotEqual(4.0, ((CutOffLathe)written).SideAngle);
+            Assert.Equal(((CutOffLathe)written).SideAngle, read.SideAngle);
+        }
+
+        [Fact]
         public void CutOffToolWithoutBackReliefSendsNoneToThePart()
         {
             DataRow row = _rows.Row(ToolTypes.CutOffLT).Table.NewRow();

@@ -114,9 +114,9 @@ namespace ToolManager.Tools
                 GibbsCutOffLathe.SetFaceAngle(this.FaceAngle);
             }
             
-            // Side angle is always sent as 4, whatever SideAngle holds; BackRelief is sent only if
+            // Side angle is always sent (a missing one was read as 4); BackRelief is sent only if
             // it is not NaN.
-            GibbsCutOffLathe.SetSideAngle(4);
+            GibbsCutOffLathe.SetSideAngle(SideAngle);
             if (!double.IsNaN(this.BackRelief))
             {
                 GibbsCutOffLathe.SetBackReliefAngle(BackRelief);

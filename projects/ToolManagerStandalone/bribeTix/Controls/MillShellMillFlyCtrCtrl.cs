@@ -268,10 +268,19 @@ namespace bribeTix.Controls
                 OptShankDiaVal = 0.0;
             }
 
+            // A straight shank has one diameter, and the forms read it back from Radius.
             if (_ToolDefForm?.ShankRow != null)
+            {
                 _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2.0;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2.0;
+            }
             if (_ToolDefStandalone?.ShankRow != null)
+            {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2.0;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2.0;
+            }
         }
 
         private void txtMthOptTopCrnrRad_TextChanged(object sender, EventArgs e)

@@ -167,12 +167,21 @@ namespace bribeTix.Controls
             if (double.TryParse(txtMthShankDia.Text, out var val)) OptShankDiaVal = val;
             else OptShankDiaVal = 0;
 
-            // Update the rows
+            // Update the rows. A straight shank has one diameter, and the forms read it back from
+            // Radius.
             if (_ToolDefForm?.ShankRow != null)
+            {
                 _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2;
+            }
 
             if (_ToolDefStandalone?.ShankRow != null)
+            {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2;
+            }
         }
 
         /// <summary>

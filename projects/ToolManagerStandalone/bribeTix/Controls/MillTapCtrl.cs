@@ -200,9 +200,9 @@ namespace bribeTix.Controls
     {
       try { this.OptLargeShankDiaVal = Convert.ToDouble(this.txtMthShankLargeDia.Text); } catch { this.OptLargeShankDiaVal = 0; }
       // Shank values are written only when the owning form has a shank row. Otherwise the value
-      // stays only in the property.
-      if (_ToolDefForm?.ShankRow != null) { _ToolDefForm.ShankRow["Radius"] = OptLargeShankDiaVal; }
-      if (_ToolDefStandalone?.ShankRow != null) { _ToolDefStandalone.ShankRow["Radius"] = OptLargeShankDiaVal; }
+      // stays only in the property. The shank record holds radii, so half the diameter is stored.
+      if (_ToolDefForm?.ShankRow != null) { _ToolDefForm.ShankRow["Radius"] = OptLargeShankDiaVal / 2; }
+      if (_ToolDefStandalone?.ShankRow != null) { _ToolDefStandalone.ShankRow["Radius"] = OptLargeShankDiaVal / 2; }
     }
     private void txtMthShankTaperLength_TextChanged(object sender, EventArgs e)
     {

@@ -118,13 +118,18 @@ namespace bribeTix.Controls
             if (_ToolDefForm?.ShankRow != null)
             {
                 // The panel takes a diameter but the shank record stores a radius, so a 12.0 shank
-                // diameter is written as NeckRadius 6.0.
+                // diameter is written as NeckRadius 6.0. A straight shank has one diameter, and
+                // the forms read it back from Radius.
                 _ToolDefForm.ShankRow["NeckRadius"] = ShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = ShankDiaVal / 2;
             }
 
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = ShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = ShankDiaVal / 2;
             }
         }
 

@@ -194,11 +194,16 @@ namespace bribeTix.Controls
             if (_ToolDefForm?.ShankRow != null)
             {
                 // Same diameter-to-radius halving as the large diameter, e.g. 12 entered gives 6.
+                // A straight shank has one diameter, and the forms read it back from Radius.
                 _ToolDefForm.ShankRow["NeckRadius"] = (OptShankDiaVal / 2);
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = (OptShankDiaVal / 2);
             }
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = (OptShankDiaVal / 2);
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = (OptShankDiaVal / 2);
             }
         }
 

@@ -184,13 +184,18 @@ namespace bribeTix.Controls
             if (_ToolDefForm?.ShankRow != null)
             {
                 // This is stored as a radius as well, so half the typed shank diameter is written.
-                // For example, 12 becomes 6.
+                // For example, 12 becomes 6. A straight shank has one diameter, and the forms read
+                // it back from Radius.
                 _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2;
             }
 
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2;
             }
         }
 

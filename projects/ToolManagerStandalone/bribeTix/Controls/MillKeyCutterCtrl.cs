@@ -349,13 +349,18 @@ namespace bribeTix.Controls
 
             if (_ToolDefForm?.ShankRow != null)
             {
-                // NeckRadius is stored as a radius, half the entered shank diameter.
+                // NeckRadius is stored as a radius, half the entered shank diameter. A straight
+                // shank has one diameter, and the forms read it back from Radius.
                 _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2;
             }
 
             if (_ToolDefStandalone?.ShankRow != null) 
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2;
             }
         }
 

@@ -216,13 +216,18 @@ namespace bribeTix.Controls
             if (_ToolDefForm?.ShankRow != null)
             {
                 // Like the large diameter, the shank diameter is halved into NeckRadius. For
-                // example, 8.0 is stored as 4.0.
+                // example, 8.0 is stored as 4.0. A straight shank has one diameter, and the forms
+                // read it back from Radius.
                 _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2d;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2d;
             }
 
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2d;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2d;
             }
         }
 

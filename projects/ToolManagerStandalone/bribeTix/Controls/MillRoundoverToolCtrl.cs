@@ -164,12 +164,17 @@ namespace bribeTix.Controls
       }
       if( _ToolDefForm != null )
       {
-        // The shank diameter is stored as NeckRadius, also halved.
+        // The shank diameter is stored as NeckRadius, also halved. A straight shank has one
+        // diameter, and the forms read it back from Radius.
         _ToolDefForm.ShankRow[ "NeckRadius" ] = OptShankDia / 2;
+        if( ToolShankSelectionIdx == 0 )
+          _ToolDefForm.ShankRow[ "Radius" ] = OptShankDia / 2;
       }
       if( _ToolDefStandalone != null )
       {
         _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDia / 2;
+        if( ToolShankSelectionIdx == 0 )
+          _ToolDefStandalone.ShankRow["Radius"] = OptShankDia / 2;
       }
     }
 

@@ -277,14 +277,19 @@ namespace bribeTix.Controls
                 ShankDiaVal = 0;
             }
 
+            // A straight shank has one diameter, and the forms read it back from Radius.
             if (_ToolDefForm?.ShankRow != null)
             {
                 _ToolDefForm.ShankRow["NeckRadius"] = ShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = ShankDiaVal / 2;
             }
 
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = ShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = ShankDiaVal / 2;
             }
         }
 

@@ -216,8 +216,11 @@ namespace bribeTix.Controls
                 if (_ToolDefForm.ShankRow != null)
                 {
                     // As with the large diameter, the value is halved for NeckRadius. For example,
-                    // a diameter of 0.375 becomes 0.1875.
+                    // a diameter of 0.375 becomes 0.1875. A straight shank has one diameter, and
+                    // the forms read it back from Radius.
                     _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                    if (ToolShankSelectionIdx == 0)
+                        _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2;
                 }
             }
             if (_ToolDefStandalone != null)
@@ -225,6 +228,8 @@ namespace bribeTix.Controls
                 if (_ToolDefStandalone.ShankRow != null)
                 {
                     _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                    if (ToolShankSelectionIdx == 0)
+                        _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2;
                 }
             }
         }

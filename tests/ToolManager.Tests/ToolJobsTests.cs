@@ -563,15 +563,20 @@ namespace ToolManager.Tests
 
         /// <summary>
         /// The shank diameters typed into the mill editors are stored: a stepped countersink keeps
-        /// its shank and large diameters apart, and a straight shank's diameter is its radius in
-        /// the bore, full-form thread mill and convex tip mill (with options) editors.
+        /// its shank and large diameters apart, a stepped tap's large diameter is halved into its
+        /// radius, and a straight shank's diameter is its radius in the other editors (the convex
+        /// tip mill's with options).
         /// </summary>
         [Fact]
         public void TheMillEditorsStoreTheShankDiametersTyped()
         {
             TestDatabase.UseNew("ToolShankDias");
-            var tools = new[] { new { Name = "Countersink", Type = 11, Shank = 2 }, new { Name = "Bore", Type = 9, Shank = 0 },
-                new { Name = "Thread mill", Type = 21, Shank = 0 }, new { Name = "Convex tip mill", Type = 23, Shank = 0 } };
+            var tools = new[] { new { Name = "Countersink", Type = 11, Shank = 2 }, new { Name = "Tap", Type = 10, Shank = 2 },
+                new { Name = "Bore", Type = 9, Shank = 0 }, new { Name = "Thread mill", Type = 21, Shank = 0 }, new { Name = "Convex tip mill", Type = 23, Shank = 0 },
+                new { Name = "Shell mill", Type = 3, Shank = 0 }, new { Name = "Face mill", Type = 4, Shank = 0 }, new { Name = "Key cutter", Type = 5, Shank = 0 },
+                new { Name = "Half profile thread mill", Type = 15, Shank = 0 }, new { Name = "Back bore", Type = 16, Shank = 0 }, new { Name = "Roundover", Type = 18, Shank = 0 },
+                new { Name = "Lollipop", Type = 22, Shank = 0 }, new { Name = "Barrel mill", Type = 24, Shank = 0 }, new { Name = "Dove tail", Type = 25, Shank = 0 },
+                new { Name = "Tangent mill", Type = 29, Shank = 0 }, new { Name = "Tapered barrel mill", Type = 30, Shank = 0 } };
             foreach (var tool in tools)
             {
                 DataRow mill = SampleTools.AddMillTool(tool.Name, 0);
@@ -586,7 +591,8 @@ namespace ToolManager.Tests
             {
                 Run(() => DoubleClick(ToolView(main), tool.Name));
                 ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
-                Type(editor, "txtMthShankDia", "12");
+                if (tool.Type != 10)
+                    Type(editor, "txtMthShankDia", "12");
                 if (tool.Shank == 2)
                     Type(editor, "txtMthShankLargeDia", "20");
                 Run(() => Click(editor, "btnUpdate"));
@@ -596,7 +602,8 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             Func<string, DataRow> shank = name => Rows(Tables.MillToolShanks.TableName, "MillToolShankID = " + Rows(Tables.Tools.TableName, "Name = '" + name + "'").Single()["MillToolShankID"]).Single();
             Assert.Equal(new[] { 10.0, 6.0 }, new[] { "Radius", "NeckRadius" }.Select(c => Convert.ToDouble(shank("Countersink")[c])));
-            foreach (var tool in tools.Skip(1))
+            Assert.Equal(10.0, Convert.ToDouble(shank("Tap")["Radius"]));
+            foreach (var tool in tools.Skip(2))
                 Assert.Equal(6.0, Convert.ToDouble(shank(tool.Name)["Radius"]));
         }
 

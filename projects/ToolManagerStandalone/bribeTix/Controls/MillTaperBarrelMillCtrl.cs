@@ -169,14 +169,19 @@ namespace bribeTix.Controls
            OptShankDiaVal = 0.0;
             }
             // Halved for the same reason as above. For example, a shank diameter of 0.5 is stored
-            // as a NeckRadius of 0.25.
+            // as a NeckRadius of 0.25. A straight shank has one diameter, and the forms read it
+            // back from Radius.
             if (_ToolDefForm?.ShankRow != null)
             {
                 _ToolDefForm.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefForm.ShankRow["Radius"] = OptShankDiaVal / 2;
             }
             if (_ToolDefStandalone?.ShankRow != null)
             {
                 _ToolDefStandalone.ShankRow["NeckRadius"] = OptShankDiaVal / 2;
+                if (ToolShankSelectionIdx == 0)
+                    _ToolDefStandalone.ShankRow["Radius"] = OptShankDiaVal / 2;
             }
         }
 

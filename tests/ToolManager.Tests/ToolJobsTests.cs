@@ -285,6 +285,11 @@ namespace ToolManager.Tests
             foreach (string column in new[] { "MillToolShankID", "MillToolSpindleDirectionID", "MillToolOrientationID", "MillToolHolderTypeID", "MillToolFrontHolderTypeID", "IsLinear" })
                 lobe[column] = hex[column];
             Listed(Store(lobe));
+            DataRow rotary = NewTool("Rotary 6-lobe broach", 2, 753);
+            foreach (string column in new[] { "MillToolShankID", "MillToolSpindleDirectionID", "MillToolOrientationID", "MillToolHolderTypeID", "MillToolFrontHolderTypeID" })
+                rotary[column] = hex[column];
+            rotary["IsLinear"] = false;
+            Listed(Store(rotary));
             var main = ShowMain();
             // across corners of a hexagon: across flats over cos 30 degrees
             Run(() => DoubleClick(ToolView(main), "Hex broach"));
@@ -300,6 +305,18 @@ namespace ToolManager.Tests
             geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
             Find<RadioButton>(geometry, "radSideView").Checked = true;
             Assert.Equal(-1, Find<ComboBox>(geometry, "cboSize").SelectedIndex);
+            editor.Close();
+            // the rotary 6-lobe broach keeps the size picked and the shank diameter typed across a
+            // switch to the end view and back
+            Run(() => DoubleClick(ToolView(main), "Rotary 6-lobe broach"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            geometry = Find<Panel>(editor, "pnlToolSizeDetails").Controls.Cast<Control>().Single();
+            Find<RadioButton>(geometry, "radSideView").Checked = true;
+            Find<ComboBox>(geometry, "cboSize").SelectedIndex = 3;
+            Type(geometry, "txtMthShankDia", "8");
+            Find<RadioButton>(geometry, "radEndView").Checked = true;
+            Find<RadioButton>(geometry, "radSideView").Checked = true;
+            Assert.Equal(new object[] { 3, "8.000" }, new object[] { Find<ComboBox>(geometry, "cboSize").SelectedIndex, Find<Control>(geometry, "txtMthShankDia").Text });
             editor.Close();
             // the turning insert is stored face up (SampleTools), in both editors
             Run(() => DoubleClick(ToolView(main), "Turning insert"));

@@ -125,8 +125,8 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Copies typed values back into their properties before a view switch rewrites the fields;
-        /// text that does not parse keeps the old value.
+        /// Copies typed values and the size picked back into their properties before a view switch
+        /// rewrites the fields; text that does not parse, or no size picked, keeps the old value.
         /// </summary>
         private void ReadFieldValues()
         {
@@ -134,6 +134,7 @@ namespace bribeTix.Controls
             if (double.TryParse(txtMthShankDia.Text, out value)) ShankDia = value;
             if (double.TryParse(txtMthCutLen.Text, out value)) CutLength = value;
             if (double.TryParse(txtMthOverallLength.Text, out value)) OverallLength = value;
+            if (cboSize.SelectedIndex >= 0) BroachSize = (int)cboSize.SelectedValue;
         }
     }
 }

@@ -677,6 +677,29 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// The tap editor shows and keeps the tap's diameter, not its shank's.
+        /// </summary>
+        [Fact]
+        public void TheTapEditorKeepsTheTapDiameter()
+        {
+            TestDatabase.UseNew("ToolTap");
+            DataRow tap = SampleTools.AddMillTool("Tap M8", 0);
+            tap["ToolTypeID"] = 10;
+            tap["Diameter"] = 8.0;
+            SQLServerConnection.Connection.UpdateAll();
+            Listed(tap);
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Tap M8"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.Equal("8.000", Find<Control>(editor, "txtMthTapDia").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            Assert.Equal(8.0, Convert.ToDouble(Rows(Tables.Tools.TableName, "Name = 'Tap M8'").Single()["Diameter"]));
+        }
+
+        /// <summary>
         /// The tapered barrel mill editor shows the stored shank taper length and keeps the one
         /// typed when the shank type is changed.
         /// </summary>

@@ -171,9 +171,8 @@ namespace bribeTix
 
         private void TapFields()
         {
-            // The tap diameter is loaded from ShankDia, so the tap size and the shank field start
-            // with the same value.
-            TapCtrl.TapDia = ShankDia;
+            // The tap diameter is loaded from MainDia, the tool's stored diameter, as for drills.
+            TapCtrl.TapDia = MainDia;
             TapCtrl.ThdPitch = ThreadPitch;
             TapCtrl.ThdTpi = ThreadTPI;
             TapCtrl.TipLength = LeadTip;

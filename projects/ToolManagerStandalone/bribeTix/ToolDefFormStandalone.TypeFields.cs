@@ -178,11 +178,12 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// The tap diameter comes from ShankDia. The lead tip length is stored as LeadTip.
+        /// The tap diameter comes from MainDia, the tool's stored diameter, as for drills. The lead
+        /// tip length is stored as LeadTip.
         /// </summary>
         private void TapFields()
         {
-            TapCtrl.TapDia = ShankDia;
+            TapCtrl.TapDia = MainDia;
             TapCtrl.ThdPitch = ThreadPitch;
             TapCtrl.ThdTpi = ThreadTPI;
             TapCtrl.TipLength = LeadTip;

@@ -141,6 +141,29 @@ namespace ToolManager.Tests
             Assert.NotEqual(itr.Ptr(), itrCopy.Ptr());
         }
 
+        [Fact]
+        public void NodesOfATreeStayInItWhenTheirWrappersAreDisposed()
+        {
+            // a machine tree: a root with one axis node below it
+            var root = new KinNode();
+            var axis = new KinNode();
+            HostValue(root.Ptr(), "NodeChild[0]", axis.Ptr());
+            HostValue(axis.Ptr(), "NodeParent", root.Ptr());
+            HostValue(root.Ptr(), "IsNodeEmpty", false);
+            HostValue(axis.Ptr(), "IsNodeEmpty", false);
+            using (root.child(0)) { }
+            using (axis.parent()) { }
+            Assert.False(root.child(0).empty());
+            Assert.False(axis.parent().empty());
+        }
+
+        /// <summary>
+        /// Sets a value the host stand-in hands out for a native object, as the host has it.
+        /// </summary>
+        private static void HostValue(IntPtr handle, string key, object value) =>
+            typeof(JalnoVia.GCAPI).Assembly.GetType("JalnoVia.StandIn.HostObjects").GetMethod("Set")
+                .Invoke(null, new object[] { new System.Runtime.InteropServices.HandleRef(null, handle), key, value });
+
         private static CPt3D Pt(double h, double v, double d)
         {
             return new CPt3D { h = h, v = v, d = d };

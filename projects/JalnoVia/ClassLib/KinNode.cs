@@ -9,9 +9,10 @@ namespace JalnoVia.ClassLib
 
         /// <summary>
         /// Native node handle. Instances built from parent() or child() wrap handles this object
-        /// did not create, yet Dispose deletes whatever handle is held.
+        /// did not create; they are not owned, so Dispose leaves them to the tree.
         /// </summary>
         protected IntPtr ptr = IntPtr.Zero;
+        protected bool isOwned = true;
         
         // constructor
         public KinNode()
@@ -22,6 +23,12 @@ namespace JalnoVia.ClassLib
         public KinNode(IntPtr node)
         {
             ptr = node;
+        }
+
+        public KinNode(IntPtr node, bool owned)
+        {
+            ptr = node;
+            isOwned = owned;
         }
 
         /// <summary>
@@ -38,22 +45,26 @@ namespace JalnoVia.ClassLib
         // destructor
         public void Dispose()
         {
-            // ptr is not cleared afterwards, so a second Dispose passes the same handle again.
-            if (ptr != System.IntPtr.Zero)
+            // Only an owned node is deleted. ptr is not cleared afterwards, so a second Dispose
+            // passes the same handle again.
+            if (ptr != System.IntPtr.Zero && isOwned)
             {
                 GCAPI.gc_DeleteNode(ptr);
             }
         }
 
         /// <summary>
-        /// Exchanges handles only, with no native call, which moves disposal responsibility along
-        /// with them.
+        /// Exchanges handles and their ownership only, with no native call, which moves disposal
+        /// responsibility along with them.
         /// </summary>
         public void swap(KinNode that)
         {
             IntPtr tmp = ptr;
+            bool tmpOwned = isOwned;
             ptr = that.ptr;
+            isOwned = that.isOwned;
             that.ptr = tmp;
+            that.isOwned = tmpOwned;
         }
 
         //******************************************************************
@@ -113,7 +124,7 @@ namespace JalnoVia.ClassLib
         {
             IntPtr retVal = IntPtr.Zero;
             GCAPI.gc_GetNodeParent(ptr, ref retVal);
-            return new KinNode(retVal);
+            return new KinNode(retVal, false);
         }
 
         public int num_children()
@@ -127,7 +138,7 @@ namespace JalnoVia.ClassLib
         {
             IntPtr retVal = IntPtr.Zero;
             GCAPI.gc_GetNodeChild(ptr, ix, ref retVal);
-            return new KinNode(retVal);
+            return new KinNode(retVal, false);
         }
 
         public GCAPI.gc_AxisNodeType axis_type()

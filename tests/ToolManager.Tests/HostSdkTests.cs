@@ -155,6 +155,12 @@ namespace ToolManager.Tests
             using (axis.parent()) { }
             Assert.False(root.child(0).empty());
             Assert.False(axis.parent().empty());
+            // and when it is looked up in the tree
+            HostValue(root.Ptr(), "FindNodeFromID", axis.Ptr());
+            HostValue(root.Ptr(), "FindNodeFromName[X]", axis.Ptr());
+            using (KinTree.GetTreeNode(root, JalnoVia.GCAPI.gc_kNodeID.Make())) { }
+            using (KinTree.GetTreeNode(root, "X")) { }
+            Assert.False(axis.empty());
         }
 
         /// <summary>

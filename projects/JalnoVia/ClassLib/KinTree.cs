@@ -10,15 +10,16 @@ public static class KinTree
     public static readonly String TCNode = "*tc_axis*_";
     /// <summary>
     /// A null target gets a new wrapper. Otherwise the new native node is swapped into the caller's
-    /// object, so existing references to that object see the new node.
+    /// object, so existing references to that object see the new node. A node found in a tree is
+    /// not owned, so disposing its wrapper leaves it to the tree.
     /// </summary>
-    private static KinNode ReturnNode(KinNode tree, IntPtr ptr)
+    private static KinNode ReturnNode(KinNode tree, IntPtr ptr, bool owned = true)
     {
         if (tree == null)
         {
-            return new KinNode(ptr);
+            return new KinNode(ptr, owned);
         }
-        tree.swap(new KinNode(ptr));
+        tree.swap(new KinNode(ptr, owned));
         return tree;
     }
     public static KinNode MakeTree(KinNode tree = null)
@@ -55,7 +56,7 @@ public static class KinTree
     {
         IntPtr ptr = IntPtr.Zero;
         GCAPI.gc_FindNodeFromID(tree.Ptr(), id, ref ptr);
-        return ReturnNode(node, ptr);
+        return ReturnNode(node, ptr, false);
     }
     public static KinNode GetTreeNode(KinNode tree, String name, String[] prefixes, KinNode node = null)
     {
@@ -75,7 +76,7 @@ public static class KinTree
             }
         }
         // If no prefixed name matches, ptr holds what the last failed lookup left there.
-        return ReturnNode(node, ptr);
+        return ReturnNode(node, ptr, false);
     }
     public static KinNode GetTreeNode(KinNode tree, String name, KinNode node = null)
     {

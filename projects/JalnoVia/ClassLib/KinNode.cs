@@ -45,12 +45,13 @@ namespace JalnoVia.ClassLib
         // destructor
         public void Dispose()
         {
-            // Only an owned node is deleted. ptr is not cleared afterwards, so a second Dispose
-            // passes the same handle again.
+            // Only an owned node is deleted; the handle is zeroed afterwards, so a repeated
+            // Dispose is harmless.
             if (ptr != System.IntPtr.Zero && isOwned)
             {
                 GCAPI.gc_DeleteNode(ptr);
             }
+            ptr = IntPtr.Zero;
         }
 
         /// <summary>

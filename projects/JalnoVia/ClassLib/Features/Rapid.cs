@@ -9,7 +9,7 @@ namespace JalnoVia.ClassLib.Features
     /// Stores the given points without copying, so the caller's Pt3d objects stay shared.
     /// </summary>
     public Rapid(Pt3d _p0, Pt3d _p1) { p0 = _p0; p1 = _p1;  }
-    public Rapid(Line t) { p0 = t.p0; p1 = t.p1; }
+    public Rapid(Line t) : base(t) { }
     public override IFeatData clone() { return new Rapid(this); }
     /// <summary>
     /// Type 0 writes a rapid move.

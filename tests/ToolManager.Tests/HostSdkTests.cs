@@ -134,12 +134,15 @@ namespace ToolManager.Tests
             // a rapid stays a rapid when cloned
             var rapid = new JalnoVia.ClassLib.Features.LinearFeature(new Pt3d(0, 0, 0), new Pt3d(1, 2, 3)) { IsRapid = true };
             Assert.True(Assert.IsType<JalnoVia.ClassLib.Features.LinearFeature>(rapid.clone()).IsRapid);
-            // a rapid move read into its clone leaves the original's points alone
+            // a rapid or thread move read into its clone leaves the original's points alone
             var ends = new Feat();
             HostValue(ends.ptr, "FeatEnds#1", new double[] { 7, 8, 9 });
             var move = new JalnoVia.ClassLib.Features.Rapid(new Pt3d(0, 0, 0), new Pt3d(1, 2, 3));
+            var thread = new JalnoVia.ClassLib.Features.Thread(new Pt3d(0, 0, 0), new Pt3d(1, 2, 3));
             move.clone().from_feat(ends);
+            thread.clone().from_feat(ends);
             AssertPoint(1, 2, 3, move.p1);
+            AssertPoint(1, 2, 3, thread.p1);
 
             var itr = new ProgItr();
             var itrCopy = new ProgItr(itr);

@@ -9,7 +9,7 @@ namespace JalnoVia.ClassLib.Features
     /// Shares the given points rather than copying them.
     /// </summary>
     public Thread(Pt3d _p0, Pt3d _p1) { p0 = _p0; p1 = _p1;  }
-    public Thread(Line t) { p0 = t.p0; p1 = t.p1; }
+    public Thread(Line t) : base(t) { }
 
     public override IFeatData clone()
     {

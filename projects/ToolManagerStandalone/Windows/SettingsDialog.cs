@@ -394,9 +394,18 @@ namespace ToolManager.Windows
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(SaveDBSettings_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(SaveDBSettings_RunWorkerCompleted);
+            // Fill sqlserver object here, as the worker thread may not read the boxes
+            SQLServer DBServer = new SQLServer();
+            DBServer.Server = DBHostTextBox.Text;
+            DBServer.Database = DBDatabaseNameTextBox.Text;
+            DBServer.TrustedConnection = DBWinAuthCheckBox.Checked;
+            // With Windows authentication the username and password are blanked, so no SQL login
+            // values are kept in the config.
+            DBServer.Username = DBWinAuthCheckBox.Checked ? "" : DBUsernameTextBox.Text;
+            DBServer.Password = DBWinAuthCheckBox.Checked ? "" : DBPasswordTextBox.Text;
             try
             {
-                worker.RunWorkerAsync();
+                worker.RunWorkerAsync(DBServer);
                 waitMessage.ShowDialog();
             }
             catch (Exception ex)
@@ -415,15 +424,8 @@ namespace ToolManager.Windows
         /// </summary>
         private void SaveDBSettings_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Fill sqlserver object
-            SQLServer DBServer = new SQLServer();
-            DBServer.Server = DBHostTextBox.Text;
-            DBServer.Database = DBDatabaseNameTextBox.Text;
-            DBServer.TrustedConnection = DBWinAuthCheckBox.Checked;
-            // With Windows authentication the username and password are blanked, so no SQL login
-            // values are kept in the config.
-            DBServer.Username = DBWinAuthCheckBox.Checked ? "" : DBUsernameTextBox.Text;
-            DBServer.Password = DBWinAuthCheckBox.Checked ? "" : DBPasswordTextBox.Text;
+            // Filled from the boxes by DBSaveButton_Click on the UI thread
+            SQLServer DBServer = (SQLServer)e.Argument;
 
             bool newDatabase = false;
             _logger.Info("Starting SaveDBSettings_DoWork with DB: " + DBServer.Database);

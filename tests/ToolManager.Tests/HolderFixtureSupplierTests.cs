@@ -127,6 +127,34 @@ namespace ToolManager.Tests
         }
 
         [Fact]
+        public void MovingTheSelectionBetweenHoldersWithPicturesDisposesThePictureShownBefore()
+        {
+            TestDatabase.UseNew("HolderPictures");
+            string folder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
+            Directory.CreateDirectory(folder);
+            foreach (string name in new[] { "BT40 ER32", "HSK63 Shrink" })
+            {
+                using (var bitmap = new Bitmap(16, 16))
+                {
+                    bitmap.Save(Path.Combine(folder, name + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+                Rows(Tables.Holders.TableName, "HolderID = " + AddHolder(name)).Single()["Picture"] = name + ".png";
+            }
+            SQLServerConnection.Connection.UpdateAll();
+
+            var holders = Show(new HolderManagementControl());
+            PictureBox preview = Find<PictureBox>(holders, "SelectedItemPicture");
+            SelectRow(holders, "BT40 ER32");
+            Image shown = preview.BackgroundImage;
+            Assert.Equal(16, shown.Width);
+            SelectRow(holders, "HSK63 Shrink");
+            Assert.NotSame(shown, preview.BackgroundImage);
+            // a disposed image has no size any more
+            Assert.Throws<ArgumentException>(() => shown.Width);
+            Close(holders);
+        }
+
+        [Fact]
         public void HolderGroupsAreMadeAndFilledInTheGroupWindowAndFilterTheList()
         {
             TestDatabase.UseNew("HolderGroups");

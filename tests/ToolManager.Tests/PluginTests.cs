@@ -478,6 +478,40 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// Moving the selection in the holder list from one holder with a picture to another
+        /// disposes the picture shown before.
+        /// </summary>
+        [Fact]
+        public void HolderListDisposesThePictureItShowedBeforeTheSelectionMoved()
+        {
+            var window = SampleToolWindow();
+            Press(window, "btnHolders");
+            var holders = Find<TMiQHolderManagementControl>(window);
+            var grid = holders.ManagerDataGridView;
+            string folder = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath);
+            Directory.CreateDirectory(folder);
+            foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Take(2))
+            {
+                using (var bitmap = new System.Drawing.Bitmap(16, 16))
+                {
+                    bitmap.Save(Path.Combine(folder, "holder" + row.Index + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+                ((DataRowView)row.DataBoundItem).Row["Picture"] = "holder" + row.Index + ".png";
+            }
+            var preview = (PictureBox)holders.Controls.Find("SelectedItemPicture", true).Single();
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            System.Drawing.Image shown = preview.BackgroundImage;
+            Assert.Equal(16, shown.Width);
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Assert.NotSame(shown, preview.BackgroundImage);
+            // a disposed image has no size any more
+            Assert.Throws<ArgumentException>(() => shown.Width);
+            window.Close();
+        }
+
+        /// <summary>
         /// The tool window and the Fixtures window open together, as the CAM host opens them: a
         /// fixture group chosen in the Fixtures window leaves the tool list on its tile, also after
         /// a Duplicate.

@@ -184,6 +184,9 @@ namespace ToolManager.Windows
 
         protected void ManagerDataGridView_SelectionChanged(object sender, EventArgs e)
         {
+            // The picture shown so far is disposed once it has been replaced.
+            Image oldImage = SelectedItemPicture.BackgroundImage;
+
             // A row that a new filter has left without its data item (it is being deselected)
             // counts as no selection.
             if (ManagerDataGridView.SelectedRows.Count > 0 && ManagerDataGridView.SelectedRows[0].DataBoundItem != null)
@@ -191,17 +194,19 @@ namespace ToolManager.Windows
                 DataGridViewRow row = ManagerDataGridView.SelectedRows[0];
 
                 // The Picture cell holds a file name relative to the table-images folder. A
-                // missing file falls back to the built-in tool image.
+                // missing file falls back to the built-in tool image. The file is read into
+                // memory, so it is not kept open.
                 string imagePath = Path.Combine(FileSystem.ToolManagerFolder.FolderPath(FileSystem.ToolManagerFolder.FolderType.PicturePath), row.Cells["Picture"].Value.ToString());
 
                 if (File.Exists(imagePath))
                 {
-                    SelectedItemPicture.BackgroundImage = Image.FromFile(imagePath);
+                    SelectedItemPicture.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(imagePath)));
                 }
                 else
                 {
                     SelectedItemPicture.BackgroundImage = bribeTix.Properties.Resources.tool;
                 }
+                oldImage?.Dispose();
 
                 // Only SelectedRows[0] is shown, even when several rows are selected.
                 ItemNameLabel.Text = row.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Details);
@@ -210,6 +215,7 @@ namespace ToolManager.Windows
             else
             {
                 SelectedItemPicture.BackgroundImage = bribeTix.Properties.Resources.tool;
+                oldImage?.Dispose();
                 ItemNameLabel.Text = "";
                 SelectedItemNotes.Text = "";
             }

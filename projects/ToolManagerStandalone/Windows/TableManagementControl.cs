@@ -223,25 +223,29 @@ public class TableManagementControl : UserControl
 
 	protected void ManagerDataGridView_SelectionChanged(object sender, EventArgs e)
 	{
+		// The picture shown so far is disposed once it has been replaced.
+		Image oldImage = SelectedItemPicture.BackgroundImage;
 		if (ManagerDataGridView.SelectedRows.Count <= 0)
 		{
 			SelectedItemPicture.BackgroundImage = Resources.tool;
+			oldImage?.Dispose();
 			ItemNameLabel.Text = "";
 			SelectedItemNotes.Text = "";
 			return;
 		}
 		// Only the first selected row is previewed. A missing picture file falls back to the
-		// built-in tool image.
+		// built-in tool image. The file is read into memory, so it is not kept open.
 		DataGridViewRow dataGridViewRow = ManagerDataGridView.SelectedRows[0];
 		string path = ToolManagerFolder.FolderPath(ToolManagerFolder.FolderType.PicturePath) + Path.DirectorySeparatorChar + dataGridViewRow.Cells["Picture"].Value.ToString();
 		if (File.Exists(path))
 		{
-			SelectedItemPicture.BackgroundImage = Image.FromFile(path);
+			SelectedItemPicture.BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 		}
 		else
 		{
 			SelectedItemPicture.BackgroundImage = Resources.tool;
 		}
+		oldImage?.Dispose();
 		ItemNameLabel.Text = dataGridViewRow.Cells["Name"].Value.ToString() + " - " + Languages.GetString(Languages.StringTypes.LABELS, Languages.LabelTypes.DETAILS, Languages.DetailsLabels.Details);
 		SelectedItemNotes.Text = dataGridViewRow.Cells["Notes"].Value.ToString();
 	}

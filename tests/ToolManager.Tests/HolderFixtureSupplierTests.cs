@@ -234,6 +234,34 @@ namespace ToolManager.Tests
             Assert.Single(Rows(Tables.ToolsToolFavorites.TableName, "ToolFavoriteID = " + toolGroup + " AND ToolID = " + toolId));
         }
 
+        [Fact]
+        public void ToolGroupListRefreshedAfterAToolJoinsTheGroupShowsIt()
+        {
+            TestDatabase.UseNew("ToolGroupRefresh");
+            int turning = Convert.ToInt32(SampleTools.AddLatheTool("Turning tool", 0)["ToolID"]);
+            int group = AddGroup(Tables.ToolFavorites.TableName, Tables.ToolFavorites.PrimaryKey, Tables.ToolsToolFavorites.TableName, "ToolID", turning, "Turning");
+            int boring = Convert.ToInt32(SampleTools.AddLatheTool("Boring bar", 0)["ToolID"]);
+
+            var form = new Form { Width = 1000, Height = 760 };
+            var view = new GroupManagementControl2 { Dock = DockStyle.Fill };
+            form.Controls.Add(view);
+            form.Show();
+            view.LoadControl(false);
+            Func<string[]> names = () => view.ManagerDataGridView.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).OrderBy(n => n).ToArray();
+            view.CurrentGroupID = group;
+            view.FilterTable(group);
+            Assert.Equal(new[] { "Turning tool" }, names());
+
+            DataRow link = Table(Tables.ToolsToolFavorites.TableName).NewRow();
+            link["ToolFavoriteID"] = group;
+            link["ToolID"] = boring;
+            Table(Tables.ToolsToolFavorites.TableName).Rows.Add(link);
+            view.UpdateTable();
+            Assert.Equal(new[] { "Boring bar", "Turning tool" }, names());
+            form.Close();
+            form.Dispose();
+        }
+
         // ---------------------------------------------------------------- holder classes
 
         [Fact]

@@ -60,7 +60,7 @@ namespace ToolManager.Windows
                 // survive the refresh.
                 SaveColumnLayout(ColumnInfoManager.ColumnTypes.HOLDER);
 
-                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Holders.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
+                ManagerDataGridView.Update(new DataView(SQLServerConnection.Connection.MyDataSet.Tables[Tables.Tools.TableName]), ColumnInfoManager.ColumnTypes.HOLDER);
 
                 LoadFavoritesForContextMenu();
 

@@ -1186,9 +1186,9 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Handles the owning form's Other box. When ticked, it copies the selected radius into the
-        /// text field and switches to text entry. When cleared, it re-matches the stored values,
-        /// then shows the combo boxes.
+        /// Handles the owning form's Other box. When ticked, it copies the radius selected in the
+        /// combo boxes in use into the text field and switches to text entry. When cleared, it
+        /// re-matches the stored values, then shows the combo boxes.
         /// </summary>
         private void OtherCheckboxChanged()
         {
@@ -1196,8 +1196,12 @@ namespace bribeTix.Controls
             {
                 // SelectedValue is the Item2 double of the bound tuple. It is turned into text and
                 // parsed back through Utils. This needs a radius to be selected, otherwise
-                // SelectedValue is null.
-                TipRad = Utils.TextToDouble(cboTipRad.SelectedValue.ToString());
+                // SelectedValue is null. In free entry the combo boxes do not hold the stored
+                // radius, which stays.
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.SelectedValue.ToString());
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 //set values for textbox entries
 

@@ -63,7 +63,7 @@ namespace bribeTix.Controls
             }
         }
         private bool isLoaded;
-        // True while InitializeFieldsAndImages binds and matches the lists.
+        // True while InitializeFieldsAndImages, or clearing Other, binds and matches the lists.
         private bool isInitializing;
 
         /// <summary>
@@ -1211,8 +1211,11 @@ namespace bribeTix.Controls
             else
             {
                 // Re-runs the match so the combo selections reflect the current property values
-                // before the combo boxes are shown again.
+                // before the combo boxes are shown again. As when opening, the handlers leave the
+                // values alone while the lists are rebuilt for a matched width or radius.
+                isInitializing = true;
                 ValidateComboBoxes();
+                isInitializing = false;
                 OtherBoxChecked = false;
                 // Where no standard entry matches every value, the combo boxes come back on the
                 // width they show and the first entries for it, which the row takes, so no index
@@ -1271,6 +1274,7 @@ namespace bribeTix.Controls
             // InitializeComponent do not reach the row.
             if (isLoaded && double.TryParse(txtMthTipWidth.Text, out double selVal))
             {
+                TipWidth = selVal;
                 if (_ToolDefForm != null)
                 {
                     _ToolDefForm.Row["TipWidth"] = selVal;
@@ -1314,6 +1318,7 @@ namespace bribeTix.Controls
 
             if (isLoaded && double.TryParse(txtMthTipRad.Text, out double selVal))
             {
+                TipRad = selVal;
                 if (_ToolDefForm != null)
                 {
                     _ToolDefForm.Row["TipRadius1"] = selVal;
@@ -1362,6 +1367,7 @@ namespace bribeTix.Controls
                 {
                     selVal = 0;
                 }
+                FaceAngle = selVal;
 
                 if (null != _ToolDefForm?.Row)
                 {

@@ -431,6 +431,61 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// A metric cut-off insert whose 0.25 tip radius is not a listed size opens in free entry
+        /// with that radius. Clearing Other shows the lists on the first sizes, which the tool
+        /// takes; sizes typed in free entry come back in the lists and are stored. Switched to inch,
+        /// where its sizes are not listed, it shows its own radius in free entry.
+        /// </summary>
+        [Fact]
+        public void TheCutOffEditorKeepsItsSizesThroughTheOtherBox()
+        {
+            TestDatabase.UseNew("ToolCutOff");
+            DataRow cutOff = SampleTools.AddLatheTool("Cut-off insert", 0);
+            cutOff["ToolTypeID"] = 211;
+            cutOff["TipWidth"] = 2.5;
+            cutOff["TipRadius1"] = 0.25;
+            cutOff["FaceAngle"] = 0.0;
+            SQLServerConnection.Connection.UpdateAll();
+            int id = Listed(cutOff);
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Cut-off insert"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            CheckBox other = Find<CheckBox>(editor, "chkOther");
+            Assert.True(other.Checked);
+            Assert.Equal("0.250", Find<Control>(editor, "txtMthTipRad").Text);
+
+            Run(() => other.Checked = false);
+            Assert.Equal(new[] { "2.50", "0.10", "-15.0°" }, new[] { "cboTipWidth", "cboTipRad", "cboFaceAngle" }.Select(c => Find<ComboBox>(editor, c).Text));
+            Assert.Equal(new[] { 2.5, 0.1, -15.0 }, new[] { "TipWidth", "TipRadius1", "FaceAngle" }.Select(c => Convert.ToDouble(editor.Row[c])));
+
+            Run(() => other.Checked = true);
+            foreach (var size in new[] { new[] { "txtMthTipWidth", "3" }, new[] { "txtMthTipRad", "0.2" }, new[] { "txtMthFaceAngle", "5" }, new[] { "txtMthBackRelief", "1.5" } })
+            {
+                Type(editor, size[0], size[1]);
+                Run(() => Leave(Find<Control>(editor, size[0])));
+            }
+            Run(() => other.Checked = false);
+            Assert.Equal(new[] { "3.00", "0.20", "5.0°" }, new[] { "cboTipWidth", "cboTipRad", "cboFaceAngle" }.Select(c => Find<ComboBox>(editor, c).Text));
+            Assert.Equal("1.500", Find<Control>(editor, "txtMthBackRelief").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
+            Assert.Equal(new[] { 3.0, 0.2, 5.0 }, new[] { "TipWidth", "TipRadius1", "FaceAngle" }.Select(c => Convert.ToDouble(saved[c])));
+
+            main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Cut-off insert"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
+            Run(() => Find<ComboBox>(editor, "cboToolUnits").SelectedIndex = 0);
+            Assert.True(Find<CheckBox>(editor, "chkOther").Checked);
+            Assert.Equal("0.2000", Find<Control>(editor, "txtMthTipRad").Text);
+            editor.Close();
+            Close(main);
+        }
+
+        /// <summary>
         /// A groove-style thread insert opens with its thread style, and the style chosen is
         /// stored as its position in the list.
         /// </summary>

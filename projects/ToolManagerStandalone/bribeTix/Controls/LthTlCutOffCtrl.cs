@@ -1395,6 +1395,7 @@ namespace bribeTix.Controls
                 {
                     selVal = 0;
                 }
+                InsertThickness = selVal;
 
                 if (null != _ToolDefForm?.Row)
                 {
@@ -1421,6 +1422,7 @@ namespace bribeTix.Controls
                 {
                     selVal = 0;
                 }
+                InsertLength = selVal;
 
                 if (null != _ToolDefForm?.Row)
                 {
@@ -1448,6 +1450,7 @@ namespace bribeTix.Controls
                 {
                     selVal = 0;
                 }
+                BackRelief = selVal;
 
                 if (null != _ToolDefForm?.Row)
                 {

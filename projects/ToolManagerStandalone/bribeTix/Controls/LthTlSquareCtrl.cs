@@ -1037,9 +1037,12 @@ namespace bribeTix.Controls
         {
             if (OtherBoxChecked)
             {
-                // When entering free mode, the tip radius is taken from the combo text so the text
-                // box starts from the last preset shown.
-                TipRad = Utils.TextToDouble(this.cboTipRad.Text);
+                // When entering free mode from the combos, the tip radius is taken from the combo
+                // text so the text box starts from the last preset shown.
+                if (this.ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(this.cboTipRad.Text);
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
 
                 this.OtherBoxChecked = true;

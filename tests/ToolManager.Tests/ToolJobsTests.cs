@@ -433,8 +433,7 @@ namespace ToolManager.Tests
         /// <summary>
         /// A metric cut-off insert whose 0.25 tip radius is not a listed size opens in free entry
         /// with that radius. Clearing Other shows the lists on the first sizes, which the tool
-        /// takes; sizes typed in free entry come back in the lists and are stored. Switched to inch,
-        /// where its sizes are not listed, it shows its own radius in free entry.
+        /// takes; sizes typed in free entry come back in the lists and are stored.
         /// </summary>
         [Fact]
         public void TheCutOffEditorKeepsItsSizesThroughTheOtherBox()
@@ -473,16 +472,39 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
             Assert.Equal(new[] { 3.0, 0.2, 5.0 }, new[] { "TipWidth", "TipRadius1", "FaceAngle" }.Select(c => Convert.ToDouble(saved[c])));
+        }
 
-            main = ShowMain();
-            Run(() => DoubleClick(ToolView(main), "Cut-off insert"));
-            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
-            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
-            Run(() => Find<ComboBox>(editor, "cboToolUnits").SelectedIndex = 0);
-            Assert.True(Find<CheckBox>(editor, "chkOther").Checked);
-            Assert.Equal("0.2000", Find<Control>(editor, "txtMthTipRad").Text);
-            editor.Close();
-            Close(main);
+        /// <summary>
+        /// A metric insert of listed sizes switched to inch, where its sizes are not listed, goes
+        /// to free entry with its own tip radius, not the first inch radius of the list.
+        /// </summary>
+        [Fact]
+        public void AnInsertSwitchedToInchShowsItsOwnTipRadiusInFreeEntry()
+        {
+            TestDatabase.UseNew("ToolInsertToInch");
+            var inserts = new[]
+            {
+                new { Type = 211, Column = "TipWidth", Size = 3.0, Radius = 0.2 },         // cut-off
+                new { Type = 204, Column = "InscribedCircle", Size = 12.7, Radius = 0.4 },  // square
+                new { Type = 219, Column = "InscribedCircle", Size = 10.999978, Radius = 0.4 }, // Prime A
+            };
+            foreach (var insert in inserts)
+            {
+                DataRow tool = SampleTools.AddLatheTool("Insert " + insert.Type, 0);
+                tool["ToolTypeID"] = insert.Type;
+                tool[insert.Column] = insert.Size;
+                tool["TipRadius1"] = insert.Radius;
+                tool["Thickness"] = insert.Type == 219 ? 6.0 : 4.76;
+                tool["FaceAngle"] = 5.0;
+                using (var editor = new ToolDefFormStandalone(1, insert.Type) { ToolClassID = 1, ToolTypeID = insert.Type, Row = tool, NewTool = false })
+                {
+                    Run(() => editor.Show());
+                    Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
+                    Run(() => Find<ComboBox>(editor, "cboToolUnits").SelectedIndex = 0);
+                    Assert.True(Find<CheckBox>(editor, "chkOther").Checked);
+                    Assert.Equal(insert.Radius.ToString("0.0000"), Find<Control>(editor, "txtMthTipRad").Text);
+                }
+            }
         }
 
         /// <summary>

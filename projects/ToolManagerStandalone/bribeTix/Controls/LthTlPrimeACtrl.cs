@@ -473,15 +473,18 @@ namespace bribeTix.Controls
         }
 
         /// <summary>
-        /// Entering Other mode copies only the tip radius from the combo text into the free-entry
-        /// box; leaving it revalidates but then forces ComboBoxesValid true even if no match was
-        /// found.
+        /// Entering Other mode copies only the tip radius from the combo text, when the combos are
+        /// in use, into the free-entry box; leaving it revalidates but then forces ComboBoxesValid
+        /// true even if no match was found.
         /// </summary>
         private void OtherCheckboxChanged()
         {
             if (OtherBoxChecked)
             {
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;

@@ -361,7 +361,7 @@ namespace ToolManager.Database
  
     /// <summary>
     /// Inserts one table, turning on IDENTITY_INSERT when the table has an identity column so the
-    /// renumbered keys are kept. Errors are logged and the restore goes on.
+    /// renumbered keys are kept. Errors are logged and rethrown, so the restore returns false.
     /// </summary>
     private static void LoadTable(DataTable dt)
     {
@@ -386,7 +386,7 @@ namespace ToolManager.Database
       {
         Console.WriteLine(x.Message);
         _logger.Error(x);
-        // trotz Fehler weitermachen
+        throw;
       }
     }
 

@@ -178,6 +178,7 @@ namespace bribeTix.Controls
                 TipRadOptions.Add(Tuple.Create("7.94", 7.94));
                 TipRadOptions.Add(Tuple.Create("8.00", 8.0));
                 TipRadOptions.Add(Tuple.Create("9.50", 9.5));
+                TipRadOptions.Add(Tuple.Create("9.52", 9.52));
                 TipRadOptions.Add(Tuple.Create("10.00", 10.0));
                 TipRadOptions.Add(Tuple.Create("12.00", 12.0));
                 TipRadOptions.Add(Tuple.Create("12.50", 12.5));

@@ -467,6 +467,11 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { "3.00", "0.20", "5.0°" }, new[] { "cboTipWidth", "cboTipRad", "cboFaceAngle" }.Select(c => Find<ComboBox>(editor, c).Text));
             Assert.Equal("1.500", Find<Control>(editor, "txtMthBackRelief").Text);
             Run(() => Click(editor, "btnUpdate"));
+            Run(() => DoubleClick(ToolView(main), "Prime B insert"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
+            Assert.Equal("0.063", Find<ComboBox>(editor, "cboTipRad").Text);
+            Run(() => Click(editor, "btnUpdate"));
             Close(main);
 
             SQLServerConnection.InitConnection();

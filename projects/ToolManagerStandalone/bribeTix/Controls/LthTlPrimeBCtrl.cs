@@ -198,7 +198,7 @@ namespace bribeTix.Controls
                 // stored. Matching in ValidateComboBoxes uses the stored value, so a record
                 // holding 0.032 will not match this option.
                 OptionValues.Add(new Tuple<string, double>("0.032", 0.0315));
-                OptionValues.Add(new Tuple<string, double>("0.063", 0.0623));
+                OptionValues.Add(new Tuple<string, double>("0.063", 0.063));
             }
             else
             {

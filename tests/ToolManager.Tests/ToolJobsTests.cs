@@ -539,6 +539,35 @@ namespace ToolManager.Tests
             Assert.Equal(5, Convert.ToInt32(Rows(Tables.Tools.TableName, "ToolID = " + id).Single()["ThreadStyle"]));
         }
 
+        /// <summary>
+        /// A groove-style thread insert of an unlisted width opens in free entry with Other ticked
+        /// and keeps its TPI and width.
+        /// </summary>
+        [Fact]
+        public void AThreadInsertOfAnUnlistedWidthKeepsIt()
+        {
+            TestDatabase.UseNew("ToolThreadFree");
+            DataRow thread = SampleTools.AddLatheTool("Thread insert", 0);
+            thread["ToolTypeID"] = 212;
+            thread["ThreadStyle"] = 0;
+            thread["ThreadsPerInch1"] = 12.0;
+            thread["InscribedCircle"] = 5.0;
+            thread["Width"] = 5.0;
+            SQLServerConnection.Connection.UpdateAll();
+            int id = Listed(thread);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Thread insert"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.True(Find<CheckBox>(editor, "chkOther").Checked);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow kept = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
+            Assert.Equal(new[] { 12.0, 5.0 }, new[] { "ThreadsPerInch1", "Width" }.Select(c => Convert.ToDouble(kept[c])));
+        }
+
         [Fact]
         public void CancelInTheEditorLeavesTheToolAsItWasAndAddsNoTool()
         {

@@ -2068,8 +2068,11 @@ namespace bribeTix.Controls
             // Binding a non-empty list normally selects its first item and raises
             // SelectedIndexChanged. That cascades through style, TPI, width and type before
             // validation runs below. The first style is stored by then, so the tool's own style
-            // is selected again.
+            // is selected again. Until validation is done the TPI and width handlers only
+            // rebuild the lists, so the tool's own TPI, width and record are kept.
             int threadStyleIdx = ThreadStyleIdx;
+            bool loaded = isLoaded;
+            isLoaded = false;
             cboThreadStyle.DataSource = ThreadStyleOptionValues();
             if (threadStyleIdx > 0 && threadStyleIdx < cboThreadStyle.Items.Count)
             {
@@ -2079,6 +2082,7 @@ namespace bribeTix.Controls
             // Validation runs after the style list is bound, so ThreadTPIOptionValues uses the
             // style index selected above.
             ValidateComboBoxes();
+            isLoaded = loaded;
 
             // Visibility and selections are applied last, after ComboBoxesValid is known.
             SetFieldsAndImages();
@@ -2293,6 +2297,10 @@ namespace bribeTix.Controls
             // tables are keyed by it.
             ThreadTPIIdx = cboThreadTPI.SelectedIndex;
             PopulateInsertWidth();
+            if (!isLoaded)
+            {
+                return;
+            }
             // A selected item is required. An empty TPI list gives a null SelectedItem here.
             Tuple<string, double> selectedValue = (Tuple<string, double>)cboThreadTPI.SelectedItem;
             // "Any" entries carry 0.0, so choosing "Any" writes 0 to ThreadsPerInch1.
@@ -2315,6 +2323,10 @@ namespace bribeTix.Controls
             // Rebinding the type list raises cboInsertType_SelectedIndexChanged, which writes
             // ThreadType.
             cboInsertType.DataSource = InsertTypeOptionValues();
+            if (!isLoaded)
+            {
+                return;
+            }
             Tuple<string, double> selectedValue = (Tuple<string, double>)cboInsertWidth.SelectedItem;
             // Item2 holds the width in the active units, for example 0.195 in inch mode or 4.95 in
             // metric mode.

@@ -540,6 +540,50 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
+        /// A groove-style thread insert opens with its width and insert type, and the type chosen
+        /// is stored as its position in the list: a metric UN insert of any TPI, 6.48 wide, types
+        /// None, Positive and Utility. A narrower width, with Other ticked and cleared, offers
+        /// None only.
+        /// </summary>
+        [Fact]
+        public void AThreadInsertOpensWithItsInsertTypeAndStoresTheOneChosen()
+        {
+            TestDatabase.UseNew("ToolThreadType");
+            DataRow thread = SampleTools.AddLatheTool("Thread insert", 0);
+            thread["ToolTypeID"] = 212;
+            thread["ThreadStyle"] = 0;
+            thread["ThreadsPerInch1"] = 0.0;
+            thread["InscribedCircle"] = 6.48;
+            thread["Width"] = 6.48;
+            thread["ThreadType"] = 2;
+            SQLServerConnection.Connection.UpdateAll();
+            int id = Listed(thread);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Thread insert"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            ComboBox width = Find<ComboBox>(editor, "cboInsertWidth");
+            ComboBox type = Find<ComboBox>(editor, "cboInsertType");
+            Assert.Equal("6.48", width.Text);
+            Assert.Equal("Utility", type.Text);
+            Run(() => type.SelectedIndex = 1);
+            Run(() => Click(editor, "btnUpdate"));
+            Run(() => DoubleClick(ToolView(main), "Thread insert"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.Equal("Positive", Find<ComboBox>(editor, "cboInsertType").Text);
+            Run(() => Find<ComboBox>(editor, "cboInsertWidth").SelectedIndex = 0);
+            Run(() => Find<CheckBox>(editor, "chkOther").Checked = true);
+            Run(() => Find<CheckBox>(editor, "chkOther").Checked = false);
+            Assert.Equal("None", Find<ComboBox>(editor, "cboInsertType").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
+            Assert.Equal(new[] { 2.44, 0 }, new[] { "Width", "ThreadType" }.Select(c => Convert.ToDouble(saved[c])));
+        }
+
+        /// <summary>
         /// A groove-style thread insert of an unlisted width opens in free entry with Other ticked
         /// and keeps its TPI and width.
         /// </summary>

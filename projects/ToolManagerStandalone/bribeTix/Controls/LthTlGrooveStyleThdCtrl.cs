@@ -2363,20 +2363,18 @@ namespace bribeTix.Controls
         {
             if (isLoaded)
             {
-                // Text that does not parse as a number, including names such as "Cresting", is
-                // stored as -1.
-                if (!double.TryParse(cboInsertType.Text, out var insertTypeAsNumber))
-                {
-                    insertTypeAsNumber = -1;
-                }
+                // The type chosen is kept, so SetFieldsAndImages selects it again. It is stored as
+                // its position in the list, which opening the tool reads back as InsertTypeIdx;
+                // with nothing selected it is -1.
+                InsertTypeIdx = cboInsertType.SelectedIndex;
                 // Row is null-checked here, so a form without a loaded row is skipped.
                 if (_ToolDefForm?.Row != null)
                 {
-                    _ToolDefForm.Row["ThreadType"] = insertTypeAsNumber;
+                    _ToolDefForm.Row["ThreadType"] = InsertTypeIdx;
                 }
                 if (_ToolDefStandalone?.Row != null)
                 {
-                    _ToolDefStandalone.Row["ThreadType"] = insertTypeAsNumber;
+                    _ToolDefStandalone.Row["ThreadType"] = InsertTypeIdx;
                 }
             }
         }

@@ -585,10 +585,11 @@ namespace ToolManager.Tests
 
         /// <summary>
         /// A groove-style thread insert of an unlisted width opens in free entry with Other ticked
-        /// and keeps its TPI and width.
+        /// and keeps its TPI and width; with Other cleared the lists show their entries for its
+        /// TPI, and the tool takes them.
         /// </summary>
         [Fact]
-        public void AThreadInsertOfAnUnlistedWidthKeepsIt()
+        public void AThreadInsertOfAnUnlistedWidthKeepsItUntilOtherIsCleared()
         {
             TestDatabase.UseNew("ToolThreadFree");
             DataRow thread = SampleTools.AddLatheTool("Thread insert", 0);
@@ -610,6 +611,17 @@ namespace ToolManager.Tests
             SQLServerConnection.InitConnection();
             DataRow kept = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
             Assert.Equal(new[] { 12.0, 5.0 }, new[] { "ThreadsPerInch1", "Width" }.Select(c => Convert.ToDouble(kept[c])));
+            main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Thread insert"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Run(() => Find<CheckBox>(editor, "chkOther").Checked = false);
+            Assert.Equal(new[] { "12", "4.95" }, new[] { "cboThreadTPI", "cboInsertWidth" }.Select(n => Find<ComboBox>(editor, n).Text));
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + id).Single();
+            Assert.Equal(new[] { 12.0, 4.95 }, new[] { "ThreadsPerInch1", "Width" }.Select(c => Convert.ToDouble(saved[c])));
         }
 
         [Fact]

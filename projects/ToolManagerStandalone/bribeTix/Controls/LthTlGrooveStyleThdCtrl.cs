@@ -2237,6 +2237,14 @@ namespace bribeTix.Controls
                 ValidateComboBoxes();
 
                 OtherBoxChecked = false;
+                if (!ComboBoxesValid)
+                {
+                    // No listed entry matches every value: the combos come back on the entries
+                    // they show, which the record takes, so no index is stale.
+                    cboThreadTPI_SelectedIndexChanged(cboThreadTPI, EventArgs.Empty);
+                    cboInsertWidth_SelectedIndexChanged(cboInsertWidth, EventArgs.Empty);
+                    cboInsertType_SelectedIndexChanged(cboInsertType, EventArgs.Empty);
+                }
                 // After unchecking Other, the combo boxes are shown even when validation found no
                 // match.
                 ComboBoxesValid = true;

@@ -553,7 +553,6 @@ namespace ToolManager.Tests
             thread["ToolTypeID"] = 212;
             thread["ThreadStyle"] = 0;
             thread["ThreadsPerInch1"] = 0.0;
-            thread["InscribedCircle"] = 6.48;
             thread["Width"] = 6.48;
             thread["ThreadType"] = 2;
             SQLServerConnection.Connection.UpdateAll();
@@ -596,7 +595,6 @@ namespace ToolManager.Tests
             thread["ToolTypeID"] = 212;
             thread["ThreadStyle"] = 0;
             thread["ThreadsPerInch1"] = 12.0;
-            thread["InscribedCircle"] = 5.0;
             thread["Width"] = 5.0;
             SQLServerConnection.Connection.UpdateAll();
             int id = Listed(thread);

@@ -475,7 +475,7 @@ namespace bribeTix
             // The groove style thread control is given threads per inch only, while the full form
             // control below gets both TPI and pitch.
             LthGrooveStyleThdCtrl.ThreadTPI = ThreadsPerInch;
-            LthGrooveStyleThdCtrl.InsertWidth = InscribedCircle;
+            LthGrooveStyleThdCtrl.InsertWidth = ThreadWidth;
             LthGrooveStyleThdCtrl.InsertLength = InsertLength;
             LthGrooveStyleThdCtrl.InsertTypeIdx = ThreadType;
 

@@ -477,15 +477,15 @@ namespace bribeTix
         }
 
         /// <summary>
-        /// The groove-style thread insert uses InscribedCircle as its width and ThreadType as its
-        /// insert type index.
+        /// The groove-style thread insert uses Width, which it stores, as its width and ThreadType
+        /// as its insert type index.
         /// </summary>
         private void LthGrooveStyleThreadingToolFields()
         {
             LthGrooveStyleThdCtrl.InchUnits = ToolUnitsOption;
             LthGrooveStyleThdCtrl.ThreadStyleIdx = ThreadStyle;
             LthGrooveStyleThdCtrl.ThreadTPI = ThreadsPerInch;
-            LthGrooveStyleThdCtrl.InsertWidth = InscribedCircle;
+            LthGrooveStyleThdCtrl.InsertWidth = ThreadWidth;
             LthGrooveStyleThdCtrl.InsertLength = InsertLength;
             LthGrooveStyleThdCtrl.InsertTypeIdx = ThreadType;
                                    

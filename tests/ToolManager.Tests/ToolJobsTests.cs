@@ -622,6 +622,47 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { 12.0, 4.95 }, new[] { "ThreadsPerInch1", "Width" }.Select(c => Convert.ToDouble(saved[c])));
         }
 
+        /// <summary>
+        /// A square insert of an unlisted thickness opens with Other ticked; with Other cleared
+        /// the lists show entries of their own, and the tool takes the sizes shown.
+        /// </summary>
+        [Fact]
+        public void ClearingOtherOnAnUnlistedInsertStoresTheSizesShown()
+        {
+            TestDatabase.UseNew("ToolOtherCleared");
+            var sizes = new[] { "TipRadius1", "InscribedCircle", "Thickness" };
+            var inserts = new[] { new { Name = "Square insert", Type = 204 } };
+            foreach (var insert in inserts)
+            {
+                DataRow tool = SampleTools.AddLatheTool(insert.Name, 0);
+                tool["ToolTypeID"] = insert.Type;
+                tool["InscribedCircle"] = 12.7;
+                tool["Thickness"] = 5.0;
+                SQLServerConnection.Connection.UpdateAll();
+                Listed(tool);
+            }
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            var shown = new System.Collections.Generic.Dictionary<string, string[]>();
+            foreach (var insert in inserts)
+            {
+                Run(() => DoubleClick(ToolView(main), insert.Name));
+                ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+                Assert.True(Find<CheckBox>(editor, "chkOther").Checked);
+                Run(() => Find<CheckBox>(editor, "chkOther").Checked = false);
+                shown[insert.Name] = new[] { "cboTipRad", "cboInscribedDia", "cboInsertThickness" }.Select(n => Find<ComboBox>(editor, n).Text).ToArray();
+                Run(() => Click(editor, "btnUpdate"));
+            }
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            foreach (var insert in inserts)
+            {
+                DataRow saved = Rows(Tables.Tools.TableName, "Name = '" + insert.Name + "'").Single();
+                Assert.Equal(shown[insert.Name], sizes.Select(c => Convert.ToDouble(saved[c]).ToString("0.00")));
+            }
+        }
+
         [Fact]
         public void CancelInTheEditorLeavesTheToolAsItWasAndAddsNoTool()
         {

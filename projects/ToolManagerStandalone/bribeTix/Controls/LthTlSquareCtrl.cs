@@ -878,8 +878,9 @@ namespace bribeTix.Controls
 
             if (_ComboBoxesValid)
             {
-                // These indices come from the last ValidateComboBoxes run. They are applied only
-                // when all three values matched, so each index lies within its list.
+                // These indices come from the last ValidateComboBoxes run, or from the lists'
+                // own entries where Other was cleared without a match, so each index lies within
+                // its list.
                 cboInscribedDia.SelectedIndex = _InscribedDiaIdx;
                 cboInsertThickness.SelectedIndex = _InsertThicknessIdx;
             }
@@ -1054,6 +1055,17 @@ namespace bribeTix.Controls
                 this.ValidateComboBoxes();
                 /// Now overwrite the flags values.
                 this.OtherBoxChecked = false;
+                if (!this.ComboBoxesValid)
+                {
+                    // No standard entry matches every value: the combos come back on the tip radius
+                    // they show and the first entries for it, which the record takes, so no index
+                    // is stale.
+                    cboTipRad_SelectedIndexChanged(this.cboTipRad, EventArgs.Empty);
+                    cboInscribedDia_SelectedIndexChanged(this.cboInscribedDia, EventArgs.Empty);
+                    cboInsertThickness_SelectedIndexChanged(this.cboInsertThickness, EventArgs.Empty);
+                    this._InscribedDiaIdx = this.InscribedDiaIdx;
+                    this._InsertThicknessIdx = this.InsertThicknessIdx;
+                }
                 this.ComboBoxesValid = true;
             }
             /// Call Set Fields and Images that will decide what to show in lower panel.

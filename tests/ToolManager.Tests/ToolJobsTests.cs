@@ -467,11 +467,6 @@ namespace ToolManager.Tests
             Assert.Equal(new[] { "3.00", "0.20", "5.0°" }, new[] { "cboTipWidth", "cboTipRad", "cboFaceAngle" }.Select(c => Find<ComboBox>(editor, c).Text));
             Assert.Equal("1.500", Find<Control>(editor, "txtMthBackRelief").Text);
             Run(() => Click(editor, "btnUpdate"));
-            Run(() => DoubleClick(ToolView(main), "Prime B insert"));
-            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
-            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
-            Assert.Equal("0.063", Find<ComboBox>(editor, "cboTipRad").Text);
-            Run(() => Click(editor, "btnUpdate"));
             Close(main);
 
             SQLServerConnection.InitConnection();
@@ -510,6 +505,54 @@ namespace ToolManager.Tests
                     Assert.Equal(insert.Radius.ToString("0.0000"), Find<Control>(editor, "txtMthTipRad").Text);
                 }
             }
+        }
+
+        /// <summary>
+        /// The round and Prime B insert editors list the tip radius of a listed size: a metric
+        /// 9.52 mm (3/8 inch) round insert with a 7.94 thickness, 10 mm offering 6.35 only, and
+        /// an inch Prime B insert with a 0.063 radius.
+        /// </summary>
+        [Fact]
+        public void TheRoundAndPrimeBEditorsListTheTipRadiiOfTheirSizes()
+        {
+            TestDatabase.UseNew("ToolTipRadii");
+            DataRow round = SampleTools.AddLatheTool("Round insert", 0);
+            round["ToolTypeID"] = 203;
+            round["TipRadius1"] = 9.52;
+            round["Thickness"] = 7.94;
+            DataRow primeB = SampleTools.AddLatheTool("Prime B insert", 0);
+            primeB["ToolTypeID"] = 220;
+            primeB["ToolUnitID"] = 1;
+            primeB["TipRadius1"] = 0.063;
+            primeB["InscribedCircle"] = 0.43307;
+            primeB["Thickness"] = 0.236;
+            SQLServerConnection.Connection.UpdateAll();
+            int roundId = Listed(round);
+            int primeBId = Listed(primeB);
+            SQLServerConnection.InitConnection();
+            var main = ShowMain();
+            Run(() => DoubleClick(ToolView(main), "Round insert"));
+            ToolDefFormStandalone editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
+            ComboBox tipRad = Find<ComboBox>(editor, "cboTipRad");
+            ComboBox thickness = Find<ComboBox>(editor, "cboInsertThickness");
+            Assert.Equal("9.52", tipRad.Text);
+            Assert.Equal("7.94", thickness.Text);
+            Run(() => tipRad.SelectedIndex = tipRad.FindStringExact("10.00"));
+            Assert.Equal(new[] { "6.35" }, thickness.Items.Cast<object>().Select(thickness.GetItemText));
+            Run(() => Click(editor, "btnUpdate"));
+            Run(() => DoubleClick(ToolView(main), "Prime B insert"));
+            editor = Application.OpenForms.OfType<ToolDefFormStandalone>().Single();
+            Assert.False(Find<CheckBox>(editor, "chkOther").Checked);
+            Assert.Equal("0.063", Find<ComboBox>(editor, "cboTipRad").Text);
+            Run(() => Click(editor, "btnUpdate"));
+            Close(main);
+
+            SQLServerConnection.InitConnection();
+            DataRow saved = Rows(Tables.Tools.TableName, "ToolID = " + roundId).Single();
+            Assert.Equal(new[] { 10.0, 6.35 }, new[] { "TipRadius1", "Thickness" }.Select(c => Convert.ToDouble(saved[c])));
+            saved = Rows(Tables.Tools.TableName, "ToolID = " + primeBId).Single();
+            Assert.Equal(new[] { 0.063, 0.43307, 0.236 }, new[] { "TipRadius1", "InscribedCircle", "Thickness" }.Select(c => Convert.ToDouble(saved[c])));
         }
 
         /// <summary>
@@ -623,15 +666,16 @@ namespace ToolManager.Tests
         }
 
         /// <summary>
-        /// A square insert of an unlisted thickness opens with Other ticked; with Other cleared
-        /// the lists show entries of their own, and the tool takes the sizes shown.
+        /// A square and a 55 degree diamond insert of an unlisted thickness open with Other
+        /// ticked; with Other cleared the lists show entries of their own, and the tool takes the
+        /// sizes shown.
         /// </summary>
         [Fact]
         public void ClearingOtherOnAnUnlistedInsertStoresTheSizesShown()
         {
             TestDatabase.UseNew("ToolOtherCleared");
             var sizes = new[] { "TipRadius1", "InscribedCircle", "Thickness" };
-            var inserts = new[] { new { Name = "Square insert", Type = 204 } };
+            var inserts = new[] { new { Name = "Square insert", Type = 204 }, new { Name = "55 degree diamond insert", Type = 201 } };
             foreach (var insert in inserts)
             {
                 DataRow tool = SampleTools.AddLatheTool(insert.Name, 0);

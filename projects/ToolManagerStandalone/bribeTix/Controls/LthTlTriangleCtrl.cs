@@ -1018,9 +1018,12 @@ namespace bribeTix.Controls
         {
             if(OtherBoxChecked)
             {
-                // Reads the visible combo text, not the stored TipRad, so the displayed size is
-                // what is kept.
-                TipRad = Utils.TextToDouble(cboTipRad.Text);
+                // From the combos, reads the visible combo text, not the stored TipRad, so the
+                // displayed size is what is kept.
+                if (ComboBoxesValid)
+                {
+                    TipRad = Utils.TextToDouble(cboTipRad.Text);
+                }
                 txtMthTipRad.Text = TipRad.ToString(Utils.UnitsFormat(InchUnits));
                 OtherBoxChecked = true;
                 ComboBoxesValid = false;

@@ -487,6 +487,9 @@ namespace ToolManager.Tests
                 new { Type = 211, Column = "TipWidth", Size = 3.0, Radius = 0.2 },         // cut-off
                 new { Type = 204, Column = "InscribedCircle", Size = 12.7, Radius = 0.4 },  // square
                 new { Type = 219, Column = "InscribedCircle", Size = 10.999978, Radius = 0.4 }, // Prime A
+                new { Type = 201, Column = "InscribedCircle", Size = 12.7, Radius = 0.4 },  // 55° diamond
+                new { Type = 205, Column = "InscribedCircle", Size = 12.7, Radius = 0.4 },  // triangle
+                new { Type = 220, Column = "InscribedCircle", Size = 12.0, Radius = 0.8 },  // Prime B
             };
             foreach (var insert in inserts)
             {
@@ -494,7 +497,7 @@ namespace ToolManager.Tests
                 tool["ToolTypeID"] = insert.Type;
                 tool[insert.Column] = insert.Size;
                 tool["TipRadius1"] = insert.Radius;
-                tool["Thickness"] = insert.Type == 219 ? 6.0 : 4.76;
+                tool["Thickness"] = insert.Type >= 219 ? 6.0 : 4.76;
                 tool["FaceAngle"] = 5.0;
                 using (var editor = new ToolDefFormStandalone(1, insert.Type) { ToolClassID = 1, ToolTypeID = insert.Type, Row = tool, NewTool = false })
                 {

@@ -540,7 +540,10 @@ namespace bribeTix.Controls
             if(this.OtherBoxChecked == true)
             {
                 //sets the textbox to the correct value
-                this.TipRad = Utils.TextToDouble(this.cboTipRad.Text);
+                if (this.ComboBoxesValid == true)
+                {
+                    this.TipRad = Utils.TextToDouble(this.cboTipRad.Text);
+                }
                 this.txtMthTipRad.Text = this.TipRad.ToString(Utils.UnitsFormat(InchUnits));
 
                 //marks the combo boxes invalid
